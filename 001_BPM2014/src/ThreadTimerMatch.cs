@@ -1,0 +1,18 @@
+using System.Windows;
+using Memoire.Ligue;
+
+namespace BPM2014
+{
+    /// <summary>
+    /// Has no members beyond an empty constructor.
+    /// </summary>
+    public class ThreadTimerMatch
+    {
+
+        public ThreadTimerMatch()
+        {
+
+        }
+    }
+
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace WELVIVO
+{
+    public class Journal_DAO
+    {
+        /// <summary>
+        /// Persiter un journal
+        /// </summary>
+        public static Boolean persisterJournal(DYN_presse_journal journal)
+        {
+
+            BM_databaseEntities entityContext = WELVIVO.Connexion_Bdd.getCurrentEntityContext();
+
+            entityContext.DYN_presse_journal.AddObject(journal);
+
+            try
+            {
+                entityContext.SaveChanges();
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+
+        }
+
+        /// <summary>
+        /// Récupère les 10 dernières dates de journal du championnat fourni en paramètre
+        /// </summary>
+        public static List<DateTime> recupererDatesJournal(int id_championnat)
+        {
+            BM_databaseEntities entity = Connexion_Bdd.getCurrentEntityContext();
+
+            List<DateTime> listDates = (from j in entity.DYN_presse_journal
+                                        where j.id_championnat == id_championnat
+                                        orderby j.date.Value descending
+                                        select j.date.Value).Skip(0).Take(10).ToList<DateTime>();
+
+            return (listDates);
+        }
+    }
+}

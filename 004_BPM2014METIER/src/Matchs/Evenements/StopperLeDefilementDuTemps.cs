@@ -1,0 +1,30 @@
+using BPM2014_METIER.Matchs.Joue;
+using BPM2014_METIER.Outils;
+using Transverse.Helper;
+
+namespace BPM2014_METIER.Matchs.Evenements
+{
+    /// <summary>
+    /// Freezes the game clock, for example during a timeout.
+    /// </summary>
+    public class StopperLeDefilementDuTemps : Event
+    {
+        /// <summary>
+        /// Constructeur
+        /// </summary>
+        public StopperLeDefilementDuTemps()
+        {
+
+        }
+
+        /// <summary>
+        /// applique l'event
+        /// </summary>
+        /// <param name="match"></param>
+        public override void AppliquerLEvenement(MatchJoue match)
+        {
+            base.AppliquerLEvenement(match);
+            match.Score.IsTempsDefileActuellement = false;
+        }
+    }
+}

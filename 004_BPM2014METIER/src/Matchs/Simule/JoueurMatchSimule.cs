@@ -1,0 +1,28 @@
+using BPM2014_METIER.Ligues.Initialisateur;
+using BPM2014_METIER.Joueurs;
+using WELVIVO.AccessSQLCE;
+using BPM2014_METIER.Clubs;
+using WELVIVO.Competitions;
+using BPM2014_METIER.Ligues;
+using BPM2014_METIER.Championnats;
+using BPM2014_METIER.Competition;
+using Transverse.Aleatoire;
+using BPM2014_METIER.Matchs;
+
+namespace BPM2014_METIER.Matchs.Simule
+{
+    /// <summary>
+    /// Adds no members of its own, so it behaves exactly as JoueurMatch.
+    /// </summary>
+    public class JoueurMatchSimule:JoueurMatch
+    {
+        /// <summary>
+        /// Passes both arguments unchanged to the base constructor.
+        /// </summary>
+        public JoueurMatchSimule(Joueur _j, int cinq)
+            : base(_j, cinq)
+        {
+
+        }
+    }
+}

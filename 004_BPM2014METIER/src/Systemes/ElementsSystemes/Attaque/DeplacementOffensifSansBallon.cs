@@ -1,0 +1,276 @@
+using System;
+using System.Xml.Serialization;
+using BPM2014_METIER.Systemes.ElementsSystemes.Defensif;
+using Transverse.Helper;
+using System.Reflection;
+using BPM2014_METIER.Matchs;
+using BPM2014_METIER.Matchs.Reqs;
+using MemoireLangue;
+using System.Collections.Generic;
+using CONSTANTES.Systemes;
+
+namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
+{
+    /// <summary>
+    /// Classe métier de description d'un fondamental
+    /// </summary>
+    [XmlRoot("DeplacementOffensifSansBallon", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    public class DeplacementOffensifSansBallon : FondamentalOffensif
+    {
+        public override Boolean DoitPossederLaBalle
+        {
+            get { return false; }
+        }
+
+        public override Int32 ValeurInteger
+        {
+            get { return 11; }
+        }
+
+        /// <summary>
+        /// 
+        /// </summary>
+        [XmlElement("vd4537")]
+        public Int32 VitesseDeDeplacement { set; get; }
+
+        /// <summary>
+        /// 
+        /// </summary>
+        [XmlElement("paa453")]
+        public Position PositionAAtteindre { set; get; }
+
+        /// <summary>
+        /// 
+        /// </summary>
+        [XmlElement("deh4567")]
+        public Boolean PuisJeAllerDehors { set; get; }
+
+        /// <summary>
+        /// Constructeur par défaut
+        /// </summary>
+        public DeplacementOffensifSansBallon()
+        {
+        } // DeplacementOffensifSansBallon()
+
+        /// <summary>
+        /// 
+        /// </summary>
+        /// <param name="req"></param>
+        /// <returns></returns>
+        public override RepFaitTonBoulot FaitTonBoulot(ReqFaitTonBoulot req)
+        {
+            RepFaitTonBoulot rep = base.FaitTonBoulot(req);
+
+            try
+            {
+                // The position is captured before moving so the distance covered this tick can
+                // drive fatigue.
+                Position pos = req.JoueurConcerne.GetLastPosition();
+
+                if (req.Parent.ActionPrecedente != null)  // cas d'interruption d'une action en cours
+                {
+                    req.JoueurConcerne.AjouterPosition(req.JoueurConcerne.GetLastPosition(), req.JoueurConcerne.GetLastPointRegarde());
+                }
+                else
+                {
+                    Position position = Position.GetPositionDeplacement(req, PositionAAtteindre, VitesseDeDeplacement, false, PuisJeAllerDehors);
+                    req.JoueurConcerne.AjouterPosition(position, PositionAAtteindre);
+                    FatiguerLeJoueur(req, Position.RetourneDistanceEntreDeuxPositions(pos, position));
+                    NombreIterations += 1;
+
+                    // The target must be matched with a tolerance of 0 before the element counts
+                    // as reached.
+                    if (Position.IsPositionAcceptable(PositionAAtteindre, position, 0) && req.Parent.ActionPrecedente == null)
+                    {
+                        rep.IsAtteint = true;
+
+                        AppliquerLesEvenementsDeFinDeBoulot(req);
+                    }
+                }
+            }
+            catch (Exception Ex)
+            {
+                Monitoring.Exception(Ex, GetType() + " > " + MethodBase.GetCurrentMethod());
+            }
+            return rep;
+        } // FaitTonBoulot()
+
+        /// <summary>
+        /// ToString()
+        /// </summary>
+        /// <returns></returns>
+        public override String ToString()
+        {
+            return Langue.GetStringFromResources("NEWSYS_11");
+        } // ToString()
+
+        /// <summary>
+        /// PositionsEstimees()
+        /// </summary>
+        /// <param name="_positionInitiale"></param>
+        /// <returns></returns>
+        public override List<Double>[] PositionsEstimees(Position _positionInitiale)
+        {
+            List<Double>[] rep = new List<double>[2];
+            rep[0] = new List<double>();
+            rep[1] = new List<double>();
+
+            try
+            {
+                Int32 DureeDuMouvement = this.DureeElementEnTicks(_positionInitiale);
+                Double EquationObjectif_X = this.PositionAAtteindre.X;
+                Double EquationObjectif_Y = this.PositionAAtteindre.Y;
+                Double EquationInitiale_X = _positionInitiale.X;
+                Double EquationInitiale_Y = _positionInitiale.Y;
+
+
+                // Equation de la trajectoire
+                //     
+                //     |
+                //     |
+                //     |
+                //    /|
+                //   / |
+                //  /  |
+                // /___|
+                //     
+
+                Double Distanceparcouru = Systemes_CONSTANTES.VITESSE_NORME[this.VitesseDeDeplacement];
+
+                Double DeltaY = EquationObjectif_Y - EquationInitiale_Y;
+                Double DeltaX = EquationObjectif_X - EquationInitiale_X;
+
+                Double pente = 0;
+
+                // A vertical or horizontal path gets a slope of 0; for the vertical case the loop
+                // handles X separately.
+                if (DeltaX == 0 || DeltaY == 0)
+                {
+                    pente = 0;
+                }
+                else
+                {
+                    pente = DeltaY / DeltaX;
+                }
+
+
+                Double b = EquationInitiale_Y - (pente * EquationInitiale_X);
+
+
+                Double notreX = 0;
+                Double notreY = 0;
+                Double notreX0 = 0;
+                Double notreY0 = 0;
+
+                Double dx = 0;
+                // dx is the X step that makes each tick's move along the line equal to the speed:
+                // with slope 1 and speed 10, dx = 10 / sqrt(2), about 7.07.
+                Double quotient = 1 + (pente * pente);
+                {
+                    quotient = Math.Sqrt(quotient);
+                    dx = Distanceparcouru / quotient;
+                }
+                for (int i = 1; i <= DureeDuMouvement; i++)
+                {
+
+
+                    if (i == 1)
+                    {
+                        notreX0 = EquationInitiale_X;
+                        notreY0 = EquationInitiale_Y;
+                    }
+                    else
+                    {
+                        notreX0 = notreX;
+                        notreY0 = notreY;
+                    }
+
+
+                    // Moving left steps X down and derives Y from the line; otherwise X steps up,
+                    // except on a vertical path where only Y moves by the full step.
+                    if (EquationObjectif_X < EquationInitiale_X)
+                    {
+                        notreX = notreX0 - dx;
+                        notreY = pente * notreX + b;
+                    }
+                    else
+                    {
+                        if (DeltaX == 0)
+                        {
+                            notreX = notreX0;
+
+                            if (EquationObjectif_Y > EquationInitiale_Y)
+                            {
+                                notreY = notreY0 + dx;
+                            }
+                            else
+                            {
+                                notreY = notreY0 - dx;
+                            }
+                        }
+                        else
+                        {
+                            notreX = notreX0 + dx;
+                            notreY = pente * notreX + b;
+                        }
+                    }
+
+
+                    // Points are rounded to whole units; the list holds exactly one point per tick
+                    // with no starting point, unlike the wait elements.
+                    rep[0].Add(Convert.ToInt32(Math.Round(notreX, 0)));
+                    rep[1].Add(Convert.ToInt32(Math.Round(notreY, 0)));
+                }
+            }
+            catch (Exception Ex)
+            {
+                Monitoring.Exception(Ex, GetType() + " > " + MethodBase.GetCurrentMethod());
+            }
+
+            return rep;
+        } // PositionsEstimees()
+
+        /// <summary>
+        /// DureeElementEnTicks()
+        /// </summary>
+        /// <param name="_positionInitiale"></param>
+        /// <returns></returns>
+        public override Int32 DureeElementEnTicks(Position _positionInitiale)
+        {
+            Double distanceparcouru = Systemes_CONSTANTES.VITESSE_NORME[this.VitesseDeDeplacement];
+            Double EquationObjectif_X = this.PositionAAtteindre.X;
+            Double EquationObjectif_Y = this.PositionAAtteindre.Y;
+            Double EquationInitiale_X = _positionInitiale.X;
+            Double EquationInitiale_Y = _positionInitiale.Y;
+            Double DeltaX = (EquationObjectif_X - EquationInitiale_X) * (EquationObjectif_X - EquationInitiale_X);
+            Double DeltaY = (EquationObjectif_Y - EquationInitiale_Y) * (EquationObjectif_Y - EquationInitiale_Y);
+            Double deno = Math.Sqrt(DeltaX + DeltaY);
+            Double tempsEstime = (Double)deno / (Double)distanceparcouru;
+
+            // Straight-line distance divided by the per-tick speed, rounded up: a distance of 25
+            // at speed 10 gives 3 ticks, and a zero distance gives 0.
+            return Convert.ToInt32(Math.Ceiling(tempsEstime));
+        } // DureeElementEnTicks()
+
+        /// <summary>
+        /// Clone()
+        /// </summary>
+        /// <returns></returns>
+        public override Fondamental Clone()
+        {
+            return (DeplacementOffensifSansBallon)this.MemberwiseClone();
+        } // Clone()
+
+        //------------------------------ Fin de la partie publique ------------------------------//
+
+        /// <summary>
+        /// 
+        /// </summary>
+        /// <param name="req"></param>
+        public void FatiguerLeJoueur(ReqFaitTonBoulot req, Double Norme)
+        {
+            // Fatigue grows with the distance actually covered this tick, through PerteForme.
+            req.JoueurConcerne.Fatigue += this.PerteForme(req, Norme);
+        } // FatiguerLeJoueur()
+    }
+}
