@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.DataVisualization.Charting;
-using System.Windows.Controls.DataVisualization.Charting.Primitives;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.Joue;
 using MemoireLangue;

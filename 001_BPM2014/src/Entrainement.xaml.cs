@@ -32,7 +32,6 @@ using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Joueurs;
-using BPM2014_METIER.Historique;
 
 
 namespace BPM2014 {

@@ -11,7 +11,6 @@ using System.IO;
 using System.Data;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs;
-using BPM2014_METIER.Noms;
 using BPM2014_METIER.Contrats;
 using Memoire;
 using BPM2014_METIER.Equipes;
@@ -20,8 +19,6 @@ using Transverse.Helper;
 using System.Windows.Interop;
 using System.Reflection;
 using CommonControls;
-using BPM2014_METIER.Matchs.Matchs;
-using BPM2014_METIER.Matchs.Match_foot;
 using BPM2014.SVC.Contrats;
 
 namespace BPM2014

@@ -10,14 +10,11 @@ using BPM2014.SVC;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.Contrats;
-using BPM2014.ressources;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
-using BPM2014_METIER.Stats;
 using BPM2014_METIER.Championnats.NBA;
 using BPM2014_METIER.Contrats;
 using BPM2014.Comparaisons;
-using BPM2014_METIER.Championnats.Owl;
 
 namespace BPM2014
 {

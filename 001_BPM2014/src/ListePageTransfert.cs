@@ -3,15 +3,11 @@ using System.Globalization;
 
 using System.Windows.Media;
 
-using BPM2014.Classes;
-using BPM2014.Pages;
-using BPM2014_METIER.Messages;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Equipes;
 using BPM2014.SVC.PaysSVC;
-using BPM2014.Source;
 using Transverse.Helper;
 
 namespace BPM2014

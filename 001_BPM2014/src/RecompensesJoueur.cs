@@ -4,19 +4,14 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Data.SqlServerCe;
 using Transverse;
-using BPM2014.Views.Shared.Controls;
 using System.Data;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Equipes;
-using BPM2014_METIER.Tactiques;
-using BPM2014.Controls;
 using Microsoft.Win32;
 using BPM2014_METIER;
 using MemoireLangue;
 using Memoire.Partie;
-using BPM2014_DAO.Tactiques;
 using BPM2014_DAO.Joueurs;
-using BPM2014.SVC.Partie;
 
 namespace BPM2014
 {

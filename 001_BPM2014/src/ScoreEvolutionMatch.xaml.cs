@@ -1,6 +1,5 @@
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014.Modules.matchs.IHM.Graphiques;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;

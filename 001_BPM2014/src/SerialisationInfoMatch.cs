@@ -1,6 +1,5 @@
 using System;
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014_METIER.Matchs.Rencontres;
 
 namespace BPM2014
 {

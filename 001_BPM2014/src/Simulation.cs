@@ -2,27 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Classes.Classement;
-using BPM2014_DAO.Calendrier;
 using BPM2014_METIER.Matchs.Simule;
 using WELVIVO;
 using System.Threading;
 using BPM2014_METIER.Calendrier;
 using Transverse.Helper;
 using BPM2014.SVC.Championnats;
-using BPM2014.SVC.Calendrier;
 using BPM2014.SVC.Joueurs;
-using BPM2014.SVC.Matchs;
 using BPM2014.SVC.Equipes;
 using Memoire.Partie;
 using MemoireLangue;
 using BPM2014.SVC;
 using System.Data.SqlServerCe;
 using System.Data;
-using WELVIVO.Stats;
-using BPM2014.SVC.Championnats.Ncaa;
 using Memoire.Championnats;
 using System.Windows.Threading;
-using CONSTANTES.Championnat;
 
 namespace BPM2014
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using Memoire.Ligue;
 
 namespace BPM2014
 {

@@ -4,14 +4,7 @@ using System.Windows.Controls;
 using System.Data.SqlServerCe;
 using WELVIVO;
 using BPM2014_METIER.Joueurs;
-using BPM2014_METIER.Stades;
-using BPM2014_METIER.Salles;
 using MemoireLangue;
-using BPM2014_METIER.Terrains;
-using BPM2014_METIER.Niveaux;
-using BPM2014_METIER.Metiers;
-using BPM2014_METIER.Centres_d_entrainement;
-using BPM2014_METIER.Poles_Espoirs;
 
 namespace BPM2014
 {

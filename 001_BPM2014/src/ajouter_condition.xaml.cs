@@ -8,7 +8,6 @@ using WELVIVO;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Championnats;
 using BPM2014.Modules.championnat.NBA.draft;
-using BPM2014.Metier.Joueurs;
 using System.Collections.ObjectModel;
 using System.Windows.Data;
 using System.Collections.Generic;
@@ -18,10 +17,6 @@ using MemoireLangue;
 using Memoire.Partie;
 using BPM2014.Metier.Evenements;
 using BPM2014.SVC.Evenements;
-using Transverse.Incrementation;
-using BPM2014.Modules.championnat.echanges;
-using BPM2014.Modules.messagerie;
-using BPM2014.SVC.Partie;
 
 namespace BPM2014
 {

@@ -19,7 +19,6 @@ using Memoire.Partie;
 using BPM2014_METIER.Equipes;
 using CONSTANTES;
 using BPM2014.SVC.Joueurs;
-using BPM2014.Modules.euroleague;
 using CommonControls;
 using BPM2014.DOMAINES.Championnats;
 

@@ -8,7 +8,6 @@ using BPM2014.SVC.Equipes;
 using MemoireLangue;
 using BPM2014_METIER.Joueurs;
 using Transverse.Helper;
-using BPM2014.SVC.Cahier_des_champs;
 using BPM2014_METIER.Calendrier;
 using BPM2014.SVC;
 using Memoire;

@@ -10,7 +10,6 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using BPM2014.Ressources.Design;
 using WELVIVO;
 using MemoireLangue;
 using Transverse.Helper;

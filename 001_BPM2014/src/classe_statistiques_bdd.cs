@@ -3,31 +3,15 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Data;
 using System.Data.SqlServerCe;
-using BPM2014_METIER.Tactique;
 using BPM2014_METIER.Calendrier;
-using BPM2014_METIER.Aleatoire;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Equipes;
-using WELVIVO.Calendrier;
-using WELVIVO.Joueurs;
-using WELVIVO.Tactiques;
-using WELVIVO.Simulations;
-using WELVIVO.Equipes;
-using WELVIVO.Rencontres;
 using Transverse;
 using Transverse.Helper;
-using BPM2014.CONSTANTES;
-using BPM2014_DAO.Matchs;
 using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
-using BPM2014.SVC.Joueurs.Stats;
-using BPM2014.SVC.Calendrier;
-using BPM2014.SVC.Calendrier.Calcul;
 using BPM2014.SVC.Championnats;
-using BPM2014.SVC.createur_joueur;
-using BPM2014.ML.Generateur;
-using BPM2014.SVC.test;
 
 namespace BPM2014
 {

@@ -11,7 +11,6 @@ using MemoireLangue;
 using CONSTANTES;
 
 using Memoire.Partie;
-using Memoire.Lieux;
 
 using WELVIVO;
 using BPM2014_METIER.Coachs;
@@ -26,7 +25,6 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Equipes;
-using BPM2014.RESS_DESIGN;
 
 using System.Media;
 using System.Collections.Generic;

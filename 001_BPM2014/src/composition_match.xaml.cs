@@ -18,7 +18,6 @@ using BPM2014.SVC.Joueurs;
 using WELVIVO;
 using BPM2014_METIER.Joueurs;
 using CONSTANTES.Equipes;
-using CONSTANTES.Formation;
 using CONSTANTES.Joueurs;
 using Memoire.Partie;
 using MemoireLangue;
@@ -26,8 +25,6 @@ using Transverse.Helper;
 using System.Data;
 using BPM2014_METIER.Equipes;
 using System.Collections.ObjectModel;
-using Transverse.Extensions;
-using CONSTANTES.PopUp;
 
 namespace BPM2014
 {

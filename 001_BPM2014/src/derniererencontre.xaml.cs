@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Data.SqlServerCe;
-using BPM2014_METIER.Matchs.Preparation;
 using WELVIVO;
 using BPM2014_METIER.Equipes;
 using BPM2014.SVC.Equipes;

@@ -4,13 +4,10 @@ using System.Windows.Controls;
 using MemoireLangue;
 using BPM2014_METIER.Championnats.NBA;
 using Transverse.Helper;
-using BPM2014.SVC.Partie;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Evenements;
 using BPM2014.Metier.Evenements;
 using BPM2014.SVC.Joueurs;
-using BPM2014.Modules.championnat.echanges;
-using BPM2014.Modules.messagerie;
 
 namespace BPM2014
 {

@@ -13,7 +13,6 @@ using System.Data.SqlServerCe;
 using System.Windows.Media.Effects;
 using WELVIVO;
 using System.Reflection;
-using BPM2014.Module.Moteur;
 using Transverse.Helper;
 using CONSTANTES.Championnats;
 using CONSTANTES.Equipes;

@@ -12,7 +12,6 @@ using Transverse.Helper;
 using WELVIVO;
 using Transverse;
 using MemoireLangue;
-using BPM2014.SVC.Saisie;
 using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Equipes;
 using BPM2014.SVC;

@@ -8,7 +8,6 @@ using System.Windows.Media;
 
 using System.Data.SqlServerCe;
 
-using BPM2014.CommonControls;
 
 using WELVIVO;
 using BPM2014_METIER;
@@ -18,7 +17,6 @@ using System.Windows.Controls.DataVisualization.Charting;
 using Memoire;
 using MemoireLangue;
 using Transverse.Helper;
-using BPM2014.Modules.Equipe.CommonEquipe;
 
 namespace BPM2014
 {

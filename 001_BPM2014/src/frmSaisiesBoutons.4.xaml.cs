@@ -12,7 +12,6 @@ using Transverse.Helper;
 using System.Windows.Documents;
 
 using System.Collections.Generic;
-using Bpm2014.DAO;
 using System.Data.SqlServerCe;
 
 

@@ -2,29 +2,14 @@
 
 using System;
 using System.Windows.Controls;
-using BPM2014.Communication._Logs;
-using BPM2014.Communication._MessageBox;
-using BPM2014.KeyBoard;
-using PartieComplementaire;
 using System.Windows.Input;
 using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Documents;
-using Outils;
-using MajDynamic;
-using Memoire.Connexion;
-using BPM2014_METIER.Navigation;
-using BPM2014_METIER.Comptes;
 using Memoire.Partie;
-using BPM2014_DAO.Comptes;
-using BPM2014.SVC.Comptes;
 using System.Windows.Threading;
-using BPM2014.MemoireLangue;
-using CONSTANTES.Fonctions;
 using CONSTANTES.Equipes;
 using Transverse.Helper;
-using CONSTANTES.ServicesLogs;
-using Memoire.Services;
 
 #endregion
 

@@ -16,7 +16,6 @@ using BPM2014;
 using WELVIVO;
 using BPM2014_METIER;
 using BPM2014_METIER.Calendrier;
-using BPM2014_METIER.Creation;
 using BPM2014_METIER.Joueurs;
 using Classes;
 using CommonControls;

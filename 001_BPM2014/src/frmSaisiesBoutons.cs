@@ -11,7 +11,6 @@ namespace BPM2014
     using BPM2014_METIER.Coachs;
     using BPM2014_METIER.Equipes;
     using BPM2014_METIER.Joueurs;
-    using BPM2014_METIER.JoueursMatch;
     using MemoireLangue;
     using System;
     using System.ComponentModel;

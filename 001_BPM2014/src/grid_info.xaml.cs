@@ -15,7 +15,6 @@ using BPM2014_METIER.Coachs;
 using BPM2014.SVC.Coachs;
 using BPM2014_METIER.Championnats;
 using BPM2014.SVC.Championnats;
-using BPM2014.UserControls;
 
 namespace BPM2014
 {

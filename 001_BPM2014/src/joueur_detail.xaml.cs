@@ -22,7 +22,6 @@ using BPM2014.SVC.Contrats;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Contrats;
-using BPM2014.UTL.Contrats;
 using CONSTANTES;
 using CONSTANTES.Equipes;
 using BPM2014.SVC.PaysSVC;

@@ -7,14 +7,11 @@ using System.Windows.Media;
 using BPM2014.SVC.Joueurs;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Calendrier;
-using BPM2014_METIER.Stats;
 using BPM2014_METIER.Championnats.NBA;
 using BPM2014_METIER.Contrats;
 using BPM2014_METIER.Equipes;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Contrats;
-using BPM2014.ressources;
-using BPM2014.SVC.Stats;
 using BPM2014.SVC.Championnats;
 using WELVIVO;
 

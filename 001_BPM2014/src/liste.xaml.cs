@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using ModuleJoueur;
 using System;
 using System.Data.SqlServerCe;
 using System.Windows.Controls;
@@ -17,8 +16,6 @@ using BPM2014.SVC.PaysSVC;
 using BPM2014.Comparaisons;
 using Transverse.Helper;
 using BPM2014_METIER.PaysMetier;
-using ComparaisonRecherche;
-using BPM2014.Modules.Joueur;
 
 namespace BPM2014
 {

@@ -7,15 +7,11 @@ using BPM2014;
 using WELVIVO;
 using BPM2014_DAO;
 using BPM2014_METIER;
-using Core.Métier;
 using Transverse;
 using Transverse.Helper;
-using WPFToolkit.Extended.Charting;
-using WPFToolkit.Extended.Controls;
 
 using System.Collections.ObjectModel;
 using System.Windows.Data;
-using Commun;
 
 namespace BPM2014
 {

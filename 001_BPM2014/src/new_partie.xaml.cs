@@ -10,24 +10,17 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Windows.Input;
 
-using BPM2014.DOMAINES.JoueursBDD;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC;
-using BPM2014.SVC.Game;
 using BPM2014.Comparaisons;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.PaysSVC;
-using BPM2014.SVC.Joueurs_Historique;
 using Transverse.Helper;
 using System.IO;
 using System.Threading;
 
-using BPM2014_METIER.ClubsMetier;
 using BPM2014_METIER.Championnats;
-using BPM2014_METIER.MetierXML;
-using BPM2014_METIER.Saisons;
 using BPM2014_METIER.PaysMetier;
-using BPM2014_METIER.StatistiquesMetier;
 using BPM2014_METIER.Joueurs;
 
 using WELVIVO;

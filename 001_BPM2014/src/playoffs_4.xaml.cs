@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using BPM2014.Modules.Xaml;
 using BPM2014.SVC;
 using BPM2014.SVC.Equipes;
 using WELVIVO;

@@ -1,6 +1,4 @@
 using BPM2014.SVC;
-using BPM2014.SVC.Calendrier;
-using BPM2014.SVC.Classement;
 using BPM2014.SVC.Equipes;
 using WELVIVO;
 using BPM2014_METIER.Calendrier;
@@ -12,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Transverse.Calendrier.Convertisseur;
 using Transverse.Helper;
 namespace BPM2014
 {

@@ -2,10 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using BPM2014_METIER.Competition;
 using BPM2014_METIER.Equipes;
-using BPM2014.SVC.Divers;
-using BPM2014_METIER.Calendriers;
 
 namespace BPM2014
 {

@@ -11,7 +11,6 @@ using WELVIVO;
 using BPM2014.SVC;
 using System.Globalization;
 using BPM2014.SVC.Joueurs;
-using BPM2014.SVC.Ligues;
 
 namespace BPM2014
 {

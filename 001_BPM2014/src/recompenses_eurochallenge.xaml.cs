@@ -9,7 +9,6 @@ using System.Windows.Documents;
 using BPM2014.SVC.Joueurs;
 using Memoire.Partie;
 using BPM2014.SVC;
-using BPM2014.Modules.Concretes;
 using Transverse.Helper;
 
 namespace BPM2014

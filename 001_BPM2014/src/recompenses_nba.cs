@@ -5,7 +5,6 @@ using Memoire;
 using Memoire.Partie;
 using MemoireLangue;
 using Transverse.Helper;
-using Launcher;
 using System.Data.SqlServerCe;
 using System.Windows;
 using System.Windows.Controls;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
-using BPM2014.Resources.Icones;
 using MemoireLangue;
 using Classes;
 using System.Data.Common;
@@ -14,14 +13,9 @@ using BPM2014.SVC.Joueurs;
 using Transverse.Helper;
 using BPM2014_METIER.Joueurs;
 using Memoire.Partie;
-using BPM2014_METIER.Divers;
 using System.Threading;
 using BPM2014_METIER.Equipes;
-using BPM2014_METIER.Suivi;
 using System.Net.Sockets;
-using BPM2014_METIER.Match.Protagonistes;
-using BPM2014_METIER.Match.Journal;
-using BPM2014_METIER.Match.Strategie;
 using System.Windows.Media.Effects;
 
 namespace BPM2014

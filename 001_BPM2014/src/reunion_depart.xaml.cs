@@ -1,9 +1,4 @@
-using BPM2014_METIER.Communication;
 using BPM2014_METIER.Equipes;
-using BPM2014_METIER.Recrutement;
-using BPM2014.SVC.Communication;
-using BPM2014.SVC.Competitions;
-using BPM2014.VIEWMODEL;
 using WELVIVO;
 using Memoire;
 using Memoire.Partie;

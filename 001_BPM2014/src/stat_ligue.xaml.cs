@@ -1,4 +1,3 @@
-using BPM2014.Modules.Joueur;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using System.Windows.Controls;
-using Microsoft.Windows.Controls;
 using System.Data.SqlServerCe;
 using MemoireLangue;
 

@@ -14,10 +14,7 @@ using BPM2014.SVC.Joueurs;
 using BPM2014_METIER.Calendrier;
 using Transverse.Helper;
 using BPM2014_DAO;
-using WELVIVO.Requetes;
 using BPM2014.SVC;
-using Transverse.Resources.Design;
-using BPM2014_METIER.Competitions;
 
 namespace BPM2014
 {

@@ -6,16 +6,12 @@ using System.Windows.Documents;
 using System.Collections.ObjectModel;
 using Transverse.Helper;
 using System.Data.SqlServerCe;
-using CommonControls.FenetreModale;
 using System.Globalization;
-using BPM2014.SVC.Libelles;
 using BPM2014.SVC.Joueurs;
-using BPM2014.SVC.Dynamiques;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.PaysSVC;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Contrats;
-using Memoire.Resultats;
 
 namespace BPM2014
 {

@@ -1,17 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System;
-using BPM2014_METIER.Utilisateurs;
-using BPM2014.DAO.Utilisateurs;
 using System.Data.SqlServerCe;
-using Utilisateurs;
 using WELVIVO;
-using Finance.CompteBancaire;
-using BPM2014.Utilitaires.MessageUtilitaire;
-using LibrairieStatic.Memoire.Langue;
-using Memoire.Joueur;
-using Simulations;
-using Classes.Utilisateur;
 using Transverse;
 using Transverse.Helper;
 using BPM2014_METIER.Calendrier;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using BPM2014.DAO;
-using BPM2014.Vues;
 using WELVIVO;
 using BPM2014.SVC.Joueurs;
 using BPM2014_METIER;

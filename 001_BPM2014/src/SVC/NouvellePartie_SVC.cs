@@ -4,19 +4,10 @@ using System.Data.SqlServerCe;
 using Transverse;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using JeuBPM2014;
 using BPM2014.DOMAINES;
-using BPM2014.DOMAINES.Evenements;
 using BPM2014.DOMAINES.Championnats;
-using BPM2014.DOMAINES.Saison;
 using BPM2014.SVC.Contrats;
-using BPM2014.DAO.Contrats;
 using BPM2014_METIER.Contrats;
-using BPM2014.SVC.Joueur;
-using BPM2014.SVC.Equipe;
-using BPM2014.SVC.CoachSVC;
-using BPM2014.SVC.JoueurSVC;
-using BPM2014.DOMAINES.Joueur;
 
 namespace BPM2014.SVC
 {

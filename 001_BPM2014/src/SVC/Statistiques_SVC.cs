@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using WELVIVO;
-using BPM2014_DAO.Statistiques;
 using BPM2014.DAO;
 using BPM2014_DAO.Equipes;
 

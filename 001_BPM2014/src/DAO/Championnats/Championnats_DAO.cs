@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using BPM2014_METIER.Championnats;
-using BPM2014.Memoire.Championnats;
+using Memoire.Championnats;
 using WELVIVO;
 
 namespace BPM2014.DAO.Championnats

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using BPM2014.ExceptionsBPM;
 using WELVIVO;
 using BPM2014_METIER.Joueurs;
-using Memoire.Helper;
 using Transverse.Helper;
 using System.Linq;
 using CONSTANTES.Championnats;
 using BPM2014_METIER.Championnats.NBA;
-using BPM2014_METIER.Evenements;
 
 namespace BPM2014.DAO.Championnats
 {

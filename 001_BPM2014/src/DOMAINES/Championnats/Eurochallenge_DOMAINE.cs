@@ -24,21 +24,16 @@ using BPM2014.SVC.Joueurs;
 
 using BPM2014.DAO.Classements;
 
-using BPM2014.DAO.Joueurs;
 
-using BPM2014.DAO.Participations;
 
 using BPM2014.SVC.Joueurs;
 
-using BPM2014.SVC.Calendrier;
 
-using BPM2014.SVC.Participations;
 
 using MemoireLangue;
 
 using Transverse.Helper;
 
-using BPM2014.DAO.Partenaires;
 
 using BPM2014.SVC.Equipes;
 
@@ -56,7 +51,6 @@ using BPM2014.DAO.Classements;
 
 using System.Windows;
 
-using BPM2014.SVC.Calendrier;
 
 using BPM2014.DAO.Calendriers;
 

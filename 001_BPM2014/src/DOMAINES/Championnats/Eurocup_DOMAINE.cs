@@ -14,21 +14,13 @@ using BPM2014.Metier.Evenements;
 using BPM2014.SVC;
 using BPM2014.DAO;
 using Memoire;
-using BPM2014_IHM.Pages.Championnats;
-using BPM2014_DAO.Evenements;
-using BPM2014_METIER.Evenements;
 using Transverse.Constantes;
 using BPM2014.DAO.Classements;
 using BPM2014.DAO.Calendriers;
-using BPM2014.Debug;
 using BPM2014.SVC.Championnats;
-using BPM2014.SVC.Calendrier;
 using BPM2014.SVC.Equipes;
-using BPM2014.SVC.Dynamique;
 using BPM2014.SVC.Coachs;
 using BPM2014.DOMAINES.Championnats;
-using BPM2014.IHM;
-using BPM2014.SVC.Divers;
 using BPM2014.SVC.Joueurs;
 
 namespace BPM2014.DOMAINES.Championnats

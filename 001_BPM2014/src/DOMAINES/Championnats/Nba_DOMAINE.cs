@@ -13,8 +13,6 @@ using BPM2014.SVC;
 using BPM2014.DAO.Calendriers;
 using BPM2014.SVC.Coachs;
 using BPM2014.SVC.Contrats;
-using BPM2014.SVC.Entrainements;
-using BPM2014.DAO.Joueurs;
 using BPM2014.DAO.Classements;
 using BPM2014.DAO.Championnats;
 using BPM2014_DAO;
@@ -24,7 +22,6 @@ using System.Data.SqlServerCe;
 using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
-using BPM2014.DAO.Contrats;
 using BPM2014.DAO;
 using MemoireLangue;
 using Memoire.Partie;
@@ -33,7 +30,6 @@ using Transverse;
 using BPM2014.SVC.Evenements;
 using System.Data;
 using System.Reflection;
-using BPM2014.SVC.Messagerie;
 using BPM2014.Metier.Evenements;
 
 namespace BPM2014.DOMAINES.Championnats

@@ -1,6 +1,5 @@
 using System;
 using BPM2014.DOMAINES.Championnats;
-using BPM2014.MEMOIRE;
 using BPM2014.SVC.Championnats;
 
 namespace BPM2014.Metier.Evenements

@@ -4,7 +4,6 @@ using Transverse;
 using BPM2014.Modules.Services;
 using BPM2014.SVC.Joueurs;
 using System.Windows.Threading;
-using BPM2014.CLIENT_WPF;
 using Transverse.Helper;
 
 namespace BPM2014.Modules.Services

@@ -7,7 +7,6 @@ using BPM2014.Comparaisons;
 using WELVIVO;
 using BPM2014_METIER.Calendrier;
 using BPM2014.SVC;
-using BPM2014.CONSTANTES;
 using LinesSeriesCustom;
 using PieChartCustom;
 using MemoireLangue;

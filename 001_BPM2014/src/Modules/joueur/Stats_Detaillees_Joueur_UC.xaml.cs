@@ -6,18 +6,15 @@ using Transverse.Helper;
 using System.Windows.Media.Animation;
 using BPM2014.SVC;
 using BPM2014_METIER.Calendrier;
-using BPM2014.SVC.Calendrier;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using WELVIVO;
 using System.Windows.Documents;
-using BPM2014.SVC.Statistiques;
 using System.Globalization;
 using MemoireLangue;
 using Memoire;
 using CONSTANTES;
 using PieChartCustom;
-using BPM2014_DAO.BPM;
 using LinesSeriesCustom;
 
 namespace BPM2014.Modules.joueur

@@ -2,11 +2,8 @@ using System;
 
 using System.Reflection;
 using Transverse.Helper;
-using BPM2014_DAO.Teams;
-using BPM2014_DAO.Competitions;
 using BPM2014_DAO.Joueurs;
 using BPM2014_METIER.Joueurs;
-using BPM2014_METIER.Competitions;
 using BPM2014_METIER.Calendrier;
 
 namespace BPM2014.SVC.Joueurs

@@ -4,7 +4,6 @@ using BPM2014_DAO.Joueurs;
 using BPM2014.DAO;
 using BPM2014.SVC;
 using BPM2014.SVC.Joueurs;
-using BPM2014.Vues;
 using WELVIVO;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER;

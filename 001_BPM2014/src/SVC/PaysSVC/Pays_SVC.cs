@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
-using BPM2014.Memoire;
 using System.Reflection;
 using System.IO;
 using BPM2014_METIER.PaysMetier;
 using System.Data;
 
 using Transverse.Helper;
-using BPM2014.Memoire.Pays;
+using Memoire.Pays;
 
 
 namespace BPM2014.SVC.PaysSVC

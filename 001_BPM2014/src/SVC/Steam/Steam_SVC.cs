@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using BPM2014.Memoire.Steam;
+using Memoire.Steam;
 using BPM2014_METIER.Matchs.Joue;
 using Transverse.Helper;
 

@@ -9,8 +9,6 @@ using System.Data.SqlServerCe;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Calendrier;
 using System.Windows.Media.Animation;
-using BPM2014.DAO.Equipes;
-using BPM2014.DAO.Calendrier;
 using Memoire.Partie;
 using BPM2014.SVC;
 using BPM2014.SVC.Equipes;

@@ -1,30 +1,16 @@
 using System;
 using System.Windows.Controls;
-using Transverse.Controles;
 using BPM2014_METIER;
-using Transverse.Window;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014_METIER.Monitoring;
-using BPM2014_METIER.GestionTournoi;
-using BPM2014_METIER.Admin.Convertor;
-using BPM2014.Visuel;
 using System.Windows;
-using BPM2014_METIER.GestionDonneesJoueur;
 using MemoireLangue;
 using Transverse;
 using BPM2014_METIER.Matchs;
-using BPM2014_METIER.GestionDonnees;
 using System.Windows.Input;
-using BPM2014.Modules.Test;
-using BPM2014.Modules.Utils;
 using Transverse.Helper;
-using BPM2014.Modules.matchs.IHM.statistiques;
-using BPM2014_METIER.Admin;
 using System.Windows.Media.Animation;
-using CommonControls.Controls;
-using BPM2014.Modules.matchs.TabCritere.ViewModel;
 
 namespace BPM2014.Modules.matchs.IHM
 {

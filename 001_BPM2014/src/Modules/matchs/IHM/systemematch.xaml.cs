@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using BPM2014_METIER.Systemes;
 using System.Windows;
 using BPM2014.Modules.systemes;
-using BPM2014.Modules.matchs.IHM.Cadres;
 using BPM2014_METIER.Matchs.Joue;
 using MemoireLangue;
 using Transverse;

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using BPM2014._Constantes;
 using BPM2014.DAO.Championnats;
 using BPM2014.SVC.Championnats;
 using MemoireLangue;
