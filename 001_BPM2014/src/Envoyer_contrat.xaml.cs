@@ -13,6 +13,7 @@ using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Contrats;
 using Memoire;
+using Partie = Memoire.Partie;
 using BPM2014_METIER.Equipes;
 using System.Windows.Threading;
 using Transverse.Helper;

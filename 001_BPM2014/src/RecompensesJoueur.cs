@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Data.SqlServerCe;
 using Transverse;
+using Helper = Transverse.Helper;
 using System.Data;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Equipes;

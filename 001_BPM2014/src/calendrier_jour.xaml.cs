@@ -1,4 +1,5 @@
 using Transverse;
+using Helper = Transverse.Helper;
 using System;
 using System.Windows.Controls;
 using System.Windows.Media;

@@ -7,6 +7,7 @@ using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Equipes;
 using Transverse;
+using Helper = Transverse.Helper;
 using Transverse.Helper;
 using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;

@@ -13,6 +13,7 @@ using System.IO;
 using System.Reflection;
 using WELVIVO;
 using Transverse;
+using Helper = Transverse.Helper;
 
 namespace BPM2014
 {

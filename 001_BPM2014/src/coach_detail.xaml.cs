@@ -489,7 +489,7 @@ namespace BPM2014
             DependencyObject src = (DependencyObject)e.OriginalSource;
             while (src != null &&
                     !(src is DataGridCell) &&
-                    !(src is Microsoft.Windows.Controls.Primitives.DataGridColumnHeader))
+                    !(src is System.Windows.Controls.Primitives.DataGridColumnHeader))
             {
                 src = System.Windows.Media.VisualTreeHelper.GetParent(src);
             }

@@ -15,6 +15,7 @@ using BPM2014_METIER;
 using System.Windows.Controls.DataVisualization.Charting;
 
 using Memoire;
+using Partie = Memoire.Partie;
 using MemoireLangue;
 using Transverse.Helper;
 

@@ -9,6 +9,7 @@ using BPM2014_METIER;
 using Microsoft.Win32;
 using System.Threading;
 using Transverse;
+using Helper = Transverse.Helper;
 using System.Windows.Threading;
 using BPM2014.Comparaisons;
 using MemoireLangue;

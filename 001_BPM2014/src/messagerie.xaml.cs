@@ -8,6 +8,7 @@ using WELVIVO;
 using BPM2014_DAO;
 using BPM2014_METIER;
 using Transverse;
+using Helper = Transverse.Helper;
 using Transverse.Helper;
 
 using System.Collections.ObjectModel;

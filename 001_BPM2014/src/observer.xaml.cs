@@ -13,6 +13,7 @@ using BPM2014_METIER.Joueurs;
 using Classes;
 using Transverse.Helper;
 using Memoire;
+using Partie = Memoire.Partie;
 using WELVIVO;
 
 namespace BPM2014

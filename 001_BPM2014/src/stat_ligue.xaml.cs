@@ -614,7 +614,7 @@ namespace BPM2014
             DependencyObject v = (DependencyObject)e.OriginalSource;
             // The walk goes up from the clicked element to a cell or a column header. Header
             // clicks and clicks on empty space open no menu.
-            while (v != null && !(v is DataGridCell || v is Microsoft.Windows.Controls.Primitives.DataGridColumnHeader))
+            while (v != null && !(v is DataGridCell || v is System.Windows.Controls.Primitives.DataGridColumnHeader))
             {
                 v = VisualTreeHelper.GetParent(v);
             }
@@ -659,7 +659,7 @@ namespace BPM2014
         private void dataGrid1_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             DependencyObject v = (DependencyObject)e.OriginalSource;
-            while (v != null && !(v is DataGridCell || v is Microsoft.Windows.Controls.Primitives.DataGridColumnHeader))
+            while (v != null && !(v is DataGridCell || v is System.Windows.Controls.Primitives.DataGridColumnHeader))
             {
                 v = VisualTreeHelper.GetParent(v);
             }

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Data.SqlServerCe;
 using Transverse.Helper;
 using Memoire;
+using Partie = Memoire.Partie;
 using WELVIVO;
 using BPM2014.SVC.Joueurs;
 using BPM2014.SVC;

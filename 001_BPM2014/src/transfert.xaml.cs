@@ -38,7 +38,7 @@ namespace BPM2014
             // Selects the gendered variant of the resource key from the game's sex setting, not
             // the player's.
             String sexe = "";
-            if (Memoire.Partie.Service.MemoireService.getSexePartie() == 1)
+            if (BPM2014.MemoireService.getSexePartie() == 1)
             {
                 sexe = "_1";
             }

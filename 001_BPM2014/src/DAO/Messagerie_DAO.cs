@@ -4,6 +4,7 @@ using BPM2014_METIER;
 using Transverse.Helper;
 using System.Reflection;
 using Transverse;
+using Helper = Transverse.Helper;
 using WELVIVO;
 
 namespace BPM2014.DAO

@@ -4,6 +4,7 @@ using System.Linq;
 using BPM2014_METIER;
 using System.Reflection;
 using Transverse;
+using Helper = Transverse.Helper;
 using Transverse.Helper;
 using WELVIVO;
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlServerCe;
 using Transverse;
+using Helper = Transverse.Helper;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using BPM2014.DOMAINES;

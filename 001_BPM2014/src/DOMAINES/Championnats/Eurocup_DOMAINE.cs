@@ -711,14 +711,14 @@ namespace BPM2014.DOMAINES.Championnats
                                 i--;
                             }
                             // Advances the progress display once per round scheduled.
-                            global::partie_avancement.AvancementPlus2Delegate();
+                            global::BPM2014.partie_avancement.AvancementPlus2Delegate();
                         }
                         if (aa == nbjournees)
                         {
                             dmf = dmf.AddDays(5);
                             Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new FinTop16Eurocup(), championId);
                             BPM2014.SVC.Championnats.Championnats_SVC.updateAvancementChampionnat(CONSTANTES.CHAMPIONNATS.EUROCUP_ID, (int)FinMatchsEurocup.TOP_16);
-                            global::partie_avancement.AvancementPlus1Delegate();
+                            global::BPM2014.partie_avancement.AvancementPlus1Delegate();
                         }
                         
                     }
@@ -895,7 +895,7 @@ namespace BPM2014.DOMAINES.Championnats
                     Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new FinPlayOffsEurocup(), CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
                 }
                 
-                global::partie_avancement.AvancementPlus1Delegate();
+                global::BPM2014.partie_avancement.AvancementPlus1Delegate();
                 Connexion_Bdd.SaveChangesCurrent();
             }
             catch (Exception ex)

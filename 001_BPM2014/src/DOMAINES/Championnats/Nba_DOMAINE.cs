@@ -27,6 +27,7 @@ using MemoireLangue;
 using Memoire.Partie;
 using WELVIVO;
 using Transverse;
+using Helper = Transverse.Helper;
 using BPM2014.SVC.Evenements;
 using System.Data;
 using System.Reflection;

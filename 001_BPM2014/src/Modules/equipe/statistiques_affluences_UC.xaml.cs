@@ -11,6 +11,7 @@ using LinesSeriesCustom;
 using PieChartCustom;
 using MemoireLangue;
 using Transverse;
+using Helper = Transverse.Helper;
 
 namespace BPM2014.Modules.equipe
 {

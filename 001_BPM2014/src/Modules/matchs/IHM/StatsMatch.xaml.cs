@@ -7,6 +7,7 @@ using BPM2014_METIER.Matchs.Joue;
 using System.Windows;
 using MemoireLangue;
 using Transverse;
+using Helper = Transverse.Helper;
 using BPM2014_METIER.Matchs;
 using System.Windows.Input;
 using Transverse.Helper;

@@ -12,6 +12,7 @@ using System.Resources;
 using System.Windows.Media.Effects;
 using MemoireLangue;
 using Transverse;
+using Helper = Transverse.Helper;
 namespace BPM2014.Modules.matchs.IHM
 {
     /// <summary>

@@ -8,6 +8,7 @@ using BPM2014.Modules.systemes;
 using BPM2014_METIER.Matchs.Joue;
 using MemoireLangue;
 using Transverse;
+using Helper = Transverse.Helper;
 using Transverse.Helper;
 
 
