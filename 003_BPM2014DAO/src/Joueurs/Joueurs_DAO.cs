@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using WELVIVO;
 using BPM2014_METIER.Joueurs;
-using BPM2014_METIER.Joueurs.Calendrier_Match;
 using Transverse.Helper;
 using Constantes = BPM2014_METIER.BPM_Constantes;
 

@@ -8,6 +8,7 @@ using WELVIVO;
 
 using System.Reflection;
 using Transverse;
+using Helper = Transverse.Helper;
 
 namespace BPM2014_DAO.Systemes
 {
