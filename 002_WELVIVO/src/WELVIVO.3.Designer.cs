@@ -12,8 +12,8 @@ using System.Xml.Serialization;
 [assembly: EdmSchemaAttribute()]
 #region EDM Relationship Metadata
 
-[assembly: EdmRelationshipAttribute("BM_databaseModel", "clé_étrangère_equipe_NCAA", "DYN_equipe", System.Data.Objects.DataClasses.RelationshipMultiplicity.ZeroOrOne, typeof(WELVIVO.DYN_equipe), "STA_NCAA_Universites", System.Data.Objects.DataClasses.RelationshipMultiplicity.Many, typeof(WELVIVO.STA_NCAA_Universites))]
-[assembly: EdmRelationshipAttribute("BM_databaseModel", "clé_étrangère_conférence", "STA_NCAA_conferences", System.Data.Objects.DataClasses.RelationshipMultiplicity.ZeroOrOne, typeof(WELVIVO.STA_NCAA_conferences), "STA_NCAA_Universites", System.Data.Objects.DataClasses.RelationshipMultiplicity.Many, typeof(WELVIVO.STA_NCAA_Universites))]
+[assembly: EdmRelationshipAttribute("BM_databaseModel", "clé_étrangère_equipe_NCAA", "DYN_equipe", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(WELVIVO.DYN_equipe), "STA_NCAA_Universites", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WELVIVO.STA_NCAA_Universites))]
+[assembly: EdmRelationshipAttribute("BM_databaseModel", "clé_étrangère_conférence", "STA_NCAA_conferences", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(WELVIVO.STA_NCAA_conferences), "STA_NCAA_Universites", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WELVIVO.STA_NCAA_Universites))]
 
 #endregion
 
