@@ -13,7 +13,7 @@ namespace Transverse.Helper
     {
         private static readonly object _verrou = new object();
 
-        public static string FichierLog
+        private static string FichierLog
         {
             get { return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log"), "BPM2014.log"); }
         }
