@@ -13,7 +13,6 @@ using System.Windows.Media;
 using System.Windows.Input;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Text.RegularExpressions;
 using System.Collections.ObjectModel;
 

@@ -8,7 +8,6 @@ using System.Reflection;
 using BPM2014_METIER.Joueurs;
 using MemoireLangue;
 using Transverse.Helper;
-using System.Windows.Controls.DataVisualization.Charting;
 using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Matchs;
 namespace BPM2014

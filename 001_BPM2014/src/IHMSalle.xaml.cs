@@ -8,7 +8,6 @@ using System.IO;
 using BPM2014.Modules.equipe;
 using System.Globalization;
 using CommonControls;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Media.Animation;
 using System.Reflection;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Classes.Classement;
 using BPM2014_METIER.Matchs.Simule;
 using WELVIVO;
 using System.Threading;

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using BPM2014;
 using MemoireLangue;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Markup;
 using System.Text.RegularExpressions;
 

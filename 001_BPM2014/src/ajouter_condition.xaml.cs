@@ -16,7 +16,6 @@ using Transverse.Helper;
 using MemoireLangue;
 using Memoire.Partie;
 using BPM2014.Metier.Evenements;
-using BPM2014.SVC.Evenements;
 
 namespace BPM2014
 {

@@ -12,7 +12,6 @@ using Transverse.Helper;
 using BPM2014.DOMAINES;
 using BPM2014.DOMAINES.Championnats;
 using System.Windows.Threading;
-using ListeEquipe = BPM2014_METIER.Equipes.ListeEquipe;
 using MemoireLangue;
 using WELVIVO;
 using MessageBox = System.Windows.MessageBox;

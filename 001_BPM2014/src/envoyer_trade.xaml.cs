@@ -5,7 +5,6 @@ using MemoireLangue;
 using BPM2014_METIER.Championnats.NBA;
 using Transverse.Helper;
 using BPM2014.SVC.Championnats;
-using BPM2014.SVC.Evenements;
 using BPM2014.Metier.Evenements;
 using BPM2014.SVC.Joueurs;
 

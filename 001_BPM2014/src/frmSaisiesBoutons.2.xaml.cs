@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Reflection;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using System.Windows.Controls.DataVisualization.Charting;
 using BPM2014;
 using Memoire;
 using Transverse.Helper;

@@ -24,7 +24,6 @@ using Microsoft.Win32;
 using MemoireLangue;
 
 
-using System.Windows.Controls.DataVisualization.Charting;
 using PieChartCustom;
 using LinesSeriesCustom;
 using System.Windows.Input;

@@ -28,7 +28,6 @@ using Memoire.Partie;
 using WELVIVO;
 using Transverse;
 using Helper = Transverse.Helper;
-using BPM2014.SVC.Evenements;
 using System.Data;
 using System.Reflection;
 using BPM2014.Metier.Evenements;

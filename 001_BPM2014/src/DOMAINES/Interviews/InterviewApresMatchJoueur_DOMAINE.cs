@@ -15,8 +15,6 @@ using MemoireLangue;
 using CONST = CONSTANTES;
 using MEMOIRE_JOUEURS = Memoire.Joueurs;
 using MEMOIRE_PARTIE = Memoire.Partie;
-using MEMOIRE_COACHS = Memoire.Coachs;
-using MEMOIRE_GESTION_CLUB = Memoire.GestionClub;
 
 namespace BPM2014.DOMAINES.Interviews
 {

@@ -9,8 +9,6 @@ using MemoireLangue;
 using CONST = CONSTANTES;
 using MEMOIRE_JOUEURS = Memoire.Joueurs;
 using MEMOIRE_PARTIE = Memoire.Partie;
-using MEMOIRE_COACHS = Memoire.Coachs;
-using MEMOIRE_GESTION_CLUB = Memoire.GestionClub;
 
 using BPM2014.SVC;
 using BPM2014_METIER.Calendrier;

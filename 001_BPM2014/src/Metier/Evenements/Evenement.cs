@@ -1066,7 +1066,7 @@ namespace BPM2014.Metier.Evenements
         /// Carries the stored event whose Arg_id fields each Start reads. Which fields are filled
         /// depends on the event type.
         /// </summary>
-        public Evenements.Evenement Evenement { get; set; }
+        public BPM2014.Evenement Evenement { get; set; }
 
         /// <summary>
         /// Shared connection handed to the services. Several events ignore it and the services open

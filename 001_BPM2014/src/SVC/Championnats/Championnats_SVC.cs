@@ -11,7 +11,6 @@ using BPM2014;
 using Memoire.Championnats;
 using Transverse.Helper;
 using Memoire.Joueurs;
-using Transverse.Constantes;
 using BPM2014.DOMAINES;
 using Memoire.Partie;
 using BPM2014_METIER.Equipes;

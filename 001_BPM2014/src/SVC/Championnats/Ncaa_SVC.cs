@@ -10,7 +10,6 @@ using BPM2014.SVC.Equipes;
 using WELVIVO;
 using Transverse.Helper;
 using BPM2014.DOMAINES;
-using Transverse.Constantes;
 using MemoireLangue;
 
 namespace BPM2014.SVC.Championnats

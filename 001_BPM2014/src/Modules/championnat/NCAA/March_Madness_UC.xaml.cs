@@ -12,7 +12,6 @@ using System.Data.SqlServerCe;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Transverse.Helper;
