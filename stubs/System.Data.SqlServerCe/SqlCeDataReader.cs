@@ -1,10 +1,10 @@
 // Stand-in for SQL Server Compact 4.0 (System.Data.SqlServerCe.SqlCeDataReader), handing on to SQLite
 // through Mono.Data.Sqlite. Values come back with the CLR types SQL Server Compact gives: SQLite's
 // 64-bit integers become Int32 (int columns, identity keys, COUNT and SUM of ints) unless the column
-// is declared BIGINT; FLOAT gives Double and DATETIME gives DateTime.
+// is declared BIGINT; FLOAT gives Double and DATETIME (stored as text) gives DateTime, as
+// Mono.Data.Sqlite reads them from the declared column type.
 using System.Collections;
 using System.Data.Common;
-using System.Globalization;
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
@@ -29,15 +29,12 @@ namespace System.Data.SqlServerCe
                 if (l >= int.MinValue && l <= int.MaxValue && !IsDeclared(ordinal, "BIGINT"))
                     return (int)l;
             }
-            else if (v is string && IsDeclared(ordinal, "DATETIME"))
-                return DateTime.Parse((string)v, CultureInfo.InvariantCulture);
             return v;
         }
 
         private bool IsDeclared(int ordinal, string type)
         {
-            string declared = reader.GetDataTypeName(ordinal);
-            return declared != null && declared.Trim().Equals(type, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(reader.GetDataTypeName(ordinal), type, StringComparison.OrdinalIgnoreCase);
         }
 
         public override object this[int ordinal] { get { return GetValue(ordinal); } }
