@@ -156,6 +156,7 @@ namespace BPM2014
 
                         if (Convert.ToInt32(cmd2.ExecuteScalar()) == 0) // s'il n'existe pas
                         {
+                            cmd2.Connection = connev;
                             cmd2.CommandText = "UPDATE DYN_systemes SET scenario=0 WHERE id=@id";
                             cmd2.ExecuteNonQuery();
                         }

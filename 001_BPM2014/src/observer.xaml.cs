@@ -638,7 +638,7 @@ namespace BPM2014
                 if ((int)cmd.ExecuteScalar() > 0)
                 {
 
-                    IDbCommand cmd2 = new SqlCeCommand("SELECT DYN_rapport_espoir.espoir_id,DYN_rapport_espoir.potentiel, DYN_rapport_espoir.motivation, DYN_rapport_espoir.frequence FROM DYN_rapport_espoir WHERE DYN_rapport_espoir.fini=1 ORDER BY DYN_rapport_espoir.id DESC", cn);
+                    IDbCommand cmd2 = new SqlCeCommand("SELECT DYN_rapport_espoir.id_espoir,DYN_rapport_espoir.potentiel, DYN_rapport_espoir.motivation, DYN_rapport_espoir.frequence FROM DYN_rapport_espoir WHERE DYN_rapport_espoir.fini=1 ORDER BY DYN_rapport_espoir.id DESC", cn);
 
 
                     IDataReader dr2 = cmd2.ExecuteReader();
@@ -646,7 +646,7 @@ namespace BPM2014
 
                     while (dr2.Read())
                     {
-                        int joueurid = Convert.ToInt32(dr2["espoir_id"]);
+                        int joueurid = Convert.ToInt32(dr2["id_espoir"]);
                         Joueur joueur = SVC.Joueurs.Joueurs_SVC.RechercherJoueurParId(joueurid);
                         string nom = ((JoueurEtatCivil)joueur.EtatCivil).Joueur_nom;
                         string prenom = ((JoueurEtatCivil)joueur.EtatCivil).Joueur_prenom;

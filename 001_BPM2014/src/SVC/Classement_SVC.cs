@@ -14,7 +14,7 @@ namespace BPM2014.SVC
                 // Leagues 44 and 71 rank by conference position from the division table; all
                 // others use the plain standing.
                 if (idc == 44 || idc == 71)
-                    cmd = new SqlCeCommand("SELECT position_conf FROM DYN_classement_division WHERE idt=@idt AND idl=@idc", connev);
+                    cmd = new SqlCeCommand("SELECT position_conf FROM DYN_classement_divisions WHERE idt=@idt AND idl=@idc", connev);
                 else
                     cmd =new SqlCeCommand("SELECT position FROM DYN_classement WHERE id_equipe=@idt AND id_champ=@idc", connev);
                 cmd.Parameters.AddWithValue("@idt", idt);
