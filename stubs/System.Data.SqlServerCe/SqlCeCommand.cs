@@ -48,14 +48,9 @@ namespace System.Data.SqlServerCe
 
         protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
 
-        public new SqlCeParameter CreateParameter()
-        {
-            return new SqlCeParameter();
-        }
-
         protected override DbParameter CreateDbParameter()
         {
-            return CreateParameter();
+            return new SqlCeParameter();
         }
 
         public new SqlCeDataReader ExecuteReader()

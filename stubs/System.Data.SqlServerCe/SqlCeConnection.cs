@@ -77,14 +77,9 @@ namespace System.Data.SqlServerCe
             base.Dispose(disposing);
         }
 
-        public new SqlCeCommand CreateCommand()
-        {
-            return new SqlCeCommand(null, this);
-        }
-
         protected override DbCommand CreateDbCommand()
         {
-            return CreateCommand();
+            return new SqlCeCommand(null, this);
         }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
