@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 
 using Transverse;
+using Helper = Transverse.Helper;
 
 
 namespace BPM2014_METIER.Calendrier

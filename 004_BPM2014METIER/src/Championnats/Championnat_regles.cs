@@ -4,6 +4,7 @@ using System.Data.SqlServerCe;
 using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Contrats;
 using Transverse;
+using Helper = Transverse.Helper;
 
 
 namespace BPM2014_METIER.Championnats

@@ -130,9 +130,9 @@ namespace BPM2014_METIER.Equipes
         {
             get
             {
-                if (type > 0) return Equipes_CONSTANTES.typeEquipe.ESPOIR;
-                else if (type == 0) return Equipes_CONSTANTES.typeEquipe.LIBRE;
-                else return Equipes_CONSTANTES.typeEquipe.SATELLITE;
+                if (type > 0) return Equipes_CONSTANTES.typeEquipe.EQUIPE_ESPOIR;
+                else if (type == 0) return Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO;
+                else return Equipes_CONSTANTES.typeEquipe.EQUIPE_JEUNE;
             }
         }
         #endregion

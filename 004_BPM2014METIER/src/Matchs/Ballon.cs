@@ -11,6 +11,11 @@ namespace BPM2014_METIER.Matchs
     /// </summary>
     public class Ballon
     {
+        /// <summary>
+        /// Largeur de la balle en vol (passes), celle de la balle standard.
+        /// </summary>
+        public const int ANGLE_RELATIF_BALLON = TaillePositionBalle.STANDARD;
+
         #region Getter/Setter
         /// <summary>
         /// This field is not tied to the position list below.

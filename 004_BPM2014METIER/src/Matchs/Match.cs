@@ -8,6 +8,15 @@ namespace BPM2014_METIER.Matchs
 {
     public abstract class Match
     {
+        /// <summary>
+        /// Rangs des deux équipes d'un match (index de Equipes).
+        /// </summary>
+        public enum Rangs
+        {
+            RANG_EQUIPE_HOME = 0,
+            RANG_EQUIPE_AWAY = 1
+        }
+
         private CalendrierMatch _objetMatch;
         public CalendrierMatch ObjetMatch
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using BPM2014_METIER.Systemes.ElementsSystemes;
-using BPM2014_METIER.Systemes.Collections;
 using BPM2014_METIER.Systemes.ElementsSystemes.Defense;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 

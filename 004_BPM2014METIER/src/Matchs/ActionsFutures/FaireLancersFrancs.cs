@@ -7,6 +7,7 @@ using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Matchs.ActionsPrecedentes;
 using BPM2014_METIER.Matchs.Evenements;
 using Transverse;
+using Helper = Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.ActionsFutures
 {
@@ -38,7 +39,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
                 DeplacerLesJoueurs();
 
                 // The first argument 5 is passed here, while the pauses between attempts pass 3.
-                ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(5, true, Parent);
+                Systemes.ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(5, true, Parent);
 
                 ActionFuture actionSuivante = EffectuerlesTirs();
 
@@ -112,7 +113,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
                 {
                     AjouterLeCommentaireDeTirDuLancer(lancer_actuel);
 
-                    ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(3, true, Parent);
+                    Systemes.ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(3, true, Parent);
 
                     cetteActionFuture = TenterUnLancerFranc(lancer_actuel);
 
@@ -136,7 +137,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
         {
             try
             {
-                ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(3, true, Parent);
+                Systemes.ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(3, true, Parent);
                 // The loop body runs four times, for indices 0 through 3. Each pass appends the
                 // same ball position at the shooter's last position.
                 for (int position_balle = 0; position_balle <= 3; position_balle++)
@@ -147,7 +148,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
                 }
 
                 //On remet tt le monde a la même pos
-                ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(3, false, Parent);
+                Systemes.ElementsSystemes.Position.RemettreToutLeMondeALaMemePosition(3, false, Parent);
             }
             catch (Exception ex)
             {
@@ -335,7 +336,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
 
                 // Every player is brought up to the same step count, so later actions start from
                 // aligned positions.
-                ElementsSystemes.Position.EgaliserLesEncours(Parent, encours_max);
+                Systemes.ElementsSystemes.Position.EgaliserLesEncours(Parent, encours_max);
             }
             catch (Exception ex)
             {
@@ -382,7 +383,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
 
                     // The ball follows the shooter step by step, with one ball position appended
                     // for each player position.
-                    Parent.BallonDuMatch.AjouterPosition(Systemes.Ballon.GetPositionBalleFromJoueur(nouvelle_pos, isRight), 12);
+                    Parent.BallonDuMatch.AjouterPosition(Ballon.GetPositionBalleFromJoueur(nouvelle_pos, isRight), 12);
                     
                   
                     //Les attaquants annoncent les lancers

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using Transverse.Helper;
-using Transverse.Utilitaires;
 using MemoireLangue;
 using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Systemes;

@@ -205,7 +205,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
                 // The arrival point is the ball position tied to the rebounder for the current
                 // attacking side. The offset of 6 is added here as well as to the start, so both
                 // ends use the same shifted reference.
-                var arrivee = new Systemes.ElementsSystemes.Position(Matchs.Joue.Ballon.GetPositionBalleFromJoueur(Parent.Equipes[RangEquipeDuJoueurQuiPrendLeRebond].Joueurs[JoueurQuiPrendLeRebond - 1].GetLastPosition(), droite));
+                var arrivee = new Systemes.ElementsSystemes.Position(Matchs.Ballon.GetPositionBalleFromJoueur(Parent.Equipes[RangEquipeDuJoueurQuiPrendLeRebond].Joueurs[JoueurQuiPrendLeRebond - 1].GetLastPosition(), droite));
                 arrivee.X += Convert.ToInt32(6);
                 arrivee.Y += Convert.ToInt32(6);
 

@@ -6,7 +6,6 @@ using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 using MemoireLangue;
-using Transverse.Utilitaires;
 namespace BPM2014_METIER.Matchs.ActionsFutures
 {
     /// <summary>

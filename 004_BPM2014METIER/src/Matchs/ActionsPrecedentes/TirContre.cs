@@ -1,8 +1,7 @@
 using BPM2014_METIER.Matchs.ActionsFutures;
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014_METIER.Matchs.Joue.Bruitage;
+using static BPM2014_METIER.Matchs.Joue.Bruitage;
 using BPM2014_METIER.Systemes.ElementsSystemes;
-using BPM2014_METIER.Systemes.ElementsSystemes.Rebond;
 using MemoireLangue;
 using System;
 using Transverse.Helper;

@@ -1,6 +1,6 @@
 using BPM2014_METIER.Matchs.ActionsFutures;
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014_METIER.Matchs.Joue.Bruitage;
+using static BPM2014_METIER.Matchs.Joue.Bruitage;
 using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 using MemoireLangue;

@@ -1,5 +1,4 @@
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014_METIER.Outils;
 using Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.Evenements

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Transverse;
+using Helper = Transverse.Helper;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Defense;
@@ -12,6 +13,7 @@ using BPM2014_METIER.Matchs.ActionsPrecedentes;
 using BPM2014_METIER.Matchs.Evenements;
 using BPM2014_METIER.Matchs.ActionsFutures;
 using BPM2014_METIER.Matchs.Reqs;
+using CONSTANTES.Systemes;
 
 namespace BPM2014_METIER.Matchs.Joue
 {
@@ -66,6 +68,15 @@ namespace BPM2014_METIER.Matchs.Joue
         public const int CONSTANTE_REMISE_EN_JEU = 6;
         public const int CONSTANTE_TEMPS_MORT_EN_COURS = 7;
         public const int CONSTANTE_CHANGEMENTS_EFFECTUES = 8;
+
+        /// <summary>
+        /// Etats posés par les actions : après un panier marqué, le jeu reprend par une remise en
+        /// jeu, comme après un lancer franc réussi.
+        /// </summary>
+        public enum EtatJouee
+        {
+            PasLaMi_Temps = CONSTANTE_REMISE_EN_JEU
+        }
 
         private EquipeMatchJoue[] _equipes;
         private SalleMatch _salle;
@@ -168,7 +179,7 @@ namespace BPM2014_METIER.Matchs.Joue
                 {
                     if (Systemes[i].Protection != 2)
                     {
-                        if (_type_defense == Systeme.CONSTANTE_DEFENSE_INDIV_DT || _type_defense == Systeme.CONSTANTE_DEFENSE_INDIV_10)
+                        if (_type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN || _type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN)
                         {
                             if (Systemes[i].TypeDeFinDuSysteme == type_fin
                                 && Systemes[i].FormationDepart == type_formation_depart && Systemes[i].TypeDeDefense <= 1
@@ -177,10 +188,10 @@ namespace BPM2014_METIER.Matchs.Joue
                                 ListeSystemes.Add(Systemes[i]);
                             }
                         }
-                        else if (_type_defense == Systeme.CONSTANTE_DEFENSE_ZONE_PRESS || _type_defense == Systeme.CONSTANTE_DEFENSE_ZONE_131)
+                        else if (_type_defense == Defenses_CONSTANTES.DEFENSE_ZONE_PRESS || _type_defense == Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1)
                         {
                             if (Systemes[i].TypeDeFinDuSysteme == type_fin
-                                && Systemes[i].FormationDepart == type_formation_depart && (Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_ZONE_PRESS || Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_ZONE_131)
+                                && Systemes[i].FormationDepart == type_formation_depart && (Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_ZONE_PRESS || Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1)
                                 && Systemes[i].JoueurQuiTire == poste)
                             {
                                 ListeSystemes.Add(Systemes[i]);
@@ -223,25 +234,25 @@ namespace BPM2014_METIER.Matchs.Joue
                 {
 					// Only plays whose end type is above CONSTANTE_3PTS qualify in this first
 					// pass, and only those short enough to finish before the clock runs out.
-					if (Systemes[i].TypeDeFinDuSysteme > Systeme.CONSTANTE_3PTS
+					if (Systemes[i].TypeDeFinDuSysteme > Systemes_CONSTANTES.TYPE_FIN_3PTS
 					&& ((Systemes[i].GetDureeSystemeBase() <= temps_max)))
                     {
-                        if (_type_defense == Systeme.CONSTANTE_DEFENSE_INDIV_DT
-                            || _type_defense == Systeme.CONSTANTE_DEFENSE_INDIV_10)
+                        if (_type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN
+                            || _type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN)
                         {
-                            if (Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_INDIV_DT
+                            if (Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN
                                 ||
-                                Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_INDIV_10)
+                                Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN)
                             {
                                 _systemesDispo.Add(Systemes[i]);
                             }
                         }
-                        else if (_type_defense == Systeme.CONSTANTE_DEFENSE_ZONE_PRESS
-                            || _type_defense == Systeme.CONSTANTE_DEFENSE_ZONE_131)
+                        else if (_type_defense == Defenses_CONSTANTES.DEFENSE_ZONE_PRESS
+                            || _type_defense == Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1)
                         {
-                            if (Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_ZONE_131
+                            if (Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1
                                 ||
-                                Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_ZONE_PRESS)
+                                Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_ZONE_PRESS)
                             {
                                 _systemesDispo.Add(Systemes[i]);
                             }
@@ -344,22 +355,22 @@ namespace BPM2014_METIER.Matchs.Joue
                         {
                             if (Systemes[i].GetDureeSystemeBase() <= temps_max)
                             {
-                                if (_type_defense == Systeme.CONSTANTE_DEFENSE_INDIV_DT
-                                    || _type_defense == Systeme.CONSTANTE_DEFENSE_INDIV_10)
+                                if (_type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN
+                                    || _type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN)
                                 {
-                                    if (Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_INDIV_DT
+                                    if (Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN
                                         ||
-                                        Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_INDIV_10)
+                                        Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN)
                                     {
                                         _systemesDispo.Add(Systemes[i]);
                                     }
                                 }
-                                else if (_type_defense == Systeme.CONSTANTE_DEFENSE_ZONE_PRESS
-                                    || _type_defense == Systeme.CONSTANTE_DEFENSE_ZONE_131)
+                                else if (_type_defense == Defenses_CONSTANTES.DEFENSE_ZONE_PRESS
+                                    || _type_defense == Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1)
                                 {
-                                    if (Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_ZONE_131
+                                    if (Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1
                                         ||
-                                        Systemes[i].TypeDeDefense == Systeme.CONSTANTE_DEFENSE_ZONE_PRESS)
+                                        Systemes[i].TypeDeDefense == Defenses_CONSTANTES.DEFENSE_ZONE_PRESS)
                                     {
                                         _systemesDispo.Add(Systemes[i]);
                                     }
@@ -445,10 +456,10 @@ namespace BPM2014_METIER.Matchs.Joue
 
                 switch (systeme.TypeDeFinDuSysteme)
                 {
-                    case Systeme.CONSTANTE_3PTS: { if (jmj.TroisPtsAutorisation) { isautorise = true; } break; }
-                    case Systeme.CONSTANTE_DEMIDIST: { if (jmj.DeuxptsAutorisation) { isautorise = true; } break; }
-                    case Systeme.CONSTANTE_PENETRATION: { if (jmj.PenetrationAutorisation) { isautorise = true; } break; }
-                    case Systeme.CONSTANTE_INSIDE: { if (jmj.TirInterieurAutorisation) { isautorise = true; } break; }
+                    case Systemes_CONSTANTES.TYPE_FIN_3PTS: { if (jmj.TroisPtsAutorisation) { isautorise = true; } break; }
+                    case Systemes_CONSTANTES.TYPE_FIN_2PTS: { if (jmj.DeuxptsAutorisation) { isautorise = true; } break; }
+                    case Systemes_CONSTANTES.TYPE_FIN_PENETRATION: { if (jmj.PenetrationAutorisation) { isautorise = true; } break; }
+                    case Systemes_CONSTANTES.TYPE_FIN_TIR_INTERIEUR: { if (jmj.TirInterieurAutorisation) { isautorise = true; } break; }
                     default: break;
                 }
                 
@@ -1590,7 +1601,7 @@ namespace BPM2014_METIER.Matchs.Joue
 
                     switch (this.Equipes[rang_equip].TypeDefense)
                     {
-                        case Systeme.CONSTANTE_DEFENSE_INDIV_DT:
+                        case Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN:
                             {
                                 fd = new IndivDemiTerrain
                                 {
@@ -1598,7 +1609,7 @@ namespace BPM2014_METIER.Matchs.Joue
                                 };
                                 break;
                             }
-                        case Systeme.CONSTANTE_DEFENSE_INDIV_10:
+                        case Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN:
                             {
                                 fd = new IndivToutTerrain
                                 {
@@ -1607,7 +1618,7 @@ namespace BPM2014_METIER.Matchs.Joue
 
                                 break;
                             }
-                        case Systeme.CONSTANTE_DEFENSE_ZONE_131:
+                        case Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1:
                             {
                                 fd = new Zone131
                                 {
@@ -1616,7 +1627,7 @@ namespace BPM2014_METIER.Matchs.Joue
 
                                 break;
                             }
-                        case Systeme.CONSTANTE_DEFENSE_ZONE_32:
+                        case Defenses_CONSTANTES.DEFENSE_ZONE_3_2:
                             {
                                 fd = new Zone32
                                 {
@@ -1625,7 +1636,7 @@ namespace BPM2014_METIER.Matchs.Joue
 
                                 break;
                             }
-                        case Systeme.CONSTANTE_DEFENSE_ZONE_23:
+                        case Defenses_CONSTANTES.DEFENSE_ZONE_2_3:
                             {
                                 fd = new Zone23
                                 {
@@ -1634,7 +1645,7 @@ namespace BPM2014_METIER.Matchs.Joue
 
                                 break;
                             }
-                        case Systeme.CONSTANTE_DEFENSE_ZONE_PRESS:
+                        case Defenses_CONSTANTES.DEFENSE_ZONE_PRESS:
                             {
                                 fd = new ZonePress
                                 {

@@ -88,7 +88,8 @@ namespace BPM2014_METIER.Matchs.Joue
         public int[] ChangementHome = new int[5];
         public int[] ChangementAway = new int[5];
         /// <summary>
-        /// Holds two inner slots, both null until something assigns them.
+        /// Changements demandés par équipe : Changement[0] est ChangementHome, Changement[1]
+        /// ChangementAway (voir FaireLesChangements).
         /// </summary>
         public int[][] Changement = new int[2][];
 
@@ -167,6 +168,8 @@ namespace BPM2014_METIER.Matchs.Joue
         {
             ListeEtatsScore = new List<EtatScore>();
             ListeDesCommentaires = new List<Commentaire>();
+            Changement[0] = ChangementHome;
+            Changement[1] = ChangementAway;
 
             IsTempsDefileActuellement = false;
             IsMatchTermine = false;

@@ -1,12 +1,5 @@
-using BPM2014_METIER.Ligues.Initialisateur;
 using BPM2014_METIER.Joueurs;
-using WELVIVO.AccessSQLCE;
-using BPM2014_METIER.Clubs;
-using WELVIVO.Competitions;
-using BPM2014_METIER.Ligues;
 using BPM2014_METIER.Championnats;
-using BPM2014_METIER.Competition;
-using Transverse.Aleatoire;
 using BPM2014_METIER.Matchs;
 
 namespace BPM2014_METIER.Matchs.Simule

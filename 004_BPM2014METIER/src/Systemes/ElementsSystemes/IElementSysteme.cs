@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.Reqs;
 using BPM2014_METIER.Matchs.Joue;
-using BPM2014_METIER.Matchs.Ballon;
 
-using BPM2014_METIER.Matchs.Carac;
 using BPM2014_METIER.Systemes.ElementsSystemes.Defense;
 using Transverse.Helper;
 using System.Xml.Serialization;
-using BPM2014_METIER.Matchs.Joue.Actions;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 #endregion
 

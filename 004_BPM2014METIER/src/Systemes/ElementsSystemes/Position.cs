@@ -4,6 +4,7 @@ using BPM2014_METIER.Matchs.Reqs;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.Joue;
 using Transverse;
+using Helper = Transverse.Helper;
 using System.Xml.Serialization;
 
 namespace BPM2014_METIER.Systemes.ElementsSystemes

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using BPM2014_METIER.Systemes.ElementsSystemes.Defensif;
 using Transverse.Helper;
 using System.Reflection;
 using BPM2014_METIER.Matchs;

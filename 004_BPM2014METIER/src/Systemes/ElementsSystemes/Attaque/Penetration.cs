@@ -6,27 +6,18 @@ using System.Windows;
 
 using Transverse.Helper;
 using Transverse;
+using Helper = Transverse.Helper;
 using MemoireLangue;
-using BPM2014_METIER.Systemes.ElementsSystemes.Personnages;
 
-using BPM2014_METIER.Systemes.ElementsSystemes.ElementsDefensifs;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
-using BPM2014_METIER.Systemes.ElementsSystemes.ElementsAttaque;
 
 using BPM2014_METIER.Matchs.Reqs;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Matchs.ActionsPrecedentes;
-using BPM2014_METIER.Systemes.ElementsSystemes.Options;
 using CONSTANTES.Systemes;
-using CONSTANTES.Divers;
-using BPM2014_METIER.Systemes.ElementsSystemes.Tendances;
 using System.Reflection;
-using CONSTANTES.Commentaires;
 using System.Xml;
-using CONSTANTES.Systemes.Attributs;
-using CONSTANTES.Autres;
-using CONSTANTES.Systemes.Attaque;
 
 namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
 {
@@ -152,7 +143,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
 
                     stat.Points = 0;
 
-                    reponse.ActionPrecedente = new TirContre() { JoueurQuiFaitLeContre = jqli, RangEquipeDuJoueurQuiFaitLeContre = rang };
+                    reponse.ActionPrecedente = new TirContre(false, null) { JoueurQuiFaitLeContre = jqli, RangEquipeDuJoueurQuiFaitLeContre = rang };
                     this.MoralDown(req.Parent, req.JoueurConcerne, 2, req.RangEquipeDuJoueurConcerne);
 
                     reponse.ActionPrecedente.AjouterStatPending(new StatistiquesPendings() { IdJoueur = req.JoueurConcerne.ObjetJoueur.EtatCivil.IdJoueur, RangEquipe = req.RangEquipeDuJoueurConcerne, Stats = stat });
@@ -187,7 +178,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                     // change of 0.
                     stat.Points = 2 + pts;
 
-                    reponse.ActionPrecedente = new TirReussi() { };
+                    reponse.ActionPrecedente = new TirReussi(false, null) { };
                     this.MoralUp(req.Parent, req.JoueurConcerne, pts, req.RangEquipeDuJoueurConcerne);
 
                     reponse.ActionPrecedente.AjouterStatPending(new StatistiquesPendings() { IdJoueur = req.JoueurConcerne.ObjetJoueur.EtatCivil.IdJoueur, RangEquipe = req.RangEquipeDuJoueurConcerne, Stats = stat });
@@ -217,7 +208,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
 
                     stat.Points = 0;
 
-                    reponse.ActionPrecedente = new TirRate() { };
+                    reponse.ActionPrecedente = new TirRate(false, null) { };
                     this.MoralDown(req.Parent, req.JoueurConcerne, 0, req.RangEquipeDuJoueurConcerne);
 
                     reponse.ActionPrecedente.AjouterStatPending(new StatistiquesPendings() { IdJoueur = req.JoueurConcerne.ObjetJoueur.EtatCivil.IdJoueur, RangEquipe = req.RangEquipeDuJoueurConcerne, Stats = stat });

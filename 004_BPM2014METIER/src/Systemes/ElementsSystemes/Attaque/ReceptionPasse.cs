@@ -8,7 +8,6 @@ using CONSTANTES.Systemes;
 using BPM2014_METIER.Matchs.Reqs;
 using BPM2014_METIER.Matchs;
 using System.Xml.Serialization;
-using CONSTANTES.Options;
 using CONSTANTES.Joueurs;
 using Transverse.Helper;
 using CONSTANTES;
@@ -111,7 +110,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                 }
 
                 // Si la première action est une reception de passe (remise en jeu en début de série)
-                if (req.Parent.GetActionPrecedente() != null)
+                if (req.Parent.ActionPrecedente != null)
                 {
                     // When a previous action exists, the receiver stays in place and keeps looking
                     // at the same point as before.

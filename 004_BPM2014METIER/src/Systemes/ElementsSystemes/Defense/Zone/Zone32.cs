@@ -1,7 +1,6 @@
 using System;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.Reqs;
-using BPM2014_METIER.Systemes.ElementsSystemes.Defense.Homme;
 using Transverse.Helper;
 
 namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Zone
