@@ -4,6 +4,7 @@
 -- Written in SQL Server Compact 4.0's SQL. The build (stubs/System.Data.SqlServerCe/SqlCeDatabases.targets)
 -- runs it through sqlite3, the storage of the SQL CE stand-in, turning "INT IDENTITY(1,1) PRIMARY KEY"
 -- into SQLite's "INTEGER PRIMARY KEY". Dates are stored as 'yyyy-MM-dd HH:mm:ss', as the stand-in writes them.
+-- The seed rows give their identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF).
 
 CREATE TABLE avancement_championnat (
     id_championnat INT,
@@ -1407,3 +1408,340 @@ CREATE TABLE STA_tactiques (
     defenseur5_x INT,
     defenseur5_y INT
 );
+
+-- Seed data: one men's league of eight teams of twelve players, enough to start a new game and play a season.
+
+-- DYN_date: the day the game starts (read by position: day, month, year)
+-- (date_jour, date_mois, date_annee)
+INSERT INTO DYN_date VALUES (1, 7, 2013);
+
+-- DYN_param_partie: automatic training on
+-- (entrainement_on)
+INSERT INTO DYN_param_partie VALUES (1);
+
+-- DYN_pays: the league country, and the USA (id 2, Pays_CONSTANTES.NATIONALITE_USA)
+-- (id, nom_pays, nom_habitants, abreviation)
+INSERT INTO DYN_pays VALUES (1, 'Valmorie', 'Valmoriens', 'VAL');
+INSERT INTO DYN_pays VALUES (2, 'Etats-Unis', 'Americains', 'USA');
+
+-- DYN_championnat: one first-division men's league (id 1 is none of the special ids 42, 44, 47, 49, 50, 71)
+-- (id, championnat_pays, nom_ligue, abreviation_championnat, nom_championnat, division, creation, president, abreviation_logo, sous_ligue, joue, reputation, sexe, type, fake_name)
+INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championnat de Valmorie', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 10, 0, 0, 'Ligue Valmorienne');
+
+-- DYN_regles: a double round robin (match_nb = rounds) starting the first Saturday of October, no playoffs, no promotion or relegation
+-- (ligue_id, quart_temps, faute_max, usa_max, etranger_max, playoff_nb_equipe, promu_nb, relegue_nb, match_nb, sous_ligue, playoff_match, playoff_finale, playoff_finale_lieu, type_promu1, type_promu2, type_promu3, ecart_match, debut_championnat)
+INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 0, 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
+
+-- DYN_equipe: eight professional teams of league 1 (type 0)
+-- (championnat_id, id_equipe, nom_equipe, nom_court_equipe, creation, budget, president, masse_salariale, abrev_logo, abrev_nom, DYN_valeur, pays_id, ville, type_jeu, joue, couleur_home, couleur_away, ennemie_1, ennemie_2, historique, supporter, renomee, cohesion, renomee_mondiale, capacite_salle, type, sexe)
+INSERT INTO DYN_equipe VALUES (1, 1, 'BC Brevanne', 'Brevanne', 1937, 5200000, 'Aurel Noiret', 804000, 'bre', 'BRE', 80, 1, 'Brevanne', 3, 1, -16776961, -1, 2, 8, '', 9000, 14, 50, 5, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 2, 'Castelmont Basket', 'Castelmont', 1944, 4400000, 'Pierrick Pradeilles', 780000, 'cas', 'CAS', 72, 1, 'Castelmont', 4, 1, -65536, -1, 3, 1, '', 7000, 12, 50, 4, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 3, 'Lorvieux Olympique', 'Lorvieux', 1951, 4100000, 'Hugo Issartel', 800400, 'lor', 'LOR', 70, 1, 'Lorvieux', 4, 1, -16744448, -1, 4, 2, '', 6500, 12, 50, 4, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 4, 'Saint-Arles BC', 'Saint-Arles', 1958, 3600000, 'Dorian Kervalec', 798000, 'sar', 'SAR', 65, 1, 'Saint-Arles', 1, 1, -256, -1, 5, 3, '', 5000, 10, 50, 3, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 5, 'Union Montgaray', 'Montgaray', 1965, 3400000, 'Gaetan Hourtal', 782400, 'mon', 'MON', 62, 1, 'Montgaray', 4, 1, -8388480, -1, 6, 4, '', 4500, 9, 50, 3, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 6, 'Vallombre Basket', 'Vallombre', 1972, 3200000, 'Gaetan Mazerand', 782400, 'val', 'VAL', 60, 1, 'Vallombre', 0, 1, -23296, -1, 7, 5, '', 4200, 9, 50, 3, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 7, 'Perignac Sporting', 'Perignac', 1979, 2800000, 'Brice Isarne', 782400, 'per', 'PER', 55, 1, 'Perignac', 4, 1, -16777216, -1, 8, 6, '', 3500, 7, 50, 2, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 8, 'Roquefeuil Basket Club', 'Roquefeuil', 1986, 2600000, 'Zacharie Gravelot', 784800, 'roq', 'ROQ', 52, 1, 'Roquefeuil', 2, 1, -1, -16777216, 1, 7, '', 3000, 6, 50, 2, 2000, 0, 0);
+
+-- DYN_salle: one arena per team: four stands of 500 seats (propriete is the arena as SalleXML reads it)
+-- (id_equipe, nom_stade, propriete, affluence, travaux, recettes)
+INSERT INTO DYN_salle VALUES (1, 'Palais des Sports de Brevanne', '<salle nom="Palais des Sports de Brevanne" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (2, 'Salle du Castel', '<salle nom="Salle du Castel" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (3, 'Arena de Lorvieux', '<salle nom="Arena de Lorvieux" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (4, 'Halle Saint-Arles', '<salle nom="Halle Saint-Arles" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (5, 'Palais Montgaray', '<salle nom="Palais Montgaray" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (6, 'Salle Vallombre', '<salle nom="Salle Vallombre" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (7, 'Complexe de Perignac', '<salle nom="Complexe de Perignac" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+INSERT INTO DYN_salle VALUES (8, 'Dome de Roquefeuil', '<salle nom="Dome de Roquefeuil" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
+
+-- DYN_coach: one coach per team; id_coach 1 is kept for the user's coach (NouvellePartie_SVC inserts it)
+-- (nom, prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite_id, equipe_id, type_jeu, attribut_mental, attribut_formation, attribut_experience, attribut_coaching, attribut_entrainement, attribut_sang_froid, attribut_controle_user, id_coach, sexe)
+INSERT INTO DYN_coach VALUES ('Belcourt', 'Sylvain', 15, 8, 1968, 44, 1, 1, 3, 7, 12, 11, 14, 12, 13, 0, 2, 0);
+INSERT INTO DYN_coach VALUES ('Estrabaud', 'Adrien', 1, 9, 1963, 49, 1, 2, 2, 6, 11, 6, 6, 16, 15, 0, 3, 0);
+INSERT INTO DYN_coach VALUES ('Willemet', 'Romain', 28, 9, 1964, 48, 1, 3, 1, 7, 15, 6, 15, 16, 14, 0, 4, 0);
+INSERT INTO DYN_coach VALUES ('Isarne', 'Tristan', 19, 10, 1963, 49, 1, 4, 2, 9, 14, 16, 13, 7, 8, 0, 5, 0);
+INSERT INTO DYN_coach VALUES ('Isarne', 'Sylvain', 18, 8, 1966, 46, 1, 5, 1, 8, 8, 8, 16, 7, 7, 0, 6, 0);
+INSERT INTO DYN_coach VALUES ('Oustalet', 'Pierrick', 19, 11, 1970, 42, 1, 6, 4, 15, 8, 12, 16, 10, 14, 0, 7, 0);
+INSERT INTO DYN_coach VALUES ('Puymirol', 'Bastien', 9, 10, 1959, 53, 1, 7, 0, 14, 12, 17, 12, 14, 9, 0, 8, 0);
+INSERT INTO DYN_coach VALUES ('Esquilat', 'Ugo', 8, 12, 1965, 47, 1, 8, 4, 8, 14, 7, 6, 16, 16, 0, 9, 0);
+
+-- DYN_joueur: twelve players per team, attributes on the 1-20 scale, aptitudes 0-100 (as Espoirs_SVC makes them)
+-- (joueur_id, joueur_nom, joueur_prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite, aptitude_meneur, aptitude_arriere, aptitude_ailier, aptitude_interieur, aptitude_pivot, main_droite, main_gauche, taille, attribut_3_points, attribut_2_ponts, attribut_lancer_franc, attribut_defense_int, attribut_defense_ext, attribut_interception, attribut_rebond_def, attribut_rebond_off, attribut_dribble, attribut_passe, attribut_penetration, attribut_contre, attribut_tir_interieur, attribut_collectif, attribut_sang_froid, attribut_placement, attribut_influence, attribut_vitesse, attribut_endurance, attribut_detente, attribut_puissance, cache_potentiel, cache_frequence_blessure, cache_motivation, mental, team_id, attribut_experience, attribut_creation_shoot, attribut_cache_prise_decision, attribut_cache_regularite, attribut_explosivite, attribut_acc, caractere_comportement, caractere_mental, type_joueur, caractere_jeu, moyenne, joueur_valeur, retraite, blesse, nationalite_bis, lieu_naissance, poids, renomee_nationale, renomee_monde, loyaute, moral_poste, moral_entrainement, moral_tempsjeu, nb_annee_nba, sexe, statut, couleur)
+INSERT INTO DYN_joueur VALUES (1, 'Nayrac', 'Kevin', 25, 7, 1980, 32, 1, 100, 40, 0, 0, 0, 100, 0, 182, 13.0, 11.0, 13.0, 8.0, 11.0, 15.0, 10.0, 6.0, 15.0, 15.0, 14.0, 4.0, 6.0, 12.0, 10.0, 15.0, 11.0, 18.0, 16.0, 14.0, 9.0, 12.0, 1.0, 6.0, 2, 1, 6.0, 8.0, 15.0, 9.0, 15.0, 9.0, 2, 11, 0, 0, 11.5, 198375, 0, 0, 0, 'Montgaray', 76, 1, 1, 16, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (2, 'Jaubertie', 'Mathis', 4, 11, 1986, 26, 1, 100, 60, 0, 0, 0, 100, 0, 187, 12.0, 14.0, 17.0, 5.0, 12.0, 12.0, 9.0, 3.0, 12.0, 17.0, 11.0, 8.0, 5.0, 15.0, 13.0, 16.0, 10.0, 17.0, 12.0, 15.0, 10.0, 17.0, 3.0, 6.0, 2, 1, 7.0, 8.0, 10.0, 9.0, 6.0, 5.0, 0, 1, 1, 0, 11.4, 194940, 0, 0, 0, 'Lorvieux', 71, 2, 1, 13, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (3, 'Calvignac', 'Bastien', 6, 2, 1982, 31, 1, 80, 100, 0, 0, 0, 0, 100, 179, 11.0, 13.0, 15.0, 7.0, 17.0, 12.0, 8.0, 5.0, 13.0, 15.0, 13.0, 2.0, 8.0, 13.0, 13.0, 12.0, 15.0, 14.0, 11.0, 14.0, 6.0, 15.0, 8.0, 15.0, 2, 1, 9.0, 5.0, 12.0, 10.0, 13.0, 14.0, 1, 11, 0, 2, 10.9, 178215, 0, 0, 0, 'Perignac', 76, 3, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (4, 'Yvernault', 'Fabien', 21, 12, 1988, 24, 1, 40, 100, 0, 0, 0, 100, 0, 195, 11.0, 10.0, 14.0, 6.0, 11.0, 16.0, 6.0, 4.0, 17.0, 14.0, 13.0, 4.0, 10.0, 12.0, 10.0, 12.0, 12.0, 12.0, 11.0, 13.0, 7.0, 9.0, 3.0, 5.0, 2, 1, 7.0, 9.0, 10.0, 10.0, 9.0, 7.0, 0, 14, 1, 1, 10.3, 159135, 0, 0, 0, 'Castelmont', 80, 8, 1, 11, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (5, 'Tournemire', 'Adrien', 12, 7, 1984, 28, 1, 0, 100, 40, 0, 0, 100, 0, 189, 12.0, 17.0, 16.0, 12.0, 11.0, 16.0, 13.0, 9.0, 12.0, 12.0, 10.0, 11.0, 15.0, 14.0, 12.0, 13.0, 12.0, 16.0, 11.0, 14.0, 10.0, 8.0, 6.0, 13.0, 2, 1, 5.0, 15.0, 14.0, 11.0, 12.0, 6.0, 0, 6, 1, 1, 12.6, 238140, 0, 0, 0, 'Castelmont', 74, 9, 1, 20, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (6, 'Vasseral', 'Zacharie', 7, 6, 1986, 27, 1, 0, 60, 100, 0, 0, 100, 0, 196, 14.0, 11.0, 14.0, 8.0, 13.0, 11.0, 13.0, 12.0, 10.0, 11.0, 11.0, 5.0, 13.0, 12.0, 12.0, 13.0, 8.0, 12.0, 11.0, 16.0, 12.0, 11.0, 8.0, 16.0, 2, 1, 12.0, 10.0, 14.0, 6.0, 11.0, 6.0, 1, 15, 0, 2, 11.6, 201840, 0, 0, 0, 'Lorvieux', 89, 4, 1, 11, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (7, 'Nayrac', 'Aurel', 10, 9, 1985, 27, 1, 0, 0, 100, 40, 0, 100, 0, 201, 14.0, 17.0, 12.0, 12.0, 16.0, 15.0, 12.0, 9.0, 12.0, 13.0, 14.0, 9.0, 13.0, 11.0, 17.0, 9.0, 9.0, 13.0, 14.0, 15.0, 12.0, 10.0, 1.0, 11.0, 2, 1, 11.0, 7.0, 5.0, 10.0, 16.0, 9.0, 0, 7, 1, 1, 12.8, 245760, 0, 0, 0, 'Roquefeuil', 90, 8, 1, 10, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (8, 'Garrigou', 'Hugo', 11, 8, 1980, 32, 1, 0, 0, 100, 80, 0, 100, 0, 192, 15.0, 15.0, 14.0, 10.0, 11.0, 10.0, 10.0, 6.0, 13.0, 11.0, 16.0, 10.0, 12.0, 11.0, 13.0, 12.0, 11.0, 14.0, 11.0, 13.0, 13.0, 16.0, 1.0, 18.0, 2, 1, 13.0, 6.0, 15.0, 9.0, 16.0, 15.0, 2, 15, 2, 1, 12.1, 219615, 0, 0, 0, 'Vallombre', 88, 9, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (9, 'Nayrac', 'Romain', 17, 6, 1988, 25, 1, 0, 0, 40, 100, 60, 100, 0, 208, 5.0, 13.0, 13.0, 18.0, 10.0, 11.0, 13.0, 13.0, 4.0, 7.0, 8.0, 16.0, 14.0, 11.0, 17.0, 14.0, 14.0, 13.0, 14.0, 13.0, 19.0, 17.0, 4.0, 7.0, 2, 1, 7.0, 5.0, 12.0, 12.0, 14.0, 14.0, 0, 16, 2, 1, 12.0, 216000, 0, 0, 0, 'Lorvieux', 87, 3, 1, 2, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (10, 'Jaubertie', 'Brice', 20, 3, 1986, 27, 1, 0, 0, 0, 100, 80, 0, 100, 198, 9.0, 11.0, 13.0, 18.0, 9.0, 14.0, 14.0, 11.0, 10.0, 7.0, 9.0, 17.0, 12.0, 15.0, 17.0, 15.0, 9.0, 12.0, 12.0, 14.0, 19.0, 13.0, 3.0, 16.0, 2, 1, 9.0, 10.0, 14.0, 12.0, 7.0, 6.0, 1, 6, 2, 0, 12.5, 234375, 0, 0, 0, 'Montgaray', 95, 7, 1, 16, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (11, 'Mazerand', 'Bastien', 20, 4, 1994, 19, 1, 0, 0, 0, 80, 100, 100, 0, 210, 9.0, 13.0, 8.0, 12.0, 5.0, 17.0, 14.0, 14.0, 9.0, 7.0, 6.0, 16.0, 12.0, 15.0, 12.0, 12.0, 12.0, 10.0, 11.0, 11.0, 15.0, 17.0, 6.0, 6.0, 2, 1, 4.0, 10.0, 9.0, 13.0, 8.0, 15.0, 1, 9, 1, 1, 11.0, 181500, 0, 0, 0, 'Montgaray', 99, 4, 1, 2, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (12, 'Ravenhill', 'Jalen', 18, 4, 1986, 27, 2, 0, 0, 0, 40, 100, 100, 0, 201, 8.0, 11.0, 11.0, 18.0, 7.0, 12.0, 15.0, 13.0, 9.0, 8.0, 6.0, 14.0, 17.0, 14.0, 16.0, 13.0, 15.0, 12.0, 16.0, 15.0, 13.0, 11.0, 7.0, 11.0, 2, 1, 8.0, 14.0, 10.0, 6.0, 10.0, 7.0, 2, 20, 0, 2, 12.2, 223259, 0, 0, 0, '', 117, 8, 1, 16, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (13, 'Kervalec', 'Sylvain', 3, 4, 1994, 19, 1, 100, 40, 0, 0, 0, 100, 0, 181, 12.0, 15.0, 15.0, 6.0, 13.0, 13.0, 7.0, 3.0, 11.0, 14.0, 14.0, 1.0, 7.0, 12.0, 12.0, 7.0, 7.0, 16.0, 16.0, 8.0, 8.0, 11.0, 7.0, 15.0, 2, 2, 13.0, 5.0, 5.0, 13.0, 11.0, 15.0, 2, 11, 2, 2, 10.5, 165375, 0, 0, 0, 'Montgaray', 68, 3, 1, 5, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (14, 'Nayrac', 'Ugo', 6, 11, 1982, 30, 1, 100, 60, 0, 0, 0, 100, 0, 170, 13.0, 14.0, 12.0, 9.0, 16.0, 9.0, 6.0, 5.0, 15.0, 14.0, 16.0, 7.0, 7.0, 15.0, 11.0, 9.0, 8.0, 17.0, 16.0, 11.0, 10.0, 17.0, 8.0, 11.0, 2, 2, 7.0, 13.0, 7.0, 10.0, 6.0, 13.0, 0, 10, 0, 0, 11.9, 212415, 0, 0, 0, 'Roquefeuil', 65, 6, 1, 7, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (15, 'Bessonnat', 'Pierrick', 21, 12, 1986, 26, 1, 80, 100, 0, 0, 0, 0, 100, 178, 10.0, 10.0, 11.0, 3.0, 10.0, 12.0, 5.0, 3.0, 11.0, 17.0, 15.0, 2.0, 4.0, 16.0, 14.0, 8.0, 15.0, 12.0, 16.0, 10.0, 8.0, 16.0, 1.0, 15.0, 2, 2, 8.0, 6.0, 7.0, 14.0, 8.0, 13.0, 0, 11, 0, 0, 9.6, 138240, 0, 0, 0, 'Castelmont', 76, 8, 1, 4, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (16, 'Orsival', 'Yanis', 4, 8, 1979, 33, 1, 40, 100, 0, 0, 0, 100, 0, 187, 11.0, 12.0, 12.0, 5.0, 13.0, 7.0, 10.0, 7.0, 17.0, 13.0, 14.0, 7.0, 10.0, 10.0, 11.0, 16.0, 12.0, 16.0, 13.0, 12.0, 6.0, 10.0, 8.0, 14.0, 2, 2, 4.0, 11.0, 6.0, 6.0, 15.0, 5.0, 1, 20, 0, 1, 11.1, 184815, 0, 0, 0, 'Perignac', 70, 8, 1, 18, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (17, 'Sabarthe', 'Sylvain', 7, 1, 1985, 28, 1, 0, 100, 40, 0, 0, 100, 0, 185, 11.0, 12.0, 10.0, 12.0, 12.0, 7.0, 10.0, 9.0, 11.0, 13.0, 10.0, 10.0, 12.0, 14.0, 13.0, 9.0, 13.0, 14.0, 15.0, 10.0, 14.0, 8.0, 2.0, 15.0, 2, 2, 11.0, 12.0, 7.0, 13.0, 7.0, 9.0, 1, 0, 2, 2, 11.7, 205334, 0, 0, 0, 'Brevanne', 77, 1, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (18, 'Dumoulard', 'Ugo', 9, 9, 1979, 33, 1, 0, 60, 100, 0, 0, 100, 0, 193, 11.0, 14.0, 9.0, 10.0, 9.0, 16.0, 13.0, 10.0, 8.0, 11.0, 11.0, 10.0, 8.0, 9.0, 16.0, 15.0, 7.0, 15.0, 11.0, 16.0, 10.0, 14.0, 4.0, 18.0, 2, 2, 5.0, 15.0, 6.0, 11.0, 5.0, 13.0, 1, 2, 2, 1, 10.9, 178215, 0, 0, 0, 'Castelmont', 90, 2, 1, 7, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (19, 'Willemet', 'Olivier', 13, 4, 1984, 29, 1, 0, 0, 100, 40, 0, 100, 0, 203, 15.0, 11.0, 12.0, 12.0, 13.0, 11.0, 13.0, 6.0, 10.0, 9.0, 12.0, 4.0, 13.0, 9.0, 13.0, 10.0, 13.0, 13.0, 16.0, 15.0, 10.0, 14.0, 2.0, 11.0, 2, 2, 15.0, 10.0, 6.0, 12.0, 7.0, 10.0, 0, 11, 1, 2, 11.4, 194940, 0, 0, 0, 'Brevanne', 85, 3, 1, 12, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (20, 'Zamarel', 'Fabien', 27, 6, 1989, 24, 1, 0, 0, 100, 80, 0, 100, 0, 194, 15.0, 15.0, 15.0, 10.0, 15.0, 11.0, 10.0, 10.0, 12.0, 11.0, 12.0, 5.0, 11.0, 10.0, 7.0, 13.0, 10.0, 14.0, 12.0, 15.0, 9.0, 11.0, 4.0, 10.0, 2, 2, 12.0, 6.0, 13.0, 13.0, 12.0, 6.0, 2, 12, 1, 2, 11.8, 208860, 0, 0, 0, 'Montgaray', 83, 5, 1, 15, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (21, 'Hourtal', 'Sylvain', 1, 6, 1986, 27, 1, 0, 0, 40, 100, 60, 100, 0, 206, 8.0, 13.0, 9.0, 13.0, 6.0, 10.0, 17.0, 16.0, 5.0, 8.0, 11.0, 11.0, 15.0, 11.0, 10.0, 12.0, 11.0, 7.0, 12.0, 16.0, 13.0, 8.0, 8.0, 10.0, 2, 2, 7.0, 12.0, 13.0, 13.0, 13.0, 13.0, 0, 14, 2, 0, 11.2, 188159, 0, 0, 0, 'Vallombre', 96, 8, 1, 5, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (22, 'Quenard', 'Hugo', 21, 3, 1989, 24, 1, 0, 0, 0, 100, 80, 0, 100, 202, 3.0, 14.0, 9.0, 13.0, 9.0, 9.0, 11.0, 10.0, 4.0, 10.0, 10.0, 15.0, 16.0, 12.0, 16.0, 7.0, 11.0, 6.0, 12.0, 12.0, 14.0, 14.0, 3.0, 16.0, 2, 2, 10.0, 10.0, 7.0, 9.0, 10.0, 8.0, 2, 16, 1, 1, 10.6, 168540, 0, 0, 0, 'Castelmont', 95, 3, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (23, 'Issartel', 'Adrien', 28, 10, 1986, 26, 1, 0, 0, 0, 80, 100, 100, 0, 214, 5.0, 9.0, 8.0, 12.0, 8.0, 11.0, 17.0, 10.0, 5.0, 8.0, 5.0, 14.0, 17.0, 13.0, 15.0, 9.0, 16.0, 9.0, 10.0, 10.0, 15.0, 8.0, 2.0, 8.0, 2, 2, 15.0, 10.0, 13.0, 14.0, 9.0, 14.0, 0, 18, 2, 1, 10.3, 159135, 0, 0, 0, 'Castelmont', 97, 6, 1, 12, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (24, 'Zamarel', 'Tristan', 19, 8, 1980, 32, 1, 0, 0, 0, 40, 100, 100, 0, 220, 8.0, 10.0, 8.0, 15.0, 5.0, 7.0, 13.0, 16.0, 4.0, 8.0, 7.0, 16.0, 17.0, 9.0, 7.0, 12.0, 13.0, 7.0, 11.0, 16.0, 17.0, 9.0, 4.0, 14.0, 2, 2, 6.0, 10.0, 15.0, 14.0, 15.0, 9.0, 1, 10, 0, 2, 11.0, 181500, 0, 0, 0, 'Perignac', 100, 7, 1, 7, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (25, 'Estrabaud', 'Jordan', 19, 11, 1981, 31, 1, 100, 40, 0, 0, 0, 100, 0, 179, 13.0, 14.0, 10.0, 9.0, 11.0, 12.0, 8.0, 6.0, 17.0, 15.0, 10.0, 5.0, 9.0, 10.0, 9.0, 15.0, 8.0, 15.0, 12.0, 8.0, 5.0, 15.0, 3.0, 6.0, 2, 3, 10.0, 5.0, 6.0, 12.0, 5.0, 13.0, 1, 13, 1, 0, 10.4, 162240, 0, 0, 0, 'Lorvieux', 65, 4, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (26, 'Issartel', 'Dorian', 6, 3, 1984, 29, 1, 100, 60, 0, 0, 0, 100, 0, 190, 13.0, 14.0, 15.0, 7.0, 12.0, 15.0, 5.0, 6.0, 11.0, 17.0, 16.0, 5.0, 7.0, 15.0, 12.0, 9.0, 9.0, 14.0, 13.0, 10.0, 4.0, 16.0, 1.0, 18.0, 2, 3, 10.0, 15.0, 8.0, 6.0, 11.0, 7.0, 1, 6, 1, 1, 10.8, 174960, 0, 0, 0, 'Vallombre', 74, 6, 1, 10, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (27, 'Hourtal', 'Yanis', 28, 7, 1980, 32, 1, 80, 100, 0, 0, 0, 0, 100, 185, 11.0, 11.0, 10.0, 8.0, 10.0, 8.0, 10.0, 6.0, 13.0, 13.0, 12.0, 2.0, 4.0, 12.0, 7.0, 16.0, 8.0, 17.0, 13.0, 14.0, 10.0, 17.0, 1.0, 5.0, 2, 3, 14.0, 12.0, 12.0, 9.0, 13.0, 12.0, 0, 1, 1, 2, 10.4, 162240, 0, 0, 0, 'Lorvieux', 83, 6, 1, 11, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (28, 'Puymirol', 'Yanis', 27, 11, 1991, 21, 1, 40, 100, 0, 0, 0, 100, 0, 193, 14.0, 11.0, 12.0, 9.0, 14.0, 9.0, 8.0, 3.0, 11.0, 17.0, 13.0, 6.0, 9.0, 13.0, 8.0, 7.0, 7.0, 13.0, 16.0, 12.0, 4.0, 8.0, 6.0, 15.0, 2, 3, 4.0, 11.0, 15.0, 13.0, 15.0, 14.0, 0, 12, 1, 0, 10.9, 178215, 0, 0, 0, 'Montgaray', 73, 7, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (29, 'Oustalet', 'Lucas', 19, 8, 1980, 32, 1, 0, 100, 40, 0, 0, 100, 0, 190, 9.0, 15.0, 11.0, 6.0, 14.0, 14.0, 13.0, 6.0, 13.0, 9.0, 14.0, 4.0, 9.0, 12.0, 11.0, 7.0, 7.0, 14.0, 13.0, 10.0, 10.0, 11.0, 2.0, 17.0, 2, 3, 9.0, 11.0, 8.0, 11.0, 5.0, 8.0, 0, 1, 2, 2, 10.7, 171734, 0, 0, 0, 'Roquefeuil', 75, 6, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (30, 'Calvignac', 'Mathis', 27, 2, 1981, 32, 1, 0, 60, 100, 0, 0, 100, 0, 191, 15.0, 16.0, 11.0, 6.0, 13.0, 12.0, 12.0, 9.0, 14.0, 9.0, 14.0, 10.0, 9.0, 13.0, 14.0, 8.0, 7.0, 10.0, 15.0, 13.0, 12.0, 12.0, 3.0, 12.0, 2, 3, 15.0, 5.0, 15.0, 12.0, 6.0, 6.0, 1, 3, 0, 1, 11.8, 208860, 0, 0, 0, 'Castelmont', 87, 7, 1, 4, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (31, 'Forlane', 'Corentin', 11, 2, 1988, 25, 1, 0, 0, 100, 40, 0, 100, 0, 198, 14.0, 15.0, 13.0, 11.0, 13.0, 7.0, 9.0, 6.0, 8.0, 12.0, 10.0, 7.0, 14.0, 9.0, 7.0, 12.0, 16.0, 13.0, 14.0, 12.0, 11.0, 11.0, 2.0, 13.0, 2, 3, 15.0, 14.0, 12.0, 12.0, 10.0, 7.0, 1, 13, 2, 0, 11.2, 188159, 0, 0, 0, 'Brevanne', 90, 1, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (32, 'Kervalec', 'Hugo', 2, 10, 1984, 28, 1, 0, 0, 100, 80, 0, 100, 0, 202, 13.0, 15.0, 12.0, 11.0, 9.0, 16.0, 8.0, 5.0, 11.0, 8.0, 12.0, 5.0, 14.0, 15.0, 12.0, 13.0, 9.0, 9.0, 12.0, 10.0, 9.0, 16.0, 1.0, 8.0, 2, 3, 13.0, 12.0, 15.0, 11.0, 8.0, 9.0, 1, 11, 2, 2, 10.5, 165375, 0, 0, 0, 'Vallombre', 96, 5, 1, 10, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (33, 'Calvignac', 'Damien', 24, 12, 1979, 33, 1, 0, 0, 40, 100, 60, 100, 0, 207, 2.0, 13.0, 11.0, 17.0, 4.0, 7.0, 12.0, 16.0, 5.0, 8.0, 9.0, 12.0, 16.0, 12.0, 8.0, 13.0, 10.0, 7.0, 13.0, 10.0, 15.0, 10.0, 2.0, 8.0, 2, 3, 13.0, 11.0, 6.0, 8.0, 10.0, 12.0, 0, 12, 2, 2, 10.7, 171734, 0, 0, 0, 'Brevanne', 98, 9, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (34, 'Urvoy', 'Lucas', 13, 4, 1991, 22, 1, 0, 0, 0, 100, 80, 0, 100, 203, 2.0, 10.0, 8.0, 11.0, 4.0, 14.0, 17.0, 13.0, 9.0, 5.0, 5.0, 14.0, 13.0, 9.0, 15.0, 15.0, 8.0, 11.0, 10.0, 13.0, 15.0, 8.0, 4.0, 12.0, 2, 3, 4.0, 10.0, 9.0, 14.0, 9.0, 9.0, 1, 18, 1, 0, 9.9, 147015, 0, 0, 0, 'Perignac', 99, 7, 1, 13, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (35, 'Tournemire', 'Quentin', 25, 8, 1982, 30, 1, 0, 0, 0, 80, 100, 100, 0, 217, 3.0, 12.0, 9.0, 14.0, 4.0, 9.0, 17.0, 10.0, 3.0, 7.0, 7.0, 14.0, 16.0, 13.0, 7.0, 8.0, 11.0, 7.0, 12.0, 12.0, 16.0, 16.0, 3.0, 17.0, 2, 3, 4.0, 8.0, 11.0, 11.0, 12.0, 9.0, 0, 7, 1, 2, 10.4, 162240, 0, 0, 0, 'Lorvieux', 105, 1, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (36, 'Okafield', 'Tyrell', 22, 2, 1993, 20, 2, 0, 0, 0, 40, 100, 100, 0, 207, 5.0, 13.0, 7.0, 11.0, 4.0, 10.0, 13.0, 15.0, 8.0, 4.0, 5.0, 16.0, 14.0, 8.0, 15.0, 9.0, 12.0, 10.0, 13.0, 11.0, 16.0, 9.0, 3.0, 6.0, 2, 3, 6.0, 13.0, 6.0, 8.0, 14.0, 6.0, 1, 12, 0, 1, 10.2, 156060, 0, 0, 0, '', 117, 4, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (37, 'Garrigou', 'Valentin', 11, 11, 1978, 34, 1, 100, 40, 0, 0, 0, 100, 0, 189, 13.0, 9.0, 13.0, 3.0, 9.0, 6.0, 7.0, 2.0, 15.0, 10.0, 10.0, 4.0, 9.0, 11.0, 11.0, 7.0, 9.0, 14.0, 9.0, 13.0, 9.0, 14.0, 6.0, 12.0, 2, 4, 12.0, 7.0, 12.0, 11.0, 12.0, 6.0, 1, 6, 1, 1, 9.4, 132540, 0, 0, 0, 'Montgaray', 76, 4, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (38, 'Yvernault', 'Yanis', 9, 10, 1980, 32, 1, 100, 60, 0, 0, 0, 100, 0, 178, 10.0, 10.0, 11.0, 8.0, 15.0, 9.0, 7.0, 4.0, 10.0, 16.0, 9.0, 5.0, 9.0, 14.0, 13.0, 6.0, 13.0, 10.0, 10.0, 9.0, 8.0, 16.0, 6.0, 13.0, 2, 4, 12.0, 6.0, 12.0, 12.0, 14.0, 14.0, 1, 19, 1, 0, 9.7, 141134, 0, 0, 0, 'Lorvieux', 72, 9, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (39, 'Esquilat', 'Dorian', 13, 4, 1994, 19, 1, 80, 100, 0, 0, 0, 0, 100, 179, 11.0, 13.0, 9.0, 8.0, 13.0, 7.0, 4.0, 7.0, 10.0, 13.0, 12.0, 1.0, 5.0, 15.0, 8.0, 7.0, 11.0, 11.0, 12.0, 7.0, 4.0, 10.0, 2.0, 13.0, 2, 4, 6.0, 5.0, 14.0, 14.0, 11.0, 11.0, 2, 13, 1, 1, 9.1, 124214, 0, 0, 0, 'Perignac', 70, 3, 1, 19, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (40, 'Vasseral', 'Corentin', 8, 7, 1982, 30, 1, 40, 100, 0, 0, 0, 100, 0, 191, 9.0, 12.0, 10.0, 7.0, 13.0, 13.0, 7.0, 4.0, 11.0, 14.0, 14.0, 1.0, 7.0, 14.0, 9.0, 9.0, 14.0, 15.0, 13.0, 12.0, 5.0, 18.0, 8.0, 18.0, 2, 4, 8.0, 10.0, 13.0, 13.0, 8.0, 11.0, 2, 8, 2, 0, 9.9, 147015, 0, 0, 0, 'Brevanne', 83, 7, 1, 15, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (41, 'Calvignac', 'Cedric', 6, 8, 1983, 29, 1, 0, 100, 40, 0, 0, 100, 0, 194, 14.0, 14.0, 12.0, 8.0, 14.0, 12.0, 10.0, 6.0, 7.0, 12.0, 8.0, 3.0, 12.0, 13.0, 9.0, 9.0, 15.0, 14.0, 12.0, 11.0, 8.0, 16.0, 3.0, 16.0, 2, 4, 5.0, 7.0, 9.0, 7.0, 5.0, 6.0, 1, 2, 0, 2, 10.5, 165375, 0, 0, 0, 'Castelmont', 74, 2, 1, 16, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (42, 'Quenard', 'Ugo', 1, 10, 1980, 32, 1, 0, 60, 100, 0, 0, 100, 0, 190, 13.0, 15.0, 10.0, 11.0, 14.0, 10.0, 8.0, 9.0, 7.0, 10.0, 14.0, 9.0, 11.0, 8.0, 15.0, 10.0, 7.0, 9.0, 11.0, 15.0, 12.0, 8.0, 4.0, 12.0, 2, 4, 6.0, 15.0, 12.0, 13.0, 14.0, 10.0, 1, 9, 2, 0, 10.9, 178215, 0, 0, 0, 'Vallombre', 86, 9, 1, 13, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (43, 'Mazerand', 'Adrien', 24, 5, 1989, 24, 1, 0, 0, 100, 40, 0, 100, 0, 192, 11.0, 12.0, 11.0, 11.0, 13.0, 12.0, 8.0, 10.0, 11.0, 7.0, 9.0, 6.0, 11.0, 8.0, 14.0, 7.0, 14.0, 9.0, 9.0, 13.0, 12.0, 17.0, 1.0, 7.0, 2, 4, 11.0, 6.0, 8.0, 14.0, 11.0, 9.0, 2, 8, 2, 2, 10.1, 153015, 0, 0, 0, 'Lorvieux', 83, 8, 1, 18, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (44, 'Jaubertie', 'Warren', 23, 3, 1989, 24, 1, 0, 0, 100, 80, 0, 100, 0, 193, 12.0, 15.0, 10.0, 9.0, 9.0, 9.0, 7.0, 8.0, 9.0, 10.0, 8.0, 7.0, 7.0, 10.0, 6.0, 8.0, 9.0, 11.0, 15.0, 13.0, 13.0, 17.0, 2.0, 11.0, 2, 4, 13.0, 9.0, 15.0, 10.0, 10.0, 14.0, 1, 19, 0, 0, 10.2, 156060, 0, 0, 0, 'Saint-Arles', 85, 9, 1, 20, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (45, 'Urvoy', 'Adrien', 24, 4, 1988, 25, 1, 0, 0, 40, 100, 60, 100, 0, 204, 7.0, 14.0, 5.0, 12.0, 4.0, 13.0, 11.0, 10.0, 3.0, 8.0, 4.0, 9.0, 15.0, 13.0, 12.0, 12.0, 14.0, 6.0, 11.0, 10.0, 11.0, 14.0, 2.0, 9.0, 2, 4, 5.0, 5.0, 15.0, 9.0, 14.0, 7.0, 2, 15, 1, 2, 9.0, 121500, 0, 0, 0, 'Castelmont', 94, 2, 1, 2, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (46, 'Garrigou', 'Tristan', 18, 12, 1989, 23, 1, 0, 0, 0, 100, 80, 0, 100, 201, 1.0, 13.0, 6.0, 11.0, 8.0, 15.0, 13.0, 10.0, 6.0, 9.0, 7.0, 11.0, 12.0, 8.0, 14.0, 10.0, 6.0, 8.0, 8.0, 10.0, 17.0, 17.0, 5.0, 12.0, 2, 4, 10.0, 12.0, 9.0, 12.0, 13.0, 7.0, 2, 20, 0, 2, 9.3, 129735, 0, 0, 0, 'Vallombre', 96, 2, 1, 19, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (47, 'Puymirol', 'Quentin', 28, 11, 1979, 33, 1, 0, 0, 0, 80, 100, 100, 0, 199, 6.0, 10.0, 11.0, 11.0, 7.0, 12.0, 10.0, 9.0, 2.0, 4.0, 5.0, 11.0, 14.0, 7.0, 8.0, 14.0, 12.0, 8.0, 12.0, 12.0, 17.0, 13.0, 7.0, 8.0, 2, 4, 8.0, 9.0, 7.0, 7.0, 12.0, 7.0, 2, 12, 0, 1, 9.2, 126959, 0, 0, 0, 'Montgaray', 103, 7, 1, 10, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (48, 'Orsival', 'Brice', 1, 6, 1980, 33, 1, 0, 0, 0, 40, 100, 100, 0, 215, 7.0, 11.0, 7.0, 16.0, 9.0, 12.0, 16.0, 14.0, 3.0, 9.0, 7.0, 12.0, 14.0, 11.0, 15.0, 10.0, 10.0, 7.0, 8.0, 9.0, 16.0, 10.0, 5.0, 17.0, 2, 4, 4.0, 14.0, 11.0, 8.0, 10.0, 12.0, 1, 3, 1, 1, 10.4, 162240, 0, 0, 0, 'Vallombre', 113, 8, 1, 20, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (49, 'Mazerand', 'Tristan', 24, 11, 1991, 21, 1, 100, 40, 0, 0, 0, 100, 0, 171, 8.0, 12.0, 14.0, 2.0, 15.0, 7.0, 4.0, 2.0, 14.0, 14.0, 13.0, 2.0, 5.0, 15.0, 14.0, 7.0, 14.0, 11.0, 13.0, 9.0, 3.0, 18.0, 1.0, 13.0, 2, 5, 5.0, 13.0, 6.0, 11.0, 10.0, 11.0, 2, 1, 1, 2, 9.2, 126959, 0, 0, 0, 'Perignac', 75, 7, 1, 4, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (50, 'Oustalet', 'Evan', 2, 6, 1987, 26, 1, 100, 60, 0, 0, 0, 100, 0, 187, 14.0, 12.0, 9.0, 7.0, 13.0, 8.0, 3.0, 4.0, 14.0, 13.0, 13.0, 5.0, 9.0, 15.0, 9.0, 8.0, 14.0, 15.0, 13.0, 11.0, 4.0, 11.0, 7.0, 13.0, 2, 5, 13.0, 12.0, 11.0, 6.0, 15.0, 7.0, 0, 11, 0, 2, 10.2, 156060, 0, 0, 0, 'Perignac', 72, 6, 1, 7, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (51, 'Tournemire', 'Olivier', 3, 1, 1991, 22, 1, 80, 100, 0, 0, 0, 0, 100, 189, 12.0, 13.0, 14.0, 5.0, 10.0, 7.0, 5.0, 7.0, 11.0, 12.0, 12.0, 1.0, 9.0, 13.0, 8.0, 9.0, 7.0, 14.0, 9.0, 13.0, 7.0, 10.0, 4.0, 11.0, 2, 5, 12.0, 11.0, 6.0, 6.0, 13.0, 8.0, 2, 18, 1, 2, 9.8, 144060, 0, 0, 0, 'Brevanne', 79, 7, 1, 5, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (52, 'Tournemire', 'Ugo', 20, 4, 1988, 25, 1, 40, 100, 0, 0, 0, 100, 0, 186, 9.0, 11.0, 13.0, 8.0, 11.0, 15.0, 3.0, 7.0, 16.0, 11.0, 13.0, 6.0, 6.0, 9.0, 13.0, 12.0, 8.0, 10.0, 13.0, 9.0, 9.0, 8.0, 5.0, 13.0, 2, 5, 7.0, 9.0, 15.0, 8.0, 16.0, 8.0, 1, 5, 2, 0, 9.6, 138240, 0, 0, 0, 'Montgaray', 69, 6, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (53, 'Urvoy', 'Nolan', 12, 1, 1994, 19, 1, 0, 100, 40, 0, 0, 100, 0, 190, 10.0, 15.0, 13.0, 9.0, 12.0, 9.0, 8.0, 7.0, 13.0, 8.0, 11.0, 3.0, 7.0, 10.0, 11.0, 10.0, 6.0, 10.0, 10.0, 15.0, 9.0, 14.0, 8.0, 16.0, 2, 5, 12.0, 7.0, 9.0, 7.0, 16.0, 11.0, 2, 4, 1, 0, 10.0, 150000, 0, 0, 0, 'Saint-Arles', 76, 8, 1, 13, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (54, 'Jolivard', 'Quentin', 2, 4, 1979, 34, 1, 0, 60, 100, 0, 0, 100, 0, 196, 12.0, 10.0, 14.0, 10.0, 8.0, 9.0, 12.0, 9.0, 7.0, 7.0, 11.0, 7.0, 12.0, 13.0, 12.0, 14.0, 7.0, 10.0, 11.0, 12.0, 11.0, 10.0, 4.0, 17.0, 2, 5, 6.0, 5.0, 7.0, 11.0, 10.0, 7.0, 1, 12, 2, 0, 10.4, 162240, 0, 0, 0, 'Montgaray', 79, 8, 1, 13, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (55, 'Sabarthe', 'Zacharie', 20, 3, 1983, 30, 1, 0, 0, 100, 40, 0, 100, 0, 192, 12.0, 12.0, 11.0, 10.0, 9.0, 13.0, 10.0, 4.0, 13.0, 8.0, 11.0, 6.0, 12.0, 13.0, 11.0, 13.0, 11.0, 12.0, 14.0, 13.0, 10.0, 11.0, 4.0, 11.0, 2, 5, 14.0, 6.0, 15.0, 10.0, 7.0, 9.0, 0, 12, 0, 2, 10.6, 168540, 0, 0, 0, 'Vallombre', 79, 4, 1, 3, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (56, 'Quenard', 'Ilan', 13, 10, 1985, 27, 1, 0, 0, 100, 80, 0, 100, 0, 196, 14.0, 10.0, 9.0, 11.0, 9.0, 11.0, 7.0, 8.0, 11.0, 12.0, 8.0, 4.0, 9.0, 9.0, 9.0, 11.0, 8.0, 9.0, 10.0, 10.0, 10.0, 8.0, 6.0, 7.0, 2, 5, 11.0, 12.0, 11.0, 8.0, 12.0, 10.0, 2, 3, 2, 1, 9.4, 132540, 0, 0, 0, 'Montgaray', 90, 4, 1, 5, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (57, 'Rastouil', 'Cedric', 8, 8, 1978, 34, 1, 0, 0, 40, 100, 60, 100, 0, 208, 6.0, 10.0, 7.0, 12.0, 5.0, 13.0, 11.0, 12.0, 6.0, 7.0, 9.0, 11.0, 11.0, 11.0, 6.0, 6.0, 7.0, 8.0, 14.0, 12.0, 12.0, 15.0, 1.0, 10.0, 2, 5, 14.0, 9.0, 7.0, 11.0, 15.0, 10.0, 1, 17, 2, 2, 9.6, 138240, 0, 0, 0, 'Castelmont', 98, 1, 1, 2, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (58, 'Jolivard', 'Corentin', 7, 12, 1982, 30, 1, 0, 0, 0, 100, 80, 0, 100, 198, 2.0, 8.0, 9.0, 15.0, 4.0, 6.0, 10.0, 9.0, 4.0, 4.0, 6.0, 10.0, 11.0, 7.0, 11.0, 10.0, 10.0, 6.0, 14.0, 11.0, 16.0, 13.0, 4.0, 17.0, 2, 5, 6.0, 15.0, 11.0, 10.0, 14.0, 10.0, 0, 9, 0, 2, 8.6, 110939, 0, 0, 0, 'Lorvieux', 98, 5, 1, 19, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (59, 'Yvernault', 'Dorian', 19, 9, 1985, 27, 1, 0, 0, 0, 80, 100, 100, 0, 205, 3.0, 8.0, 6.0, 14.0, 4.0, 9.0, 13.0, 12.0, 4.0, 3.0, 6.0, 11.0, 16.0, 7.0, 13.0, 10.0, 13.0, 11.0, 13.0, 12.0, 15.0, 10.0, 6.0, 5.0, 2, 5, 7.0, 7.0, 10.0, 10.0, 6.0, 5.0, 0, 16, 0, 1, 9.3, 129735, 0, 0, 0, 'Lorvieux', 102, 7, 1, 15, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (60, 'Whitcombe', 'Jalen', 6, 12, 1981, 31, 2, 0, 0, 0, 40, 100, 100, 0, 200, 7.0, 13.0, 6.0, 15.0, 3.0, 6.0, 16.0, 11.0, 7.0, 3.0, 10.0, 15.0, 12.0, 9.0, 11.0, 8.0, 8.0, 8.0, 12.0, 10.0, 13.0, 14.0, 7.0, 15.0, 2, 5, 5.0, 9.0, 9.0, 6.0, 12.0, 11.0, 0, 12, 2, 1, 10.0, 150000, 0, 0, 0, '', 97, 6, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (61, 'Hautbois', 'Dorian', 3, 11, 1980, 32, 1, 100, 40, 0, 0, 0, 100, 0, 179, 12.0, 11.0, 13.0, 5.0, 15.0, 7.0, 7.0, 7.0, 11.0, 14.0, 10.0, 4.0, 7.0, 10.0, 6.0, 15.0, 9.0, 10.0, 10.0, 7.0, 9.0, 18.0, 3.0, 15.0, 2, 6, 8.0, 7.0, 15.0, 13.0, 12.0, 11.0, 1, 20, 0, 0, 9.5, 135375, 0, 0, 0, 'Lorvieux', 65, 6, 1, 12, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (62, 'Malvezin', 'Kevin', 5, 4, 1993, 20, 1, 100, 60, 0, 0, 0, 100, 0, 170, 9.0, 10.0, 13.0, 4.0, 11.0, 10.0, 8.0, 5.0, 11.0, 12.0, 13.0, 5.0, 7.0, 15.0, 11.0, 9.0, 12.0, 11.0, 13.0, 12.0, 7.0, 15.0, 6.0, 10.0, 2, 6, 14.0, 10.0, 9.0, 10.0, 9.0, 14.0, 1, 20, 2, 2, 9.8, 144060, 0, 0, 0, 'Montgaray', 75, 1, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (63, 'Issartel', 'Quentin', 13, 9, 1985, 27, 1, 80, 100, 0, 0, 0, 0, 100, 178, 10.0, 14.0, 11.0, 5.0, 14.0, 11.0, 5.0, 7.0, 12.0, 13.0, 15.0, 3.0, 5.0, 12.0, 13.0, 15.0, 10.0, 16.0, 15.0, 8.0, 7.0, 8.0, 1.0, 15.0, 2, 6, 4.0, 10.0, 11.0, 8.0, 16.0, 11.0, 2, 19, 0, 0, 10.1, 153015, 0, 0, 0, 'Castelmont', 81, 3, 1, 3, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (64, 'Isarne', 'Gaetan', 14, 2, 1980, 33, 1, 40, 100, 0, 0, 0, 100, 0, 184, 8.0, 8.0, 9.0, 5.0, 9.0, 9.0, 9.0, 2.0, 10.0, 11.0, 13.0, 5.0, 7.0, 10.0, 6.0, 6.0, 7.0, 15.0, 10.0, 8.0, 7.0, 14.0, 4.0, 5.0, 2, 6, 8.0, 15.0, 10.0, 12.0, 5.0, 9.0, 0, 1, 2, 0, 8.6, 110939, 0, 0, 0, 'Saint-Arles', 72, 4, 1, 14, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (65, 'Issartel', 'Elian', 20, 6, 1986, 27, 1, 0, 100, 40, 0, 0, 100, 0, 185, 13.0, 14.0, 9.0, 5.0, 10.0, 10.0, 12.0, 8.0, 9.0, 6.0, 9.0, 6.0, 9.0, 12.0, 14.0, 12.0, 12.0, 11.0, 13.0, 11.0, 12.0, 16.0, 2.0, 9.0, 2, 6, 5.0, 9.0, 14.0, 11.0, 13.0, 8.0, 1, 1, 2, 1, 9.9, 147015, 0, 0, 0, 'Roquefeuil', 79, 1, 1, 20, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (66, 'Garrigou', 'Warren', 17, 5, 1984, 29, 1, 0, 60, 100, 0, 0, 100, 0, 199, 9.0, 14.0, 8.0, 5.0, 11.0, 11.0, 10.0, 9.0, 11.0, 7.0, 9.0, 5.0, 11.0, 13.0, 9.0, 9.0, 12.0, 10.0, 13.0, 13.0, 8.0, 17.0, 3.0, 6.0, 2, 6, 10.0, 14.0, 5.0, 8.0, 15.0, 8.0, 0, 5, 1, 1, 9.8, 144060, 0, 0, 0, 'Perignac', 92, 8, 1, 18, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (67, 'Zamarel', 'Zacharie', 28, 11, 1979, 33, 1, 0, 0, 100, 40, 0, 100, 0, 203, 8.0, 11.0, 8.0, 6.0, 9.0, 12.0, 12.0, 4.0, 7.0, 7.0, 11.0, 5.0, 9.0, 11.0, 7.0, 13.0, 14.0, 12.0, 15.0, 11.0, 13.0, 12.0, 1.0, 16.0, 2, 6, 9.0, 7.0, 15.0, 10.0, 10.0, 10.0, 2, 2, 0, 0, 9.4, 132540, 0, 0, 0, 'Vallombre', 91, 6, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (68, 'Isarne', 'Elian', 21, 11, 1978, 34, 1, 0, 0, 100, 80, 0, 100, 0, 203, 11.0, 10.0, 8.0, 8.0, 9.0, 14.0, 8.0, 9.0, 9.0, 11.0, 13.0, 6.0, 8.0, 14.0, 8.0, 6.0, 7.0, 9.0, 9.0, 10.0, 13.0, 14.0, 2.0, 17.0, 2, 6, 9.0, 11.0, 7.0, 14.0, 12.0, 5.0, 0, 19, 1, 2, 9.7, 141134, 0, 0, 0, 'Brevanne', 92, 3, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (69, 'Oustalet', 'Yanis', 19, 5, 1993, 20, 1, 0, 0, 40, 100, 60, 100, 0, 210, 5.0, 14.0, 7.0, 14.0, 4.0, 7.0, 15.0, 10.0, 6.0, 3.0, 7.0, 15.0, 16.0, 9.0, 6.0, 13.0, 14.0, 6.0, 10.0, 10.0, 13.0, 16.0, 7.0, 5.0, 2, 6, 5.0, 7.0, 13.0, 9.0, 11.0, 15.0, 1, 19, 2, 1, 9.6, 138240, 0, 0, 0, 'Lorvieux', 86, 4, 1, 1, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (70, 'Yvernault', 'Adrien', 12, 3, 1984, 29, 1, 0, 0, 0, 100, 80, 0, 100, 195, 7.0, 14.0, 6.0, 15.0, 5.0, 8.0, 16.0, 10.0, 2.0, 6.0, 10.0, 11.0, 12.0, 13.0, 7.0, 7.0, 6.0, 11.0, 13.0, 10.0, 13.0, 17.0, 6.0, 15.0, 2, 6, 11.0, 5.0, 7.0, 14.0, 11.0, 8.0, 1, 10, 2, 0, 10.2, 156060, 0, 0, 0, 'Vallombre', 96, 1, 1, 10, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (71, 'Arnave', 'Lucas', 8, 7, 1984, 28, 1, 0, 0, 0, 80, 100, 100, 0, 205, 3.0, 14.0, 5.0, 12.0, 5.0, 6.0, 14.0, 12.0, 5.0, 7.0, 6.0, 12.0, 11.0, 10.0, 14.0, 9.0, 12.0, 6.0, 12.0, 14.0, 16.0, 11.0, 4.0, 5.0, 2, 6, 14.0, 12.0, 8.0, 12.0, 11.0, 13.0, 2, 13, 0, 0, 9.6, 138240, 0, 0, 0, 'Roquefeuil', 102, 3, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (72, 'Lormier', 'Nolan', 2, 9, 1989, 23, 1, 0, 0, 0, 40, 100, 100, 0, 199, 7.0, 14.0, 9.0, 10.0, 3.0, 9.0, 13.0, 12.0, 4.0, 4.0, 5.0, 9.0, 16.0, 7.0, 11.0, 12.0, 9.0, 7.0, 14.0, 9.0, 17.0, 8.0, 5.0, 12.0, 2, 6, 7.0, 10.0, 11.0, 7.0, 14.0, 7.0, 1, 12, 2, 0, 9.4, 132540, 0, 0, 0, 'Roquefeuil', 104, 4, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (73, 'Hautbois', 'Quentin', 1, 6, 1979, 34, 1, 100, 40, 0, 0, 0, 100, 0, 184, 13.0, 9.0, 13.0, 3.0, 10.0, 6.0, 8.0, 6.0, 12.0, 13.0, 9.0, 1.0, 3.0, 12.0, 10.0, 14.0, 5.0, 14.0, 13.0, 9.0, 6.0, 10.0, 4.0, 6.0, 2, 7, 11.0, 11.0, 8.0, 6.0, 10.0, 14.0, 2, 5, 1, 0, 9.1, 124214, 0, 0, 0, 'Saint-Arles', 74, 2, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (74, 'Issartel', 'Bastien', 24, 7, 1993, 19, 1, 100, 60, 0, 0, 0, 100, 0, 173, 7.0, 11.0, 11.0, 5.0, 13.0, 11.0, 3.0, 4.0, 14.0, 9.0, 13.0, 1.0, 7.0, 14.0, 11.0, 5.0, 9.0, 15.0, 11.0, 7.0, 4.0, 13.0, 6.0, 16.0, 2, 7, 12.0, 6.0, 14.0, 8.0, 13.0, 5.0, 1, 0, 2, 2, 8.8, 116160, 0, 0, 0, 'Montgaray', 74, 2, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (75, 'Vasseral', 'Ilan', 7, 6, 1989, 24, 1, 80, 100, 0, 0, 0, 0, 100, 189, 12.0, 12.0, 12.0, 2.0, 11.0, 13.0, 3.0, 4.0, 14.0, 9.0, 12.0, 1.0, 8.0, 8.0, 9.0, 8.0, 9.0, 13.0, 14.0, 7.0, 3.0, 15.0, 2.0, 6.0, 2, 7, 10.0, 11.0, 15.0, 13.0, 11.0, 15.0, 1, 8, 0, 2, 8.5, 108375, 0, 0, 0, 'Lorvieux', 68, 6, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (76, 'Vasseral', 'Kevin', 17, 1, 1979, 34, 1, 40, 100, 0, 0, 0, 100, 0, 184, 13.0, 10.0, 14.0, 7.0, 13.0, 5.0, 2.0, 4.0, 9.0, 10.0, 8.0, 1.0, 8.0, 12.0, 13.0, 8.0, 13.0, 12.0, 10.0, 12.0, 4.0, 18.0, 8.0, 9.0, 2, 7, 13.0, 15.0, 10.0, 10.0, 15.0, 7.0, 2, 10, 0, 0, 8.8, 116160, 0, 0, 0, 'Saint-Arles', 75, 3, 1, 16, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (77, 'Calvignac', 'Ugo', 4, 3, 1987, 26, 1, 0, 100, 40, 0, 0, 100, 0, 185, 11.0, 14.0, 10.0, 6.0, 10.0, 12.0, 10.0, 5.0, 6.0, 6.0, 10.0, 8.0, 10.0, 8.0, 8.0, 13.0, 11.0, 12.0, 8.0, 11.0, 10.0, 13.0, 3.0, 11.0, 2, 7, 14.0, 15.0, 7.0, 9.0, 15.0, 13.0, 1, 12, 2, 1, 9.1, 124214, 0, 0, 0, 'Vallombre', 77, 9, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (78, 'Rastouil', 'Kevin', 22, 6, 1988, 25, 1, 0, 60, 100, 0, 0, 100, 0, 199, 10.0, 14.0, 10.0, 8.0, 13.0, 8.0, 10.0, 6.0, 10.0, 7.0, 8.0, 7.0, 10.0, 12.0, 12.0, 7.0, 6.0, 11.0, 10.0, 11.0, 12.0, 9.0, 3.0, 7.0, 2, 7, 13.0, 7.0, 6.0, 13.0, 5.0, 5.0, 1, 8, 1, 1, 9.9, 147015, 0, 0, 0, 'Brevanne', 80, 1, 1, 11, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (79, 'Willemet', 'Adrien', 16, 3, 1981, 32, 1, 0, 0, 100, 40, 0, 100, 0, 191, 7.0, 14.0, 11.0, 9.0, 9.0, 6.0, 7.0, 4.0, 10.0, 7.0, 11.0, 5.0, 12.0, 10.0, 7.0, 9.0, 5.0, 7.0, 8.0, 9.0, 10.0, 17.0, 6.0, 8.0, 2, 7, 10.0, 12.0, 8.0, 11.0, 16.0, 10.0, 1, 9, 1, 1, 8.8, 116160, 0, 0, 0, 'Lorvieux', 83, 3, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (80, 'Quenard', 'Mathis', 2, 5, 1994, 19, 1, 0, 0, 100, 80, 0, 100, 0, 198, 8.0, 11.0, 7.0, 9.0, 11.0, 5.0, 8.0, 7.0, 8.0, 10.0, 10.0, 8.0, 6.0, 9.0, 10.0, 11.0, 8.0, 11.0, 13.0, 8.0, 7.0, 12.0, 1.0, 5.0, 2, 7, 12.0, 6.0, 14.0, 7.0, 15.0, 13.0, 1, 18, 2, 0, 8.9, 118815, 0, 0, 0, 'Perignac', 95, 4, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (81, 'Quenard', 'Damien', 13, 1, 1988, 25, 1, 0, 0, 40, 100, 60, 100, 0, 198, 3.0, 8.0, 9.0, 11.0, 7.0, 5.0, 15.0, 13.0, 4.0, 8.0, 9.0, 12.0, 15.0, 7.0, 11.0, 13.0, 7.0, 5.0, 8.0, 13.0, 15.0, 17.0, 7.0, 8.0, 2, 7, 6.0, 9.0, 10.0, 9.0, 7.0, 15.0, 2, 8, 0, 1, 9.5, 135375, 0, 0, 0, 'Montgaray', 97, 9, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 0);
+INSERT INTO DYN_joueur VALUES (82, 'Belcourt', 'Yanis', 8, 3, 1983, 30, 1, 0, 0, 0, 100, 80, 0, 100, 207, 2.0, 9.0, 9.0, 11.0, 3.0, 12.0, 9.0, 12.0, 7.0, 5.0, 7.0, 9.0, 10.0, 11.0, 9.0, 5.0, 12.0, 5.0, 10.0, 8.0, 10.0, 17.0, 1.0, 13.0, 2, 7, 12.0, 5.0, 14.0, 6.0, 9.0, 8.0, 1, 0, 1, 0, 8.1, 98415, 0, 0, 0, 'Castelmont', 94, 2, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (83, 'Yvernault', 'Bastien', 12, 12, 1978, 34, 1, 0, 0, 0, 80, 100, 100, 0, 206, 1.0, 11.0, 9.0, 10.0, 4.0, 13.0, 10.0, 8.0, 1.0, 7.0, 8.0, 10.0, 11.0, 9.0, 14.0, 13.0, 9.0, 10.0, 13.0, 13.0, 13.0, 15.0, 5.0, 10.0, 2, 7, 9.0, 9.0, 7.0, 8.0, 10.0, 7.0, 0, 9, 0, 2, 8.7, 113534, 0, 0, 0, 'Roquefeuil', 95, 4, 1, 19, 0.0, 0.0, 0.0, 0, 0, 0, 30);
+INSERT INTO DYN_joueur VALUES (84, 'Okafield', 'Marcus', 9, 2, 1989, 24, 2, 0, 0, 0, 40, 100, 100, 0, 203, 1.0, 12.0, 9.0, 11.0, 3.0, 12.0, 14.0, 9.0, 7.0, 6.0, 6.0, 8.0, 12.0, 7.0, 14.0, 9.0, 6.0, 9.0, 7.0, 14.0, 13.0, 14.0, 1.0, 9.0, 2, 7, 7.0, 11.0, 9.0, 13.0, 5.0, 14.0, 0, 9, 1, 1, 8.7, 113534, 0, 0, 0, '', 119, 7, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (85, 'Rastouil', 'Tristan', 27, 2, 1994, 19, 1, 100, 40, 0, 0, 0, 100, 0, 178, 7.0, 7.0, 10.0, 2.0, 12.0, 6.0, 8.0, 4.0, 14.0, 14.0, 13.0, 5.0, 2.0, 14.0, 11.0, 10.0, 14.0, 12.0, 13.0, 7.0, 5.0, 18.0, 2.0, 13.0, 2, 8, 8.0, 13.0, 14.0, 14.0, 14.0, 10.0, 0, 10, 2, 0, 8.8, 116160, 0, 0, 0, 'Lorvieux', 69, 1, 1, 12, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (86, 'Sabarthe', 'Warren', 19, 9, 1992, 20, 1, 100, 60, 0, 0, 0, 100, 0, 181, 9.0, 7.0, 8.0, 4.0, 14.0, 13.0, 3.0, 4.0, 9.0, 11.0, 9.0, 1.0, 6.0, 14.0, 8.0, 13.0, 12.0, 14.0, 9.0, 7.0, 8.0, 10.0, 3.0, 5.0, 2, 8, 11.0, 9.0, 12.0, 6.0, 5.0, 12.0, 1, 0, 0, 0, 8.1, 98415, 0, 0, 0, 'Roquefeuil', 67, 1, 1, 1, 0.0, 0.0, 0.0, 0, 0, 0, 60);
+INSERT INTO DYN_joueur VALUES (87, 'Esquilat', 'Ilan', 23, 3, 1990, 23, 1, 80, 100, 0, 0, 0, 0, 100, 193, 8.0, 13.0, 14.0, 4.0, 13.0, 10.0, 2.0, 4.0, 9.0, 10.0, 11.0, 4.0, 5.0, 14.0, 12.0, 6.0, 7.0, 11.0, 10.0, 11.0, 2.0, 12.0, 6.0, 17.0, 2, 8, 9.0, 9.0, 11.0, 8.0, 11.0, 5.0, 0, 16, 0, 2, 8.5, 108375, 0, 0, 0, 'Montgaray', 70, 9, 1, 6, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (88, 'Esquilat', 'Bastien', 25, 12, 1993, 19, 1, 40, 100, 0, 0, 0, 100, 0, 183, 7.0, 13.0, 9.0, 5.0, 11.0, 6.0, 7.0, 5.0, 12.0, 15.0, 14.0, 4.0, 8.0, 14.0, 10.0, 11.0, 6.0, 13.0, 14.0, 10.0, 8.0, 18.0, 2.0, 18.0, 2, 8, 5.0, 8.0, 13.0, 9.0, 8.0, 5.0, 2, 9, 1, 1, 9.9, 147015, 0, 0, 0, 'Vallombre', 70, 8, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (89, 'Jolivard', 'Fabien', 14, 2, 1981, 32, 1, 0, 100, 40, 0, 0, 100, 0, 193, 12.0, 9.0, 13.0, 4.0, 11.0, 9.0, 7.0, 8.0, 6.0, 8.0, 8.0, 5.0, 9.0, 11.0, 6.0, 5.0, 11.0, 11.0, 11.0, 13.0, 6.0, 15.0, 2.0, 11.0, 2, 8, 7.0, 13.0, 12.0, 9.0, 13.0, 5.0, 2, 10, 0, 2, 8.9, 118815, 0, 0, 0, 'Perignac', 71, 8, 1, 5, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+INSERT INTO DYN_joueur VALUES (90, 'Yvernault', 'Elian', 18, 1, 1983, 30, 1, 0, 60, 100, 0, 0, 100, 0, 195, 13.0, 14.0, 11.0, 9.0, 10.0, 10.0, 7.0, 9.0, 8.0, 8.0, 7.0, 3.0, 10.0, 13.0, 10.0, 8.0, 13.0, 12.0, 13.0, 10.0, 9.0, 11.0, 1.0, 6.0, 2, 8, 7.0, 13.0, 9.0, 14.0, 14.0, 14.0, 0, 2, 0, 2, 9.8, 144060, 0, 0, 0, 'Perignac', 80, 8, 1, 9, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (91, 'Puymirol', 'Jordan', 20, 5, 1986, 27, 1, 0, 0, 100, 40, 0, 100, 0, 202, 8.0, 11.0, 12.0, 4.0, 12.0, 10.0, 11.0, 7.0, 6.0, 5.0, 10.0, 6.0, 7.0, 12.0, 8.0, 6.0, 9.0, 11.0, 9.0, 9.0, 9.0, 9.0, 1.0, 16.0, 2, 8, 11.0, 9.0, 11.0, 12.0, 10.0, 15.0, 0, 1, 1, 1, 8.8, 116160, 0, 0, 0, 'Perignac', 82, 9, 1, 20, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (92, 'Isarne', 'Bastien', 27, 5, 1991, 22, 1, 0, 0, 100, 80, 0, 100, 0, 192, 8.0, 8.0, 11.0, 5.0, 13.0, 11.0, 11.0, 4.0, 8.0, 9.0, 11.0, 6.0, 10.0, 10.0, 7.0, 6.0, 7.0, 9.0, 8.0, 12.0, 10.0, 15.0, 2.0, 18.0, 2, 8, 14.0, 5.0, 14.0, 12.0, 16.0, 10.0, 0, 16, 1, 2, 9.0, 121500, 0, 0, 0, 'Montgaray', 87, 7, 1, 8, 0.0, 0.0, 0.0, 0, 0, 0, 20);
+INSERT INTO DYN_joueur VALUES (93, 'Isarne', 'Corentin', 1, 8, 1985, 27, 1, 0, 0, 40, 100, 60, 100, 0, 198, 1.0, 9.0, 10.0, 15.0, 4.0, 13.0, 10.0, 13.0, 6.0, 7.0, 9.0, 13.0, 11.0, 6.0, 13.0, 7.0, 5.0, 4.0, 12.0, 13.0, 10.0, 11.0, 2.0, 5.0, 2, 8, 6.0, 13.0, 14.0, 13.0, 7.0, 12.0, 0, 9, 0, 0, 9.0, 121500, 0, 0, 0, 'Lorvieux', 98, 1, 1, 17, 0.0, 0.0, 0.0, 0, 0, 0, 10);
+INSERT INTO DYN_joueur VALUES (94, 'Kervalec', 'Corentin', 23, 11, 1985, 27, 1, 0, 0, 0, 100, 80, 0, 100, 201, 2.0, 13.0, 8.0, 15.0, 8.0, 11.0, 12.0, 14.0, 1.0, 4.0, 3.0, 8.0, 10.0, 10.0, 8.0, 14.0, 10.0, 10.0, 8.0, 8.0, 15.0, 9.0, 3.0, 11.0, 2, 8, 9.0, 15.0, 12.0, 12.0, 11.0, 7.0, 2, 6, 1, 2, 8.8, 116160, 0, 0, 0, 'Lorvieux', 99, 2, 1, 12, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (95, 'Laffargue', 'Sylvain', 13, 7, 1987, 25, 1, 0, 0, 0, 80, 100, 100, 0, 198, 3.0, 10.0, 8.0, 15.0, 7.0, 9.0, 10.0, 11.0, 1.0, 6.0, 7.0, 9.0, 15.0, 9.0, 5.0, 6.0, 9.0, 8.0, 10.0, 12.0, 14.0, 11.0, 2.0, 11.0, 2, 8, 7.0, 11.0, 5.0, 12.0, 14.0, 8.0, 1, 17, 1, 1, 9.1, 124214, 0, 0, 0, 'Saint-Arles', 115, 4, 1, 10, 0.0, 0.0, 0.0, 0, 0, 0, 50);
+INSERT INTO DYN_joueur VALUES (96, 'Abadie-Roux', 'Ugo', 14, 8, 1992, 20, 1, 0, 0, 0, 40, 100, 100, 0, 198, 3.0, 12.0, 8.0, 15.0, 3.0, 6.0, 14.0, 14.0, 2.0, 5.0, 8.0, 13.0, 9.0, 8.0, 6.0, 13.0, 13.0, 10.0, 11.0, 8.0, 11.0, 12.0, 5.0, 8.0, 2, 8, 14.0, 12.0, 7.0, 9.0, 9.0, 12.0, 0, 1, 2, 1, 9.1, 124214, 0, 0, 0, 'Brevanne', 100, 5, 1, 14, 0.0, 0.0, 0.0, 0, 0, 0, 40);
+
+-- DYN_contrat: one running contract (accepte 0) per player; salaries are monthly
+-- (id_joueur, id_equipe, duree, debut_jour, debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement, statut, responsabilite, promesse, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe, clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle, id)
+INSERT INTO DYN_contrat VALUES (1, 1, 12.0, 1, 7, 2013, 30, 6, 2014, 3400, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 1);
+INSERT INTO DYN_contrat VALUES (2, 1, 24.0, 1, 7, 2013, 30, 6, 2015, 3700, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 2);
+INSERT INTO DYN_contrat VALUES (3, 1, 24.0, 1, 7, 2012, 30, 6, 2014, 2900, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 3);
+INSERT INTO DYN_contrat VALUES (4, 1, 12.0, 1, 7, 2013, 30, 6, 2014, 2800, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 4);
+INSERT INTO DYN_contrat VALUES (5, 1, 24.0, 1, 7, 2013, 30, 6, 2015, 7600, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 5);
+INSERT INTO DYN_contrat VALUES (6, 1, 24.0, 1, 7, 2012, 30, 6, 2014, 3500, 0, 0, 4, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 6);
+INSERT INTO DYN_contrat VALUES (7, 1, 12.0, 1, 7, 2013, 30, 6, 2014, 12500, 1, 1, 0, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 7);
+INSERT INTO DYN_contrat VALUES (8, 1, 24.0, 1, 7, 2013, 30, 6, 2015, 7000, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 8);
+INSERT INTO DYN_contrat VALUES (9, 1, 24.0, 1, 7, 2012, 30, 6, 2014, 5900, 0, 0, 3, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 9);
+INSERT INTO DYN_contrat VALUES (10, 1, 12.0, 1, 7, 2013, 30, 6, 2014, 7300, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 10);
+INSERT INTO DYN_contrat VALUES (11, 1, 24.0, 1, 7, 2013, 30, 6, 2015, 2700, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 11);
+INSERT INTO DYN_contrat VALUES (12, 1, 24.0, 1, 7, 2012, 30, 6, 2014, 7700, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 12);
+INSERT INTO DYN_contrat VALUES (13, 2, 12.0, 1, 7, 2013, 30, 6, 2014, 3000, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 13);
+INSERT INTO DYN_contrat VALUES (14, 2, 24.0, 1, 7, 2013, 30, 6, 2015, 12000, 1, 1, 0, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 14);
+INSERT INTO DYN_contrat VALUES (15, 2, 24.0, 1, 7, 2012, 30, 6, 2014, 3000, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 15);
+INSERT INTO DYN_contrat VALUES (16, 2, 12.0, 1, 7, 2013, 30, 6, 2014, 5200, 0, 0, 3, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 16);
+INSERT INTO DYN_contrat VALUES (17, 2, 24.0, 1, 7, 2013, 30, 6, 2015, 7200, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 17);
+INSERT INTO DYN_contrat VALUES (18, 2, 24.0, 1, 7, 2012, 30, 6, 2014, 3800, 0, 0, 4, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 18);
+INSERT INTO DYN_contrat VALUES (19, 2, 12.0, 1, 7, 2013, 30, 6, 2014, 7500, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 19);
+INSERT INTO DYN_contrat VALUES (20, 2, 24.0, 1, 7, 2013, 30, 6, 2015, 7300, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 20);
+INSERT INTO DYN_contrat VALUES (21, 2, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 21);
+INSERT INTO DYN_contrat VALUES (22, 2, 12.0, 1, 7, 2013, 30, 6, 2014, 3100, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 22);
+INSERT INTO DYN_contrat VALUES (23, 2, 24.0, 1, 7, 2013, 30, 6, 2015, 2400, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 23);
+INSERT INTO DYN_contrat VALUES (24, 2, 24.0, 1, 7, 2012, 30, 6, 2014, 3100, 0, 0, 4, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 24);
+INSERT INTO DYN_contrat VALUES (25, 3, 12.0, 1, 7, 2013, 30, 6, 2014, 3700, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 25);
+INSERT INTO DYN_contrat VALUES (26, 3, 24.0, 1, 7, 2013, 30, 6, 2015, 7500, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 26);
+INSERT INTO DYN_contrat VALUES (27, 3, 24.0, 1, 7, 2012, 30, 6, 2014, 3700, 0, 0, 4, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 27);
+INSERT INTO DYN_contrat VALUES (28, 3, 12.0, 1, 7, 2013, 30, 6, 2014, 7100, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 28);
+INSERT INTO DYN_contrat VALUES (29, 3, 24.0, 1, 7, 2013, 30, 6, 2015, 7100, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 29);
+INSERT INTO DYN_contrat VALUES (30, 3, 24.0, 1, 7, 2012, 30, 6, 2014, 12900, 1, 1, 0, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 30);
+INSERT INTO DYN_contrat VALUES (31, 3, 12.0, 1, 7, 2013, 30, 6, 2014, 7100, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 31);
+INSERT INTO DYN_contrat VALUES (32, 3, 24.0, 1, 7, 2013, 30, 6, 2015, 4000, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 32);
+INSERT INTO DYN_contrat VALUES (33, 3, 24.0, 1, 7, 2012, 30, 6, 2014, 6000, 0, 0, 3, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 33);
+INSERT INTO DYN_contrat VALUES (34, 3, 12.0, 1, 7, 2013, 30, 6, 2014, 2300, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 34);
+INSERT INTO DYN_contrat VALUES (35, 3, 24.0, 1, 7, 2013, 30, 6, 2015, 3000, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 35);
+INSERT INTO DYN_contrat VALUES (36, 3, 24.0, 1, 7, 2012, 30, 6, 2014, 2300, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 36);
+INSERT INTO DYN_contrat VALUES (37, 4, 12.0, 1, 7, 2013, 30, 6, 2014, 4000, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 37);
+INSERT INTO DYN_contrat VALUES (38, 4, 24.0, 1, 7, 2013, 30, 6, 2015, 3100, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 38);
+INSERT INTO DYN_contrat VALUES (39, 4, 24.0, 1, 7, 2012, 30, 6, 2014, 2400, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 39);
+INSERT INTO DYN_contrat VALUES (40, 4, 12.0, 1, 7, 2013, 30, 6, 2014, 5200, 0, 0, 3, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 40);
+INSERT INTO DYN_contrat VALUES (41, 4, 24.0, 1, 7, 2013, 30, 6, 2015, 7600, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 41);
+INSERT INTO DYN_contrat VALUES (42, 4, 24.0, 1, 7, 2012, 30, 6, 2014, 12700, 1, 1, 0, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 42);
+INSERT INTO DYN_contrat VALUES (43, 4, 12.0, 1, 7, 2013, 30, 6, 2014, 7000, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 43);
+INSERT INTO DYN_contrat VALUES (44, 4, 24.0, 1, 7, 2013, 30, 6, 2015, 7500, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 44);
+INSERT INTO DYN_contrat VALUES (45, 4, 24.0, 1, 7, 2012, 30, 6, 2014, 3000, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 45);
+INSERT INTO DYN_contrat VALUES (46, 4, 12.0, 1, 7, 2013, 30, 6, 2014, 3600, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 46);
+INSERT INTO DYN_contrat VALUES (47, 4, 24.0, 1, 7, 2013, 30, 6, 2015, 2600, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 47);
+INSERT INTO DYN_contrat VALUES (48, 4, 24.0, 1, 7, 2012, 30, 6, 2014, 7800, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 48);
+INSERT INTO DYN_contrat VALUES (49, 5, 12.0, 1, 7, 2013, 30, 6, 2014, 2100, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 49);
+INSERT INTO DYN_contrat VALUES (50, 5, 24.0, 1, 7, 2013, 30, 6, 2015, 7900, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 50);
+INSERT INTO DYN_contrat VALUES (51, 5, 24.0, 1, 7, 2012, 30, 6, 2014, 5600, 0, 0, 3, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 51);
+INSERT INTO DYN_contrat VALUES (52, 5, 12.0, 1, 7, 2013, 30, 6, 2014, 3100, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 52);
+INSERT INTO DYN_contrat VALUES (53, 5, 24.0, 1, 7, 2013, 30, 6, 2015, 7500, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 53);
+INSERT INTO DYN_contrat VALUES (54, 5, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 54);
+INSERT INTO DYN_contrat VALUES (55, 5, 12.0, 1, 7, 2013, 30, 6, 2014, 12300, 1, 1, 0, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 55);
+INSERT INTO DYN_contrat VALUES (56, 5, 24.0, 1, 7, 2013, 30, 6, 2015, 3900, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 56);
+INSERT INTO DYN_contrat VALUES (57, 5, 24.0, 1, 7, 2012, 30, 6, 2014, 3300, 0, 0, 4, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 57);
+INSERT INTO DYN_contrat VALUES (58, 5, 12.0, 1, 7, 2013, 30, 6, 2014, 2700, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 58);
+INSERT INTO DYN_contrat VALUES (59, 5, 24.0, 1, 7, 2013, 30, 6, 2015, 2000, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 59);
+INSERT INTO DYN_contrat VALUES (60, 5, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 60);
+INSERT INTO DYN_contrat VALUES (61, 6, 12.0, 1, 7, 2013, 30, 6, 2014, 3800, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 61);
+INSERT INTO DYN_contrat VALUES (62, 6, 24.0, 1, 7, 2013, 30, 6, 2015, 7100, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 62);
+INSERT INTO DYN_contrat VALUES (63, 6, 24.0, 1, 7, 2012, 30, 6, 2014, 7700, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 63);
+INSERT INTO DYN_contrat VALUES (64, 6, 12.0, 1, 7, 2013, 30, 6, 2014, 2100, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 64);
+INSERT INTO DYN_contrat VALUES (65, 6, 24.0, 1, 7, 2013, 30, 6, 2015, 7000, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 65);
+INSERT INTO DYN_contrat VALUES (66, 6, 24.0, 1, 7, 2012, 30, 6, 2014, 7100, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 66);
+INSERT INTO DYN_contrat VALUES (67, 6, 12.0, 1, 7, 2013, 30, 6, 2014, 2400, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 67);
+INSERT INTO DYN_contrat VALUES (68, 6, 24.0, 1, 7, 2013, 30, 6, 2015, 5000, 0, 0, 3, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 68);
+INSERT INTO DYN_contrat VALUES (69, 6, 24.0, 1, 7, 2012, 30, 6, 2014, 3900, 0, 0, 4, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 69);
+INSERT INTO DYN_contrat VALUES (70, 6, 12.0, 1, 7, 2013, 30, 6, 2014, 12300, 1, 1, 0, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 70);
+INSERT INTO DYN_contrat VALUES (71, 6, 24.0, 1, 7, 2013, 30, 6, 2015, 3900, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 71);
+INSERT INTO DYN_contrat VALUES (72, 6, 24.0, 1, 7, 2012, 30, 6, 2014, 2900, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 72);
+INSERT INTO DYN_contrat VALUES (73, 7, 12.0, 1, 7, 2013, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 73);
+INSERT INTO DYN_contrat VALUES (74, 7, 24.0, 1, 7, 2013, 30, 6, 2015, 5400, 0, 0, 3, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 74);
+INSERT INTO DYN_contrat VALUES (75, 7, 24.0, 1, 7, 2012, 30, 6, 2014, 2100, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 75);
+INSERT INTO DYN_contrat VALUES (76, 7, 12.0, 1, 7, 2013, 30, 6, 2014, 3000, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 76);
+INSERT INTO DYN_contrat VALUES (77, 7, 24.0, 1, 7, 2013, 30, 6, 2015, 7500, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 77);
+INSERT INTO DYN_contrat VALUES (78, 7, 24.0, 1, 7, 2012, 30, 6, 2014, 12600, 1, 1, 0, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 78);
+INSERT INTO DYN_contrat VALUES (79, 7, 12.0, 1, 7, 2013, 30, 6, 2014, 3100, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 79);
+INSERT INTO DYN_contrat VALUES (80, 7, 24.0, 1, 7, 2013, 30, 6, 2015, 8000, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 80);
+INSERT INTO DYN_contrat VALUES (81, 7, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 81);
+INSERT INTO DYN_contrat VALUES (82, 7, 12.0, 1, 7, 2013, 30, 6, 2014, 2800, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 82);
+INSERT INTO DYN_contrat VALUES (83, 7, 24.0, 1, 7, 2013, 30, 6, 2015, 3600, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 83);
+INSERT INTO DYN_contrat VALUES (84, 7, 24.0, 1, 7, 2012, 30, 6, 2014, 2300, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 84);
+INSERT INTO DYN_contrat VALUES (85, 8, 12.0, 1, 7, 2013, 30, 6, 2014, 3400, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 85);
+INSERT INTO DYN_contrat VALUES (86, 8, 24.0, 1, 7, 2013, 30, 6, 2015, 2000, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 86);
+INSERT INTO DYN_contrat VALUES (87, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 2900, 0, 0, 5, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 87);
+INSERT INTO DYN_contrat VALUES (88, 8, 12.0, 1, 7, 2013, 30, 6, 2014, 12900, 1, 1, 0, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 88);
+INSERT INTO DYN_contrat VALUES (89, 8, 24.0, 1, 7, 2013, 30, 6, 2015, 3500, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 89);
+INSERT INTO DYN_contrat VALUES (90, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 7600, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 90);
+INSERT INTO DYN_contrat VALUES (91, 8, 12.0, 1, 7, 2013, 30, 6, 2014, 3100, 0, 0, 4, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 91);
+INSERT INTO DYN_contrat VALUES (92, 8, 24.0, 1, 7, 2013, 30, 6, 2015, 7800, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 92);
+INSERT INTO DYN_contrat VALUES (93, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 5100, 0, 0, 3, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 93);
+INSERT INTO DYN_contrat VALUES (94, 8, 12.0, 1, 7, 2013, 30, 6, 2014, 2100, 0, 0, 5, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 94);
+INSERT INTO DYN_contrat VALUES (95, 8, 24.0, 1, 7, 2013, 30, 6, 2015, 7600, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 95);
+INSERT INTO DYN_contrat VALUES (96, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 96);
+
+-- DYN_classement: the standings of league 1
+-- (id_equipe, id_champ, position, victoire, defaite, points)
+INSERT INTO DYN_classement VALUES (1, 1, 1, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (2, 1, 2, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (3, 1, 3, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (4, 1, 4, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (5, 1, 5, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (6, 1, 6, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (7, 1, 7, 0, 0, 0);
+INSERT INTO DYN_classement VALUES (8, 1, 8, 0, 0, 0);
+
+-- DYN_evenement: the event that builds the season's calendars on the game's second day
+-- (date_jour, date_mois, date_annee, fonction, id, arg_id, arg_id2, arg_id3, arg_id4, arg_id5, arg_id6, arg_id7, arg_id8, arg_id9, arg_id10)
+INSERT INTO DYN_evenement VALUES (2, 7, 2013, 'calendrier', 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '');
+
+-- STA_blessure: injury types, durations in days
+-- (id, duree_min, duree_max)
+INSERT INTO STA_blessure VALUES (1, 1, 3);
+INSERT INTO STA_blessure VALUES (2, 3, 7);
+INSERT INTO STA_blessure VALUES (3, 7, 14);
+INSERT INTO STA_blessure VALUES (4, 14, 28);
+INSERT INTO STA_blessure VALUES (5, 21, 42);
+INSERT INTO STA_blessure VALUES (6, 42, 90);
+
+-- DYN_staff: staff levels 0-5 (0 = vacant) and yearly salaries
+-- (id_equipe, medecin, kine, entraineur_adjoint, scout1, scout2, scout3, preparateur_physique, s_medecin, s_kine, s_entraineur, s_scout1, s_scout2, s_scout3, s_preparateur)
+INSERT INTO DYN_staff VALUES (1, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (2, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (3, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (4, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (5, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (6, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (7, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff VALUES (8, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+
+-- DYN_prolongement_staff: no staff contract extended yet
+-- (id_equipe, medecin, kine, entraineur_adjoint, scout1, scout2, scout3, preparateur_physique)
+INSERT INTO DYN_prolongement_staff VALUES (1, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (2, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (3, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (4, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (5, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (6, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (7, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff VALUES (8, 0, 0, 0, 0, 0, 0, 0);
+
+-- DYN_budget: the 2013 season's resources of each team
+-- (id_equipe, saison, sponsoring, sponsoring_collectivite, subventions, droits_tv, masse_salariale)
+INSERT INTO DYN_budget VALUES (1, 2013, 2340000, 1040000, 780000, 1040000, 804000);
+INSERT INTO DYN_budget VALUES (2, 2013, 1980000, 880000, 660000, 880000, 780000);
+INSERT INTO DYN_budget VALUES (3, 2013, 1845000, 820000, 615000, 820000, 800400);
+INSERT INTO DYN_budget VALUES (4, 2013, 1620000, 720000, 540000, 720000, 798000);
+INSERT INTO DYN_budget VALUES (5, 2013, 1530000, 680000, 510000, 680000, 782400);
+INSERT INTO DYN_budget VALUES (6, 2013, 1440000, 640000, 480000, 640000, 782400);
+INSERT INTO DYN_budget VALUES (7, 2013, 1260000, 560000, 420000, 560000, 782400);
+INSERT INTO DYN_budget VALUES (8, 2013, 1170000, 520000, 390000, 520000, 784800);
+
+-- DYN_centre_formation: the youth academy budget of each team
+-- (id_equipe, argent)
+INSERT INTO DYN_centre_formation VALUES (1, 100000);
+INSERT INTO DYN_centre_formation VALUES (2, 100000);
+INSERT INTO DYN_centre_formation VALUES (3, 100000);
+INSERT INTO DYN_centre_formation VALUES (4, 100000);
+INSERT INTO DYN_centre_formation VALUES (5, 100000);
+INSERT INTO DYN_centre_formation VALUES (6, 100000);
+INSERT INTO DYN_centre_formation VALUES (7, 100000);
+INSERT INTO DYN_centre_formation VALUES (8, 100000);
+
+-- DYN_formation: starting formation of each team
+-- (id_equipe, formation)
+INSERT INTO DYN_formation VALUES (1, 0);
+INSERT INTO DYN_formation VALUES (2, 0);
+INSERT INTO DYN_formation VALUES (3, 0);
+INSERT INTO DYN_formation VALUES (4, 0);
+INSERT INTO DYN_formation VALUES (5, 0);
+INSERT INTO DYN_formation VALUES (6, 0);
+INSERT INTO DYN_formation VALUES (7, 0);
+INSERT INTO DYN_formation VALUES (8, 0);
+
+-- DYN_tactique: the user's tactic file (tactiques\default.xml); oui 0 = none saved yet
+-- (id, nom, oui)
+INSERT INTO DYN_tactique VALUES (1, 'default', 0);
