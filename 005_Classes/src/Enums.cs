@@ -44,6 +44,9 @@ namespace Classes {
         defaut = 0,
         egality = 1,
         carriere = 2,
+        Carriere_joueur = 3,
+        Creation_club = 4,
+        Carriere_coach = 5,
     }
 
     public enum TypePb {
