@@ -25,7 +25,7 @@ namespace BPM2014
         public static TcpClient _clientChat;
 
 
-        public static int Etat = 0;
+        public static ConnecteState Etat = ConnecteState.NonConnecte;
         public static Joueur joueur = null;
         public static byte[] cles = new byte[32];
         public static byte[] cles_vecteur_init = new byte[16];
@@ -155,12 +155,18 @@ namespace BPM2014
 
                     
                 }
+                else
+                {
+                    // connexion refusée : le prochain essai repart d'une nouvelle connexion
+                    _client.Close();
+                    _client = null;
+                }
 
                 
                 
                 
                 
-                return true;
+                return ouverture;
             }
             catch (Exception ex)
             {
@@ -184,6 +190,7 @@ namespace BPM2014
                     _chatThread.Join();
                     
                     _client.Close();
+                    _client = null;
                     frmSaisiesBoutons.Afficher_pop_up(1, "Deconnexion effectuee", "Message");
 
                 }
@@ -324,5 +331,14 @@ namespace BPM2014
 
 
 
+    }
+
+    /// <summary>
+    /// State of the client towards the game server (ClientServices.Etat): set by ConnexionClient.setJoueur.
+    /// </summary>
+    public enum ConnecteState
+    {
+        NonConnecte = 0,
+        Connecte = 1,
     }
 }

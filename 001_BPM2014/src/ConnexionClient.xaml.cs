@@ -23,7 +23,7 @@ namespace BPM2014
 
         public void Update()
         {
-            int Etat = ClientServices.Etat;
+            ConnecteState Etat = ClientServices.Etat;
             
             if (Etat == 0)
             {
@@ -85,7 +85,7 @@ namespace BPM2014
             }
             else
             {
-                ClientServices.Etat = 1;
+                ClientServices.Etat = ConnecteState.Connecte;
                 _j = ap.j;
                 ClientServices.joueur = ap.j;
                 

@@ -55,7 +55,7 @@ namespace BPM2014
 
         private List<ListePartie> _listeParties = new List<ListePartie>();
 
-        private TypePartie tp = TypePartie.Carriere;
+        private TypePartie tp = TypePartie.Carriere_joueur;
 
         // Base de données
         string dbString = "";
@@ -146,13 +146,13 @@ namespace BPM2014
         /// </summary>
         private void chargerTypePartie()
         { // chargement correspondant au type de partie
-            if (_p.TypePartie == TypePartie.Carriere)
+            if (_p.TypePartie == TypePartie.Carriere_joueur)
             {
                 grid1.Visibility = Visibility.Visible;
                 grid2.Visibility = Visibility.Hidden;
                 remplirCarriere();
             }
-            else if (_p.TypePartie == TypePartie.Championnat)
+            else if (_p.TypePartie == TypePartie.Creation_club)
             {
                 grid2.Visibility = Visibility.Visible;
                 grid1.Visibility = Visibility.Hidden;
@@ -168,7 +168,7 @@ namespace BPM2014
                 // picker opens it.
                 remplirChampionnats();
             }
-            else if (_p.TypePartie == TypePartie.Match)
+            else if (_p.TypePartie == TypePartie.Carriere_coach)
             {
                 grid2.Visibility = Visibility.Hidden;
                 grid1.Visibility = Visibility.Hidden;

@@ -112,5 +112,17 @@ namespace BPM2014.Properties {
                 this["Design"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string IPServeur {
+            get {
+                return ((string)(this["IPServeur"]));
+            }
+            set {
+                this["IPServeur"] = value;
+            }
+        }
     }
 }
