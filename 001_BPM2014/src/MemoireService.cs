@@ -429,7 +429,7 @@ namespace BPM2014
         /// Si un match est deja prevu a cette date, on le decale.
         /// </summary>
         /// <returns></returns>
-        public static DateTime DecalerMatch(int idl, int idt1, int idt2, DateTime date, int coupe, int ecart)
+        public static DateTime DecalerMatch(int idl, int idt1, int idt2, DateTime date, int coupe, int ecart = 0)
         {
             try
             {

@@ -390,7 +390,7 @@ namespace BPM2014
                     #endregion
                     
                      // The last argument is true for any team that is not human-controlled.
-                     JoueursEquipe j1 = new JoueursEquipe(joueurs[i].EtatCivil.IdJoueur, fat, fought, !(_me.TypeEquipe == Equipes_CONSTANTES.typeEquipe.Humain));
+                     JoueursEquipe j1 = new JoueursEquipe(joueurs[i].EtatCivil.IdJoueur, fat, fought, !(_me.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO));
                     _Data.Add(j1);
                 }
 

@@ -462,7 +462,7 @@ namespace BPM2014
                     catch
                     {
                     }
-                     JoueursEquipe _je = new JoueursEquipe(_lstjoueurs[i].EtatCivil.IdJoueur, frmt, frmj, _me.TypeEquipe != Equipes_CONSTANTES.typeEquipe.club);
+                     JoueursEquipe _je = new JoueursEquipe(_lstjoueurs[i].EtatCivil.IdJoueur, frmt, frmj, _me.TypeEquipe != Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO);
 
                     _Data.Add(_je);
                 }

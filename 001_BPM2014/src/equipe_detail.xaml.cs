@@ -264,7 +264,7 @@ namespace BPM2014
                 // A non-pro team links to its pro team, and a pro team links to its youth team.
                 // Both use the same button and the same "ESPOIR_EQUIPE" caption; only the Tag id
                 // differs. The button is collapsed when no associated team exists.
-                if (_equipe.TypeEquipe != Equipes_CONSTANTES.typeEquipe.pro)
+                if (_equipe.TypeEquipe != Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                 {
                     Equipe equipePro = Equipes_SVC.RechercherEquipeProAssociee(_equipe.IdEquipe);
                     if (equipePro != null)
@@ -346,7 +346,7 @@ namespace BPM2014
                     JoueursEquipe jEquipe = new JoueursEquipe(
                         ((JoueurEtatCivil)joueursEquipe[i].EtatCivil).IdJoueur,
                         0,
-                        0, (_equipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.pro ? false : true)
+                        0, (_equipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO ? false : true)
                         );
                     _Data.Add(jEquipe);
                 }
@@ -498,7 +498,7 @@ namespace BPM2014
                 //NBA : Si l'équipe n'est pas une équipe NBA et si c'est une équipe pro
                 if (
                          !NBA_CONSTANTES.IDT_EQUIPES.Contains(id_equipe) &&
-                         (Equipes_SVC.RechercherEquipeParId(id_equipe).TypeEquipe == Equipes_CONSTANTES.typeEquipe.pro)
+                         (Equipes_SVC.RechercherEquipeParId(id_equipe).TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                     )
                 {
                     // The youth team entry is added only for pro teams whose id is not in

@@ -38,7 +38,7 @@ namespace BPM2014
         /// </summary>
         int Mensuel;
 
-        Equipes.Equipe _me=null;
+        BPM2014_METIER.Equipes.Equipe _me=null;
 
         /// <summary>
         /// This is the running projected balance, in the base unit, reset and refilled by every
@@ -1190,10 +1190,10 @@ namespace BPM2014
                     {
                         // Each player's current salary is taken as a monthly figure; in season
                         // mode it is multiplied by 12.
-                        long aa = BPM2014.SVC.Contrats.Contrats_SVC.RechercherSalaireEnCoursJoueur(((Joueurs.JoueurEtatCivil)joueurs[i].EtatCivil).IdJoueur);
+                        long aa = BPM2014.SVC.Contrats.Contrats_SVC.RechercherSalaireEnCoursJoueur(((BPM2014_METIER.Joueurs.JoueurEtatCivil)joueurs[i].EtatCivil).IdJoueur);
                         if(Mensuel!=0)aa *= 12;
 
-                        string Chaine = Langue.GetStringFromResources("FINANCE_NOM") + ((Joueurs.JoueurEtatCivil)joueurs[i].EtatCivil).NomCourt + " " + ChaineFait;
+                        string Chaine = Langue.GetStringFromResources("FINANCE_NOM") + ((BPM2014_METIER.Joueurs.JoueurEtatCivil)joueurs[i].EtatCivil).NomCourt + " " + ChaineFait;
                         Int64 Valeur = -aa;
                         SommeDebut += Valeur;
 

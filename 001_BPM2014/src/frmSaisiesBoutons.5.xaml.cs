@@ -613,7 +613,7 @@ namespace BPM2014
             BPM2014_METIER.Equipes.Equipe monEquipe = BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false);
             // Only a PrincipaleFrance team is redirected to its associated youth team. Any other
             // type lists its own squad.
-            if (monEquipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.PrincipaleFrance)
+            if (monEquipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
             {
                 // on charge l'équipe espoir associée
                 idEquipe = BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeEspoirIdAssociee(monEquipe.IdEquipe, false);
@@ -645,7 +645,7 @@ namespace BPM2014
                 LibererMemoire();
                 int idEquipe = Equipei;
                 BPM2014_METIER.Equipes.Equipe monEquipe = BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeParId(Equipei, false);
-                if (monEquipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.PrincipaleFrance)
+                if (monEquipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                 {
                     // on charge l'équipe espoir associée
                     idEquipe = BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeEspoirIdAssociee(monEquipe.IdEquipe, false);

@@ -967,7 +967,7 @@ namespace BPM2014
                     cmenuAction.Items.Add(mi_obs);
 
                     // Transfer entries only appear when the user's team is a division club.
-                    if (Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe == Equipes_CONSTANTES.typeEquipe.CLUBS_DIVISION)
+                    if (Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                     {
                         int idEquipeJ = Joueurs_SVC.RechercherEquipeIdJoueur(idj, false);
                         
@@ -1026,7 +1026,7 @@ namespace BPM2014
                     {
                         // Release is offered only for a player of the user's own division club.
                         // The team is read from the sheet held in frmSaisiesBoutons.
-                        if ((Partie_Memoire.Equipe_id == frmSaisiesBoutons.show_joueur_detail._joueur.EtatCivil.IdEquipe) && (Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe == Equipes_CONSTANTES.typeEquipe.CLUBS_DIVISION))
+                        if ((Partie_Memoire.Equipe_id == frmSaisiesBoutons.show_joueur_detail._joueur.EtatCivil.IdEquipe) && (Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO))
                         {
 
                             MenuItem mi_viter = new MenuItem();
@@ -1111,7 +1111,7 @@ namespace BPM2014
 					mi_obs.Style = (Style)frmSaisiesBoutons._This.FindResource("MenuItemStyle");
 					contextMenu.Items.Add(mi_obs);
 
-                    if (Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe == Equipes_CONSTANTES.typeEquipe.CLUBS_DIVISION)
+                    if (Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                     {
                         int idEquipeJ = Joueurs_SVC.RechercherEquipeIdJoueur(idj, false);
                         int LigueJoueur2 = 0;

@@ -249,7 +249,7 @@ namespace BPM2014
                 // Attendance is simulated only when the home side is of one of these two team
                 // types. For any other home team salle_match stays null and only the hall name is
                 // shown.
-                if (type_equipe_home == Equipes_CONSTANTES.typeEquipe.Equipe_de_region || type_equipe_home == Equipes_CONSTANTES.typeEquipe.CLUB_EUROLDJ)
+                if (type_equipe_home == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO || type_equipe_home == Equipes_CONSTANTES.typeEquipe.EQUIPE_JEUNE)
                 {
                     salle_match = Salle_SVC.simuAffluence(equipe_home, equipe_away, _cm.coupe, _cm.competitionId, match_id, _cm.date,true);
                 }

@@ -44,7 +44,7 @@ namespace BPM2014
             c.Content = caption;
         }
 
-        public static void InitialiserTabControl(TabControl t, string[] captions, string[] ToolTips)
+        public static void InitialiserTabControl(TabControl t, string[] captions, string[] ToolTips = null)
         {
             if (captions != null)
             {
@@ -59,7 +59,7 @@ namespace BPM2014
 
         }
 
-        public static void InitialiserComboBox(ComboBox c, string[] captions)
+        public static void InitialiserComboBox(ComboBox c, string[] captions = null)
         {
             // Clearing first keeps repeated calls from adding the entries twice.
             c.Items.Clear();

@@ -6,6 +6,7 @@ using WELVIVO;
 using Transverse;
 using Transverse.Helper;
 using BPM2014_METIER.Calendrier;
+using BPM2014_METIER.Enum;
 
 namespace BPM2014.SVC {
     /// <summary>
@@ -312,7 +313,7 @@ namespace BPM2014.SVC {
                         }
                     }
                 }
-                else if (cm.competitionId != (int)CONSTANTES.Championnats.EUROLEAGUE && cm.competitionId != (int)CONSTANTES.Championnats.EUROCHALLENGE && cm.competitionId != (int)CONSTANTES.Championnats.EUROCUP) {
+                else if (cm.competitionId != (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE && cm.competitionId != (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE && cm.competitionId != (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP) {
                     // A regular-season match is never accepted here; only matches of later phases
                     // can be moved.
                     if (cm.type == (int)Enumere.Type_Match_Euroligue.SAISON_REGULIERE) {

@@ -20,12 +20,12 @@ namespace BPM2014.SVC
         /// The int overload only turns info_comple into text and forwards to the string overload's
         /// DAO call, so both store the value the same way.
         /// </summary>
-        public static void envoyerEmail(DateTime date , string auteur , string sujet , int type , int info_comple , int info2 , int info3 , int info4 , int info5 , int info6 , int info7 , int info8 , int info9)
+        public static void envoyerEmail(DateTime date , string auteur , string sujet , int type , int info_comple , int info2 = 0, int info3 = 0, int info4 = 0, int info5 = 0, int info6 = 0, int info7 = 0, int info8 = 0, int info9 = 0)
         {
             Messagerie_DAO mess_dao = new Messagerie_DAO();
             mess_dao.envoyerEmail(date, auteur, sujet, type, info_comple.ToString(), info2, info3, info4, info5, info6, info7, info8, info9);
         }
-        public static void envoyerEmail(DateTime date , string auteur , string sujet , int type , string info_comple , int info2 , int info3 , int info4 , int info5 , int info6 , int info7 , int info8 , int info9)
+        public static void envoyerEmail(DateTime date , string auteur , string sujet , int type , string info_comple , int info2 = 0, int info3 = 0, int info4 = 0, int info5 = 0, int info6 = 0, int info7 = 0, int info8 = 0, int info9 = 0)
         {
             Messagerie_DAO mess_dao = new Messagerie_DAO();
             mess_dao.envoyerEmail(date, auteur, sujet, type, info_comple, info2, info3, info4, info5, info6, info7, info8, info9);

@@ -28,7 +28,7 @@ public class CalendrierMatch
     /// <param name="journe"></param>
     /// <param name="archives"></param>
     /// <param name="type"></param>
-    public CalendrierMatch(int competition_id, int equipe_home, int equipe_away, DateTime date, int pays_id, int attente_home, int attente_away, int coupe, int journe, int archives,int type)
+    public CalendrierMatch(int competition_id, int equipe_home, int equipe_away, DateTime date, int pays_id, int attente_home, int attente_away, int coupe, int journe, int archives = 0, int type = 0)
     {
         // The date and match id are the only fields derived rather than copied; everything else is
         // stored as given.

@@ -302,7 +302,7 @@ namespace BPM2014.DAO.Calendriers
         /// archives, date, teams, journe and type; competition_id, coupe and pays_id keep their
         /// stored values. If no row has that id, First throws and the exception is only logged.
         /// </summary>
-        public void PersisterUnMatch(ref CalendrierMatch cm, bool save_changes)
+        public void PersisterUnMatch(ref CalendrierMatch cm, bool save_changes = true)
         {
             string informationMethode = GetType() + " > " + MethodBase.GetCurrentMethod();
 

@@ -304,7 +304,7 @@ namespace BPM2014.DAO.Championnats
             }
         }
 
-        public static void ModifierDraftPick(int position, int tour, int idt_initiale, int annee, bool save_changes)
+        public static void ModifierDraftPick(int position, int tour, int idt_initiale, int annee, bool save_changes = false)
         {
             String nomFonction = "NBA_DAO > " + MethodBase.GetCurrentMethod().ToString();
             try

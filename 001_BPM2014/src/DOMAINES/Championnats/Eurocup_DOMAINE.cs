@@ -28,7 +28,7 @@ namespace BPM2014.DOMAINES.Championnats
     /// <summary>
     /// Runs the club cup season: draws the groups, schedules the group, second-round and knockout
     /// matches, records results, ranks each group with head-to-head tie-breaks and awards the final
-    /// prizes. Everything is tied to CONSTANTES.CHAMPIONNATS.EUROCUP_ID, and most steps write
+    /// prizes. Everything is tied to CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, and most steps write
     /// straight to the DYN_ tables over an open SqlCeConnection.
     /// </summary>
     public class Eurocup_DOMAINE
@@ -51,7 +51,7 @@ namespace BPM2014.DOMAINES.Championnats
             Calendrier_DAO cp = new Calendrier_DAO();
             SqlCeConnection connev = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString);
             connev.Open();
-            int championId = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+            int championId = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
             if (Championnats_SVC.RechercherChampionnatParId(championId) != null)
             {
                 // Seeded from the clock, so each run gives a different draw. Casting Ticks to int
@@ -479,7 +479,7 @@ namespace BPM2014.DOMAINES.Championnats
             try
             {
                 Calendrier_DAO cp = new Calendrier_DAO();
-                int championId = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+                int championId = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 Random rd = new Random((int)DateTime.Now.Ticks);
                 DateTime dernier_match = new DateTime();
                 DateTime dernier_match_tmp = new DateTime();
@@ -717,7 +717,7 @@ namespace BPM2014.DOMAINES.Championnats
                         {
                             dmf = dmf.AddDays(5);
                             Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new FinTop16Eurocup(), championId);
-                            BPM2014.SVC.Championnats.Championnats_SVC.updateAvancementChampionnat(CONSTANTES.CHAMPIONNATS.EUROCUP_ID, (int)FinMatchsEurocup.TOP_16);
+                            BPM2014.SVC.Championnats.Championnats_SVC.updateAvancementChampionnat(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, (int)FinMatchsEurocup.TOP_16);
                             global::BPM2014.partie_avancement.AvancementPlus1Delegate();
                         }
                         
@@ -742,7 +742,7 @@ namespace BPM2014.DOMAINES.Championnats
             try
             {
                 Calendrier_DAO cp = new Calendrier_DAO();
-                int championId = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+                int championId = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 Random rd = new Random((int)DateTime.Now.Ticks);
                 DateTime dernier_match = new DateTime();
                 DateTime dmf = new DateTime();
@@ -763,7 +763,7 @@ namespace BPM2014.DOMAINES.Championnats
                 }
                 cmd.Dispose();
 
-                var curChamp2 = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                var curChamp2 = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
                 DateTime debutSaison = (Memoire.Partie.Partie_Memoire.DateActuelle);
                 // Each round has its own anchor date: quarter-finals, semi-finals, then the final.
                 // The year becomes the second calendar year of the season, GetAnneeDebut() + 1.
@@ -887,12 +887,12 @@ namespace BPM2014.DOMAINES.Championnats
                 // After the final the cup is closed with the final ranking. After other rounds
                 // FinPlayOffsEurocup brings the method back for the next round.
                 if (last_tour2 == 2)
-                    Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new DoClassementFinalEurocup(), CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                    Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new DoClassementFinalEurocup(), CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
 
                 else
                 {
-                    BPM2014.SVC.Championnats.Championnats_SVC.updateAvancementChampionnat(CONSTANTES.CHAMPIONNATS.EUROCUP_ID, (int)FinMatchsEurocup.PLAYOFF_DEMIES);
-                    Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new FinPlayOffsEurocup(), CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                    BPM2014.SVC.Championnats.Championnats_SVC.updateAvancementChampionnat(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, (int)FinMatchsEurocup.PLAYOFF_DEMIES);
+                    Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new FinPlayOffsEurocup(), CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
                 }
                 
                 global::BPM2014.partie_avancement.AvancementPlus1Delegate();
@@ -916,7 +916,7 @@ namespace BPM2014.DOMAINES.Championnats
             {
                 
                 int nbqualifs = 0;
-                int champID = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+                int champID = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 // Takes the final standings of the season that started the year before the current
                 // date.
                 var anneedeb = Memoire.Partie.Partie_Memoire.DateActuelle.Year - 1;
@@ -925,7 +925,7 @@ namespace BPM2014.DOMAINES.Championnats
 
 
                 Championnat curChamp = Championnats_SVC.RechercherChampionnatParId(champID);
-                Championnat curChamp2 = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.CHAMPIONNATS.EUROLEAGUE_ID);
+                Championnat curChamp2 = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE);
                 if (curChamp != null)
                 {
                     // ids and multidiv are parallel lists: competition id and its number of
@@ -994,9 +994,9 @@ namespace BPM2014.DOMAINES.Championnats
                                         if (nbq < missingq)
                                         {
                                             int annfin = anneedeb + 1;
-                                            Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.CHAMPIONNATS.EUROCUP_ID, equipeid, annfin);
+                                            Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, equipeid, annfin);
                                             curChamp.ListEquipes.Add(equipeid);
-                                            AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                                            AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
                                             ++nbqualifs;
                                         }
                                     }
@@ -1034,9 +1034,9 @@ namespace BPM2014.DOMAINES.Championnats
                                     if (nbq < missingq)
                                     {
                                         int annfin = anneedeb + 1;
-                                        Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.CHAMPIONNATS.EUROCUP_ID, equipeid, annfin);
+                                        Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, equipeid, annfin);
                                         curChamp.ListEquipes.Add(equipeid);
-                                        AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                                        AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
                                         ++nbqualifs;
                                     }
                                 }
@@ -1073,9 +1073,9 @@ namespace BPM2014.DOMAINES.Championnats
             try
             {
 
-                int champID = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+                int champID = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 int anneDebut = Calculs.GetAnneeDebut();
-                Championnat curChamp2 = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.CHAMPIONNATS.EUROLEAGUE_ID);
+                Championnat curChamp2 = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE);
                 Championnat curChamp = Championnats_SVC.RechercherChampionnatParId(champID);
                 IDbCommand cmdinit2 = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=0 AND annee=" + Calculs.GetAnneeDebut(), connev);
                 IDataReader reader2 = cmdinit2.ExecuteReader();
@@ -1092,7 +1092,7 @@ namespace BPM2014.DOMAINES.Championnats
 
                         Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(champID, idt, anneDebut);
                         curChamp.ListEquipes.Add(idt);
-                        AfficherNotes_SVC.UpdateQualificationEurope(idt, CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                        AfficherNotes_SVC.UpdateQualificationEurope(idt, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
                     }
 
 
@@ -1103,7 +1103,7 @@ namespace BPM2014.DOMAINES.Championnats
                          Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(champID, idt, anneDebut);
 
                         curChamp.ListEquipes.Add(cm.equipeAway);
-                        AfficherNotes_SVC.UpdateQualificationEurope(idt, CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                        AfficherNotes_SVC.UpdateQualificationEurope(idt, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
                     }
                     
                 }
@@ -1129,7 +1129,7 @@ namespace BPM2014.DOMAINES.Championnats
                 List<int> t3 = new List<int>();
                 List<int> t4 = new List<int>();
 
-                IDbCommand cmdinit = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + " AND (groupe=1 OR groupe=3) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
+                IDbCommand cmdinit = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + " AND (groupe=1 OR groupe=3) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
                 IDataReader reader = cmdinit.ExecuteReader();
                 while (reader.Read())
                 {
@@ -1141,7 +1141,7 @@ namespace BPM2014.DOMAINES.Championnats
                 }
                 reader.Dispose();
                 cmdinit.Dispose();
-                IDbCommand cmdinit2 = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + " AND (groupe=2 OR groupe=4) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
+                IDbCommand cmdinit2 = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + " AND (groupe=2 OR groupe=4) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
                 IDataReader reader2 = cmdinit2.ExecuteReader();
                 while (reader2.Read())
                 {
@@ -1155,7 +1155,7 @@ namespace BPM2014.DOMAINES.Championnats
                 cmdinit2.Dispose();
 
 
-                IDbCommand cmdinit3 = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + " AND (groupe=5 OR groupe=7) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
+                IDbCommand cmdinit3 = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + " AND (groupe=5 OR groupe=7) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
                 IDataReader reader3 = cmdinit3.ExecuteReader();
                 while (reader3.Read())
                 {
@@ -1167,7 +1167,7 @@ namespace BPM2014.DOMAINES.Championnats
                 }
                 reader3.Dispose();
                 cmdinit3.Dispose();
-                IDbCommand cmdinit4 = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + " AND (groupe=6 OR groupe=8) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
+                IDbCommand cmdinit4 = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_saison_reguliere WHERE idl=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + " AND (groupe=6 OR groupe=8) AND annee=" + Calculs.GetAnneeDebut() + " AND position<=2 ORDER BY position ASC", connev);
                 IDataReader reader4 = cmdinit4.ExecuteReader();
                 while (reader4.Read())
                 {
@@ -1201,7 +1201,7 @@ namespace BPM2014.DOMAINES.Championnats
                 
 
                 int id_group = 9 + groupe1;
-                IDbCommand cmdinit = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_top16 WHERE idl=" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + " AND groupe=" + id_group + " AND position<=2 AND annee=" + Calculs.GetAnneeDebut() + " ORDER BY position ASC", connev);
+                IDbCommand cmdinit = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_top16 WHERE idl=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + " AND groupe=" + id_group + " AND position<=2 AND annee=" + Calculs.GetAnneeDebut() + " ORDER BY position ASC", connev);
                 IDataReader reader = cmdinit.ExecuteReader();
                 while (reader.Read())
                 {
@@ -1603,7 +1603,7 @@ namespace BPM2014.DOMAINES.Championnats
         {
             try
             {
-                SqlCeCommand cmd = new SqlCeCommand("SELECT avancement FROM avancement_championnat WHERE id_championnat=" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID+"", connev);
+                SqlCeCommand cmd = new SqlCeCommand("SELECT avancement FROM avancement_championnat WHERE id_championnat=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP+"", connev);
                 int avancement = Convert.ToInt32(cmd.ExecuteScalar());
                 cmd.Dispose();
                 switch (avancement)
@@ -1633,7 +1633,7 @@ namespace BPM2014.DOMAINES.Championnats
         {
             try
             {
-                int champ = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+                int champ = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 
                 for (int div = 1; div <= 8; div++)
                 {
@@ -1856,7 +1856,7 @@ namespace BPM2014.DOMAINES.Championnats
         {
             try
             {
-                int champ = CONSTANTES.CHAMPIONNATS.EUROCUP_ID;
+                int champ = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 for (int div = 1; div <= 4; div++)
                 {
                     IDbCommand cmdinit = new SqlCeCommand("SELECT * FROM DYN_classement_eurocup_top16 WHERE idl=" + champ + " AND groupe=" + (div + 8) + "   AND annee=" + Calculs.GetAnneeDebut() + " ORDER BY points DESC", connev);
@@ -2076,23 +2076,23 @@ namespace BPM2014.DOMAINES.Championnats
                     losingteam2 = cm2.equipeHome;
                 }
 
-                cmd3 = new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) VALUES(" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + ", " + victorious1 + ",1," + Calculs.GetAnneeDebut() + ")", connev);
+                cmd3 = new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) VALUES(" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + ", " + victorious1 + ",1," + Calculs.GetAnneeDebut() + ")", connev);
                 cmd3.ExecuteNonQuery();
-                cmd3 = new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) VALUES(" + CONSTANTES.CHAMPIONNATS.EUROCUP_ID + ", " + losingteam2 + ",2," + Calculs.GetAnneeDebut() + ")", connev);
+                cmd3 = new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) VALUES(" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP + ", " + losingteam2 + ",2," + Calculs.GetAnneeDebut() + ")", connev);
                 cmd3.ExecuteNonQuery();
 
-                Equipes_SVC.AjouterPrimeEquipe(victorious1, 200000, CONSTANTES.CHAMPIONNATS.EUROCUP_ID, connev);
-                Equipes_SVC.AjouterPrimeEquipe(losingteam2, 150000, CONSTANTES.CHAMPIONNATS.EUROCUP_ID, connev);
+                Equipes_SVC.AjouterPrimeEquipe(victorious1, 200000, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, connev);
+                Equipes_SVC.AjouterPrimeEquipe(losingteam2, 150000, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, connev);
                 Satisfaction_SVC.modifierSatisfactionEurocup(victorious1, 1, true);
                 Satisfaction_SVC.modifierSatisfactionEurocup(losingteam2, 2, true);
 
                 int anneDeb = Calculs.GetAnneeDebut();
 
-                Trophée_SVC.AjouterUnNouveauTrophe(victorious1, CONSTANTES.CHAMPIONNATS.EUROCUP_ID, 1, 0, 0, anneDeb, Coachs_SVC.RechercherCoachIdEquipe(victorious1));
-                Trophée_SVC.AjouterUnNouveauTrophe(losingteam2, CONSTANTES.CHAMPIONNATS.EUROCUP_ID, 2, 0, 0, anneDeb, Coachs_SVC.RechercherCoachIdEquipe(losingteam2));
+                Trophée_SVC.AjouterUnNouveauTrophe(victorious1, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, 1, 0, 0, anneDeb, Coachs_SVC.RechercherCoachIdEquipe(victorious1));
+                Trophée_SVC.AjouterUnNouveauTrophe(losingteam2, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, 2, 0, 0, anneDeb, Coachs_SVC.RechercherCoachIdEquipe(losingteam2));
 
 
-                RecompensesJoueur.GenererRecompensesAnnee(connev, CONSTANTES.CHAMPIONNATS.EUROCUP_ID);
+                RecompensesJoueur.GenererRecompensesAnnee(connev, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
             }
             catch (Exception ex)
             {

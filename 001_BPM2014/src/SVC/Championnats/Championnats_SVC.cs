@@ -29,7 +29,7 @@ namespace BPM2014.SVC.Championnats
         }
 
         // Recherche d'une Division par son Id
-        public static Championnat RechercherChampionnatParId(int id, bool bdd)
+        public static Championnat RechercherChampionnatParId(int id, bool bdd = false)
         {
             // With bdd true the league is read from the database, otherwise from the in-memory
             // domain. If several rows match, the last one wins, and if none match the result is
@@ -172,7 +172,7 @@ namespace BPM2014.SVC.Championnats
         }
 
         // Lecture le nom du championnat par son id
-        public static string rechercherChampionnatNomParId(int id_championnat, bool bdd)
+        public static string rechercherChampionnatNomParId(int id_championnat, bool bdd = false)
         {
             if (bdd)
             {
@@ -328,7 +328,7 @@ namespace BPM2014.SVC.Championnats
         #endregion
 
         #region Envoyer information ligue
-        public static void envoyerInformationLigue(DateTime date, int ligue_id, int type, int info1, int info2, int info3, int info4, int info5, int info6, int info7, int info8, int info9, bool save_changes)
+        public static void envoyerInformationLigue(DateTime date, int ligue_id, int type, int info1, int info2, int info3, int info4, int info5 = 0, int info6 = 0, int info7 = 0, int info8 = 0, int info9 = 0, bool save_changes = true)
         {
 
             Championnats_DAO.envoyerInformationLigue(date, ligue_id, type, info1, info2, info3, info4, info5, info6, info7, info8, info9, save_changes);

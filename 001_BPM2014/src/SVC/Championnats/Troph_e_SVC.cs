@@ -13,7 +13,7 @@ namespace BPM2014.SVC.Championnats
         /// <summary>
         /// save_changes is passed to the DAO, which decides whether the trophy is written at once.
         /// </summary>
-        public static void AjouterUnNouveauTrophe(int id_equipe, int id_championnat, int position, int coupe, int pays_id, int saison_debut, int id_coach, bool save_changes)
+        public static void AjouterUnNouveauTrophe(int id_equipe, int id_championnat, int position, int coupe, int pays_id, int saison_debut, int id_coach, bool save_changes = false)
         {
             new Trophée_DAO().AjouterUnNouveauTrophe(id_equipe, id_championnat, position, coupe, pays_id, saison_debut, id_coach, save_changes);
 

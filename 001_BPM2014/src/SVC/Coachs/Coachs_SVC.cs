@@ -29,7 +29,7 @@ namespace BPM2014.SVC.Coachs
 
             return _listec;
         }
-        public static string RechercherNomCompletCoach(int id_coach, bool bdd)
+        public static string RechercherNomCompletCoach(int id_coach, bool bdd = false)
         {
             if (bdd) return BPM2014_DAO.Coachs.Coach_DAO.RechercherNomCompletCoach(id_coach);
 
@@ -45,13 +45,13 @@ namespace BPM2014.SVC.Coachs
             int idj = 0;
             return idj = BPM2014_DAO.Coachs.Coach_DAO.RechercherCoachIdEquipe(id_equipe);
         }
-        public static int RechercherEquipeIdCoach(int id_coach, bool bdd)
+        public static int RechercherEquipeIdCoach(int id_coach, bool bdd = false)
         {
             if (bdd) return BPM2014_DAO.Coachs.Coach_DAO.RechercherEquipeIdCoach(id_coach);
 
             return RechercherCoachParId(id_coach).equipe_id;
         }
-        public static int RechercherChampionnatCoach(int id_coach, bool bdd)
+        public static int RechercherChampionnatCoach(int id_coach, bool bdd = false)
         {
             if (bdd) return BPM2014_DAO.Coachs.Coach_DAO.RechercherChampionnatCoach(id_coach);
 
@@ -59,7 +59,7 @@ namespace BPM2014.SVC.Coachs
             // coach to have a team found by RechercherEquipeParId.
             return Equipes_SVC.RechercherEquipeParId(RechercherCoachParId(id_coach).equipe_id, false).ChampionnatId;
         }
-        public static int RechercherSexeCoach(int id_coach, bool bdd)
+        public static int RechercherSexeCoach(int id_coach, bool bdd = false)
         {
             if (bdd) return BPM2014_DAO.Coachs.Coach_DAO.RechercherSexeCoach(id_coach);
 

@@ -40,13 +40,13 @@ namespace BPM2014.SVC.Equipes
                     // Pro and youth teams load their own hall. An espoirs team reuses the hall of
                     // the team whose id is held in its type field. Any failure falls back to a
                     // default hall for this team's id.
-                    if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.pro || equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.jeunes)
+                    if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO || equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_JEUNE)
                     {
                         equ.Salle = new SalleXML(equ.IdEquipe, connev);
                         return equ;
                     }
                     // Teams of any other type leave Salle unchanged.
-                    if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.espoirs)
+                    if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_ESPOIR)
                     {
                         // This relies on the parent team being already loaded in memory. If it is
                         // not, the lookup returns null and the catch below assigns the default
@@ -68,7 +68,7 @@ namespace BPM2014.SVC.Equipes
             return equ;
         }
 
-        public static Equipe RechercherEquipeParId(int idt, bool bdd)
+        public static Equipe RechercherEquipeParId(int idt, bool bdd = false)
         {
             if (bdd)
             {
@@ -98,7 +98,7 @@ namespace BPM2014.SVC.Equipes
             return null;
         }
 
-        public static List<Equipe> RechercherEquipeParChampionnat(int idc, bool bdd)
+        public static List<Equipe> RechercherEquipeParChampionnat(int idc, bool bdd = false)
         {
             if (bdd)
             {
@@ -137,7 +137,7 @@ namespace BPM2014.SVC.Equipes
             return Equipes_SVC.RechercherEquipeParId(idt, false).Listej.Count;
         }
 
-        public static int RechercherChampionnatIdFromEquipe(int idt, bool bdd)
+        public static int RechercherChampionnatIdFromEquipe(int idt, bool bdd = false)
         {
             if (bdd)
             {
@@ -155,7 +155,7 @@ namespace BPM2014.SVC.Equipes
             List<Equipe> list = new List<Equipe>();
             for (int i = 0; i < Equipes_Memoire.ListeEquipe.Count; i++)
             {
-                if (Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.jeunes)
+                if (Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_JEUNE)
                 {
                     list.Add(Equipes_Memoire.ListeEquipe[i]);
                 }
@@ -163,7 +163,7 @@ namespace BPM2014.SVC.Equipes
             return list;
         }
 
-        public static string RechercherNomCourtEquipe(int idt, bool bdd)
+        public static string RechercherNomCourtEquipe(int idt, bool bdd = false)
         {
             if (bdd)
             {
@@ -172,7 +172,7 @@ namespace BPM2014.SVC.Equipes
             return Equipes_SVC.RechercherEquipeParId(idt, false).NomCourtEquipe;
         }
 
-        public static int RechercherSexeEquipe(int idt, bool bdd)
+        public static int RechercherSexeEquipe(int idt, bool bdd = false)
         {
             if (bdd)
             {
@@ -270,7 +270,7 @@ namespace BPM2014.SVC.Equipes
             List<Equipe> list = new List<Equipe>();
             for (int i = 0; i < Equipes_SVC.RechercherCountEquipe(); i++)
             {
-                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].IdEquipe > 0 && Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.pro)
+                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].IdEquipe > 0 && Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                 {
                     list.Add(Equipes_Memoire.ListeEquipe[i]);
                 }
@@ -309,7 +309,7 @@ namespace BPM2014.SVC.Equipes
             List<Equipe> list = new List<Equipe>();
             for (int i = 0; i < Equipes_SVC.RechercherCountEquipe(); i++)
             {
-                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].IdEquipe > 0 && Equipes_Memoire.ListeEquipe[i].TypeEquipe != Equipes_CONSTANTES.typeEquipe.pro)
+                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].IdEquipe > 0 && Equipes_Memoire.ListeEquipe[i].TypeEquipe != Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                 {
                     list.Add(Equipes_Memoire.ListeEquipe[i]);
                 }
@@ -374,7 +374,7 @@ namespace BPM2014.SVC.Equipes
                 // not the player's own team. Teams from non-playable leagues also pass, about one
                 // time in six, because Next(0, 6) returns 0 to 5. The loop starts at index 1, so
                 // slot 0 is never considered.
-                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.pro && Equipes_Memoire.ListeEquipe[i].ChampionnatId != 44 && Equipes_Memoire.ListeEquipe[i].Listej.Count < nbjoueurmin && Equipes_Memoire.ListeEquipe[i].IdEquipe != Partie_Memoire.Equipe_id && (Championnats_SVC.IsChampionnatJouable(Equipes_Memoire.ListeEquipe[i].ChampionnatId) || frmSaisiesBoutons.q.Next(0, 6) == 1))
+                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO && Equipes_Memoire.ListeEquipe[i].ChampionnatId != 44 && Equipes_Memoire.ListeEquipe[i].Listej.Count < nbjoueurmin && Equipes_Memoire.ListeEquipe[i].IdEquipe != Partie_Memoire.Equipe_id && (Championnats_SVC.IsChampionnatJouable(Equipes_Memoire.ListeEquipe[i].ChampionnatId) || frmSaisiesBoutons.q.Next(0, 6) == 1))
                 {
                     list.Add(Equipes_Memoire.ListeEquipe[i]);
                 }
@@ -425,7 +425,7 @@ namespace BPM2014.SVC.Equipes
             return moyenne;
         }
 
-        public static Equipe RechercherEquipeProAssociee(int idt, bool bdd)
+        public static Equipe RechercherEquipeProAssociee(int idt, bool bdd = false)
         {
             // In this model, type holds the associated pro team's id: 0 means none. That is why a
             // team with type 0 may have an espoirs team in id_equipe_espoir.
@@ -437,7 +437,7 @@ namespace BPM2014.SVC.Equipes
             return null;
         }
 
-        public static Equipe RechercherEquipeEspoirAssociee(int idt, bool bdd)
+        public static Equipe RechercherEquipeEspoirAssociee(int idt, bool bdd = false)
         {
             int typ = Equipes_SVC.RechercherEquipeParId(idt, bdd).type;
             int ide = Equipes_SVC.RechercherEquipeParId(idt, bdd).id_equipe_espoir;
@@ -453,7 +453,7 @@ namespace BPM2014.SVC.Equipes
         public static SalleXML RechercherSalleFromEquipe(int idt)
         {
             Equipe equ = Equipes_SVC.RechercherEquipeParId(idt, false);
-            if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.espoirs)
+            if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_ESPOIR)
             {
                 int idPro = Equipes_SVC.RechercherEquipeProIdAssociee(idt, false);
                 Equipe equPro = Equipes_SVC.RechercherEquipeParId(idPro, false);
@@ -475,7 +475,7 @@ namespace BPM2014.SVC.Equipes
         public int RechercherCapaciteSalle(int idt, bool bdd)
         {
             Equipe equ = Equipes_SVC.RechercherEquipeParId(idt, false);
-            if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.espoirs)
+            if (equ.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_ESPOIR)
             {
                 int idPro = Equipes_SVC.RechercherEquipeProIdAssociee(idt, false);
                 Equipe equPro = Equipes_SVC.RechercherEquipeParId(idPro, false);

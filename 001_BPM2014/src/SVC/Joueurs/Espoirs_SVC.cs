@@ -850,7 +850,7 @@ namespace BPM2014.SVC.Joueurs
                         }
                     }
 
-                else if (Partie_Memoire.Equipe_id > 0 && Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe != Equipes_CONSTANTES.typeEquipe.Pro)
+                else if (Partie_Memoire.Equipe_id > 0 && Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false).TypeEquipe != Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
                 {
                     //on récupère les infos de team id
                     teameq = Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false);

@@ -49,7 +49,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="idj"></param>
         /// <param name="bdd"></param>
         /// <returns></returns>
-        public static double RechercherJoueurForme(int idj,bool bdd)
+        public static double RechercherJoueurForme(int idj,bool bdd = false)
         {
             // Reads fitness from the player's MoralJoueur, which UpdateFormeJoueur keeps in step
             // with what was stored.

@@ -94,7 +94,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="id_joueur">Id du joueur.</param>
         /// <param name="bdd">Y a-t-il connexion à la bdd.</param>
         /// <returns>Un entier correspondant au sexe du joueur.</returns>
-        public static int RechercherSexeJoueur(int id_joueur, bool bdd)
+        public static int RechercherSexeJoueur(int id_joueur, bool bdd = false)
         {
             if (bdd)
             {
@@ -109,7 +109,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="id_joueur">Id du joueur.</param>
         /// <param name="bdd">Y a-t-il connexion à la bdd.</param>
         /// <returns>Id de l'équipe du joueur.</returns>
-        public static int RechercherEquipeIdJoueur(int id_joueur, bool bdd)
+        public static int RechercherEquipeIdJoueur(int id_joueur, bool bdd = false)
         {
             if (bdd)
             {
@@ -125,7 +125,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="id_joueur">Id du joueur.</param>
         /// <param name="bdd">Y a-t-il connexion à la bdd.</param>
         /// <returns>Une chaine de caractères correspondant au nom complet du joueur.</returns>
-        public static string RechercherNomCompletJoueur(int id_joueur, bool bdd)
+        public static string RechercherNomCompletJoueur(int id_joueur, bool bdd = false)
         {
             if (bdd)
             {
@@ -140,7 +140,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="id_joueur">Id du joueur.</param>
         /// <param name="bdd">Y a-t-il connexion à la bdd.</param>
         /// <returns>Une chaine de caractères correspondant au nom court du joueur.</returns>
-        public static string RechercherNomCourtJoueur(int id_joueur, bool bdd)
+        public static string RechercherNomCourtJoueur(int id_joueur, bool bdd = false)
         {
             if (bdd)
             {
@@ -155,7 +155,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="id_joueur">Id du joueur.</param>
         /// <param name="bdd">Y a-t-il connexion à la bdd.</param>
         /// <returns>Une chaine de caractères correspondant au nom du joueur.</returns>
-        public static string RechercherNomJoueur(int id_joueur, bool bdd)
+        public static string RechercherNomJoueur(int id_joueur, bool bdd = false)
         {
             if (bdd)
             {
@@ -239,7 +239,7 @@ namespace BPM2014.SVC.Joueurs
         /// <param name="id_joueur">Id du joueur.</param>
         /// <param name="bdd">Y a-t-il connexion à la bdd.</param>
         /// <returns>Un joueur.</returns>
-        public static Joueur RechercherJoueurParId(int idj, bool bdd)
+        public static Joueur RechercherJoueurParId(int idj, bool bdd = false)
         {
             Joueur retour;
             if (bdd)
@@ -1438,7 +1438,7 @@ namespace BPM2014.SVC.Joueurs
         /// </summary>
         /// <param name="p"></param>
         /// <returns></returns>
-        public static List<int> RechercherJoueursIdEquipe(int idt, bool bdd)
+        public static List<int> RechercherJoueursIdEquipe(int idt, bool bdd = false)
         {
             if (bdd)
             {
@@ -1452,7 +1452,7 @@ namespace BPM2014.SVC.Joueurs
         /// </summary>
         /// <param name="idt"></param>
         /// <returns></returns>
-        public static List<Joueur> RechercherJoueursEquipe(int idt, bool bdd)
+        public static List<Joueur> RechercherJoueursEquipe(int idt, bool bdd = false)
         {
             try
             {
