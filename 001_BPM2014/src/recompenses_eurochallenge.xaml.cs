@@ -122,7 +122,7 @@ namespace BPM2014
                         textBlock7.Text = Langue.GetStringFromResources("RECOMPENSES_CINQ2_MOIS" + femme);
                         break;
                     case 3:
-                        textBlock1.Text = Langue.GetStringFromResources("CARRIERE_0" )+"  " + BPM2014.SVC.Calculs.GetAnneeDebut(date) + "/" + (BPM2014.SVC.Calculs.GetAnneeDebut(date)+1);
+                        textBlock1.Text = Langue.GetStringFromResources("CARRIERE_0" )+"  " + Calculs.GetAnneeDebut(date) + "/" + (Calculs.GetAnneeDebut(date)+1);
                         textBlock2.Text = Langue.GetStringFromResources("RECOMPENSES_MVP_ANNEE" + femme);
                         textBlock4.Text = Langue.GetStringFromResources("RECOMPENSES_DEFENSEUR" + femme);
                         textBlock5.Text = Langue.GetStringFromResources("RECOMPENSES_JEUNE" + femme);
@@ -142,7 +142,7 @@ namespace BPM2014
                 cmd.Parameters.AddWithValue("@phase", phase);
                 // The season filter uses the start year from Calculs.GetAnneeDebut, so one season
                 // spans two calendar years.
-                cmd.Parameters.AddWithValue("@annee", BPM2014.SVC.Calculs.GetAnneeDebut(date));
+                cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut(date));
                 cmd.Parameters.AddWithValue("@type", type_actuel);
                 IDataReader reader = cmd.ExecuteReader();
                 int nb = 0;
