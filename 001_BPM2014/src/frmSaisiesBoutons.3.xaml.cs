@@ -506,14 +506,13 @@ namespace BPM2014
                             partie_avancement.InitAvancement2Delegate(0, nbcal + 1);
                             List<BPM2014_METIER.Calendrier.CalendrierMatch> l = SVC.Calendrier_SVC.RechercherMatchParDateSimulation(dd1);
                             // Only matches dated exactly on dd1 are added to b1.
-                            for (int j = 0; j < l.Count; )
+                            for (int j = 0; j < l.Count; j++)
                             {
                                 DateTime date_match = l[j].date;
                                 if (date_match.Day == dd1.Day && date_match.Month == dd1.Month && date_match.Year == dd1.Year)
                                 {
                                     parametre_thread pt = new parametre_thread(l[j]);
                                     b1.Add(pt);                                  
-                                    j++;
                                 }
                             }
 
