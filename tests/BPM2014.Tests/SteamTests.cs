@@ -23,7 +23,7 @@ namespace BPM2014.Tests
             string avant = Environment.CurrentDirectory;
             Environment.CurrentDirectory = dossier;
             try { action(); }
-            finally { Steam_Memoire.QuitterSteam(); Environment.CurrentDirectory = avant; }
+            finally { Steam_Memoire.QuitterSteam(); Environment.CurrentDirectory = avant; Directory.Delete(dossier, true); }
         }
 
         [Fact]
