@@ -7,7 +7,6 @@ using WELVIVO;
 using System.Data.SqlServerCe;
 using System.Data;
 using Transverse.Helper;
-using Transverse.Constante;
 using BPM2014.SVC.Joueurs;
 using System.Windows.Documents;
 using Memoire.Partie;
@@ -58,7 +57,7 @@ namespace BPM2014
             _rc = rc;
             InitializeComponent();
 
-            if (MemoireService.getSexePartie() == (int)Sexe.Feminin)
+            if (MemoireService.getSexePartie() == CONSTANTES.Joueurs.Joueurs_CONSTANTES.SEXE_FEMININ)
                 femme = "_1";
 
             // These arrays are indexed by j in Remplir. j is reset to 0 on every row, so the

@@ -12,5 +12,22 @@ namespace CONSTANTES.Equipes
             EQUIPE_JEUNE = -1
 
         }
+
+        /// <summary>
+        /// Kind of a friendly (DYN_calendrier type when the competition id is 0): an invitation
+        /// friendly is type 2, as Calendrier_CONSTANTES.TYPE_MATCH_AMICAL.
+        /// </summary>
+        public enum AmicauxType
+        {
+            Invitation = 2
+        }
+
+        /// <summary>
+        /// Phase of a calendar match (DYN_calendrier type): the qualifying round.
+        /// </summary>
+        public enum CalendrierType
+        {
+            Qualifs = 1
+        }
     }
 }

@@ -20,13 +20,13 @@ namespace BPM2014.SVC.Joueurs
         {
             switch (blessure)
             {
-                case (int)ConstantesBlessures.aucune:
+                case CONSTANTES.Blessures_CONSTANTES.TYPE_BLESSURE_AUCUNE:
                     // Paths are built from the folder of the running assembly, so the images must
                     // be deployed next to it.
                     return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\images\\transp.png";
-                case (int)ConstantesBlessures.legere:
+                case CONSTANTES.Blessures_CONSTANTES.TYPE_BLESSURE_LEGERE:
                     return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\images\\decor\\icones\\blessure_1.bmp";
-                case (int)ConstantesBlessures.grave:
+                case CONSTANTES.Blessures_CONSTANTES.TYPE_BLESSURE_IMPORTANTE:
                     return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\images\\decor\\icones\\blessure_2.bmp";
                 default:
                     return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\images\\transp.png";

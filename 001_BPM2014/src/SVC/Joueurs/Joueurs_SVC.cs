@@ -1395,7 +1395,7 @@ namespace BPM2014.SVC.Joueurs
                         {
                             // Same rule as for players: a pending coach contract ending today or
                             // earlier is closed, then the coach is released.
-                            if ((coachs[i].contrat.fin_jour == Partie_Memoire.DateActuelle.Day) && (coachs[i].contrat.fin_mois == Partie_Memoire.DateActuelle.Month) && (coachs[i].contrat.fin_annee == Partie_Memoire.DateActuelle.Year) && (coachs[i].contrat.accepte == (int)CONSTANTES.Contrats.Contrats_CONSTANTES.ContratAccepte.Attente) || (coachs[i].contrat.accepte == (int)CONSTANTES.Contrats.Contrats_CONSTANTES.ContratAccepte.Attente && coachs[i].contrat.GetDateFinContrat() < Partie_Memoire.DateActuelle))
+                            if ((coachs[i].contrat.fin_jour == Partie_Memoire.DateActuelle.Day) && (coachs[i].contrat.fin_mois == Partie_Memoire.DateActuelle.Month) && (coachs[i].contrat.fin_annee == Partie_Memoire.DateActuelle.Year) && (coachs[i].contrat.accepte == CONSTANTES.Contrats_CONSTANTES.TYPE_CONTRAT_EN_COURS) || (coachs[i].contrat.accepte == CONSTANTES.Contrats_CONSTANTES.TYPE_CONTRAT_EN_COURS && coachs[i].contrat.GetDateFinContrat() < Partie_Memoire.DateActuelle))
                             {
                                 //---> Si c'est le coach id, on envoi un email.
                                 if (coachs[i].id_coach == Partie_Memoire.Coach_id)
@@ -1725,7 +1725,7 @@ namespace BPM2014.SVC.Joueurs
             List<ContratJoueur> liste_contrats = Contrats_SVC.RechercherContratsEquipe(idt);
             for (int i = 0; i < liste_contrats.Count; i++)
             {
-                if (liste_contrats[i] != null && liste_contrats[i].accepte == (int)CONSTANTES.Contrats.Contrats_CONSTANTES.ContratAccepte.Attente && liste_contrats[i].liberation_relegation == 1)
+                if (liste_contrats[i] != null && liste_contrats[i].accepte == CONSTANTES.Contrats_CONSTANTES.TYPE_CONTRAT_EN_COURS && liste_contrats[i].liberation_relegation == 1)
                 {
                     Contrats_SVC.LibererJoueur(liste_contrats[i].id_joueur, null);
                 }
