@@ -31,6 +31,7 @@ using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Joueurs;
+using Joueur = BPM2014_METIER.Joueurs.Joueur;
 
 
 namespace BPM2014 {

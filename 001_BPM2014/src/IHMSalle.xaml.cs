@@ -1108,7 +1108,7 @@ namespace BPM2014
             // on panel and local shower selection changes, so other edits may not be priced yet.
             int prixTravaux = int.Parse(textBox_Infrastructures_PrixTravaux.Text);
             // Reloads the team to get the current budget rather than keeping a cached figure.
-            int budget = Equipes_SVC.RechercherEquipeParId(idEquipe_Player, false).Budget;
+            long budget = Equipes_SVC.RechercherEquipeParId(idEquipe_Player, false).Budget;
             // Refuses the whole change when the budget is too small and reloads the tab, so
             // nothing is written.
             if (budget < prixTravaux)

@@ -92,7 +92,7 @@ namespace BPM2014
             // Feminine wording is chosen by adding "_1" to the resource keys. The same suffix is
             // reused for the status and role lists, the no-report text and the payroll error
             // popup.
-            if (_joueur.EtatCivil.Sexe == Joueur.SexeEnum.FEMME)
+            if (_joueur.EtatCivil.Sexe == CONSTANTES.Joueurs.Joueurs_CONSTANTES.SEXE_FEMININ)
             {
                 femme = "_1";
             }

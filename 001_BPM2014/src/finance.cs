@@ -273,7 +273,7 @@ namespace BPM2014
                         aBudget = Partie.Partie_Memoire.DateActuelle.Year - 1;
                     }
 
-                    IDbCommand commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
+                    commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
                     IDataReader readerb = commandb.ExecuteReader();
                     Int64 TotalRessource = 0;
                     while (readerb.Read())
@@ -430,7 +430,7 @@ namespace BPM2014
                         aBudget = Partie.Partie_Memoire.DateActuelle.Year - 1;
                     }
 
-                    IDbCommand commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
+                    commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
                     IDataReader readerb = commandb.ExecuteReader();
 
                     Int64 TotalRessource = 0;
@@ -678,7 +678,7 @@ namespace BPM2014
                         aBudget = Partie.Partie_Memoire.DateActuelle.Year - 1;
                     }
 
-                    IDbCommand commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
+                    commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
 
                     IDataReader readerb = commandb.ExecuteReader();
                     Int64 TotalRessource = 0;
@@ -789,7 +789,7 @@ namespace BPM2014
                         aBudget = Partie.Partie_Memoire.DateActuelle.Year - 1;
                     }
 
-                    IDbCommand commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
+                    commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
                     IDataReader readerb = commandb.ExecuteReader();
                     Int64 TotalRessource = 0;
                     while (readerb.Read())
@@ -1184,7 +1184,7 @@ namespace BPM2014
 
                 int count = 0;
                     string ChaineFait = Langue.GetStringFromResources("FINANCE_PREVISION_ABREV");
-                    List<Joueurs.Joueur> joueurs = BPM2014.SVC.Joueurs.Joueurs_SVC.RechercherJoueursEquipe(Partie.Partie_Memoire.Equipe_id,false);
+                    List<BPM2014_METIER.Joueurs.Joueur> joueurs = BPM2014.SVC.Joueurs.Joueurs_SVC.RechercherJoueursEquipe(Partie.Partie_Memoire.Equipe_id,false);
 
                     for (int i = 0; i < joueurs.Count; i++)
                     {
@@ -1375,7 +1375,7 @@ namespace BPM2014
                         aBudget = Partie.Partie_Memoire.DateActuelle.Year - 1;
                     }
 
-                    IDbCommand commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
+                    commandb = new SqlCeCommand("SELECT * FROM DYN_budget WHERE saison=" + aBudget + " AND id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
                     IDataReader readerb = commandb.ExecuteReader();
                     Int64 TotalRessource = 0;
                     while (readerb.Read())

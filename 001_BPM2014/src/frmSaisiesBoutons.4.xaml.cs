@@ -633,7 +633,7 @@ namespace BPM2014
         }
         private void Back_Menu(object sender, RoutedEventArgs e)
         {
-            bool? val = this.Afficher_pop_up(0, MemoireLangue.Langue.RM.GetString("MENU_CONFIRMATION") + " " + MemoireLangue.Langue.RM.GetString("QUIT_CONFIRMATION_2"), MemoireLangue.Langue.RM.GetString("QUIT"));
+            bool? val = Afficher_pop_up(0, MemoireLangue.Langue.RM.GetString("MENU_CONFIRMATION") + " " + MemoireLangue.Langue.RM.GetString("QUIT_CONFIRMATION_2"), MemoireLangue.Langue.RM.GetString("QUIT"));
             if (val == true)
             {
                 // The progress bar counts from 0 to 5000 while waiting for the note update thread
@@ -668,7 +668,7 @@ namespace BPM2014
                 // window then closes.
                 if ((thread1 == null && thread2 == null && thread3 == null && thread4 == null) || ((thread1.IsAlive == false && thread2.IsAlive == false && thread3.IsAlive == false && thread4.IsAlive == false)))
                 {
-                    bool? val = this.Afficher_pop_up(0, MemoireLangue.Langue.RM.GetString("QUIT_CONFIRMATION") + " " + MemoireLangue.Langue.RM.GetString("QUIT_CONFIRMATION_2"), MemoireLangue.Langue.RM.GetString("QUIT"));
+                    bool? val = Afficher_pop_up(0, MemoireLangue.Langue.RM.GetString("QUIT_CONFIRMATION") + " " + MemoireLangue.Langue.RM.GetString("QUIT_CONFIRMATION_2"), MemoireLangue.Langue.RM.GetString("QUIT"));
                     if (val == true)
                     {
                         // The platform session is shut down before the background work stops and
@@ -721,7 +721,7 @@ namespace BPM2014
                 }
                 else
                 {
-                    this.Afficher_pop_up(1, MemoireLangue.Langue.GetStringFromResources("SIMULATION_ENCOURS"), MemoireLangue.Langue.GetStringFromResources("SIMULATION"));
+                    Afficher_pop_up(1, MemoireLangue.Langue.GetStringFromResources("SIMULATION_ENCOURS"), MemoireLangue.Langue.GetStringFromResources("SIMULATION"));
                     // Closing is refused while a simulation is still running.
                     e.Cancel = true;
                 }

@@ -10,6 +10,7 @@ using System.Windows.Shapes;
 using System.Windows.Data;
 using System.Collections.ObjectModel;
 using BPM2014_METIER.Joueurs;
+using Joueur = BPM2014_METIER.Joueurs.Joueur;
 using Classes;
 using Transverse.Helper;
 using Memoire;

@@ -94,7 +94,7 @@ namespace BPM2014
                     {
                         partie[nbrfichier] = taboftab[taboftab.Length - 2];
                         // Creer un objet ListePartie
-                        ListePartie listePartie = this.charger.ChercherInfosPartie(partie[nbrfichier]);
+                        ListePartie listePartie = charger.ChercherInfosPartie(partie[nbrfichier]);
                         // A file with no readable info is left out of both the combo box and
                         // _listeParties. This keeps combo index i pointing at _listeParties[i],
                         // which comboBox_partie_SelectionChanged relies on.

@@ -43,5 +43,24 @@ namespace WELVIVO
 
             return (listDates);
         }
+
+        /// <summary>
+        /// Récupère le journal du championnat paru à cette date (une des dates de recupererDatesJournal),
+        /// avec ses articles ; null s'il n'y en a pas.
+        /// </summary>
+        public static BPM2014.Journal recupererJournal(int id_championnat, DateTime date)
+        {
+            BM_databaseEntities entity = Connexion_Bdd.getCurrentEntityContext();
+
+            DYN_presse_journal journal = (from j in entity.DYN_presse_journal
+                                          where j.id_championnat == id_championnat && j.date == date
+                                          select j).FirstOrDefault();
+            if (journal == null)
+            {
+                return null;
+            }
+
+            return new BPM2014.Journal(journal.id_journal, journal.id_championnat, journal.date, journal.DYN_presse_article.ToList());
+        }
     }
 }

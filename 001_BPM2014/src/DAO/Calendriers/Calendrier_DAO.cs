@@ -618,6 +618,48 @@ namespace BPM2014.DAO.Calendriers
         }
 
         /// <summary>
+        /// Results of the league's matches played between the two dates, both bounds inclusive as in
+        /// RechercherMatchSelonPlage, in date order. A match with no result row is left out.
+        /// </summary>
+        public static List<JournalResultat> RechercherResultatsMatchs(int id_championnat, System.DateTime dateDebut, System.DateTime dateFin)
+        {
+            string informationMethode = nomClasse + " > " + MethodBase.GetCurrentMethod();
+
+            var lr = new List<JournalResultat>();
+
+            try
+            {
+                Monitoring.Info("Debut fonction", informationMethode);
+
+                using (var bddContext = new BM_databaseEntities())
+                {
+                    var resultats = (from match in bddContext.DYN_calendrier
+                                     join resultat in bddContext.DYN_resultat on match.match_id equals resultat.id_match
+                                     where match.date >= dateDebut && match.date <= dateFin && match.competition_id.Value == id_championnat
+                                     orderby match.date
+                                     select new { match, resultat }).ToList();
+
+                    foreach (var r in resultats)
+                    {
+                        int home = r.match.equipe_home.Value;
+                        int away = r.match.equipe_away.Value;
+                        lr.Add(new JournalResultat(home, away, r.resultat.home_score.Value, r.resultat.away_score.Value,
+                                                   BPM2014_DAO.Equipes.Equipes_DAO.RechercherNomCourtEquipe(home), BPM2014_DAO.Equipes.Equipes_DAO.RechercherNomCourtEquipe(away),
+                                                   r.match.match_id, r.match.date.Value));
+                    }
+                }
+
+                Monitoring.Info("Fin fonction", informationMethode);
+            }
+            catch (System.Exception exception)
+            {
+                Monitoring.Exception(exception, informationMethode);
+            }
+
+            return lr;
+        }
+
+        /// <summary>
         /// Only cup matches (coupe equals 1) of the country that are not archived.
         /// </summary>
         public static List<CalendrierMatch> RechercherMatchDeCoupe(int pays_id)

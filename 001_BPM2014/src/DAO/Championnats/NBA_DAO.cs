@@ -447,10 +447,10 @@ namespace BPM2014.DAO.Championnats
                 using (var dbContext = new BM_databaseEntities())
                 {
                     // A trade counts for the team when it sits in any of the three slots and the
-                    // trade is still in the _0WAIT state.
+                    // trade is still waiting (etat 0).
                     IQueryable<DYN_trade> requete = from trade in dbContext.DYN_trade
                                                     where
-                                                        (trade.idt1 == idt || trade.idt2 == idt || trade.idt3 == idt) && trade.etat == (int)Trade_NBA.Etat._0WAIT
+                                                        (trade.idt1 == idt || trade.idt2 == idt || trade.idt3 == idt) && trade.etat == 0
                                                     select trade;
                     foreach (DYN_trade canal in requete)
                     {

@@ -399,7 +399,7 @@ namespace BPM2014.SVC.Championnats
             // Only the NBA has a draft; every other id is ignored.
             switch (id_championnat)
             {
-                case (int)BPM2014_METIER.Championnats.GestionAvancementChampionnats.ChampionnatsAvancement.NBA:
+                case CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA:
                     Nba_SVC.GenererTirageAuSortDraft();
                     break;
                 default:
@@ -412,7 +412,7 @@ namespace BPM2014.SVC.Championnats
         {
             switch (id_championnat)
             {
-                case (int)BPM2014_METIER.Championnats.GestionAvancementChampionnats.ChampionnatsAvancement.NBA:
+                case CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA:
                     Nba_SVC.GenererJoueursInscritsALaDraft();
                     break;
                 default:
@@ -425,7 +425,7 @@ namespace BPM2014.SVC.Championnats
         {
             switch (id_championnat)
             {
-                case (int)BPM2014_METIER.Championnats.GestionAvancementChampionnats.ChampionnatsAvancement.NBA:
+                case CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA:
                     Nba_SVC.SimulerLaDraft();
                     break;
                 default:

@@ -204,7 +204,7 @@ namespace BPM2014.Modules.championnat.NCAA
                     }
                 }
 
-                int Jclasse = _cl._championnats.nbjournee;
+                int Jclasse = _cl._championnats.regles.match_nb;
                 Playoff = 8;
                 System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT position_conf, victoire, defaite, points, idt FROM DYN_classement_divisions WHERE idl=@idl AND conf=@conf ORDER BY position_conf ASC", connexion);
                 cmd.Parameters.AddWithValue("@idl", _cl._championnats.id);
@@ -297,7 +297,7 @@ namespace BPM2014.Modules.championnat.NCAA
                         pourcl = Utils.BrushFromDrawingColor(CPlay);
                     }
 
-                    BPM2014_METIER.Equipes.Equipes eq = Equipes_SVC.RechercherEquipeParId(idt, false);
+                    BPM2014_METIER.Equipes.Equipe eq = Equipes_SVC.RechercherEquipeParId(idt, false);
                     // Games played is shown as wins plus losses from the standings table, not as
                     // nb, so it can differ from the count the averages were divided by.
                     ListeEquipeClassementLigue ss = new ListeEquipeClassementLigue(eq,
@@ -337,7 +337,7 @@ namespace BPM2014.Modules.championnat.NCAA
                     }
                 }
 
-                int Jclasse = _cl._championnats.nbjournee;
+                int Jclasse = _cl._championnats.regles.match_nb;
                 Playoff =8;
                 System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT position_conf, victoire, defaite, points, idt FROM DYN_classement_divisions WHERE idl=@idl AND conf=@conf ORDER BY position_conf ASC", connexion);
                 cmd.Parameters.AddWithValue("@idl", _cl._championnats.id);
@@ -409,7 +409,7 @@ namespace BPM2014.Modules.championnat.NCAA
                         pourcl = Utils.BrushFromDrawingColor(CPlay);
                     }
 
-                    BPM2014_METIER.Equipes.Equipes eq = Equipes_SVC.RechercherEquipeParId(idt, false);
+                    BPM2014_METIER.Equipes.Equipe eq = Equipes_SVC.RechercherEquipeParId(idt, false);
                     ListeEquipeClassementLigue ss = new ListeEquipeClassementLigue(eq,
                         (Victoire + Defaite), Victoire, Defaite, MPts, MAtt, pourcl, Clt);
 
