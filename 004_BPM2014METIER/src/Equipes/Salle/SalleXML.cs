@@ -157,6 +157,9 @@ namespace BPM2014_METIER.Equipes.Salle
         public int getTribuneConfort(int couronne, string cote) { return Entier(Tribune(couronne, cote), "confort"); }
         public int getTribunePrix(int couronne, string cote) { return Entier(Tribune(couronne, cote), "prix"); }
         public void setTribunePrix(int couronne, string cote, int prix) { Tribune(couronne, cote).SetAttributeValue("prix", prix); }
+        public void setTribuneCapacite(int couronne, string cote, int capacite) { Tribune(couronne, cote).SetAttributeValue("capacite", capacite); }
+        public void setTribuneConfort(int couronne, string cote, int confort) { Tribune(couronne, cote).SetAttributeValue("confort", confort); }
+        public void setTribuneNbCouronne(int nb) { _proprietes.SetAttributeValue("couronnes", nb); }
 
         /// <summary>
         /// Somme des places des tribunes des couronnes en service.
@@ -252,6 +255,9 @@ namespace BPM2014_METIER.Equipes.Salle
 
         public int getAffluenceTribune(int couronne, string cote) { return Entier(AffluenceTribune(couronne, cote), "dernier"); }
         public int getAffluenceMoyenneTribune(int couronne, string cote) { return Entier(AffluenceTribune(couronne, cote), "moyenne"); }
+        public void setAffluenceTribune(int couronne, string cote, int dernier, int moyenne) { AffluenceTribune(couronne, cote).SetAttributeValue("dernier", dernier); AffluenceTribune(couronne, cote).SetAttributeValue("moyenne", moyenne); }
+        public void setAffluenceMatch(int nbMatch, string adversaire) { _affluence.SetAttributeValue("nbMatch", nbMatch); _affluence.SetAttributeValue("adversaire", adversaire); }
+        public string AffluenceStr { get { return _affluence.ToString(SaveOptions.DisableFormatting); } }
 
         /// <summary>
         /// Spectateurs du dernier match, toutes tribunes.
