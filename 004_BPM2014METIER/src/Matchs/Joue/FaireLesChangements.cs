@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using BPM2014_METIER.Systemes.ElementsSystemes;
 using Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.Joue
@@ -51,8 +52,13 @@ namespace BPM2014_METIER.Matchs.Joue
                         {
                             joueurEntrant.DefenseurPoste = joueurSortant.DefenseurPoste;
                             joueurEntrant.TempsTerrain = _parent.Score.TempsEcoule;
-                            joueurEntrant.AjouterPosition(joueurSortant.GetLastPosition(), joueurSortant.GetLastPointRegarde());
+                        }
+                        // Une fois le match commencé, chacun prend la place de l'autre.
+                        if (joueurSortant.GetEnCours() > 0 && joueurEntrant.GetEnCours() > 0)
+                        {
+                            Position placeSortant = joueurSortant.GetLastPosition(), regardSortant = joueurSortant.GetLastPointRegarde();
                             joueurSortant.AjouterPosition(joueurEntrant.GetLastPosition(), joueurEntrant.GetLastPointRegarde());
+                            joueurEntrant.AjouterPosition(placeSortant, regardSortant);
                         }
                         equipe.Joueurs[sortant] = joueurEntrant;
                         equipe.Joueurs[entrant] = joueurSortant;
