@@ -24,6 +24,11 @@ namespace BPM2014
     /// </summary>
     public partial class search : UserControl
     {
+        // The three context menus are resources of their grids in search.xaml (a name there makes no field).
+        private ContextMenu context1 { get { return (ContextMenu)dataGridView1.Resources["context1"]; } }
+        private ContextMenu contextEquipe { get { return (ContextMenu)dataGridView2.Resources["contextEquipe"]; } }
+        private ContextMenu contextCoach { get { return (ContextMenu)dataGridView3.Resources["contextCoach"]; } }
+
         /// <summary>
         /// Indexed by column position in dataGridView1: entry 0 is the follow-icon column and has
         /// no label, and entries 1 to 7 follow the seven text columns in XAML order. Both arrays
