@@ -33,6 +33,7 @@ namespace BPM2014.Tests
         readonly TemplateDatabase _base = new TemplateDatabase();
         readonly SqlCeConnection _c;
         readonly DateTime _date = new DateTime(2013, 7, 1);
+        readonly System.Resources.ResourceManager _textes = MemoireLangue.Langue.RM;
 
         public MetierMatchsTests()
         {
@@ -45,6 +46,7 @@ namespace BPM2014.Tests
         {
             _c.Close();
             _base.Dispose();
+            MemoireLangue.Langue.RM = _textes;
         }
 
         IDataReader Lire(string sql, int id)
