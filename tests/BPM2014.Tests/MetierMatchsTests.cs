@@ -195,6 +195,8 @@ namespace BPM2014.Tests
                 JoueurMatchJoue[] joueurs = m.Equipes[e].Joueurs;
                 Assert.Equal(m.Score.GetPoints(e), joueurs.Sum(j => j.Stats.Points));
                 Assert.Equal(m.Equipes[e].Stats._Faute, joueurs.Sum(j => j.Stats.Faute));
+                // A player with FauteMax fouls leaves the court for good.
+                Assert.All(joueurs, j => Assert.InRange(j.Stats.Faute, 0, m.Score.FauteMax));
                 // Five players on court at every moment, whoever came in.
                 Assert.Equal(5 * m.Score.TempsEcoule, joueurs.Sum(j => j.Stats.Minute));
             }
