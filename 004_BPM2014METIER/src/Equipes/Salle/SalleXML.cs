@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Linq;
 using System.Xml.Linq;
-using Transverse.Helper;
 
 namespace BPM2014_METIER.Equipes.Salle
 {
@@ -25,7 +24,7 @@ namespace BPM2014_METIER.Equipes.Salle
         public int IdEquipe { get; set; }
 
         /// <summary>
-        /// Lit la salle de l'équipe ; sans ligne ou sans propriétés, c'est la salle par défaut.
+        /// Lit la salle de l'équipe ; sans ligne ou sans propriétés, ses tribunes sont vides.
         /// </summary>
         public SalleXML(int idEquipe, SqlCeConnection connev)
             : this(idEquipe)
