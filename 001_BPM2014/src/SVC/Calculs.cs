@@ -17,16 +17,17 @@ namespace BPM2014
     public class Calculs
     {
         /// <summary>
-        /// Types des lignes de DYN_banque (colonne type, libellé FINANCE_type).
+        /// Types des lignes de DYN_banque (colonne type, libellé FINANCE_type), ceux que l'écran
+        /// des finances donne à ses prévisions du mois (3 à 8) et l'indemnité de licenciement (2,
+        /// comme pour le staff).
         /// </summary>
         public enum TypesTransactions
         {
-            PRIME_STAFF = 1,
-            PRIME = 2,
-            LICENCIEMENT = 3,
-            SALAIRES_JOUEURS = 4,
-            SALAIRES_STAFF = 5,
-            TRANSFERT = 12
+            LICENCIEMENT = 2,
+            SALAIRES_JOUEURS = 3,
+            SALAIRES_STAFF = 4,
+            CENTRE_FORMATION = 5,
+            PRELEVEMENT = 8
         }
 
         /// <summary>

@@ -129,9 +129,10 @@ namespace BPM2014.SVC
         #region Calendrier
 
         /// <summary>
-        /// Evénement 'calendrier' : crée les calendriers de la saison de chaque championnat pro
-        /// (avec celui de ses espoirs), des coupes d'Europe présentes et des coupes nationales,
-        /// puis reporte l'événement à l'année suivante.
+        /// Evénement 'calendrier' : remet à zéro le classement de chaque championnat pro (et de
+        /// ses espoirs) et crée les calendriers de la saison de chacun (avec celui de ses espoirs),
+        /// des coupes d'Europe présentes et des coupes nationales, puis reporte l'événement à
+        /// l'année suivante.
         /// </summary>
         public static void creer_calendrier(SqlCeConnection connev)
         {
@@ -146,6 +147,9 @@ namespace BPM2014.SVC
                 }
                 foreach (Championnat c in Championnats_SVC.GetAllChampPro(false))
                 {
+                    CreerClassement(connev, c.id, true);
+                    if (c.IdChampionnatEspoir > 0)
+                        CreerClassement(connev, c.IdChampionnatEspoir, true);
                     Championnats_SVC.CreerCalendrier(c.id);
                 }
                 foreach (int id in new int[] { 47, 49, 50 })
@@ -172,57 +176,312 @@ namespace BPM2014.SVC
 
         #region Partie
 
+        /// <summary>
+        /// Fin de la création d'une partie (base déjà élaguée) : chaque équipe de chaque
+        /// championnat reçoit sa ligne de classement s'il lui en manque une, pour que classements
+        /// et fins de match trouvent leur ligne.
+        /// </summary>
         public static void creerPartieFin()
         {
+            try
+            {
+                SqlCeConnection connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+                connev.Open();
+                List<int> ligues = new List<int>();
+                SqlCeCommand cmd = new SqlCeCommand("SELECT id FROM DYN_championnat", connev);
+                IDataReader r = cmd.ExecuteReader();
+                while (r.Read())
+                    ligues.Add(Convert.ToInt32(r["id"]));
+                r.Dispose();
+                cmd.Dispose();
+                foreach (int idl in ligues)
+                    CreerClassement(connev, idl, false);
+                connev.Close();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > creerPartieFin");
+            }
         }
 
+        /// <summary>
+        /// Objectifs de championnat de chaque équipe pro : la place que lui donne son budget dans
+        /// son championnat (1 + le nombre d'équipes plus riches). Plus objectivite_managers dépasse
+        /// 1, plus les dirigeants peuvent viser haut (jusqu'à objectivite_managers - 1 places).
+        /// </summary>
         public static void DefinirObjectifs(SqlCeConnection connev, int objectivite_managers)
         {
+            try
+            {
+                Random rnd = new Random();
+                foreach (Championnat c in Championnats_SVC.GetAllChampPro(false))
+                {
+                    foreach (BPM2014_METIER.Equipes.Equipe e in Equipes.Equipes_SVC.RechercherEquipeParChampionnat(c.id, false))
+                    {
+                        if (e == null)
+                            continue;
+                        int place = 1 + Equipes.Equipes_SVC.RechercherCountMeilleurBudget(c.id, e.IdEquipe);
+                        if (objectivite_managers > 1)
+                            place = Math.Max(1, place - rnd.Next(0, objectivite_managers));
+                        Equipes.Objectifs_SVC.SupprimerObjectifs(e.IdEquipe, connev);
+                        BPM2014_METIER.Equipes.Objectif o = new BPM2014_METIER.Equipes.Objectif(e, place, 1, place, 1);
+                        o.Persist(connev);
+                        e.Objectifs = o;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > DefinirObjectifs");
+            }
         }
 
+        /// <summary>
+        /// Evénement 'ajouterLesClassementsNonJouables' : les championnats pros non joués (simulés
+        /// rapidement) reçoivent les lignes de classement qui leur manquent.
+        /// </summary>
         public static void AjouterLesClassementsNonJouables()
         {
+            try
+            {
+                SqlCeConnection connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+                connev.Open();
+                foreach (Championnat c in Championnats_SVC.RechercherTousLesChampionnatsProsNonJouables())
+                    CreerClassement(connev, c.id, false);
+                connev.Close();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > AjouterLesClassementsNonJouables");
+            }
+        }
+
+        /// <summary>
+        /// Une ligne DYN_classement par équipe du championnat : ajoutée si elle manque ; avec
+        /// remettreAZero, celles qui existent repartent de zéro (nouvelle saison).
+        /// </summary>
+        private static void CreerClassement(SqlCeConnection connev, int idl, bool remettreAZero)
+        {
+            List<int> equipes = new List<int>();
+            SqlCeCommand cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_equipe WHERE championnat_id=@idl ORDER BY id_equipe", connev);
+            cmd.Parameters.AddWithValue("@idl", idl);
+            IDataReader r = cmd.ExecuteReader();
+            while (r.Read())
+                equipes.Add(Convert.ToInt32(r["id_equipe"]));
+            r.Dispose();
+            cmd.Dispose();
+
+            if (remettreAZero)
+            {
+                cmd = new SqlCeCommand("DELETE FROM DYN_classement WHERE id_champ=@idl", connev);
+                cmd.Parameters.AddWithValue("@idl", idl);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
+            }
+            for (int i = 0; i < equipes.Count; i++)
+            {
+                cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_classement WHERE id_equipe=@idt AND id_champ=@idl", connev);
+                cmd.Parameters.AddWithValue("@idt", equipes[i]);
+                cmd.Parameters.AddWithValue("@idl", idl);
+                bool existe = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+                cmd.Dispose();
+                if (existe)
+                    continue;
+                cmd = new SqlCeCommand("INSERT INTO DYN_classement (id_equipe, id_champ, position, victoire, defaite, points) VALUES (@idt, @idl, @pos, 0, 0, 0)", connev);
+                cmd.Parameters.AddWithValue("@idt", equipes[i]);
+                cmd.Parameters.AddWithValue("@idl", idl);
+                cmd.Parameters.AddWithValue("@pos", i + 1);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
+            }
         }
 
         #endregion
 
         #region Transferts et observation
 
-        public static void ChoisirPret(int id, int idj, SqlCeConnection connev)
+        /// <summary>
+        /// Evénement 'choisir_pret' : le club qui a le joueur (géré par l'ordinateur) répond à
+        /// l'offre de prêt. Il prête un joueur qui n'est pas au-dessus de la moyenne de son équipe ;
+        /// sinon il refuse, et le club du joueur qui avait fait l'offre en est averti.
+        /// </summary>
+        public static void ChoisirPret(int id_pret, int idj, SqlCeConnection connev)
         {
+            try
+            {
+                PretService ps = new PretService(connev, id_pret);
+                if (ps.IdJoueur == 0)
+                    return;
+                if (Joueurs.Joueurs_SVC.RechercherJoueurMoyenne(idj, false) <= Equipes.Equipes_SVC.RechercherMoyenneEquipe(ps.IdtReception, false))
+                {
+                    PretService.AccepterPretUser(connev, id_pret);
+                }
+                else if (ps.IdtEmission == Partie_Memoire.Equipe_id)
+                {
+                    PretService.DateButoireReponsePret(id_pret, idj, ps.IdtReception, connev);
+                }
+                else
+                {
+                    PretService.RefuserPretUser(connev, id_pret);
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > ChoisirPret");
+            }
         }
 
-        public static void ChoisirTransfert(int id, int idj, SqlCeConnection connev)
+        /// <summary>
+        /// Evénement 'choisir_transfert' : le club qui a le joueur (géré par l'ordinateur) accepte
+        /// une offre au moins égale à la valeur du joueur, et refuse les autres (le club du joueur
+        /// qui avait fait l'offre en est averti).
+        /// </summary>
+        public static void ChoisirTransfert(int id_transfert, int idj, SqlCeConnection connev)
         {
+            try
+            {
+                TransfertsService ts = new TransfertsService(connev, id_transfert);
+                if (ts.IdJoueur == 0)
+                    return;
+                BPM2014_METIER.Joueurs.Joueur joueur = Joueurs.Joueurs_SVC.RechercherJoueurParId(idj, false);
+                if (ts.montant >= joueur.Aptitudes.Valeur)
+                {
+                    TransfertsService.AccepterTransfert(ts, connev, joueur);
+                }
+                else if (ts.IdtEmission == Partie_Memoire.Equipe_id)
+                {
+                    TransfertsService.DateButoireReponseTransfert(id_transfert, idj, ts.IdtReception, connev);
+                }
+                else
+                {
+                    TransfertsService.RefuserTransfertUser(connev, id_transfert);
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > ChoisirTransfert");
+            }
         }
 
+        /// <summary>
+        /// Evénement 'nouveau_rapport_observation' : le rapport daté de ce jour (écrit à l'envoi de
+        /// l'observateur) devient lisible ; le joueur en est averti si l'observation court encore.
+        /// </summary>
         public static void Nouveau_rapport_observation(SqlCeConnection connev, int id_observation, int idj, int niveau)
         {
+            try
+            {
+                if (ObservationEnCours(connev, id_observation))
+                    EnvoyerMailObservation("OBSERVER_RAPPORT", idj);
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > Nouveau_rapport_observation");
+            }
         }
 
+        /// <summary>
+        /// Evénement 'fin_rapport_observation' : l'observation est finie (fin=1), l'observateur
+        /// redevient libre.
+        /// </summary>
         public static void Fin_Rapport_observation(SqlCeConnection connev, int id_observation, int idj)
         {
+            try
+            {
+                if (!ObservationEnCours(connev, id_observation))
+                    return;
+                SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_observer SET fin=1 WHERE id=@id", connev);
+                cmd.Parameters.AddWithValue("@id", id_observation);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
+                EnvoyerMailObservation("ESPOIR_FIN_RAPPORT", idj);
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > Fin_Rapport_observation");
+            }
         }
 
+        /// <summary>
+        /// Evénement 'rapport_espoir_fin' : le rapport sur l'espoir est fini (fini=1) et s'affiche
+        /// dans la liste des rapports d'espoirs.
+        /// </summary>
         public static void Rapport_Fin_espoir(SqlCeConnection connev, int idj)
         {
+            try
+            {
+                SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_rapport_espoir SET fini=1 WHERE id_espoir=@idj", connev);
+                cmd.Parameters.AddWithValue("@idj", idj);
+                if (cmd.ExecuteNonQuery() > 0)
+                    EnvoyerMailObservation("ESPOIR_FIN_RAPPORT", idj);
+                cmd.Dispose();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > Rapport_Fin_espoir");
+            }
+        }
+
+        private static bool ObservationEnCours(SqlCeConnection connev, int id_observation)
+        {
+            SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_observer WHERE id=@id AND fin=0", connev);
+            cmd.Parameters.AddWithValue("@id", id_observation);
+            bool enCours = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+            cmd.Dispose();
+            return enCours;
+        }
+
+        /// <summary>
+        /// Message simple (type 1) du dirigeant, avec le joueur concerné en information.
+        /// </summary>
+        private static void EnvoyerMailObservation(string cle, int idj)
+        {
+            string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+            string sujet = MemoireLangue.Langue.GetStringFromResources(cle) + " : " + Joueurs.Joueurs_SVC.RechercherNomJoueur(idj, false);
+            Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 1, idj);
         }
 
         #endregion
 
         #region Jour et saison
 
+        /// <summary>
+        /// Chaque jour, chaque joueur récupère : son moral (griefs), et sa forme de quelques
+        /// points jusqu'à 100.
+        /// </summary>
         public static void GestionForme(SqlCeConnection connev)
         {
+            try
+            {
+                if (Memoire.Joueurs.Joueurs_Memoire.ListeJoueurs == null)
+                    return;
+                foreach (BPM2014_METIER.Joueurs.Joueur jou in Memoire.Joueurs.Joueurs_Memoire.ListeJoueurs.ToList())
+                {
+                    if (jou == null)
+                        continue;
+                    Joueurs.Moral_SVC.RecupererMoralQuotidien(jou);
+                    if (jou.MoralJoueur.JoueurForme < 100)
+                        Joueurs.Forme_SVC.UpdateFormeJoueur(jou.EtatCivil.IdJoueur, Convert.ToInt32(jou.MoralJoueur.JoueurForme) + RECUPERATION_FORME, jou.MoralJoueur.DernierPhysique, false);
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > GestionForme");
+            }
         }
 
+        /// <summary>Points de forme récupérés par jour.</summary>
+        private const int RECUPERATION_FORME = 5;
+
         /// <summary>
-        /// 29 juin : les matchs de la saison qui s'achève sont archivés.
+        /// 29 juin : les moyennes de la saison sont gardées (AjouterStatsMoyennes, avant que
+        /// l'archivage n'efface les statistiques des matchs), puis les matchs passés sont archivés.
         /// </summary>
         public static void ArchiverMatchs(SqlCeConnection connev)
         {
             try
             {
+                AjouterStatsMoyennes(connev);
                 foreach (CalendrierMatch cm in Calendrier_SVC.RechercherMatchAArchiver())
                 {
                     Calendrier_SVC.ArchiverMatch(cm.match_id, false);
@@ -235,32 +494,297 @@ namespace BPM2014.SVC
             }
         }
 
+        /// <summary>
+        /// Le 1er du mois : chaque équipe pro paie ses frais du mois, comme l'écran des finances
+        /// les prévoit (salaires des joueurs et de l'entraîneur, du staff, centre de formation,
+        /// prélèvement) ; pour l'équipe du joueur, une ligne débitée par frais dans DYN_banque.
+        /// </summary>
         public static void FaireBanque(DateTime date, SqlCeConnection connev)
         {
+            try
+            {
+                foreach (BPM2014_METIER.Equipes.Equipe e in Equipes.Equipes_SVC.RechercherToutesLesEquipesPros())
+                {
+                    if (e == null || e.IdEquipe == 0)
+                        continue;
+                    int idt = e.IdEquipe;
+                    long[] frais = new long[5];
+                    int[] types = { (int)Calculs.TypesTransactions.SALAIRES_JOUEURS, (int)Calculs.TypesTransactions.SALAIRES_STAFF, (int)Calculs.TypesTransactions.CENTRE_FORMATION, (int)Calculs.TypesTransactions.PRELEVEMENT };
+                    frais[0] = e.Listej.Count > 0 ? Equipes.Equipes_SVC.RechercherSalaireParEquipe(idt, true) : 0;
+                    frais[1] = (long)Math.Round(Scalaire(connev, "SELECT SUM(s_medecin + s_preparateur + s_entraineur + s_kine + s_scout1 + s_scout2 + s_scout3) FROM DYN_staff WHERE id_equipe=@idt", idt) / 12.0, 0);
+                    frais[2] = (long)Scalaire(connev, "SELECT SUM(argent) FROM DYN_centre_formation WHERE id_equipe=@idt", idt) / 12;
+                    frais[3] = (Scalaire(connev, "SELECT COUNT(*) FROM DYN_qualifie_coupe_europe WHERE id_equipe=@idt", idt) == 1 ? 200000 : 100000) / 12;
+                    long total = 0;
+                    for (int i = 0; i < types.Length; i++)
+                    {
+                        total += frais[i];
+                        if (idt == Partie_Memoire.Equipe_id && frais[i] != 0)
+                            Equipes.Banque_SVC.addTransaction(idt, types[i], date, -frais[i], 1, false);
+                    }
+                    Equipes.Equipes_SVC.MiseAJourBudgetEquipe(idt, e.Budget - total, connev);
+                }
+                Connexion_Bdd.SaveChangesCurrent();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > FaireBanque");
+            }
         }
 
+        private static double Scalaire(SqlCeConnection connev, string sql, int idt)
+        {
+            SqlCeCommand cmd = new SqlCeCommand(sql, connev);
+            cmd.Parameters.AddWithValue("@idt", idt);
+            object o = cmd.ExecuteScalar();
+            cmd.Dispose();
+            return o == null || o == DBNull.Value ? 0 : Convert.ToDouble(o);
+        }
+
+        /// <summary>Postes du staff, colonnes de DYN_staff (niveau, salaire) et de DYN_prolongement_staff.</summary>
+        private static readonly string[] POSTES_STAFF = { "medecin", "kine", "entraineur_adjoint", "scout1", "scout2", "scout3", "preparateur_physique" };
+        private static readonly string[] SALAIRES_STAFF = { "s_medecin", "s_kine", "s_entraineur", "s_scout1", "s_scout2", "s_scout3", "s_preparateur" };
+
+        /// <summary>
+        /// 15 juin : si des membres du staff de l'équipe du joueur ne sont pas prolongés, le
+        /// dirigeant rappelle de prolonger les contrats avant la fin de la saison.
+        /// </summary>
         public static void MailRenouvellementStaff(SqlCeConnection connev)
         {
+            try
+            {
+                if (StaffNonProlonge(connev, Partie_Memoire.Equipe_id).Count > 0)
+                {
+                    string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                    string sujet = MemoireLangue.Langue.GetStringFromResources("PROLONGER_CONTRAT");
+                    Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 1, 0);
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > MailRenouvellementStaff");
+            }
         }
 
+        /// <summary>
+        /// Postes pourvus (niveau > 0) de l'équipe qui ne sont pas marqués prolongés.
+        /// </summary>
+        private static List<int> StaffNonProlonge(SqlCeConnection connev, int idt)
+        {
+            List<int> postes = new List<int>();
+            int[] niveaux = new int[POSTES_STAFF.Length];
+            int[] prolonges = new int[POSTES_STAFF.Length];
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM DYN_staff WHERE id_equipe=@idt", connev);
+            cmd.Parameters.AddWithValue("@idt", idt);
+            IDataReader r = cmd.ExecuteReader();
+            while (r.Read())
+                for (int i = 0; i < POSTES_STAFF.Length; i++)
+                    niveaux[i] = r[POSTES_STAFF[i]] == DBNull.Value ? 0 : Convert.ToInt32(r[POSTES_STAFF[i]]);
+            r.Dispose();
+            cmd.Dispose();
+            cmd = new SqlCeCommand("SELECT * FROM DYN_prolongement_staff WHERE id_equipe=@idt", connev);
+            cmd.Parameters.AddWithValue("@idt", idt);
+            r = cmd.ExecuteReader();
+            while (r.Read())
+                for (int i = 0; i < POSTES_STAFF.Length; i++)
+                    prolonges[i] = r[POSTES_STAFF[i]] == DBNull.Value ? 0 : Convert.ToInt32(r[POSTES_STAFF[i]]);
+            r.Dispose();
+            cmd.Dispose();
+            for (int i = 0; i < POSTES_STAFF.Length; i++)
+                if (niveaux[i] > 0 && prolonges[i] != 1)
+                    postes.Add(i);
+            return postes;
+        }
+
+        /// <summary>
+        /// 27 juin : les joueurs âgés partent à la retraite, au hasard selon leur âge et leur niveau.
+        /// </summary>
         public static void Retraites()
         {
+            try
+            {
+                Joueurs.Joueurs_SVC.ListerLesRetraites();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > Retraites");
+            }
         }
 
+        /// <summary>
+        /// 27 juin : les membres du staff de l'équipe du joueur qui n'ont pas été prolongés
+        /// partent (niveau et salaire à 0) ; les prolongations de toutes les équipes repartent à 0
+        /// pour la saison suivante.
+        /// </summary>
         public static void RenouvelerStaff(SqlCeConnection connev)
         {
+            try
+            {
+                foreach (int i in StaffNonProlonge(connev, Partie_Memoire.Equipe_id))
+                {
+                    SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_staff SET " + POSTES_STAFF[i] + "=0, " + SALAIRES_STAFF[i] + "=0 WHERE id_equipe=@idt", connev);
+                    cmd.Parameters.AddWithValue("@idt", Partie_Memoire.Equipe_id);
+                    cmd.ExecuteNonQuery();
+                    cmd.Dispose();
+                }
+                SqlCeCommand raz = new SqlCeCommand("UPDATE DYN_prolongement_staff SET " + string.Join("=0, ", POSTES_STAFF) + "=0", connev);
+                raz.ExecuteNonQuery();
+                raz.Dispose();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > RenouvelerStaff");
+            }
         }
 
+        /// <summary>
+        /// 27 juin : montées et descentes entre les divisions pros de chaque pays. Les relegue_nb
+        /// derniers d'une division descendent dans la suivante, dont les promu_nb premiers montent
+        /// (places du classement final de la saison, sinon du classement) ; les joueurs dont le
+        /// contrat le prévoit sont libérés par l'équipe reléguée.
+        /// </summary>
         public static void MonteeDescente(SqlCeConnection connev)
         {
+            try
+            {
+                List<Championnat> pros = Championnats_SVC.GetAllChampPro(false);
+                foreach (Championnat haut in pros)
+                {
+                    Championnat bas = pros.FirstOrDefault(c => c.championnats_pays == haut.championnats_pays && c.Division == haut.Division + 1);
+                    if (bas == null || haut.regles == null || bas.regles == null)
+                        continue;
+                    List<int> classementHaut = ClassementFinal(connev, haut.id);
+                    List<int> classementBas = ClassementFinal(connev, bas.id);
+                    List<int> relegues = classementHaut.Skip(Math.Max(0, classementHaut.Count - haut.regles.relegue_nb)).ToList();
+                    List<int> promus = classementBas.Take(bas.regles.promu_nb).ToList();
+                    foreach (int idt in relegues)
+                    {
+                        Equipes.Equipes_SVC.ModifierDivisionEquipe(idt, bas.id, connev);
+                        Joueurs.Joueurs_SVC.LibererJoueursApresRelegation(idt);
+                    }
+                    foreach (int idt in promus)
+                        Equipes.Equipes_SVC.ModifierDivisionEquipe(idt, haut.id, connev);
+                    if (relegues.Contains(Partie_Memoire.Equipe_id))
+                        frmSaisiesBoutons.LigueJoueur = bas.id;
+                    else if (promus.Contains(Partie_Memoire.Equipe_id))
+                        frmSaisiesBoutons.LigueJoueur = haut.id;
+                }
+                foreach (Championnat c in pros)
+                    c.RemplirListeEquipe(connev, Partie_Memoire.DateActuelle.Year);
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > MonteeDescente");
+            }
         }
 
+        /// <summary>
+        /// Equipes du championnat de la première à la dernière place : classement final de la
+        /// saison (DYN_classement_final), sinon classement (DYN_classement).
+        /// </summary>
+        private static List<int> ClassementFinal(SqlCeConnection connev, int idl)
+        {
+            List<int> equipes = new List<int>();
+            SqlCeCommand cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_classement_final WHERE id_champ=@idl AND annee_debut_championnat=@annee ORDER BY position", connev);
+            cmd.Parameters.AddWithValue("@idl", idl);
+            cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
+            IDataReader r = cmd.ExecuteReader();
+            while (r.Read())
+                equipes.Add(Convert.ToInt32(r["id_equipe"]));
+            r.Dispose();
+            cmd.Dispose();
+            if (equipes.Count > 0)
+                return equipes;
+            cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_classement WHERE id_champ=@idl ORDER BY position", connev);
+            cmd.Parameters.AddWithValue("@idl", idl);
+            r = cmd.ExecuteReader();
+            while (r.Read())
+                equipes.Add(Convert.ToInt32(r["id_equipe"]));
+            r.Dispose();
+            cmd.Dispose();
+            return equipes;
+        }
+
+        /// <summary>
+        /// 30 juin : la satisfaction de fin de saison de chaque équipe pro compare sa place finale
+        /// à ses objectifs, puis les objectifs de la saison suivante sont fixés.
+        /// </summary>
         public static void FinirObjectifsSaison(SqlCeConnection connev)
         {
+            try
+            {
+                foreach (BPM2014_METIER.Equipes.Equipe e in Equipes.Equipes_SVC.RechercherToutesLesEquipesPros())
+                {
+                    if (e == null || e.IdEquipe == 0)
+                        continue;
+                    SqlCeCommand cmd = new SqlCeCommand("SELECT position FROM DYN_classement_final WHERE id_equipe=@idt AND annee_debut_championnat=@annee", connev);
+                    cmd.Parameters.AddWithValue("@idt", e.IdEquipe);
+                    cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
+                    object o = cmd.ExecuteScalar();
+                    cmd.Dispose();
+                    int place = o == null || o == DBNull.Value ? Classement_SVC.getClassementFromIdt(e.IdEquipe, e.ChampionnatId, connev) : Convert.ToInt32(o);
+                    if (place > 0)
+                        Equipes.Satisfaction_SVC.modifierSatisfactionFinSaison(e.IdEquipe, place, 0, false);
+                }
+                DefinirObjectifs(connev, 1);
+                Connexion_Bdd.SaveChangesCurrent();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > FinirObjectifsSaison");
+            }
         }
 
+        /// <summary>
+        /// Moyennes de la saison de chaque joueur pour chaque équipe (DYN_stat des matchs non
+        /// archivés) ajoutées à sa ligne de carrière (DYN_stat_archives) : matchs joués cumulés,
+        /// moyennes pondérées, fin de période à la fin de la saison.
+        /// </summary>
         public static void AjouterStatsMoyennes(SqlCeConnection connev)
         {
+            try
+            {
+                DateTime debut = new DateTime(Calculs.GetAnneeDebut(), 7, 1);
+                SqlCeCommand cmd = new SqlCeCommand("SELECT s.id_joueur, s.id_equipe, COUNT(*) AS mj, AVG(CAST(s.points AS FLOAT)) AS pts, AVG(CAST(s.tir_reussi AS FLOAT)) AS deuxpts, " +
+                    "AVG(CAST(s.trois_pts_reussi AS FLOAT)) AS troispts, AVG(CAST(s.lf_reussi AS FLOAT)) AS lf, AVG(CAST(s.rebond_def + s.rebond_off AS FLOAT)) AS reb, " +
+                    "AVG(CAST(s.interception AS FLOAT)) AS inter, AVG(CAST(s.balle_perdue AS FLOAT)) AS bp, AVG(CAST(s.minute AS FLOAT)) AS mn, AVG(CAST(s.evaluation AS FLOAT)) AS eval, " +
+                    "AVG(CAST(s.faute AS FLOAT)) AS faute, AVG(CAST(s.rebond_off AS FLOAT)) AS reboff, AVG(CAST(s.faute_provoquee AS FLOAT)) AS fautep, AVG(CAST(s.contre AS FLOAT)) AS contre, " +
+                    "AVG(CAST(s.passe_decisive AS FLOAT)) AS passe FROM DYN_stat s, DYN_calendrier c WHERE s.match_id=c.match_id AND c.archives=0 AND c.date>=@debut GROUP BY s.id_joueur, s.id_equipe", connev);
+                SqlCeParameter p = new SqlCeParameter("@debut", SqlDbType.DateTime);
+                p.Value = debut;
+                cmd.Parameters.Add(p);
+                IDataReader r = cmd.ExecuteReader();
+                while (r.Read())
+                {
+                    int mj = Convert.ToInt32(r["mj"]);
+                    DYN_stat_archives a = Joueurs.Joueurs_SVC.RechercherStatsJoueurMoyenne(Convert.ToInt32(r["id_joueur"]), Convert.ToInt32(r["id_equipe"]), true, debut);
+                    int avant = a.mj ?? 0;
+                    Func<double?, string, double> moyenne = (ancienne, col) => ((ancienne ?? 0) * avant + Convert.ToDouble(r[col]) * mj) / (avant + mj);
+                    a.pts = moyenne(a.pts, "pts");
+                    a.deuxpts = moyenne(a.deuxpts, "deuxpts");
+                    a.troispts = moyenne(a.troispts, "troispts");
+                    a.LF = moyenne(a.LF, "lf");
+                    a.Reb = moyenne(a.Reb, "reb");
+                    a.Interception = moyenne(a.Interception, "inter");
+                    a.Bp = moyenne(a.Bp, "bp");
+                    a.Min = moyenne(a.Min, "mn");
+                    a.Eval = moyenne(a.Eval, "eval");
+                    a.faute = moyenne(a.faute, "faute");
+                    a.RebOff = moyenne(a.RebOff, "reboff");
+                    a.fautep = moyenne(a.fautep, "fautep");
+                    a.contre = moyenne(a.contre, "contre");
+                    a.passe = moyenne(a.passe, "passe");
+                    a.mj = avant + mj;
+                    a.saison_fin = debut.AddYears(1).AddDays(-1);
+                    Joueurs.Joueurs_SVC.UpdateStatsJoueurMoyenne(a, false);
+                }
+                r.Dispose();
+                cmd.Dispose();
+                Connexion_Bdd.SaveChangesCurrent();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > AjouterStatsMoyennes");
+            }
         }
 
         #endregion
