@@ -278,7 +278,167 @@ namespace BPM2014
             grid_centre.Children.Add(j);
         }
 
+        // La une du journal en cours de lecture : sa ligue est LigueIDLooked (posée par journal_UC),
+        // sa date journal_UC.dateJournalVoulue
+        public void afficher_une_journal(object sender, RoutedEventArgs e)
+        {
+            ActuelArriere++;
+            MAJArrierre();
+            ArrayArriere[ActuelArriere] = "afficher_une_journal_back";
+            ComplementArriere[ActuelArriere] = LigueIDLooked;
+            afficher_une_journal_back(sender, e);
+        }
+
+        // Le journal du lundi et le sous-menu : la dernière édition de la ligue du joueur
+        public void afficher_une_journal_menu(object sender, RoutedEventArgs e)
+        {
+            ChangerFond("statistiques");
+            ActuelFonction = "afficher_une_journal_menu";
+            ActuelNom = "PRESSE_JOURNAL";
+            LibererMemoire();
+            journal_UC j = new journal_UC(LigueJoueur);
+            grid_centre.Children.Clear();
+            grid_centre.Children.Add(j);
+            ActuelArriere++;
+            MAJArrierre();
+            ArrayArriere[ActuelArriere] = "afficher_une_journal_back";
+            ComplementArriere[ActuelArriere] = LigueJoueur;
+        }
+
+        // Fiche de transfert du joueur Joueuri ; une offre envoyée coche checkBox2 et ramène à la page des transferts
+        public void afficher_transfert_liste(object sender, RoutedEventArgs e)
+        {
+            if (Joueuri > 0)
+            {
+                ChangerFond("recrutement");
+                ActuelFonction = "";
+                ActuelNom = "";
+                int j = Joueuri;
+                LibererMemoire();
+                show_transfert = new transfert(j, new RoutedEventHandler(afficher_equipe_detail_Hyperlink));
+                show_transfert.checkBox2.Checked += new RoutedEventHandler(checkBox2_CheckedChanged);
+                grid_centre.Children.Clear();
+                grid_centre.Children.Add(show_transfert);
+            }
+        }
+
         #endregion Evenement Affichage pour les sous-menu
+
+        #region Historique
+
+        /// <summary>
+        /// Libère les pages affichées au centre avant d'en construire une nouvelle
+        /// </summary>
+        private void LibererMemoire()
+        {
+            show_messagerie = null;
+            choose_team = null;
+            show_calendrier = null;
+            show_calendrier_ligue = null;
+            show_tactique = null;
+            show_credit = null;
+            show_info = null;
+            ShowFinance = null;
+            Show_recap_transfert = null;
+            show_composition = null;
+            show_joueur_detail = null;
+            ShowEntrainement = null;
+            ShowReunion = null;
+            ShowTrain = null;
+            show_charger = null;
+            AfficherListe = null;
+            ShowStaff = null;
+            Show_Equipe_Detail = null;
+            Show_Observer = null;
+            show_new_partie = null;
+            show_option = null;
+            show_espoir_liste = null;
+            Show_Search = null;
+            Show_coach_detail = null;
+            Show_ligue = null;
+            Show_Classement_Ligue = null;
+            Show_Stats = null;
+            show_transfert = null;
+            show_infrastructure = null;
+            Show_DerniereJournee = null;
+            Show_StatLigue = null;
+            System.GC.Collect();
+        }
+
+        /// <summary>
+        /// Appelée après chaque avance de ActuelArriere : quand l'historique est plein, la plus
+        /// ancienne page en sort pour que la nouvelle tienne dans les tableaux
+        /// </summary>
+        public void MAJArrierre()
+        {
+            if (ActuelArriere >= ArrayArriere.Length)
+            {
+                Array.Copy(ArrayArriere, 1, ArrayArriere, 0, ArrayArriere.Length - 1);
+                Array.Copy(ComplementArriere, 1, ComplementArriere, 0, ComplementArriere.Length - 1);
+                ActuelArriere = ArrayArriere.Length - 1;
+                ArrayArriere[ActuelArriere] = null;
+                ComplementArriere[ActuelArriere] = null;
+            }
+        }
+
+        /// <summary>
+        /// Réaffiche une page de l'historique : la méthode d'affichage s'inscrit dans l'historique
+        /// comme à une visite, l'historique tel qu'il était est ensuite remis
+        /// </summary>
+        private void Rejouer(RoutedEventHandler afficher, object sender = null)
+        {
+            int position = ActuelArriere;
+            string[] pages = (string[])ArrayArriere.Clone();
+            object[] complements = (object[])ComplementArriere.Clone();
+            afficher(sender, null);
+            ActuelArriere = position;
+            ArrayArriere = pages;
+            ComplementArriere = complements;
+        }
+
+        private int ComplementActuel()
+        {
+            return Convert.ToInt32(ComplementArriere[ActuelArriere]);
+        }
+
+        public void afficher_calendrier_back(object sender, RoutedEventArgs e) { Rejouer(afficher_calendrier); }
+        public void afficher_calendrier_autre_back(object sender, RoutedEventArgs e) { Equipei = ComplementActuel(); Rejouer(afficher_calendrier_autre); }
+        public void afficher_calendrier_ligue_back(object sender, RoutedEventArgs e) { Rejouer(afficher_calendrier_ligue); }
+        public void afficher_calendrier_ligue_autre_back(object sender, RoutedEventArgs e) { LigueIDLooked = ComplementActuel(); Rejouer(afficher_calendrier_ligue_autre); }
+        public void afficher_classement_autre_back(object sender, RoutedEventArgs e) { LigueIDLooked = ComplementActuel(); Rejouer(afficher_classement_autre); }
+        public void afficher_classement_j_back(object sender, RoutedEventArgs e) { Rejouer(afficher_classement_j); }
+        public void afficher_coach_detail_liste_back(object sender, RoutedEventArgs e) { Coachi = ComplementActuel(); Rejouer(afficher_coach_detail_liste); }
+        // afficher_comparaison_joueur lit les deux joueurs dans le Tag d'un MenuItem
+        public void afficher_comparaison_joueur_back(object sender, RoutedEventArgs e) { Rejouer(afficher_comparaison_joueur, new MenuItem() { Tag = ComplementArriere[ActuelArriere] }); }
+        public void afficher_composition_back(object sender, RoutedEventArgs e) { Rejouer(afficher_composition); }
+        public void afficher_coupe_back(object sender, RoutedEventArgs e) { Rejouer(afficher_coupe); }
+        public void afficher_derniere_journee_back(object sender, RoutedEventArgs e) { Rejouer(afficher_derniere_journee); }
+        public void afficher_entrainement_bis(object sender, RoutedEventArgs e) { Rejouer(afficher_entrainement); }
+        public void afficher_equipe_detail_liste_back(object sender, RoutedEventArgs e) { Equipei = ComplementActuel(); Rejouer(afficher_equipe_detail_liste); }
+        public void afficher_equipe_detail_liste_j_back(object sender, RoutedEventArgs e) { Equipei = ComplementActuel(); Rejouer(afficher_equipe_detail_liste_j); }
+        public void afficher_espoir_autre_back(object sender, RoutedEventArgs e) { Equipei = ComplementActuel(); Rejouer(afficher_espoir_autre); }
+        public void afficher_finances_bis(object sender, RoutedEventArgs e) { Rejouer(afficher_finances); }
+        public void afficher_info_ligue_back(object sender, RoutedEventArgs e) { Rejouer(afficher_info_ligue); }
+        public void afficher_info_monde_back(object sender, RoutedEventArgs e) { Rejouer(afficher_info_monde); }
+        public void afficher_infrastructures_back(object sender, RoutedEventArgs e) { Rejouer(afficher_infrastructures); }
+        public void afficher_joueur_detail_liste_back(object sender, RoutedEventArgs e) { Joueuri = ComplementActuel(); Rejouer(afficher_joueur_detail_liste); }
+        public void afficher_ligue_back(object sender, RoutedEventArgs e) { LigueIDLooked = ComplementActuel(); Rejouer(afficher_ligue); }
+        public void afficher_messagerie_back(object sender, RoutedEventArgs e) { Rejouer(afficher_messagerie); }
+        // afficher_observer_liste et afficher_reperage s'inscrivent sous ce même nom : la page de suivi est réaffichée
+        public void afficher_observer_back(object sender, RoutedEventArgs e) { Rejouer(afficher_reperage); }
+        public void afficher_page_transfert_back(object sender, RoutedEventArgs e) { Rejouer(afficher_page_transfert); }
+        public void afficher_recherche_bis(object sender, RoutedEventArgs e) { Rejouer(afficher_recherche); }
+        public void afficher_rechercher_club_back(object sender, RoutedEventArgs e) { Rejouer(afficher_rechercher_club); }
+        public void afficher_resume_draft_nba_back(object sender, RoutedEventArgs e) { Rejouer(afficher_resume_draft_nba); }
+        public void afficher_reunion_depart_bis(object sender, RoutedEventArgs e) { Rejouer(afficher_reunion_depart); }
+        public void afficher_satisfaction_back(object sender, RoutedEventArgs e) { Rejouer(afficher_satisfaction_Hyperlink); }
+        public void afficher_staff_back(object sender, RoutedEventArgs e) { Rejouer(afficher_staff); }
+        public void afficher_stats_back(object sender, RoutedEventArgs e) { Matchi = ComplementActuel(); Rejouer(afficher_stats); }
+        public void afficher_systeme_bis(object sender, RoutedEventArgs e) { Rejouer(afficher_systeme); }
+        public void afficher_tactiques_back(object sender, RoutedEventArgs e) { Rejouer(afficher_tactiques); }
+        public void afficher_trade_back(object sender, RoutedEventArgs e) { Rejouer(afficher_trade); }
+
+        #endregion Historique
 
         #region Choix Bouton
 

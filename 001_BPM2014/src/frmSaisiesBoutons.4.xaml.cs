@@ -709,7 +709,7 @@ namespace BPM2014
                             devmode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
                             devmode.dmPelsWidth = Ex_Width;
                             devmode.dmPelsHeight = Ex_Height;
-                            devmode.dmFields = DM_PELSWIDTH | DM_PELSHEIGHT;
+                            devmode.dmFields = DEVMODE.DM_PELSWIDTH | DEVMODE.DM_PELSHEIGHT;
                             BPM2014.frmSaisiesBoutons.ChangeDisplaySettings(ref devmode, 0);
                         }
                     }

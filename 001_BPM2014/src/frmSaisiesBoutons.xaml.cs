@@ -320,6 +320,10 @@ namespace BPM2014
                 Item5.Click += new RoutedEventHandler(afficher_tutoriel_basketball);
                 PartieOptions.cmenuJeu.Items.Clear();
                 PartieOptions.cmenuJeu.Items.Add(Item5);
+                MenuItem ItemRetour = new MenuItem();
+                ItemRetour.Header = MemoireLangue.Langue.GetStringFromResources("RETOUR_MENU");
+                ItemRetour.Click += new RoutedEventHandler(Back_Menu);
+                PartieOptions.cmenuJeu.Items.Add(ItemRetour);
                 PartieOptions.cmenuJeu.Items.Add(Item6);
 
                 grid_option.Children.Add(PartieOptions);

@@ -335,7 +335,7 @@ namespace BPM2014
             // Push a back-history entry: the index is advanced before MAJArrierre and the arrays
             // are written at the new index, so "back" reopens this league.
             frmSaisiesBoutons.ActuelArriere++;
-            frmSaisiesBoutons.MAJArrierre();
+            frmSaisiesBoutons._This.MAJArrierre();
 
             frmSaisiesBoutons.ArrayArriere[frmSaisiesBoutons.ActuelArriere] = "afficher_ligue_back";
             frmSaisiesBoutons.ComplementArriere[frmSaisiesBoutons.ActuelArriere] = frmSaisiesBoutons.LigueIDLooked;

@@ -25,9 +25,9 @@ namespace BPM2014
     public partial class search : UserControl
     {
         // The three context menus are resources of their grids in search.xaml (a name there makes no field).
-        private ContextMenu context1 { get { return (ContextMenu)dataGridView1.Resources["context1"]; } }
-        private ContextMenu contextEquipe { get { return (ContextMenu)dataGridView2.Resources["contextEquipe"]; } }
-        private ContextMenu contextCoach { get { return (ContextMenu)dataGridView3.Resources["contextCoach"]; } }
+        public ContextMenu context1 { get { return (ContextMenu)dataGridView1.Resources["context1"]; } }
+        public ContextMenu contextEquipe { get { return (ContextMenu)dataGridView2.Resources["contextEquipe"]; } }
+        public ContextMenu contextCoach { get { return (ContextMenu)dataGridView3.Resources["contextCoach"]; } }
 
         /// <summary>
         /// Indexed by column position in dataGridView1: entry 0 is the follow-icon column and has
