@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using MemoireLangue;
@@ -26,7 +27,11 @@ namespace BPM2014
             new string[] { "afficher_info_ligue", "afficher_calendrier_ligue", "afficher_classement_j", "afficher_coupe", "afficher_derniere_journee", "afficher_stat_ligue", "afficher_une_journal_menu", "afficher_trade", "afficher_resume_draft_nba" },
             new string[] { "afficher_info_monde", "afficher_recherche", "afficher_reperage", "afficher_page_transfert", "afficher_reseau" } };
 
-        // Ligue NBA (trade et draft) et équipe dirigée (0 : sans club, pas de menu Équipe)
+        // Entrées de la seule NBA, et celles qui montrent le club dirigé (cachées sans club)
+        private static readonly string[] FonctionsNBA = new string[] { "afficher_trade", "afficher_resume_draft_nba" };
+        private static readonly string[] FonctionsClub = new string[] { "afficher_staff", "afficher_satisfaction_Hyperlink", "afficher_reunion_depart", "afficher_finances", "afficher_infrastructures",
+            "afficher_composition", "afficher_tactiques", "afficher_systeme", "afficher_entrainement", "afficher_espoir_liste", "afficher_calendrier", "afficher_trade" };
+
         private bool nba;
         private int idEquipe;
 
@@ -82,11 +87,11 @@ namespace BPM2014
         private bool SousMenuActif(int bouton, int i)
         {
             string fonction = SousMenusFonctions[bouton][i];
-            if ((fonction == "afficher_trade" || fonction == "afficher_resume_draft_nba") && !nba)
+            if (!nba && Array.IndexOf(FonctionsNBA, fonction) >= 0)
             {
                 return false;
             }
-            return bouton != 1 || idEquipe > 0;
+            return idEquipe > 0 || Array.IndexOf(FonctionsClub, fonction) < 0;
         }
 
         // Remplit le sous-menu de la fenêtre avec les entrées du bouton choisi (en jeu seulement) ;
