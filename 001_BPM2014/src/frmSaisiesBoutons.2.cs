@@ -313,9 +313,8 @@ namespace BPM2014
                 ChangerFond("recrutement");
                 ActuelFonction = "";
                 ActuelNom = "";
-                int j = Joueuri;
                 LibererMemoire();
-                show_transfert = new transfert(j, new RoutedEventHandler(afficher_equipe_detail_Hyperlink));
+                show_transfert = new transfert(Joueuri, new RoutedEventHandler(afficher_equipe_detail_Hyperlink));
                 show_transfert.checkBox2.Checked += new RoutedEventHandler(checkBox2_CheckedChanged);
                 grid_centre.Children.Clear();
                 grid_centre.Children.Add(show_transfert);
