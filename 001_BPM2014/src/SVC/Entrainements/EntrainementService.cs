@@ -34,19 +34,12 @@ namespace BPM2014
         private const int APPRENTISSAGE_HEURE = 5;
 
         /// <summary>
-        /// Colonnes des qualités physiques, dans l'ordre de l'écran (vitesse, endurance, détente,
-        /// puissance, accélération, explosivité) : index 16 à 21 de Joueur.Attribut_x.
-        /// </summary>
-        private static readonly int[] PHYSIQUE = { 16, 17, 18, 19, 20, 21 };
-
-        /// <summary>
-        /// Caractéristiques de jeu, dans l'ordre de l'écran (Carac) : les 16 premières sont les
-        /// index 0 à 15 de Joueur.Attribut_x, la dernière (CARAC_COLLECTIF) le collectif, qui n'y
-        /// est pas (COLLECTIF).
+        /// Colonnes des caractéristiques, index de Joueur.Attribut_x : celles de jeu dans l'ordre de
+        /// l'écran (Carac, 0 à 16, le collectif en dernier), puis les qualités physiques dans
+        /// l'ordre de l'écran (vitesse, endurance, détente, puissance, accélération, explosivité).
         /// </summary>
         private const int CARAC_COLLECTIF = 16;
-        private const int COLLECTIF = -1;
-        private const string COLONNE_COLLECTIF = "attribut_collectif";
+        private static readonly int[] PHYSIQUE = { 17, 18, 19, 20, 21, 22 };
 
         /// <summary>
         /// Entraînement du dimanche : chaque créneau des sept derniers jours (à partir de attente,
@@ -93,7 +86,7 @@ namespace BPM2014
                             case TYPE_JEU:
                                 if (c[1] >= 0 && c[1] <= CARAC_COLLECTIF)
                                     foreach (int idj in joueurs)
-                                        Progresser(idj, Carac(c[1]), GAIN_HEURE * (c[2] + 1), connev);
+                                        Progresser(idj, c[1], GAIN_HEURE * (c[2] + 1), connev);
                                 break;
                             case TYPE_SYSTEME:
                                 ApprendreSysteme(idt, c[1], connev);
@@ -145,7 +138,7 @@ namespace BPM2014
                     if (facteur > 0)
                     {
                         for (int k = 0; k <= CARAC_COLLECTIF; k++)
-                            Progresser(joueurs[i][0], Carac(k), gain, connev);
+                            Progresser(joueurs[i][0], k, gain, connev);
                         foreach (int k in PHYSIQUE)
                             Progresser(joueurs[i][0], k, gain, connev);
                     }
@@ -184,7 +177,7 @@ namespace BPM2014
             foreach (int[] s in sessions)
             {
                 if (s[1] >= 0 && s[1] <= CARAC_COLLECTIF)
-                    Progresser(s[0], Carac(s[1]), GAIN_HEURE * (s[2] + 1), connev);
+                    Progresser(s[0], s[1], GAIN_HEURE * (s[2] + 1), connev);
             }
         }
 
@@ -202,12 +195,12 @@ namespace BPM2014
         }
 
         /// <summary>
-        /// Ajoute gain à l'attribut (index de Joueur.Attribut_x, ou COLLECTIF), borné entre 0 et 20,
-        /// en base et, si le joueur est chargé, en mémoire.
+        /// Ajoute gain à l'attribut (index de Joueur.Attribut_x), borné entre 0 et 20, en base et,
+        /// si le joueur est chargé, en mémoire (JoueurAttributs numérote sans le collectif).
         /// </summary>
         private static void Progresser(int idj, int attribut, double gain, SqlCeConnection connev)
         {
-            string colonne = attribut == COLLECTIF ? COLONNE_COLLECTIF : Joueur.Attribut_x[attribut];
+            string colonne = Joueur.Attribut_x[attribut];
             SqlCeCommand cmd = new SqlCeCommand("SELECT " + colonne + " FROM DYN_joueur WHERE joueur_id=@id", connev);
             cmd.Parameters.AddWithValue("@id", idj);
             object o = cmd.ExecuteScalar();
@@ -227,17 +220,12 @@ namespace BPM2014
             Joueur jou = JoueurEnMemoire(idj);
             if (jou != null)
             {
-                if (attribut == COLLECTIF)
+                if (attribut == CARAC_COLLECTIF)
                     jou.Attributs.Attribut_collectif = note;
                 else
-                    jou.Attributs.Update(attribut, note, null);
+                    jou.Attributs.Update(attribut < CARAC_COLLECTIF ? attribut : attribut - 1, note, null);
                 jou.Attributs.IsModified = true;
             }
-        }
-
-        private static int Carac(int index)
-        {
-            return index == CARAC_COLLECTIF ? COLLECTIF : index;
         }
 
         private static Joueur JoueurEnMemoire(int idj)
