@@ -190,9 +190,23 @@ namespace BPM2014
         }
 
 
+        /// <summary>
+        /// Retire le joueur de la liste des joueurs suivis (la ligne de DYN_liste et l'entrée en mémoire).
+        /// </summary>
         public static void retirerJoueurSuivi(int idj)
         {
-
+            try
+            {
+                // Supprimer removes the cached entry by reference, so it is given the cached one.
+                ListeSuivi ls = rechercherJoueurSuivi(idj);
+                if (ls == null)
+                    ls = new ListeSuivi(idj);
+                ls.Supprimer(null);
+            }
+            catch (Exception e)
+            {
+                Transverse.Helper.Monitoring.Exception("Probleme pour retirer un Joueur Suivi,", e);
+            }
         }
 
     }

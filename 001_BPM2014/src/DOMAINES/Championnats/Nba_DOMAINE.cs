@@ -159,6 +159,9 @@ namespace BPM2014.DOMAINES.Championnats
                         // 1.
                         IDbCommand command_calendrier = new SqlCeCommand("INSERT INTO avancement_championnat (id_championnat, avancement) VALUES(" + 44 + "," + 0 + ")", conn);
                         command_calendrier.ExecuteNonQuery();
+
+                        // The picks of the year that enters the fifty-year window.
+                        GenererPicksDeLaSaison(conn);
                 }
                 conn.Close();
                 Connexion_Bdd.SaveChangesCurrent();
@@ -1778,8 +1781,49 @@ namespace BPM2014.DOMAINES.Championnats
             Connexion_Bdd.SaveChangesCurrent();
         }
 
+        /// <summary>
+        /// Keeps fifty years of picks ahead: each new NBA season (its calendar) adds, for every team
+        /// of league 44, the two picks (rounds 1 and 2) of the year fifty years after the season's
+        /// start, as GenererTousLesPicks made them for the first fifty years. A pick already there
+        /// is not added again.
+        /// </summary>
         public static void GenererPicksDeLaSaison(SqlCeConnection connev)
         {
+            string nomMethode = nomClasse + " > " + MethodBase.GetCurrentMethod();
+            try
+            {
+                int annee = Calculs.GetAnneeDebut() + 50;
+                List<int> equipes = new List<int>();
+                SqlCeCommand cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_equipe WHERE championnat_id=44", connev);
+                IDataReader reader = cmd.ExecuteReader();
+                while (reader.Read())
+                    equipes.Add(Convert.ToInt32(reader["id_equipe"]));
+                reader.Dispose();
+                cmd.Dispose();
+                foreach (int idt in equipes)
+                {
+                    for (int tour = 1; tour <= 2; tour++)
+                    {
+                        SqlCeCommand existe = new SqlCeCommand("SELECT COUNT(*) FROM DYN_draft_pick WHERE idt_initiale=@idt AND annee=@annee AND tour=@tour AND id_championnat=44", connev);
+                        existe.Parameters.AddWithValue("@idt", idt);
+                        existe.Parameters.AddWithValue("@annee", annee);
+                        existe.Parameters.AddWithValue("@tour", tour);
+                        int nb = Convert.ToInt32(existe.ExecuteScalar());
+                        existe.Dispose();
+                        if (nb > 0) continue;
+                        SqlCeCommand ajout = new SqlCeCommand("INSERT INTO DYN_draft_pick (idt, tour, annee, position, idt_initiale, joueur_choisi, id_championnat) VALUES (@idt, @tour, @annee, 0, @idt, 0, 44)", connev);
+                        ajout.Parameters.AddWithValue("@idt", idt);
+                        ajout.Parameters.AddWithValue("@tour", tour);
+                        ajout.Parameters.AddWithValue("@annee", annee);
+                        ajout.ExecuteNonQuery();
+                        ajout.Dispose();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.Monitoring.Exception(ex, nomMethode);
+            }
         }
 
         /// <summary>
