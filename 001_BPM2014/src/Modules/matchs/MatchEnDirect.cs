@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
+using BPM2014.SVC;
+using BPM2014.SVC.Championnats;
+using BPM2014.SVC.Coachs;
+using BPM2014.SVC.Equipes;
+using BPM2014.SVC.Joueurs;
+using BPM2014_METIER.Calendrier;
+using BPM2014_METIER.Coachs;
+using BPM2014_METIER.Equipes;
+using BPM2014_METIER.Joueurs;
+using BPM2014_METIER.Matchs.Joue;
+using BPM2014_METIER.Matchs.Simule;
+using BPM2014_METIER.Systemes;
+using Memoire.Partie;
+using Transverse.Helper;
+using WELVIVO;
+
+namespace BPM2014.Modules.matchs
+{
+    /// <summary>
+    /// Le match joué en direct hors de l'écran : construction du MatchJoue à partir des équipes,
+    /// des compositions (DYN_composition) et de la tactique du jour, des systèmes de jeu
+    /// (DYN_systemes, tactiques\systemes\), puis enregistrement du résultat comme un match simulé.
+    /// </summary>
+    public static class MatchEnDirect
+    {
+        private const string nomClasse = "MatchEnDirect";
+
+        /// <summary>
+        /// Le match du calendrier avec les équipes en mémoire, leurs compositions, les règles de la
+        /// compétition (comme la simulation), les systèmes et la tactique de l'utilisateur.
+        /// </summary>
+        public static MatchJoue Creer(int id_match)
+        {
+            try
+            {
+                CalendrierMatch cm = Calendrier_SVC.RechercherMatchFromId(id_match);
+                int quart_temps = 10;
+                int faute_max = 5;
+                if (cm.coupe == 0 && cm.type != 2)
+                {
+                    BPM2014_METIER.Championnats.Championnat champ = Championnats_SVC.RechercherChampionnatParId(cm.competitionId, false);
+                    quart_temps = champ.regles.quart_temps;
+                    faute_max = champ.regles.faute_max;
+                }
+
+                int[] ids = { cm.equipeHome, cm.equipeAway };
+                Equipe[] equipes = new Equipe[2];
+                Coach[] coachs = new Coach[2];
+                List<Joueur>[] joueurs = new List<Joueur>[2];
+                MatchJoue m;
+                using (SqlCeConnection c = new SqlCeConnection(Connexion_Bdd.ConnexionString))
+                {
+                    c.Open();
+                    for (int e = 0; e < 2; e++)
+                    {
+                        equipes[e] = Equipes_SVC.RechercherEquipeParId(ids[e], false);
+                        coachs[e] = Coachs_SVC.RechercherCoachParEquipe(ids[e]);
+                        joueurs[e] = Composition(ids[e], Joueurs_SVC.RechercherJoueursEquipe(ids[e], false), c);
+                    }
+                    int rang_utilisateur = cm.equipeAway == Partie_Memoire.Equipe_id ? 1 : 0;
+                    m = Creer(cm, equipes, coachs, joueurs, rang_utilisateur, quart_temps, faute_max, ChargerSystemes(c, "tactiques\\systemes"));
+                }
+                AppliquerTactique(m.Equipes[m.Score.UserId], "tactiques\\" + Partie_Memoire.PageXml + ".xml");
+                return m;
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > Creer");
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Monte le match : les deux équipes dans l'ordre de leur composition (cinq de départ
+        /// d'abord), la salle de l'équipe qui reçoit, les systèmes, les règles, les coefficients
+        /// d'équilibrage et les tirs autorisés à chaque joueur.
+        /// </summary>
+        public static MatchJoue Creer(CalendrierMatch cm, Equipe[] equipes, Coach[] coachs, List<Joueur>[] joueurs,
+            int rang_utilisateur, int quart_temps, int faute_max, List<Systeme> systemes)
+        {
+            MatchJoue m = new MatchJoue(cm);
+            m.Equipes = new EquipeMatchJoue[2];
+            for (int e = 0; e < 2; e++)
+            {
+                m.Equipes[e] = new EquipeMatchJoue(equipes[e], coachs[e], joueurs[e], e);
+            }
+            m.Salle = new SalleMatch(equipes[0].Salle);
+            m.Systemes = systemes;
+            m.Score.UserId = rang_utilisateur;
+            m.Score.QuartTempsMax = quart_temps;
+            m.Score.FauteMax = faute_max;
+            m.CoefficientsPourBorner.InitialiserLesCoefficients();
+            m.SetAutorisationsJoueurs();
+            return m;
+        }
+
+        /// <summary>
+        /// Les joueurs de l'équipe dans l'ordre de DYN_composition : postes 1 à 5 (le cinq de
+        /// départ, dans l'ordre des postes), puis les remplaçants (poste 6) ; les joueurs hors du
+        /// groupe (poste 7) ne sont pas du match. Sans cinq titulaires, l'ordre reçu est gardé.
+        /// </summary>
+        public static List<Joueur> Composition(int id_equipe, List<Joueur> joueurs, SqlCeConnection c)
+        {
+            joueurs = joueurs.Where(j => j != null).ToList();
+            Dictionary<int, int> postes = new Dictionary<int, int>();
+            SqlCeCommand cmd = new SqlCeCommand("SELECT id_joueur, poste FROM DYN_composition WHERE id=1 AND id_equipe=@id_equipe", c);
+            cmd.Parameters.AddWithValue("@id_equipe", id_equipe);
+            using (IDataReader r = cmd.ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    postes[Convert.ToInt32(r["id_joueur"])] = Convert.ToInt32(r["poste"]);
+                }
+            }
+            List<Joueur> retenus = joueurs.Where(j => postes.ContainsKey(j.EtatCivil.IdJoueur) && postes[j.EtatCivil.IdJoueur] < 7)
+                .OrderBy(j => postes[j.EtatCivil.IdJoueur]).ToList();
+            if (retenus.Count(j => postes[j.EtatCivil.IdJoueur] <= 5) < 5)
+            {
+                return joueurs;
+            }
+            return retenus;
+        }
+
+        /// <summary>
+        /// Les systèmes de DYN_systemes, lus dans leur fichier (nom.xml) comme l'éditeur de systèmes
+        /// les écrit ; un système sans fichier est ignoré.
+        /// </summary>
+        public static List<Systeme> ChargerSystemes(SqlCeConnection c, string dossier)
+        {
+            List<Systeme> systemes = new List<Systeme>();
+            XmlSerializer serializer = new XmlSerializer(typeof(Systeme));
+            SqlCeCommand cmd = new SqlCeCommand("SELECT id, nom FROM DYN_systemes ORDER BY id", c);
+            using (IDataReader r = cmd.ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    string fichier = Path.Combine(dossier, Convert.ToString(r["nom"]) + ".xml");
+                    if (!File.Exists(fichier))
+                        continue;
+                    try
+                    {
+                        using (StreamReader lecteur = new StreamReader(fichier))
+                        {
+                            Systeme s = (Systeme)serializer.Deserialize(lecteur);
+                            s.IdSysteme = Convert.ToInt32(r["id"]);
+                            systemes.Add(s);
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        Monitoring.Exception(e, nomClasse + " > ChargerSystemes " + fichier);
+                    }
+                }
+            }
+            return systemes;
+        }
+
+        /// <summary>
+        /// La tactique enregistrée avant le match (fichier de tactique_match, Tactiques id 1, lu
+        /// dans le même ordre : possession, formation, style, distance des tirs, pressing, défense).
+        /// </summary>
+        public static void AppliquerTactique(EquipeMatchJoue equipe, string fichier)
+        {
+            try
+            {
+                if (!File.Exists(fichier))
+                    return;
+                XmlDocument doc = new XmlDocument();
+                doc.Load(fichier);
+                XmlNode tactique = doc.SelectSingleNode("//Tactiques[@id='1']");
+                if (tactique == null)
+                    return;
+                XmlNodeList valeurs = tactique.ChildNodes;
+                equipe.DureePossession = Convert.ToInt32(valeurs[0].InnerText);
+                equipe.Type_formation = Convert.ToInt32(valeurs[1].InnerText);
+                equipe.DistanceTirs = Convert.ToInt32(valeurs[3].InnerText);
+                int pressing = Convert.ToInt32(valeurs[4].InnerText);
+                if (pressing > 0)
+                {
+                    foreach (JoueurMatchJoue j in equipe.Joueurs)
+                        j.PressingValue = pressing;
+                }
+                equipe.TypeDefense = Convert.ToInt32(valeurs[5].InnerText);
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > AppliquerTactique");
+            }
+        }
+
+        /// <summary>
+        /// Le match terminé tel que Matchs_SVC l'enregistre : score, statistiques de chaque joueur,
+        /// évaluations (le vainqueur compté comme tel) et homme du match, comme un match simulé.
+        /// </summary>
+        public static MatchSimule Resultat(MatchJoue m)
+        {
+            MatchSimule ms = new MatchSimule(m.ObjetMatch, m.Score.QuartTempsMax, m.Score.FauteMax);
+            ms.ScoreHome = m.Score.GetPointsHome();
+            ms.ScoreAway = m.Score.GetPointsAway();
+            ms.Equipes = new EquipeMatchSimule[2];
+            double meilleur = double.MinValue;
+            for (int e = 0; e < 2; e++)
+            {
+                EquipeMatchJoue ej = m.Equipes[e];
+                EquipeMatchSimule em = new EquipeMatchSimule(ej.ObjetEquipe, null, m.ObjetMatch);
+                em.NbJoueur = ej.NbJoueur;
+                em.Joueurs = new JoueurMatchSimule[ej.NbJoueur];
+                for (int i = 0; i < ej.NbJoueur; i++)
+                {
+                    em.Joueurs[i] = new JoueurMatchSimule(ej.Joueurs[i].ObjetJoueur, ej.Joueurs[i].CinqDepart);
+                    em.Joueurs[i].AddStat(ej.Joueurs[i].Stats);
+                    em.Joueurs[i].AddMinutes(ej.Joueurs[i].Stats.Minute);
+                }
+                em.CalculerEvaluation(m.Score.GetPoints(e) > m.Score.GetPoints(1 - e));
+                for (int i = 0; i < em.NbJoueur; i++)
+                {
+                    if (em.Joueurs[i].Stats.valeurHommeDuMatch > meilleur)
+                    {
+                        meilleur = em.Joueurs[i].Stats.valeurHommeDuMatch;
+                        ms.HommeDuMatch = em.Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur;
+                    }
+                }
+                ms.Equipes[e] = em;
+            }
+            return ms;
+        }
+
+        /// <summary>
+        /// Enregistre le match terminé par Matchs_SVC, comme un match simulé (classement, résultat,
+        /// statistiques), puis sauve.
+        /// </summary>
+        public static void Enregistrer(MatchJoue m)
+        {
+            try
+            {
+                Matchs_SVC.MAJResultat(Resultat(m));
+                Connexion_Bdd.SaveChangesCurrent();
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, nomClasse + " > Enregistrer");
+            }
+        }
+    }
+}
