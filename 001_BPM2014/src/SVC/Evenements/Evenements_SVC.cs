@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014.DAO;
-using BPM2014.DOMAINES;
 using BPM2014.Metier.Evenements;
 using BPM2014.SVC.Championnats;
 using BPM2014_METIER.Calendrier;
