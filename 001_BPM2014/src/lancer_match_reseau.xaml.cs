@@ -202,6 +202,13 @@ namespace BPM2014
                         frmSaisiesBoutons._This.Conteneur_principal.Visibility = Utils.GetVisibilityFromBool(false);
                         frmSaisiesBoutons._This.fond_composition.Children.Clear();
 
+                        // Le match reçu, à l'écran du match (indexj : rang de ce joueur)
+                        Match_UC um = new Match_UC(ThreadClientMatch._infosMatch, indexj);
+                        um.Width = 1024;
+                        um.Height = 768;
+                        um.checkBox1.Checked += new RoutedEventHandler(frmSaisiesBoutons._This.RetourMatch);
+                        frmSaisiesBoutons._This.fond_composition.Children.Add(um);
+
                         frmSaisiesBoutons.DoEvents();
                     }
                 )
