@@ -1745,3 +1745,13 @@ INSERT INTO DYN_formation VALUES (8, 0);
 -- DYN_tactique: the user's tactic file (tactiques\default.xml); oui 0 = none saved yet
 -- (id, nom, oui)
 INSERT INTO DYN_tactique VALUES (1, 'default', 0);
+
+-- DYN_systemes: the plays of a new game, one for each kind of defence (0-5); the point guard
+-- drives to mid-range and shoots. Their actions are in tactiques\systemes\<nom>.xml
+-- (id, nom, formation_depart, description, duree, defense, type, protection, scenario)
+INSERT INTO DYN_systemes VALUES (1, 'Meneur_mi_distance_individuelle', 0, '', 84, 0, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (2, 'Meneur_mi_distance_tout_terrain', 0, '', 84, 1, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (3, 'Meneur_mi_distance_zone_2_3', 0, '', 84, 2, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (4, 'Meneur_mi_distance_zone_3_2', 0, '', 84, 3, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (5, 'Meneur_mi_distance_zone_1_3_1', 0, '', 84, 4, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (6, 'Meneur_mi_distance_zone_press', 0, '', 84, 5, 1, 0, 0);
