@@ -35,8 +35,7 @@ namespace BPM2014.SVC.Championnats {
         /// <param name="journee">Numéro de journée</param>
         /// <returns>Liste de match</returns>
         public static List<CalendrierMatch> RechercherMatchEuroleagueTop16(int journee) {
-            // Reads the phase stored under the PLAYOFFS type of the Euroleague enumeration.
-            return Calendrier_DAO.RechercherMatchParChampionnatType((int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, (int)Enumere.Type_Match_Euroligue.PLAYOFFS, journee);
+            return Calendrier_DAO.RechercherMatchParChampionnatType((int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, CONSTANTES.Championnats.Euroleague_CONSTANTES.PHASE_TOP16, journee);
         }
 
         /// <summary>
@@ -87,7 +86,7 @@ namespace BPM2014.SVC.Championnats {
         /// <param name="annee_debut">Année de début de saison</param>
         /// <param name="groupe">Groupe associé</param>
         public static List<CalendrierMatch> RechercherMatchEuroleagueTop16(int journee, Int32 annee_debut, Int32 groupe) {
-            // Searches the Top 16 standings table while filtering on the PLAYOFFS match type. On
+            // Searches the Top 16 standings table for Top 16 matches (type PHASE_TOP16). On
             // error, it returns the matches read so far.
             List<CalendrierMatch> listMatch = new List<CalendrierMatch>();
             try {
@@ -96,7 +95,7 @@ namespace BPM2014.SVC.Championnats {
                 // Season window from 1 July of annee_debut up to, but excluding, 1 July a year
                 // later.
                 DateTime d = new DateTime(annee_debut, 7, 1);
-                IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_calendrier,DYN_classement_euroleague_top16 WHERE idt=equipe_home AND groupe=" + groupe + " AND annee=" + annee_debut + " AND journe=" + journee + " AND competition_id=" + (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE + " AND type=" + (int)Enumere.Type_Match_Euroligue.PLAYOFFS + " AND ( (date>=@date1) AND (date<@date2))", cnx);
+                IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_calendrier,DYN_classement_euroleague_top16 WHERE idt=equipe_home AND groupe=" + groupe + " AND annee=" + annee_debut + " AND journe=" + journee + " AND competition_id=" + (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE + " AND type=" + CONSTANTES.Championnats.Euroleague_CONSTANTES.PHASE_TOP16 + " AND ( (date>=@date1) AND (date<@date2))", cnx);
                 SqlCeParameter sqlParam1 = new SqlCeParameter("@date1", SqlDbType.DateTime);
                 sqlParam1.Value = d;
                 cmd.Parameters.Add(sqlParam1);
