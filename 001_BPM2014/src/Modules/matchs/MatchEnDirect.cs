@@ -182,12 +182,12 @@ namespace BPM2014.Modules.matchs
                 equipe.DureePossession = Convert.ToInt32(valeurs[0].InnerText);
                 equipe.Type_formation = Convert.ToInt32(valeurs[1].InnerText);
                 equipe.DistanceTirs = Convert.ToInt32(valeurs[3].InnerText);
+                // Un pressing enregistré à 0 vaut 71, comme tactique_match l'affiche.
                 int pressing = Convert.ToInt32(valeurs[4].InnerText);
-                if (pressing > 0)
-                {
-                    foreach (JoueurMatchJoue j in equipe.Joueurs)
-                        j.PressingValue = pressing;
-                }
+                if (pressing == 0)
+                    pressing = 71;
+                foreach (JoueurMatchJoue j in equipe.Joueurs)
+                    j.PressingValue = pressing;
                 equipe.TypeDefense = Convert.ToInt32(valeurs[5].InnerText);
             }
             catch (Exception e)
