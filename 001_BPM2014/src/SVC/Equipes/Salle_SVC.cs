@@ -5,6 +5,7 @@ using BPM2014_DAO.Equipes;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Equipes.Salle;
 using BPM2014.Metier.Evenements;
+using CONSTANTES.Equipes;
 using Memoire.Partie;
 using Transverse.Helper;
 using WELVIVO;
@@ -184,9 +185,14 @@ namespace BPM2014.SVC.Equipes
 
         /// <summary>
         /// Affluence d'un match à domicile de l'équipe idt : chaque tribune se remplit d'autant moins
-        /// que sa place est chère (plein jusqu'à 10, vide à 60) et d'autant plus que son confort est
-        /// bon. L'affluence du match et la moyenne de chaque tribune sont gardées dans la salle
-        /// (colonne affluence), avec save à vrai.
+        /// que sa place est chère (pleine jusqu'à 10, vide à 60) et d'autant plus que son confort est
+        /// bon. Le compte du match (DYN_salle_affluence) : les billets ; à la buvette, chaque produit
+        /// est acheté par la moitié des spectateurs à un prix de coefficient 1 (Salles_CONSTANTES),
+        /// en boutique par un sur vingt, au prix de vente moins le prix d'achat ; les coûts sont
+        /// l'entretien des tribunes (par place et selon le confort), des buvettes et des boutiques, et
+        /// les animations. Avec save à vrai, l'affluence est gardée dans la salle, le compte du match
+        /// enregistré et son solde porté au budget de l'équipe ; un match déjà compté ne l'est pas deux
+        /// fois.
         /// </summary>
         public static SalleXML simuAffluence(int idt, int idt_adversaire, int coupe, int id_championnat, int id_match, DateTime date, bool save)
         {
@@ -196,32 +202,74 @@ namespace BPM2014.SVC.Equipes
                 {
                     connev.Open();
                     SalleXML salle = new SalleXML(idt, connev);
+
+                    SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_salle_affluence WHERE id_match=@id_match", connev);
+                    cmd.Parameters.AddWithValue("@id_match", id_match);
+                    if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+                    {
+                        salle.AffluencesFaites = true;
+                        return salle;
+                    }
+
                     int nbMatch = salle.getAffluenceNbMatch() + 1;
+                    int[,] spectateurs = new int[2, 4];
+                    double billets = 0, entretienTribunes = 0;
                     for (int couronne = 1; couronne <= 2; couronne++)
                     {
-                        foreach (string cote in COTES)
+                        for (int k = 0; k < COTES.Length; k++)
                         {
-                            int spectateurs = 0;
+                            string cote = COTES[k];
                             if (couronne <= salle.getTribuneNbCouronne())
                             {
                                 double remplissage = 1.0 - Math.Max(0, salle.getTribunePrix(couronne, cote) - 10) / 50.0;
                                 remplissage = Math.Min(1.0, Math.Max(0, remplissage) * (0.9 + 0.05 * salle.getTribuneConfort(couronne, cote)));
-                                spectateurs = Convert.ToInt32(Math.Round(salle.getTribuneCapacite(couronne, cote) * remplissage));
+                                spectateurs[couronne - 1, k] = Convert.ToInt32(Math.Round(salle.getTribuneCapacite(couronne, cote) * remplissage));
+                                billets += spectateurs[couronne - 1, k] * salle.getTribunePrix(couronne, cote);
+                                entretienTribunes += salle.getTribuneCapacite(couronne, cote) * Salles_CONSTANTES.getPrixEntretien(salle.getTribuneConfort(couronne, cote));
                             }
-                            int moyenne = (salle.getAffluenceMoyenneTribune(couronne, cote) * (nbMatch - 1) + spectateurs) / nbMatch;
-                            salle.setAffluenceTribune(couronne, cote, spectateurs, moyenne);
+                            int moyenne = (salle.getAffluenceMoyenneTribune(couronne, cote) * (nbMatch - 1) + spectateurs[couronne - 1, k]) / nbMatch;
+                            salle.setAffluenceTribune(couronne, cote, spectateurs[couronne - 1, k], moyenne);
                         }
                     }
                     salle.setAffluenceMatch(nbMatch, Equipes_SVC.RechercherNomCourtEquipe(idt_adversaire, false));
                     salle.AffluencesFaites = true;
+                    int total = salle.getAffluenceTotale();
+
+                    bool buvettes = salle.getNbBuvettes() > 0, boutiques = salle.getNbBoutiques() > 0;
+                    double soda = buvettes ? Vente(total / 2.0, salle.getBuvettePrixSoda(), Salles_CONSTANTES.getCoeffSoda(salle.getBuvettePrixSoda()), Salles_CONSTANTES.prixSoda) : 0;
+                    double biere = buvettes ? Vente(total / 2.0, salle.getBuvettePrixBiere(), Salles_CONSTANTES.getCoeffBiere(salle.getBuvettePrixBiere()), Salles_CONSTANTES.prixBiere) : 0;
+                    double frites = buvettes ? Vente(total / 2.0, salle.getBuvettePrixFrites(), Salles_CONSTANTES.getCoeffFrites(salle.getBuvettePrixFrites()), Salles_CONSTANTES.prixFrites) : 0;
+                    double sandwich = buvettes ? Vente(total / 2.0, salle.getBuvettePrixSandwich(), Salles_CONSTANTES.getCoeffSandwich(salle.getBuvettePrixSandwich()), Salles_CONSTANTES.prixSandwich) : 0;
+                    double maillot = boutiques ? Vente(total / 20.0, salle.getBoutiquesPrixMaillot(), Salles_CONSTANTES.getCoeffMaillot(salle.getBoutiquesPrixMaillot()), Salles_CONSTANTES.prixMaillot) : 0;
+                    double echarpe = boutiques ? Vente(total / 20.0, salle.getBoutiquesPrixEcharpe(), Salles_CONSTANTES.getCoeffEcharpe(salle.getBoutiquesPrixEcharpe()), Salles_CONSTANTES.prixEcharpe) : 0;
+                    double casquette = boutiques ? Vente(total / 20.0, salle.getBoutiquesPrixCasquette(), Salles_CONSTANTES.getCoeffCasquette(salle.getBoutiquesPrixCasquette()), Salles_CONSTANTES.prixCasquette) : 0;
+                    double ballon = boutiques ? Vente(total / 20.0, salle.getBoutiquesPrixBallon(), Salles_CONSTANTES.getCoeffBallon(salle.getBoutiquesPrixBallon()), Salles_CONSTANTES.prixBallon) : 0;
+                    double buvette = soda + biere + frites + sandwich, boutique = maillot + echarpe + casquette + ballon;
+
+                    double entretienBuvettes = (double)(salle.getNbBuvettes() * Salles_CONSTANTES.prixBuvette);
+                    double entretienBoutiques = (double)(salle.getNbBoutiques() * Salles_CONSTANTES.prixBoutique);
+                    double cheerleaders = salle.getAnimationCheerleaders() ? Salles_CONSTANTES.getPrixCheerleaders(salle.getAnimationGammeCheerleaders()) : 0;
+                    double mascotte = salle.getAnimationMascotte() ? Salles_CONSTANTES.getPrixMascotte(salle.getAnimationGammeMascotte()) : 0;
+                    double speaker = salle.getAnimationSpeaker() ? Salles_CONSTANTES.getPrixSpeaker(salle.getAnimationGammeSpeaker()) : 0;
+                    double animations = cheerleaders + mascotte + speaker;
+
+                    double entrees = billets + buvette + boutique;
+                    double sorties = -(entretienTribunes + entretienBuvettes + entretienBoutiques + animations);
 
                     if (save)
                     {
-                        SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_salle SET affluence=@affluence WHERE id_equipe=@id_equipe", connev);
+                        cmd = new SqlCeCommand("UPDATE DYN_salle SET affluence=@affluence WHERE id_equipe=@id_equipe", connev);
                         cmd.Parameters.AddWithValue("@affluence", salle.AffluenceStr);
                         cmd.Parameters.AddWithValue("@id_equipe", idt);
                         cmd.ExecuteNonQuery();
                         cmd.Dispose();
+
+                        Salle_DAO.addAffluencesDetailleesSalle(id_match, idt, date, total, salle.getTribuneCapaciteTotale(), Convert.ToInt32(Math.Round(entrees + sorties)),
+                            spectateurs[0, 1], spectateurs[1, 1], 0, 0, 0, spectateurs[0, 2], spectateurs[1, 2], 0, 0, 0,
+                            spectateurs[0, 0], spectateurs[1, 0], 0, 0, 0, spectateurs[0, 3], spectateurs[1, 3], 0, 0, 0,
+                            boutique, buvette, animations, entretienTribunes + entretienBuvettes + entretienBoutiques, ballon, maillot, casquette, soda, frites, sandwich, biere,
+                            echarpe, billets, entretienBuvettes, entretienBoutiques, entretienTribunes, entrees, sorties, cheerleaders, mascotte, speaker);
+                        Equipes_SVC.MiseAJourBudgetEquipeSoustraction(idt, Convert.ToInt64(Math.Round(entrees + sorties)), true);
                     }
                     return salle;
                 }
@@ -231,6 +279,14 @@ namespace BPM2014.SVC.Equipes
                 Monitoring.Exception("Probleme pour simuler l'affluence de la salle,", e);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Bénéfice d'un produit : acheteurs (clients × coefficient du prix) × (prix de vente − prix d'achat).
+        /// </summary>
+        private static double Vente(double clients, decimal prix, decimal coefficient, decimal prixAchat)
+        {
+            return Math.Round(clients * (double)coefficient) * (double)(prix - prixAchat);
         }
 
         /// <summary>
