@@ -74,6 +74,7 @@ namespace BPM2014
             catch (Exception e)
             {
                 Monitoring.Exception(e, this.GetType() + " > " + System.Reflection.MethodBase.GetCurrentMethod());
+                button_fin.Visibility = Visibility.Visible;
             }
         }
 
@@ -92,6 +93,7 @@ namespace BPM2014
             catch (Exception e)
             {
                 Monitoring.Exception(e, this.GetType() + " > " + System.Reflection.MethodBase.GetCurrentMethod());
+                button_fin.Visibility = Visibility.Visible;
             }
         }
 
@@ -210,10 +212,6 @@ namespace BPM2014
                     break;
                 case MatchJoue.CONSTANTE_TEMPS_MORT_EN_COURS:
                     DebuterTempsMort();
-                    break;
-                case MatchJoue.CONSTANTE_QUARTTEMPS_FINI:
-                case MatchJoue.CONSTANTE_CHANGEMENTS_EFFECTUES:
-                    MajInterfaceApresChangements();
                     break;
             }
             if (m.DesChangementsOntIlsEteEffectues)
@@ -381,6 +379,7 @@ namespace BPM2014
             _termine = true;
             Vitesse.ActiverPause();
             MajStatistiques();
+            SVC.Steam.Steam_SVC.AjouterAchievementFinDematch(_match);
             if (!_match.reseau)
             {
                 MatchEnDirect.Enregistrer(_match);
