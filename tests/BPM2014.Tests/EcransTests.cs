@@ -1,11 +1,17 @@
 // Jobs of 001's screens that run outside WPF: a play made as the plays editor (new_systeme) makes it,
-// saved to its file and read back as the editor opens it.
+// saved to its file and read back as the editor opens it; then, on a copy of the template game, the
+// shortlist's removal, the NBA draft picks of a new season and an offer refused from the inbox.
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
 using System.IO;
+using System.Reflection;
 using System.Xml.Serialization;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
+using WELVIVO;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -40,6 +46,92 @@ namespace BPM2014.Tests
                 Environment.CurrentDirectory = courant;
                 Directory.Delete(dossier, true);
             }
+        }
+    }
+
+    public class EcransPartieTests : IDisposable
+    {
+        class Textes : System.Resources.ResourceManager { public override string GetString(string name) { return name; } }
+
+        readonly TemplateDatabase _base = new TemplateDatabase();
+        readonly SqlCeConnection _c;
+        readonly System.Resources.ResourceManager _textes = MemoireLangue.Langue.RM;
+
+        public EcransPartieTests()
+        {
+            MemoireLangue.Langue.RM = new Textes();
+            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 8, 1, 1, 0, 0);
+            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+            _c.Open();
+        }
+
+        public void Dispose()
+        {
+            _c.Close();
+            _base.Dispose();
+            MemoireLangue.Langue.RM = _textes;
+        }
+
+        // The inbox and memory services are internal to the program: reached as the window reaches them.
+        static void Appeler(string type, string methode, params object[] args)
+        {
+            typeof(ListeSuivi).Assembly.GetType(type).GetMethod(methode, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+        }
+
+        List<string> Lignes(string sql)
+        {
+            List<string> l = new List<string>();
+            IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader();
+            while (r.Read())
+            {
+                string s = "";
+                for (int i = 0; i < r.FieldCount; i++) s += (i > 0 ? "," : "") + r[i];
+                l.Add(s);
+            }
+            r.Dispose();
+            return l;
+        }
+
+        [Fact]
+        public void UnJoueurRetireDeLaListeDeSuiviNEnFaitPlusPartie()
+        {
+            ListeSuivi.initialiserListeJoueursSuivis(_c);
+            ListeSuivi.ajouterJoueurSuivi(5);
+            ListeSuivi.ajouterJoueurSuivi(6);
+            ListeSuivi.retirerJoueurSuivi(5);
+            Assert.False(ListeSuivi.isJoueurSuivi(5));
+            Assert.True(ListeSuivi.isJoueurSuivi(6));
+            Assert.Equal(new[] { "6" }, Lignes("SELECT id_joueur FROM DYN_liste"));
+        }
+
+        [Fact]
+        public void ChaqueSaisonNbaAjouteLesDeuxChoixDeDraftDeLAnneeQuiEntreDansLesCinquanteAns()
+        {
+            new SqlCeCommand("UPDATE DYN_equipe SET championnat_id=44 WHERE id_equipe IN (1, 2)", _c).ExecuteNonQuery();
+            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2014, 10, 1, 1, 0, 0);
+            BPM2014.DOMAINES.Championnats.Nba_DOMAINE.GenererPicksDeLaSaison(_c);
+            BPM2014.DOMAINES.Championnats.Nba_DOMAINE.GenererPicksDeLaSaison(_c);
+            Assert.Equal(new[] { "1,1,1,0,0", "1,2,1,0,0", "2,1,2,0,0", "2,2,2,0,0" },
+                Lignes("SELECT idt, tour, idt_initiale, position, joueur_choisi FROM DYN_draft_pick WHERE annee=2064 AND id_championnat=44 ORDER BY idt, tour"));
+        }
+
+        [Fact]
+        public void UneOffreDeTransfertRefuseeDepuisLaMessagerieDisparait()
+        {
+            // The offer as GestionContrats makes it for the user's player: the transfer and the mail
+            // (type 52, the transfer's id in info_comple; its DAO writes through EF, so the row is
+            // written here). The answer's deadline event is removed through EF, followed in the code.
+            new SqlCeCommand("INSERT INTO DYN_transfert (accepte, idj, idt_emet, idt_recep, montant) VALUES (0, 3, 2, 1, 100000)", _c).ExecuteNonQuery();
+            int id = Convert.ToInt32(new SqlCeCommand("SELECT MAX(id) FROM DYN_transfert", _c).ExecuteScalar());
+            Appeler("BPM2014.MemoireService", "ChargerEvenements", _c);
+            new SqlCeCommand("INSERT INTO DYN_messages (auteur, sujet, date, lu, info_comple, info2, info3, type) VALUES ('TITRE_DIRIGEANT', 'MESSAGE_OFFRE_TRANSFERT_TITRE', '2013-08-01', 0, '" + id + "', 3, 2, 52)", _c).ExecuteNonQuery();
+
+            // The answer link carries the mail's info_comple.
+            int idMessage = Convert.ToInt32(Lignes("SELECT info_comple FROM DYN_messages WHERE type=52")[0]);
+            Appeler("BPM2014.TransfertsService", "RefuserTransfertUser", _c, idMessage);
+
+            Assert.Empty(Lignes("SELECT id FROM DYN_transfert"));
+            Assert.Empty(Lignes("SELECT id FROM DYN_messages WHERE type=52"));
         }
     }
 }
