@@ -1,7 +1,9 @@
 // Online play (jobs 58-63) against the game server's stand-in (stubs/ServeurJeu), started in-process on
-// free loopback ports with a fresh database of two players. The clients make the exchanges of the
-// program's online client (ClientServices.connexion, ThreadChat, ThreadRefresh, onglet_creation_partie,
-// onglet_vue_partie, onglet_vue_joueur) with its messages, Classes.Serialisation*.
+// free loopback ports with a fresh database of two players. alice is the program's client, ClientServices
+// at the address and ports of DonneesServeur: the exchanges of ClientServices.connexion, ThreadRefresh,
+// onglet_chat, onglet_vue_partie and onglet_vue_joueur go through its sending and receiving (connexion
+// itself, the threads and the screens reach WPF, which Mono lacks). bob is a second player, connected
+// with the same messages (Classes.Serialisation*).
 using System;
 using System.IO;
 using System.Net.Sockets;
@@ -30,6 +32,9 @@ namespace BPM2014.Tests
             }
             serveur = new Serveur(fichier, 0, 0, 0);
             serveur.Demarrer();
+            DonneesServeur.PORTSERVEUR = serveur.Port;
+            DonneesServeur.PORTSERVEURCHAT = serveur.PortChat;
+            DonneesServeur.PORTSERVEURREFRESH = serveur.PortRefresh;
         }
 
         public void Dispose()
@@ -38,10 +43,53 @@ namespace BPM2014.Tests
             File.Delete(fichier);
         }
 
-        private sealed class Client
+        // ClientServices.connexion's handshake; on success the chat and refresh connections and a first
+        // refresh (by then the server has taken both). A missing answer fails after 5 s.
+        private static Joueur ConnecterAlice(string mdp)
         {
-            public TcpClient Principal = new TcpClient(), Chat, Refresh;
+            ClientServices.initialisation();
+            ClientServices._client = new TcpClient(DonneesServeur.IPSERVEUR, DonneesServeur.PORTSERVEUR);
+            ClientServices._client.ReceiveTimeout = 5000;
+            ClientServices.envoyerMessage(new SerialisationString(1, ClientServices.cles.Length, Cryptage.getStringFromBytes(ClientServices.cles)));
+            Assert.Equal("1", ((SerialisationReponse)ClientServices.recevoirMessage())._reponse);
+            ClientServices.envoyerMessage(new SerialisationString(2, ClientServices.cles_vecteur_init.Length, Cryptage.getStringFromBytes(ClientServices.cles_vecteur_init)));
+            Assert.Equal("1", ((SerialisationReponse)ClientServices.recevoirMessage())._reponse);
+            ClientServices.envoyerMessage(new SerialisationString(3, 48, "alice<=$#$=>" + Cryptage.EncodeMD5(mdp)));
+            SerialisationJoueur sj = ClientServices.recevoirMessage() as SerialisationJoueur;
+            if (sj == null)
+                return null;
+            ClientServices.joueur = sj.j;
+            ClientServices._clientChat = new TcpClient(DonneesServeur.IPSERVEUR, DonneesServeur.PORTSERVEURCHAT);
+            ClientServices._clientRefresh = new TcpClient(DonneesServeur.IPSERVEUR, DonneesServeur.PORTSERVEURREFRESH);
+            ClientServices._clientChat.ReceiveTimeout = ClientServices._clientRefresh.ReceiveTimeout = 5000;
+            RefreshAlice();
+            return sj.j;
+        }
+
+        // ThreadRefresh's request and answer.
+        private static SerialisationRefresh RefreshAlice()
+        {
+            ClientServices.envoyerMessageRefresh(new SerialisationString(5, 1, "1"));
+            return (SerialisationRefresh)Serialisation.Receive(ClientServices._clientRefresh.GetStream());
+        }
+
+        private sealed class Bob
+        {
+            public TcpClient Principal, Chat, Refresh;
             public Joueur Joueur;
+
+            public Bob(Serveur serveur)
+            {
+                Principal = new TcpClient("127.0.0.1", serveur.Port);
+                Principal.ReceiveTimeout = 5000;
+                Demander(Principal, new SerialisationString(1, 1, "k"));
+                Demander(Principal, new SerialisationString(2, 1, "v"));
+                Joueur = ((SerialisationJoueur)Demander(Principal, new SerialisationString(3, 46, "bob<=$#$=>" + Cryptage.EncodeMD5("pb")))).j;
+                Chat = new TcpClient("127.0.0.1", serveur.PortChat);
+                Refresh = new TcpClient("127.0.0.1", serveur.PortRefresh);
+                Chat.ReceiveTimeout = Refresh.ReceiveTimeout = 5000;
+                Refresher();
+            }
 
             public Serialisation Demander(TcpClient t, Serialisation s)
             {
@@ -49,91 +97,75 @@ namespace BPM2014.Tests
                 return Serialisation.Receive(t.GetStream());
             }
 
-            public Serialisation Refresher()
+            public SerialisationRefresh Refresher()
             {
-                return Demander(Refresh, new SerialisationString(5, 1, "1"));
+                return (SerialisationRefresh)Demander(Refresh, new SerialisationString(5, 1, "1"));
             }
-        }
-
-        // The handshake of ClientServices.connexion; on success the chat and refresh connections, and a
-        // first refresh (by then the server has taken both connections). A missing answer fails after 5 s.
-        private Client Connecter(string pseudo, string mdp)
-        {
-            Client c = new Client();
-            c.Principal.Connect("127.0.0.1", serveur.Port);
-            Assert.Equal("1", ((SerialisationReponse)c.Demander(c.Principal, new SerialisationString(1, 32, new string('k', 16))))._reponse);
-            Assert.Equal("1", ((SerialisationReponse)c.Demander(c.Principal, new SerialisationString(2, 16, new string('v', 8))))._reponse);
-            SerialisationJoueur sj = c.Demander(c.Principal, new SerialisationString(3, 48, pseudo + "<=$#$=>" + Cryptage.EncodeMD5(mdp))) as SerialisationJoueur;
-            if (sj == null)
-                return null;
-            c.Joueur = sj.j;
-            c.Chat = new TcpClient("127.0.0.1", serveur.PortChat);
-            c.Refresh = new TcpClient("127.0.0.1", serveur.PortRefresh);
-            c.Principal.ReceiveTimeout = c.Chat.ReceiveTimeout = c.Refresh.ReceiveTimeout = 5000;
-            c.Refresher();
-            return c;
         }
 
         [Fact]
         public void ConnexionAvecLeBonMotDePasseSeulementEtDeconnexion()
         {
-            Assert.Null(Connecter("alice", "faux"));
-            Client alice = Connecter("alice", "pa");
-            Assert.Equal("alice", alice.Joueur.Pseudo);
-            Client bob = Connecter("bob", "pb");
-            Assert.Equal(2, ((SerialisationRefresh)bob.Refresher())._connectes.Count);
+            Assert.Null(ConnecterAlice("faux"));
+            Assert.Equal("alice", ConnecterAlice("pa").Pseudo);
+            Bob bob = new Bob(serveur);
+            Assert.Equal(2, bob.Refresher()._connectes.Count);
 
-            Serialisation.Serialize(alice.Principal.GetStream(), new SerialisationString(4, 1, "1"));
+            ClientServices.envoyerMessage(new SerialisationString(4, 1, "1"));
             System.Threading.Thread.Sleep(300);
-            Assert.Equal(new[] { "bob" }, ((SerialisationRefresh)bob.Refresher())._connectes.ConvertAll(j => j.Pseudo));
+            Assert.Equal(new[] { "bob" }, bob.Refresher()._connectes.ConvertAll(j => j.Pseudo));
         }
 
         [Fact]
         public void UneLigneDeChatArriveAuDestinataire()
         {
-            Client alice = Connecter("alice", "pa"), bob = Connecter("bob", "pb");
-            Serialisation.Serialize(alice.Chat.GetStream(), new SerialisationMessage(
-                new Message(bob.Joueur.Id, alice.Joueur.Id, "alice", "bob", DateTime.Now, "bonjour")));
+            Joueur alice = ConnecterAlice("pa");
+            Bob bob = new Bob(serveur);
+            ClientServices.envoyerMessageChat(new SerialisationMessage(
+                new Message(bob.Joueur.Id, alice.Id, alice.Pseudo, "bob", DateTime.Now, "bonjour")));
             Message m = ((SerialisationMessage)Serialisation.Receive(bob.Chat.GetStream())).m;
             Assert.Equal("bonjour", m.Contenu);
-            Assert.Equal(alice.Joueur.Id, m.IdJS);
+            Assert.Equal(alice.Id, m.IdJS);
         }
 
         [Fact]
         public void UnePartieCreeeEstVueRejointeUneFoisEtLanceLeMatch()
         {
-            Client alice = Connecter("alice", "pa"), bob = Connecter("bob", "pb");
-            Partie p = new Partie(alice.Joueur, TypePartie.Carriere_coach);
+            ConnecterAlice("pa");
+            Bob bob = new Bob(serveur);
+            Partie p = new Partie(bob.Joueur, TypePartie.Carriere_coach);
             p.EquipeHost = new EquipeMatch(0, "Team A", "Team A", "team_a", "TA", 1, "Team A City", 0, -16777011, -32944);
-            int id = ((SerialisationPartie)alice.Demander(alice.Principal, new SerialisationPartie(p))).p.IdPartie;
+            int id = ((SerialisationPartie)bob.Demander(bob.Principal, new SerialisationPartie(p))).p.IdPartie;
             Assert.NotEqual(0, id);
 
-            Partie vue = ((SerialisationRefresh)bob.Refresher())._parties.Find(x => x.IdPartie == id);
+            Partie vue = RefreshAlice()._parties.Find(x => x.IdPartie == id);
             Assert.Equal(TypePartie.Carriere_coach, vue.TypePartie);
-            vue.Invite = bob.Joueur;
-            SerialisationNouveauMatch invite = (SerialisationNouveauMatch)bob.Demander(bob.Principal, new SerialisationPartie(vue));
-            SerialisationNouveauMatch hote = (SerialisationNouveauMatch)Serialisation.Receive(alice.Chat.GetStream());
-            Assert.Equal(8369, invite.Port_autre);
-            Assert.Equal(8370, hote.Port_autre);
-            Assert.Equal("bob", hote.p.Invite.Pseudo);
+            vue.Invite = ClientServices.joueur;
+            ClientServices.envoyerMessage(new SerialisationPartie(vue));
+            SerialisationNouveauMatch invite = (SerialisationNouveauMatch)ClientServices.recevoirMessage();
+            SerialisationNouveauMatch hote = (SerialisationNouveauMatch)Serialisation.Receive(bob.Chat.GetStream());
+            Assert.Equal(ClientServices.PortMatchHost, invite.Port_autre);
+            Assert.Equal(ClientServices.PortMatchInvite, hote.Port_autre);
+            Assert.Equal("alice", hote.p.Invite.Pseudo);
 
-            Assert.Empty(((SerialisationRefresh)bob.Refresher())._parties);
-            Assert.IsType<SerialisationReponse>(bob.Demander(bob.Principal, new SerialisationPartie(vue)));
+            Assert.Empty(RefreshAlice()._parties);
+            ClientServices.envoyerMessage(new SerialisationPartie(vue));
+            Assert.IsType<SerialisationReponse>(ClientServices.recevoirMessage());
         }
 
         [Fact]
         public void UneDemandeDAmiAccepteeFaitDeuxAmis()
         {
-            Client alice = Connecter("alice", "pa"), bob = Connecter("bob", "pb");
-            Serialisation.Serialize(bob.Principal.GetStream(), new SerialisationAmi(new Amis(0, bob.Joueur.Id, alice.Joueur.Id, 0)));
+            ConnecterAlice("pa");
+            Bob bob = new Bob(serveur);
+            ClientServices.envoyerMessage(new SerialisationAmi(new Amis(0, ClientServices.joueur.Id, bob.Joueur.Id, 0)));
             System.Threading.Thread.Sleep(300);
-            Amis demande = ((SerialisationRefresh)alice.Refresher())._amis.Find(a => a.Idj1 == bob.Joueur.Id);
+            Amis demande = bob.Refresher()._amis.Find(a => a.Idj1 == ClientServices.joueur.Id);
             demande.Etat = 1;
-            Serialisation.Serialize(alice.Principal.GetStream(), new SerialisationAmi(demande));
+            Serialisation.Serialize(bob.Principal.GetStream(), new SerialisationAmi(demande));
             System.Threading.Thread.Sleep(300);
-            SerialisationRefresh r = (SerialisationRefresh)alice.Refresher();
-            Assert.Empty(r._amis);
-            Assert.NotEqual(-1, r._joueur.estAmi(bob.Joueur.Id));
+            Assert.Empty(bob.Refresher()._amis);
+            Assert.NotEqual(-1, RefreshAlice()._joueur.estAmi(bob.Joueur.Id));
         }
     }
 }
