@@ -19,13 +19,14 @@ using WELVIVO;
 namespace BPM2014.DOMAINES.Championnats
 {
     /// <summary>
-    /// Saison de l'Euroleague (championnat 47), au format de Euroleague_CONSTANTES : saison régulière
-    /// en 4 poules de 6 (aller-retour), Top 16 en 2 poules de 8 des quatre premiers de chaque poule,
-    /// quarts de finale au meilleur des 5 entre les quatre premiers de chaque poule du Top 16, puis
-    /// Final Four (demies, finale et match pour la 3e place). Le type des matchs (DYN_calendrier) est
-    /// la phase ; les tables DYN_euroleague_* et DYN_classement_euroleague_* gardent les poules, les
-    /// séries et le Final Four ; avancement_championnat la phase en cours. Chaque fin de phase est un
-    /// événement, comme pour l'Eurochallenge.
+    /// Saison de l'Euroleague (championnat 47), au format de Euroleague_CONSTANTES : tour préliminaire
+    /// quand il y a trop d'équipes, saison régulière en 4 poules de 6 (aller-retour), Top 16 en 2
+    /// poules de 8 des quatre premiers de chaque poule, quarts de finale au meilleur des 5 entre les
+    /// quatre premiers de chaque poule du Top 16, puis Final Four (demies, finale et match pour la 3e
+    /// place). Le type des matchs (DYN_calendrier) est la phase ; les tables DYN_euroleague_* et
+    /// DYN_classement_euroleague_* gardent les poules, les séries et le Final Four ;
+    /// avancement_championnat la phase en cours. Chaque fin de phase est un événement, comme pour
+    /// l'Eurochallenge ; le tour préliminaire avance match par match.
     /// </summary>
     public class Euroleague_DOMAINE
     {
@@ -41,8 +42,12 @@ namespace BPM2014.DOMAINES.Championnats
         #region Calendriers
 
         /// <summary>
-        /// Tire les poules de la saison régulière parmi les équipes du championnat 47 et crée leurs
-        /// matchs, le jeudi à partir de la mi-octobre ; rien si le championnat n'existe pas.
+        /// Nouvelle saison, rien si le championnat 47 n'existe pas. Quand il a plus d'équipes que de
+        /// places en saison régulière (4 poules de 6), les dernières du tirage, 8 au plus, jouent
+        /// d'abord le tour préliminaire (matchs secs, tours 0, 1... de DYN_euroleague_preliminaire)
+        /// jusqu'à ce qu'assez d'équipes soient éliminées ; les perdants quittent l'Euroleague
+        /// (l'Eurocup reprend les équipes du tour 0 qui n'y sont plus) et la saison régulière est
+        /// tirée à la fin du dernier tour. Sinon elle est tirée tout de suite.
         /// </summary>
         public static void CreerCalendrierEuroleague()
         {
@@ -55,22 +60,64 @@ namespace BPM2014.DOMAINES.Championnats
                     connev.Open();
                     Random rand = new Random((int)DateTime.Now.Ticks);
                     List<int> equipes = champ.ListEquipes.OrderBy(x => rand.Next()).ToList();
-                    List<int>[] poules = Repartir(equipes, Euroleague_CONSTANTES.NB_GROUPE_SR);
-                    for (int g = 0; g < poules.Length; g++)
-                        EcrireClassement(connev, "DYN_classement_euroleague_saison_reguliere", poules[g], g + 1);
-
-                    DateTime debut = new DateTime(Calculs.GetAnneeDebut(), 10, 15);
-                    DateTime fin = CreerPoules(connev, poules, Jeudi(debut), Euroleague_CONSTANTES.PHASE_SR, "DYN_euroleague_saison_reguliere");
-
-                    ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_SR);
-                    DateTime d = fin.AddDays(1);
-                    Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinSaisonReguliereEuroleague());
+                    int surplus = equipes.Count - Euroleague_CONSTANTES.NB_GROUPE_SR * Euroleague_CONSTANTES.NB_EQUIPE_GROUPE_SR;
+                    int nbPrelim = 1;
+                    while (nbPrelim * 2 <= Math.Min(Euroleague_CONSTANTES.NB_EQUIPE_PRELIM, equipes.Count)) nbPrelim *= 2;
+                    if (surplus > 0 && nbPrelim >= 2)
+                        CreerCalendrierPreliminaire(connev, equipes.Skip(equipes.Count - nbPrelim).ToList(), surplus);
+                    else
+                        CreerCalendrierSaisonReguliere(connev, equipes);
                 }
             }
             catch (Exception e)
             {
                 Monitoring.Exception("Probleme pour créer le calendrier de l'euroleague", e);
             }
+        }
+
+        /// <summary>
+        /// Tour préliminaire : autant de tours que nécessaire pour éliminer surplus équipes (tant
+        /// qu'il en reste une), trois jours d'écart ; les matchs des tours suivants attendent les
+        /// vainqueurs (équipes 0), le vainqueur de la rencontre s allant à la rencontre (s + 1) / 2.
+        /// </summary>
+        private static void CreerCalendrierPreliminaire(SqlCeConnection connev, List<int> equipes, int surplus)
+        {
+            int tours = 1;
+            while (equipes.Count - (equipes.Count >> tours) < surplus && (equipes.Count >> tours) > 1) tours++;
+            DateTime debut = Jeudi(new DateTime(Calculs.GetAnneeDebut(), 9, 20));
+            Calendrier_DAO dao = new Calendrier_DAO();
+            for (int tour = 0; tour < tours; tour++)
+            {
+                int rencontres = equipes.Count >> (tour + 1);
+                for (int serie = 1; serie <= rencontres; serie++)
+                {
+                    int home = tour == 0 ? equipes[2 * serie - 2] : 0;
+                    int away = tour == 0 ? equipes[2 * serie - 1] : 0;
+                    DateTime date = tour == 0 ? MemoireService.DecalerMatch(id_euroleague, home, away, debut, 0, 1) : debut.AddDays(3 * tour);
+                    CalendrierMatch cm = new CalendrierMatch(id_euroleague, home, away, date, 0, 0, 0, 0, tour + 1, 0, Euroleague_CONSTANTES.PHASE_PRELIM);
+                    dao.PersisterUnMatch(ref cm, true);
+                    Inserer(connev, "DYN_euroleague_preliminaire", "id_match, tour, serie_nb, annee", cm.match_id, tour, serie, Calculs.GetAnneeDebut());
+                }
+            }
+            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_PRELIM);
+        }
+
+        /// <summary>
+        /// Tire les poules de la saison régulière et crée leurs matchs, le jeudi à partir de la
+        /// mi-octobre.
+        /// </summary>
+        private static void CreerCalendrierSaisonReguliere(SqlCeConnection connev, List<int> equipes)
+        {
+            List<int>[] poules = Repartir(equipes, Euroleague_CONSTANTES.NB_GROUPE_SR);
+            for (int g = 0; g < poules.Length; g++)
+                EcrireClassement(connev, "DYN_classement_euroleague_saison_reguliere", poules[g], g + 1);
+
+            DateTime debut = new DateTime(Calculs.GetAnneeDebut(), 10, 15);
+            DateTime fin = CreerPoules(connev, poules, Jeudi(debut), Euroleague_CONSTANTES.PHASE_SR, "DYN_euroleague_saison_reguliere");
+
+            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_SR);
+            DateTime d = fin.AddDays(1);
+            Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinSaisonReguliereEuroleague());
         }
 
         /// <summary>
@@ -364,7 +411,11 @@ namespace BPM2014.DOMAINES.Championnats
             {
                 CalendrierMatch cm = Calendrier_SVC.RechercherMatchFromId(matchid);
                 int perdant = gagnant == cm.equipeHome ? cm.equipeAway : cm.equipeHome;
-                if (cm.type == Euroleague_CONSTANTES.PHASE_SR)
+                if (cm.type == Euroleague_CONSTANTES.PHASE_PRELIM)
+                {
+                    FinMatchPreliminaire(matchid, gagnant, perdant);
+                }
+                else if (cm.type == Euroleague_CONSTANTES.PHASE_SR)
                 {
                     Euroleague_Classement_DAO.UpdateClassementVictoireSR(matchid, gagnant);
                     Euroleague_Classement_DAO.UpdateClassementDefaiteSR(matchid, perdant);
@@ -387,6 +438,62 @@ namespace BPM2014.DOMAINES.Championnats
             {
                 Monitoring.Exception("Probleme pour finir le match d'euroleague, ", e);
             }
+        }
+
+        /// <summary>
+        /// Le perdant quitte l'Euroleague ; le vainqueur va au tour suivant, ou, au dernier tour, la
+        /// saison régulière est tirée une fois tous les matchs de ce tour joués.
+        /// </summary>
+        private static void FinMatchPreliminaire(int matchid, int gagnant, int perdant)
+        {
+            mut.WaitOne();
+            try
+            {
+                using (SqlCeConnection connev = new SqlCeConnection(Connexion_Bdd.ConnexionString))
+                {
+                    connev.Open();
+                    Championnat champ = Championnats_SVC.RechercherChampionnatParId(id_euroleague);
+                    champ.ListEquipes.Remove(perdant);
+
+                    SqlCeCommand cmd = new SqlCeCommand("SELECT tour, serie_nb FROM DYN_euroleague_preliminaire WHERE id_match=@id_match", connev);
+                    cmd.Parameters.AddWithValue("@id_match", matchid);
+                    IDataReader r = cmd.ExecuteReader();
+                    r.Read();
+                    int tour = Convert.ToInt32(r["tour"]), serie = Convert.ToInt32(r["serie_nb"]);
+                    r.Dispose();
+
+                    cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=@tour AND serie_nb=@serie AND annee=@annee", connev);
+                    cmd.Parameters.AddWithValue("@tour", tour + 1);
+                    cmd.Parameters.AddWithValue("@serie", (serie + 1) / 2);
+                    cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
+                    object suivant = cmd.ExecuteScalar();
+                    if (suivant != null && suivant != DBNull.Value)
+                    {
+                        CalendrierMatch cm = Calendrier_SVC.RechercherMatchFromId(Convert.ToInt32(suivant));
+                        if (serie % 2 == 1) cm.equipeHome = gagnant; else cm.equipeAway = gagnant;
+                        EnleverMatch(gagnant, cm, id_euroleague);
+                        new Calendrier_DAO().PersisterUnMatch(ref cm, true);
+                    }
+                    else
+                    {
+                        cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_euroleague_preliminaire WHERE tour=@tour AND annee=@annee AND id_match NOT IN (SELECT id_match FROM DYN_resultat) AND id_match<>@id_match", connev);
+                        cmd.Parameters.AddWithValue("@tour", tour);
+                        cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
+                        cmd.Parameters.AddWithValue("@id_match", matchid);
+                        if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
+                        {
+                            Random rand = new Random((int)DateTime.Now.Ticks);
+                            CreerCalendrierSaisonReguliere(connev, champ.ListEquipes.OrderBy(x => rand.Next()).ToList());
+                        }
+                    }
+                    cmd.Dispose();
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception("Probleme pour la fin d'un match du tour préliminaire de l'euroleague", e);
+            }
+            mut.ReleaseMutex();
         }
 
         private static void FinMatchPlayoffs(int matchid)
