@@ -27,6 +27,7 @@ namespace BPM2014
         private static readonly Brush[] COULEURS_JOUEURS = new Brush[] { Brushes.Transparent, Brushes.Red, Brushes.Blue, Brushes.Green, Brushes.Orange, Brushes.Purple };
 
         private Systeme _systeme;
+        private List<WELVIVO.DYN_systemes> _systemesBdd = new List<WELVIVO.DYN_systemes>();
 
         public ObservableCollection<ListeSystemeActions> _Data { get; set; }
 
@@ -65,7 +66,8 @@ namespace BPM2014
             listBox_systemes.Items.Clear();
             try
             {
-                foreach (WELVIVO.DYN_systemes s in new BPM2014_DAO.Systemes.Systemes_DAO().RechercherTousLesSystemes())
+                _systemesBdd = new BPM2014_DAO.Systemes.Systemes_DAO().RechercherTousLesSystemes();
+                foreach (WELVIVO.DYN_systemes s in _systemesBdd)
                     listBox_systemes.Items.Add(s.nom);
             }
             catch (Exception ex)
@@ -181,6 +183,13 @@ namespace BPM2014
                 _systeme.Nom = textBox_nom.Text.Trim();
                 _systeme.FormationDepart = comboBox_formation.SelectedIndex;
                 _systeme.TypeDeDefense = comboBox_defense.SelectedIndex;
+                // DYN_systemes.id is given by the caller: a play keeps its row's id (found by name,
+                // as the DAO matches it), a new one takes the next free id.
+                WELVIVO.DYN_systemes existant = _systemesBdd.Find(x => x.nom == _systeme.Nom);
+                int idMax = 0;
+                foreach (WELVIVO.DYN_systemes x in _systemesBdd)
+                    idMax = Math.Max(idMax, x.id);
+                _systeme.IdSysteme = (existant != null) ? existant.id : idMax + 1;
                 _systeme.SaveToXML();
                 new BPM2014_DAO.Systemes.Systemes_DAO().PersisterUnSysteme(_systeme);
                 RemplirListeSystemes();
