@@ -3,13 +3,13 @@ namespace CONSTANTES
     public class Joueur_CONSTANTES
     {
         /// <summary>
-        /// Player status values (DYN_joueur statut): JOUEUR_PRO 0 and JOUEUR_ESPOIR 1 of
-        /// Joueurs_CONSTANTES; a player picked for his national team would be SELECTION, a status
-        /// no part of the game gives yet.
+        /// Player status (DYN_joueur statut) of the players whose career, titles and national
+        /// selections, the player screen shows: the pros (Joueurs_CONSTANTES.JOUEUR_PRO), not the
+        /// youth players.
         /// </summary>
         public class Statut
         {
-            public const int SELECTION = 2;
+            public const int SELECTION = CONSTANTES.Joueurs.Joueurs_CONSTANTES.JOUEUR_PRO;
         }
     }
 }
