@@ -1,0 +1,180 @@
+// Part 001's time and matches on a copy of the template game: a scheduled event stored and run by
+// its name, a day's match simulated, and a week of training as its plan says. The calendar, the
+// saving of results and standings, and the day loop itself go through EF or the main window, which
+// don't run under Mono (see the note).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.Linq;
+using BPM2014.SVC;
+using BPM2014_METIER.Calendrier;
+using BPM2014_METIER.Coachs;
+using BPM2014_METIER.Equipes;
+using BPM2014_METIER.Joueurs;
+using BPM2014_METIER.Matchs.Simule;
+using Memoire.Equipes;
+using Memoire.Joueurs;
+using Memoire.Partie;
+using WELVIVO;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class EvenementsTests : IDisposable
+    {
+        readonly TemplateDatabase _base = new TemplateDatabase();
+        readonly SqlCeConnection _c;
+        // The game's memory caches (MemoireService is internal to the program).
+        static readonly Type Memoire = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
+
+        // The program's texts come from 001's resources; here every text is its own key.
+        class Textes : System.Resources.ResourceManager
+        {
+            public override string GetString(string name) { return name; }
+        }
+
+        public EvenementsTests()
+        {
+            MemoireLangue.Langue.RM = new Textes();
+            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+            _c.Open();
+            Partie_Memoire.DateActuelle = new DateTime(2013, 7, 2);
+            Partie_Memoire.Equipe_id = 1;
+            Memoire.GetMethod("ChargerEvenements").Invoke(null, new object[] { _c });
+        }
+
+        public void Dispose()
+        {
+            _c.Close();
+            _base.Dispose();
+        }
+
+        object Valeur(string sql, int id)
+        {
+            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
+            cmd.Parameters.AddWithValue("@id", id);
+            return cmd.ExecuteScalar();
+        }
+
+        void Executer(string sql)
+        {
+            new SqlCeCommand(sql, _c).ExecuteNonQuery();
+        }
+
+        [Fact]
+        public void Evenement_EnregistreEtRelu_EstLanceParSonNomLeJourDit()
+        {
+            Executer("INSERT INTO DYN_observer (joueur_id, scout, date_debut, date_fin, fin, equipe_id) VALUES (20, 1, '2013-07-02', '2013-07-05', 0, 1)");
+            int observation = Convert.ToInt32(new SqlCeCommand("SELECT MAX(id) FROM DYN_observer", _c).ExecuteScalar());
+            Evenements_SVC.AjouterEvenement(0, 5, 7, 2013, new Metier.Evenements.FinRapportObservation(), observation, 20);
+
+            Memoire.GetMethod("ChargerEvenements").Invoke(null, new object[] { _c });
+            List<Evenement> jour = Evenement.rechercherEvenementsParDate(5, 7, 2013);
+            foreach (Evenement ev in jour)
+                Evenements_SVC.GererJourSuivant(_c, ev);
+
+            Assert.Equal("fin_rapport_observation", jour.Single().Fonction.Nom);
+            Assert.Equal(1, Convert.ToInt32(Valeur("SELECT fin FROM DYN_observer WHERE id=@id", observation)));
+            Assert.Equal("calendrier", Evenement.rechercherEvenementsParDate(2, 7, 2013).Single().Fonction.Nom);
+        }
+
+        // The teams, coaches and players in memory, as the game's loaders leave them.
+        void ChargerEquipes(params int[] ids)
+        {
+            Equipes_Memoire.ListeEquipe = new List<Equipe> { new Equipe() };
+            Equipes_Memoire.CorrespondanceIdEquipe = new Hashtable { { 0, 0 } };
+            Joueurs_Memoire.ListeJoueurs = new List<Joueur>();
+            Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
+            List<Coach> coachs = new List<Coach>();
+            Hashtable idCoachs = new Hashtable();
+            Memoire.GetField("ListeCoachs").SetValue(null, coachs);
+            Memoire.GetField("CorrespondanceIdCoachs").SetValue(null, idCoachs);
+            foreach (int id in ids)
+            {
+                Equipe equipe;
+                using (IDataReader r = new SqlCeCommand("SELECT * FROM DYN_equipe WHERE id_equipe=" + id, _c).ExecuteReader()) { r.Read(); equipe = new Equipe(r, _c); }
+                using (IDataReader r = new SqlCeCommand("SELECT * FROM DYN_coach WHERE equipe_id=" + id, _c).ExecuteReader())
+                    if (r.Read())
+                    {
+                        Coach coach = new Coach(r, _c, Partie_Memoire.DateActuelle);
+                        equipe.CoachId = coach.id_coach;
+                        idCoachs[coach.id_coach] = coachs.Count;
+                        coachs.Add(coach);
+                    }
+                equipe.Listej = new List<int>();
+                Equipes_Memoire.CorrespondanceIdEquipe[id] = Equipes_Memoire.ListeEquipe.Count;
+                Equipes_Memoire.ListeEquipe.Add(equipe);
+                using (IDataReader r = new SqlCeCommand("SELECT * FROM DYN_joueur WHERE team_id=" + id, _c).ExecuteReader())
+                    while (r.Read())
+                    {
+                        DYN_joueur dj = new DYN_joueur();
+                        for (int i = 0; i < r.FieldCount; i++)
+                        {
+                            var p = typeof(DYN_joueur).GetProperty(r.GetName(i));
+                            if (p != null && p.CanWrite && !r.IsDBNull(i))
+                                p.SetValue(dj, Convert.ChangeType(r.GetValue(i), Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+                        }
+                        Joueur j = new Joueur(dj, Partie_Memoire.DateActuelle);
+                        Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = Joueurs_Memoire.ListeJoueurs.Count;
+                        Joueurs_Memoire.ListeJoueurs.Add(j);
+                        equipe.Listej.Add(j.EtatCivil.IdJoueur);
+                    }
+            }
+        }
+
+        [Fact]
+        public void MatchDuJour_EstSimuleEntreLesEquipesDeLaJournee()
+        {
+            ChargerEquipes(1, 2);
+            MatchSimule ms = new MatchSimule(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), 10, 5);
+
+            Matchs_SVC.CreateMatchSimule(ms);
+
+            Assert.NotEqual(ms.ScoreHome, ms.ScoreAway);
+            Assert.Equal(ms.ScoreHome, ms.Equipes[0].Joueurs.Sum(j => j.Stats.Points));
+            Assert.Equal(ms.ScoreAway, ms.Equipes[1].Joueurs.Sum(j => j.Stats.Points));
+            Assert.Contains(ms.Equipes.SelectMany(e => e.Joueurs), j => j.ObjetJoueur.EtatCivil.IdJoueur == ms.HommeDuMatch);
+            Assert.Equal(5, ms.Equipes[0].Joueurs.Count(j => j.CinqDepart == 1));
+        }
+
+        [Fact]
+        public void MatchDuJour_SansCinqJoueurs_EstPerduParForfaitSansSimulation()
+        {
+            ChargerEquipes(1, 2);
+            Equipes_Memoire.ListeEquipe[2].Listej.RemoveRange(4, Equipes_Memoire.ListeEquipe[2].Listej.Count - 4);
+            MatchSimule ms = new MatchSimule(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), 10, 5);
+
+            Matchs_SVC.CreateMatchSimule(ms);
+
+            Assert.Equal(30, ms.ScoreHome);
+            Assert.Equal(0, ms.ScoreAway);
+            Assert.False(ms.continuer);
+        }
+
+        [Fact]
+        public void SemaineDEntrainement_ChangeLesJoueursDeLEquipeCommeLeDitLePlan()
+        {
+            // Wednesday: an hour of very intense speed work; Thursday: an hour of light 3-point work.
+            Executer("INSERT INTO DYN_equipe_train (equipe_id, type, quand_jour, quand_mois, quand_annee, autre, heure, autre2) VALUES (1, 0, 3, 7, 2013, 0, 1, 2)");
+            Executer("INSERT INTO DYN_equipe_train (equipe_id, type, quand_jour, quand_mois, quand_annee, autre, heure, autre2) VALUES (1, 2, 4, 7, 2013, 6, 2, 0)");
+            Func<string, double[]> notes = sql => { var l = new List<double>(); using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader()) while (r.Read()) l.Add(r.GetDouble(0)); return l.ToArray(); };
+            double[] vitesse = notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id");
+            double[] troisPts = notes("SELECT attribut_3_points FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id");
+            double[] autres = notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=2 ORDER BY joueur_id");
+
+            EntrainementService.grosse_fonction(new DateTime(), 0, new DateTime(2013, 7, 7), _c);
+
+            Assert.Equal(vitesse.Select(v => Math.Min(20, v + 0.3)), notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id"), new Proche());
+            Assert.Equal(troisPts.Select(v => Math.Min(20, v + 0.1)), notes("SELECT attribut_3_points FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id"), new Proche());
+            Assert.Equal(autres, notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=2 ORDER BY joueur_id"));
+        }
+
+        class Proche : IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
+            public int GetHashCode(double a) { return 0; }
+        }
+    }
+}
