@@ -148,6 +148,9 @@ namespace BPM2014
                 MemoireService.ChargerEquipe(conn);
                 MemoireService.ChargerJoueurs(conn);
                 Espoirs_SVC.CreerEspoirs(conn, equipeid, idc, 1, sexe, new Random((int)DateTime.Now.Ticks));
+                // Loading the players started the ratings thread, which entering the game starts
+                // again: this one stops.
+                BPM2014.Modules.Services.ThreadMajNotes._isThreadFini = true;
                 conn.Close();
             }
             catch (Exception ex)
