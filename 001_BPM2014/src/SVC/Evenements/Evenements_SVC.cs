@@ -637,9 +637,9 @@ namespace BPM2014.SVC
 
         /// <summary>
         /// 27 juin : montées et descentes entre les divisions pros de chaque pays. Les relegue_nb
-        /// derniers d'une division descendent dans la suivante, dont les promu_nb premiers montent
-        /// (places du classement final de la saison, sinon du classement) ; les joueurs dont le
-        /// contrat le prévoit sont libérés par l'équipe reléguée.
+        /// derniers de la saison régulière d'une division descendent dans la suivante, dont les
+        /// promu_nb premiers du classement final montent ; les joueurs dont le contrat le prévoit
+        /// sont libérés par l'équipe reléguée.
         /// </summary>
         public static void MonteeDescente(SqlCeConnection connev)
         {
@@ -651,8 +651,8 @@ namespace BPM2014.SVC
                     Championnat bas = pros.FirstOrDefault(c => c.championnats_pays == haut.championnats_pays && c.Division == haut.Division + 1);
                     if (bas == null || haut.regles == null || bas.regles == null)
                         continue;
-                    List<int> classementHaut = ClassementFinal(connev, haut.id);
-                    List<int> classementBas = ClassementFinal(connev, bas.id);
+                    List<int> classementHaut = Classement(connev, haut.id, false);
+                    List<int> classementBas = Classement(connev, bas.id, true);
                     List<int> relegues = classementHaut.Skip(Math.Max(0, classementHaut.Count - haut.regles.relegue_nb)).ToList();
                     List<int> promus = classementBas.Take(bas.regles.promu_nb).ToList();
                     foreach (int idt in relegues)
@@ -677,22 +677,28 @@ namespace BPM2014.SVC
         }
 
         /// <summary>
-        /// Equipes du championnat de la première à la dernière place : classement final de la
-        /// saison (DYN_classement_final), sinon classement (DYN_classement).
+        /// Equipes du championnat de la première à la dernière place : avec final, le classement
+        /// final de la saison (DYN_classement_final, après les playoffs) s'il existe ; sinon le
+        /// classement de la saison régulière (DYN_classement).
         /// </summary>
-        private static List<int> ClassementFinal(SqlCeConnection connev, int idl)
+        private static List<int> Classement(SqlCeConnection connev, int idl, bool final)
         {
             List<int> equipes = new List<int>();
-            SqlCeCommand cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_classement_final WHERE id_champ=@idl AND annee_debut_championnat=@annee ORDER BY position", connev);
-            cmd.Parameters.AddWithValue("@idl", idl);
-            cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
-            IDataReader r = cmd.ExecuteReader();
-            while (r.Read())
-                equipes.Add(Convert.ToInt32(r["id_equipe"]));
-            r.Dispose();
-            cmd.Dispose();
-            if (equipes.Count > 0)
-                return equipes;
+            SqlCeCommand cmd;
+            IDataReader r;
+            if (final)
+            {
+                cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_classement_final WHERE id_champ=@idl AND annee_debut_championnat=@annee ORDER BY position", connev);
+                cmd.Parameters.AddWithValue("@idl", idl);
+                cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
+                r = cmd.ExecuteReader();
+                while (r.Read())
+                    equipes.Add(Convert.ToInt32(r["id_equipe"]));
+                r.Dispose();
+                cmd.Dispose();
+                if (equipes.Count > 0)
+                    return equipes;
+            }
             cmd = new SqlCeCommand("SELECT id_equipe FROM DYN_classement WHERE id_champ=@idl ORDER BY position", connev);
             cmd.Parameters.AddWithValue("@idl", idl);
             r = cmd.ExecuteReader();
