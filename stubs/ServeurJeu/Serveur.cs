@@ -207,7 +207,7 @@ namespace ServeurJeu
         {
             if (p.IdPartie == 0)
             {
-                p.HostIP = Adresse(client.SocketClient);
+                p.HostIP = AdresseMatch(client.SocketClient);
                 p.Persist(connev);
                 parties.Add(p);
                 return new SerialisationPartie(p);
@@ -219,7 +219,7 @@ namespace ServeurJeu
             partie.Invite = client.JoueurClient;
             partie.EquipeInvite = p.EquipeInvite;
             partie.JoueursInvite = p.JoueursInvite ?? new List<JoueurMatch>();
-            partie.InviteIP = Adresse(client.SocketClient);
+            partie.InviteIP = AdresseMatch(client.SocketClient);
             partie.Etat = Etat.enCours;
             partie.Persist(connev);
             parties.Remove(partie);
@@ -370,6 +370,21 @@ namespace ServeurJeu
         private static string Adresse(Socket s)
         {
             return ((IPEndPoint)s.RemoteEndPoint).Address.ToString();
+        }
+
+        /// <summary>
+        /// Where a client waits for the peer-to-peer match: its address as seen here, or, for a client on
+        /// this machine (loopback), this machine's address as ThreadClientMatch.getLocalIp finds it (the
+        /// last IPv4 address of the host name), where its match listener is bound.
+        /// </summary>
+        private static string AdresseMatch(Socket s)
+        {
+            IPAddress a = ((IPEndPoint)s.RemoteEndPoint).Address;
+            if (IPAddress.IsLoopback(a))
+                foreach (IPAddress ip in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
+                    if (ip.AddressFamily == AddressFamily.InterNetwork)
+                        a = ip;
+            return a.ToString();
         }
 
         private static void Envoyer(Socket s, Serialisation message)

@@ -144,8 +144,8 @@ namespace BPM2014.Tests
             ClientServices.envoyerMessage(new SerialisationPartie(vue));
             SerialisationNouveauMatch invite = (SerialisationNouveauMatch)ClientServices.recevoirMessage();
             SerialisationNouveauMatch hote = (SerialisationNouveauMatch)Serialisation.Receive(bob.Chat.GetStream());
-            Assert.Equal(ClientServices.PortMatchHost, invite.Port_autre);
-            Assert.Equal(ClientServices.PortMatchInvite, hote.Port_autre);
+            Assert.Equal(ThreadClientMatch.getLocalIp() + ":" + ClientServices.PortMatchHost, invite.IP_autre + ":" + invite.Port_autre);
+            Assert.Equal(ThreadClientMatch.getLocalIp() + ":" + ClientServices.PortMatchInvite, hote.IP_autre + ":" + hote.Port_autre);
             Assert.Equal("alice", hote.p.Invite.Pseudo);
 
             Assert.Empty(RefreshAlice()._parties);
