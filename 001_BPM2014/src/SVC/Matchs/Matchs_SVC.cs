@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Coachs;
 using BPM2014.SVC.Equipes;
@@ -89,8 +90,9 @@ namespace BPM2014.SVC
 
         /// <summary>
         /// Enregistre le match simulé comme la simulation rapide : fin de match de la compétition
-        /// (classement), résultat et homme du match, puis une ligne DYN_stat par joueur (sauf forfait).
-        /// Le tout est sauvé par le SaveChanges de la journée.
+        /// (classement), résultat et homme du match, puis une ligne DYN_stat par joueur et les
+        /// statistiques des deux équipes (sauf forfait). Le tout est sauvé par le SaveChanges de la
+        /// journée.
         /// </summary>
         public static void MAJResultat(MatchSimule ms)
         {
@@ -142,12 +144,58 @@ namespace BPM2014.SVC
                         };
                         Statistiques_SVC.AjouterStatistiqueJoueur(stat, false);
                     }
+                    MAJStatsEquipe(cm, ids[e], em, e == 0 ? ms.ScoreAway : ms.ScoreHome);
                 }
             }
             catch (Exception e)
             {
                 Monitoring.Exception(e, nomClasse + " > MAJResultat");
             }
+        }
+
+        /// <summary>
+        /// Ajoute le match aux statistiques de l'équipe dans sa compétition (DYN_stat_equipe_moyenne,
+        /// que lit le panneau des statistiques) : totaux, moyennes par match et pourcentages.
+        /// </summary>
+        private static void MAJStatsEquipe(CalendrierMatch cm, int idt, EquipeMatchSimule em, int encaisses)
+        {
+            DYN_stat_equipe_moyenne m = Statistiques_SVC.RechercherStatsEquipeMoyenne(cm.competitionId, cm.coupe, idt, true);
+            List<BPM2014_METIER.Matchs.Statistiques> st = new List<BPM2014_METIER.Matchs.Statistiques>();
+            for (int i = 0; i < em.NbJoueur; i++)
+                st.Add(em.Joueurs[i].Stats);
+            int n = m.total_match + 1;
+            m.defense = (m.defense * m.total_match + encaisses) / n;
+            m.total_match = n;
+            m.total_point += st.Sum(x => x.Points);
+            m.attaque = (double)m.total_point / n;
+            m.total_3 += st.Sum(x => x.TroisPtsTente);
+            m.reussi_3 += st.Sum(x => x.TroisPtsReussi);
+            m.total_2 += st.Sum(x => x.TirTente);
+            m.reussi_2 += st.Sum(x => x.TirReussi);
+            m.total_1 += st.Sum(x => x.LfTente);
+            m.reussi_1 += st.Sum(x => x.LfReussi);
+            m.pourcent_3 = m.total_3 > 0 ? 100.0 * m.reussi_3 / m.total_3 : 0;
+            m.pourcent_2 = m.total_2 > 0 ? 100.0 * m.reussi_2 / m.total_2 : 0;
+            m.pourcent_1 = m.total_1 > 0 ? 100.0 * m.reussi_1 / m.total_1 : 0;
+            m.faute_total += st.Sum(x => x.Faute);
+            m.faute_match = (double)m.faute_total / n;
+            m.fautep_total += st.Sum(x => x.FauteProvoquee);
+            m.fautep_match = (double)m.fautep_total / n;
+            m.rebond_off_total += st.Sum(x => x.RebondOff);
+            m.rebond_off_match = (double)m.rebond_off_total / n;
+            m.rebond_def_total += st.Sum(x => x.RebondDef);
+            m.rebond_def_match = (double)m.rebond_def_total / n;
+            m.contre_total += st.Sum(x => x.Contre);
+            m.contre_match = (double)m.contre_total / n;
+            m.interception_total += st.Sum(x => x.Interception);
+            m.interception_match = (double)m.interception_total / n;
+            m.balle_perdue_total += st.Sum(x => x.BallePerdue);
+            m.balle_perdue_match = (double)m.balle_perdue_total / n;
+            m.passe_total += st.Sum(x => x.PasseDecisive);
+            m.passe_match = (double)m.passe_total / n;
+            m.eval_total += st.Sum(x => x.Eval);
+            m.eval_match = (double)m.eval_total / n;
+            Statistiques_SVC.UpdateStatsEquipeMoyenne(m, false);
         }
     }
 }
