@@ -1,0 +1,83 @@
+// Jobs 11 and 12, as far as they run under Mono: NouvellePartie_SVC's two methods read and write statics
+// of frmSaisiesBoutons (info_db, AnneeDebut, Afficher_pop_up), a WPF Window, so Mono can't compile them
+// and the pruning and the user's coach are followed through the code only. What runs: new_partie's list
+// of the template's leagues (read from <current directory>\database), the copy into the save folder
+// that MettreString then points at, routineThreadCorrectionBDD's creerPartieFin, the coach's contract as
+// ValiderLeChoixDeLEquipe makes it, and the first day read back as change_design_to_game reads it. The
+// save folder is the program's own, under SpecialFolder.Personal (Mono reads $HOME once, at start-up):
+// the game gets a name of its own there and is deleted at the end.
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.IO;
+using BPM2014.SVC;
+using BPM2014.SVC.Championnats;
+using BPM2014.SVC.Contrats;
+using BPM2014.SVC.PaysSVC;
+using BPM2014_METIER.Championnats;
+using BPM2014_METIER.Contrats;
+using BPM2014_METIER.PaysMetier;
+using WELVIVO;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class NouvellePartieTests : IDisposable
+    {
+        readonly string _nom = "Test_" + Guid.NewGuid().ToString("N");
+        readonly string _courant = Environment.CurrentDirectory;
+
+        public NouvellePartieTests() { Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory; }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _courant;
+            File.Delete(Connexion_Bdd.DossierSauvegarde + _nom + ".sdf");
+            File.Delete(Connexion_Bdd.DossierSauvegarde + "sy_" + _nom + ".sdf");
+        }
+
+        static object[] Ligne(SqlCeConnection c, string sql)
+        {
+            using (SqlCeCommand cmd = new SqlCeCommand(sql, c))
+            using (SqlCeDataReader r = cmd.ExecuteReader())
+            {
+                r.Read();
+                object[] v = new object[r.FieldCount];
+                r.GetValues(v);
+                return v;
+            }
+        }
+
+        [Fact]
+        public void UneNouvellePartieCommenceLe1erJuillet()
+        {
+            List<int> ligues = new List<int>();
+            using (SqlCeConnection t = new SqlCeConnection(Connexion_Bdd.Provisoire("BM_Database")))
+            {
+                t.Open();
+                foreach (Pays p in Pays_SVC.GetTousLesPays(t))
+                    foreach (Championnat ch in Championnats_SVC.RechercherChampionnatParPays(p.id, t))
+                        ligues.Add(ch.id);
+            }
+            Assert.Equal(new[] { 1 }, ligues);
+
+            Directory.CreateDirectory(Connexion_Bdd.DossierSauvegarde);
+            File.Copy(Path.GetFullPath("database") + @"\BM_Database.sdf", Connexion_Bdd.DossierSauvegarde + _nom + ".sdf");
+            File.Copy(Path.GetFullPath("database") + @"\sy.sdf", Connexion_Bdd.DossierSauvegarde + "\\sy_" + _nom + ".sdf");
+            Connexion_Bdd.MettreString(_nom);
+            Evenements_SVC.creerPartieFin();
+            Contrats_SVC.Persist(new ContratCoach(1, 3, 24, 1, 7, 2013, 1, 7, 2015, 2000, 0, 1, 7, 2013, 0, 0, 0));
+
+            using (SqlCeConnection c = new SqlCeConnection(Connexion_Bdd.ConnexionString))
+            using (SqlCeConnection s = new SqlCeConnection(Connexion_Bdd.ConnexionSysteme))
+            {
+                c.Open();
+                s.Open();
+                Assert.Equal(new object[] { 1, 7, 2013 }, Ligne(c, "SELECT * FROM DYN_date"));
+                Assert.Equal(new object[] { 1 }, Ligne(c, "SELECT entrainement_on FROM DYN_param_partie"));
+                Assert.Equal(new object[] { 8, 8 }, Ligne(c, "SELECT COUNT(*), COUNT(DISTINCT id_equipe) FROM DYN_classement WHERE id_champ=1"));
+                Assert.Equal(new object[] { 3, 2000, 2015, 0 }, Ligne(c, "SELECT id_equipe, salaire, fin_annee, accepte FROM DYN_contrat_coach WHERE id_coach=1"));
+            }
+        }
+    }
+}
