@@ -98,10 +98,6 @@ namespace BPM2014
                 trouver = Directory.GetFiles("sound\\music\\", "*.aac");
                 foreach (String a in trouver)
                     this.musiques.Add(a);
-
-                trouver = Directory.GetFiles("sound\\music\\", "*.aac");
-                foreach (String a in trouver)
-                    this.musiques.Add(a);
             }
             catch (Exception ex)
             {
