@@ -36,7 +36,7 @@ namespace BPM2014.Tests
 
                 Assert.True(Steam_Memoire.IsJeuSteam);
                 Assert.Equal(1, GetAchievement("MVP_ANNEE"));
-                Assert.Equal(new[] { "VICTOIRE_COUPE", "MVP_ANNEE" }, File.ReadAllLines("steam_achievements.txt"));
+                Assert.Equal(new[] { "MVP_ANNEE" }, File.ReadAllLines("steam_achievements.txt"));
             });
         }
 

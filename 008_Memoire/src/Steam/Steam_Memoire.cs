@@ -40,7 +40,6 @@ namespace Memoire.Steam
                     if (MyGameSteam.Enable(true) && MyGameSteam.Init())
                     {
                         MyGameSteam.Start();
-                        AjouterAchievment("VICTOIRE_COUPE");
                     }
                 }
             }
