@@ -585,37 +585,7 @@ namespace BPM2014
 
                 PartieAvancement = null;
                 ShowPrematch = null;
-                show_messagerie = null;
-                choose_team = null;
-                show_calendrier = null;
-                show_calendrier_ligue = null;
-                show_tactique = null;
-                show_credit = null;
-                show_info = null;
-                ShowFinance = null;
-                Show_recap_transfert = null;
-                show_composition = null;
-                show_joueur_detail = null;
-                ShowEntrainement = null;
-                ShowReunion = null;
-                ShowTrain = null;
-                show_charger = null;
-                AfficherListe = null;
-                ShowStaff = null;
-                Show_Equipe_Detail = null;
-                Show_Observer = null;
-                show_new_partie = null;
-                show_option = null;
-                show_espoir_liste = null;
-                Show_Search = null;
-                Show_coach_detail = null;
-                Show_ligue = null;
-                Show_Classement_Ligue = null;
-                Show_Stats = null;
-                show_transfert = null;
-                show_infrastructure = null;
-                Show_DerniereJournee = null;
-                Show_StatLigue = null;
+                LibererMemoire();
 
                 Possibilites = null;
             }
