@@ -289,9 +289,9 @@ namespace BPM2014.SVC.Championnats
 
                         //Recherche trophée de l'équipe victorieuse.
                         Trophée_SVC.AjouterUnNouveauTrophe(victorieux, (int)Globale.Trophée.eVictoire, (int)Globale.RangTrophée.eVainqueur, (int)Globale.TypeChampionnat.eCoupe,
-                            pays_id, annee_debut_saison, victorieux);
+                            pays_id, annee_debut_saison, Coachs.Coachs_SVC.RechercherCoachIdEquipe(victorieux));
                         Trophée_SVC.AjouterUnNouveauTrophe(défaite, (int)Globale.Trophée.eVictoire, (int)Globale.RangTrophée.eFinaliste, (int)Globale.TypeChampionnat.eCoupe,
-                            pays_id, annee_debut_saison, défaite);
+                            pays_id, annee_debut_saison, Coachs.Coachs_SVC.RechercherCoachIdEquipe(défaite));
                     }
                     reader.Dispose();
                 }
