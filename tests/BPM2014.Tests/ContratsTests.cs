@@ -1,0 +1,152 @@
+// Contracts and arena of part 001 (Contrats_SVC, Salle_SVC) on a game made from the template database,
+// driven as the contract, release and arena screens and the contract answer (GestionContrats) drive them.
+using System;
+using System.Data.SqlServerCe;
+using System.Linq;
+using BPM2014.SVC.Contrats;
+using BPM2014.SVC.Equipes;
+using BPM2014_METIER.Contrats;
+using BPM2014_METIER.Equipes.Salle;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class ContratsTests : IDisposable
+    {
+        private readonly TemplateDatabase _partie = new TemplateDatabase();
+        private readonly SqlCeConnection _c;
+
+        public ContratsTests()
+        {
+            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 7, 1);
+            _c = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString);
+            _c.Open();
+            Appeler("MemoireService", "ChargerEquipe", _c);
+            Contrats_SVC.initialiserListeMemoireContrat(_c);
+        }
+
+        public void Dispose()
+        {
+            _c.Close();
+            _partie.Dispose();
+        }
+
+        // MemoireService and VirerJoueur are internal to the program.
+        private static void Appeler(string classe, string methode, params object[] arguments)
+        {
+            typeof(Contrats_SVC).Assembly.GetType("BPM2014." + classe).GetMethod(methode).Invoke(null, arguments);
+        }
+
+        private object Valeur(string sql, int id)
+        {
+            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
+            cmd.Parameters.AddWithValue("@id", id);
+            return cmd.ExecuteScalar();
+        }
+
+        private int JoueurDe(int idt)
+        {
+            return Convert.ToInt32(Valeur("SELECT joueur_id FROM DYN_joueur WHERE team_id=@id ORDER BY joueur_id", idt));
+        }
+
+        // As Envoyer_contrat: an offer (accepte 2) of team idt, ending 30 June 2015.
+        private ContratJoueur Offrir(int idj, int idt, int salaire)
+        {
+            ContratJoueur c = new ContratJoueur(idj, idt, 24, 1, 7, 2013, 30, 6, 2015, salaire, 0, 0, 2, 1, 0, 2, 1, 7, 2013, 0, 0, 0, 0, 0, 0, 0);
+            Contrats_SVC.Persist(c, _c);
+            return c;
+        }
+
+        private void Accepter(int idj, ContratJoueur offre)
+        {
+            Contrats_SVC.AccepterContratJoueurLibre(idj, new ContratChoixJoueur(idj, offre, false), _c);
+        }
+
+        [Fact]
+        public void Un_contrat_offert_puis_accepte_donne_au_joueur_l_equipe_et_le_salaire_du_contrat()
+        {
+            int idj = JoueurDe(2);
+            Contrats_SVC.LibererJoueur(idj, _c);
+            Offrir(idj, 3, 45000);
+            Assert.True(Contrats_SVC.isContractSentBetweenPlayerTeam(idj, 3));
+
+            Accepter(idj, Contrats_SVC.rechercherContratsPendingsJoueur(idj).Single());
+
+            Assert.Equal(3, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj)));
+            Assert.Equal(45000, Convert.ToInt32(Valeur("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+            Assert.Equal(3, Convert.ToInt32(Valeur("SELECT id_equipe FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+            Assert.Empty(Contrats_SVC.rechercherContratsPendingsJoueur(idj));
+        }
+
+        [Fact]
+        public void Un_joueur_licencie_quitte_l_effectif_et_l_equipe_paie_le_prix_du_licenciement()
+        {
+            int idj = JoueurDe(1);
+            long budget = Convert.ToInt64(Valeur("SELECT budget FROM DYN_equipe WHERE id_equipe=@id", 1));
+            Appeler("VirerJoueur", "LicencierJoueur", _c, idj, 1, 30000);
+
+            Assert.Equal(0, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj)));
+            Assert.Equal(0, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+            Assert.Equal(budget - 30000, Convert.ToInt64(Valeur("SELECT budget FROM DYN_equipe WHERE id_equipe=@id", 1)));
+        }
+
+        [Fact]
+        public void Un_agrandissement_accepte_donne_a_la_salle_les_places_demandees()
+        {
+            int[] places = { 800, 800, 600, 600, 300, 300, 0, 0 };
+            Salle_SVC.simuAgrandissementSalleDemande(1, places, new int[8], Enumerable.Repeat(12, 8).ToArray(), 100000, false);
+            Assert.True(Salle_SVC.getEnTravaux(1));
+
+            SqlCeCommand cmd = new SqlCeCommand("SELECT fonction, arg_id, arg_id2, arg_id3, arg_id10 FROM DYN_evenement WHERE fonction LIKE 'simuagrandissement%'", _c);
+            SqlCeDataReader r = cmd.ExecuteReader();
+            Assert.True(r.Read());
+            Assert.Equal("simuagrandissementsalleaccepte", r["fonction"]);
+            int idt = Convert.ToInt32(r["arg_id"]), aide = Convert.ToInt32(r["arg_id2"]), prix = Convert.ToInt32(r["arg_id3"]);
+            string tribunes = (string)r["arg_id10"];
+            r.Close();
+            // as the event SimuAgrandissementSalleAccepte does on its day
+            Salle_SVC.simuAgrandissementSalleAccepte(idt, tribunes, aide, prix);
+
+            SalleXML salle = new SalleXML(1, _c);
+            Assert.Equal(places.Sum(), salle.getTribuneCapaciteTotale());
+            Assert.Equal(2, salle.getTribuneNbCouronne());
+            Assert.False(Salle_SVC.getEnTravaux(1));
+        }
+
+        [Fact]
+        public void Regles_pret_offres_en_attente_et_contrat_signe_pour_plus_tard()
+        {
+            // a player on loan (running loan, accepte 1) is one no offer may be made for
+            int prete = JoueurDe(4);
+            new SqlCeCommand("INSERT INTO DYN_pret (idj, idt_emet, idt_recep, date_jour, date_mois, date_annee, accepte) VALUES (" + prete + ", 5, 4, 1, 7, 2013, 1)", _c).ExecuteNonQuery();
+            int demande = JoueurDe(6);
+            new SqlCeCommand("INSERT INTO DYN_pret (idj, idt_emet, idt_recep, date_jour, date_mois, date_annee, accepte) VALUES (" + demande + ", 7, 6, 1, 7, 2013, 0)", _c).ExecuteNonQuery();
+            Assert.True(Contrats_SVC.IsJoueurPrete(5, prete));
+            Assert.False(Contrats_SVC.IsJoueurPrete(7, demande));
+
+            // once one offer is signed, the other pending offers go (as Choisir_contrat clears them)
+            int idj = JoueurDe(2);
+            Contrats_SVC.LibererJoueur(idj, _c);
+            ContratJoueur retenue = Offrir(idj, 3, 40000);
+            Offrir(idj, 4, 35000);
+            Accepter(idj, retenue);
+            Contrats_SVC.supprimerContratsPendingsJoueur(idj, _c);
+            Assert.Empty(Contrats_SVC.rechercherContratsPendingsJoueur(idj));
+            Assert.Equal(0, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_contrat WHERE accepte=2 AND id_joueur=@id", idj)));
+
+            // a player under contract who signs with another team joins it the day after his contract ends
+            int sous_contrat = JoueurDe(5);
+            ContratJoueur en_cours = new ContratJoueur(sous_contrat, 5, 12, 1, 7, 2012, 15, 7, 2013, 20000, 0, 0, 2, 1, 0, 0, 1, 7, 2012, 0, 0, 0, 0, 0, 0, 0);
+            ContratJoueur offre = Offrir(sous_contrat, 6, 50000);
+            Contrats_SVC.AccepterContratJoueurNonLibre(sous_contrat, new ContratChoixJoueur(sous_contrat, offre, false), en_cours, _c);
+            Assert.Single(Contrats_SVC.rechercherContratsSignesJoueur(sous_contrat));
+            Assert.Equal(5, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", sous_contrat)));
+
+            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 7, 16);
+            Contrats_SVC.MettreLesContratsFinissants(_c);
+            Assert.Equal(6, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", sous_contrat)));
+            Assert.Equal(50000, Convert.ToInt32(Valeur("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", sous_contrat)));
+            Assert.Empty(Contrats_SVC.rechercherContratsSignesJoueur(sous_contrat));
+        }
+    }
+}
