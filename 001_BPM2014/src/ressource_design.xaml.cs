@@ -87,6 +87,8 @@ namespace BPM2014
 
         public static void InitialiserMoinsImage(Image i)
         {
+            // The minus icon of the other lists (liste, search): without a source the image stays empty and can't be clicked
+            i.Source = Utils.GetImageSourceFromString(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\images\\design\\moins.png");
         }
         internal static void InitialiserComboBox(System.Windows.Controls.ComboBox c, List<System.Drawing.Color> captions)
         {
