@@ -238,10 +238,54 @@ namespace BPM2014.SVC.Contrats
         #endregion
 
         #region Persistance
-        /// <summary>
-        /// Insère le contrat (id 0, l'id reçu est gardé dans le contrat) ou le met à jour.
-        /// </summary>
         public static void Persist(ContratJoueur c, SqlCeConnection connev = null)
+        {
+            Enregistrer(c, "DYN_contrat", "id_joueur, voiture, logement, statut, responsabilite, promesse, clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle",
+                new object[] { c.id_joueur, c.voiture, c.logement, c.statut, c.responsabilite, c.promesse, c.clause_liberatoire, c.liberation_non_qualification_europe, c.liberation_relegation, c.augmentation_annuelle },
+                connev, "Probleme pour enregistrer le contrat d'un joueur,");
+        }
+
+        public static void Persist(ContratCoach c, SqlCeConnection connev = null)
+        {
+            Enregistrer(c, "DYN_contrat_coach", "id_coach", new object[] { c.id_coach }, connev, "Probleme pour enregistrer le contrat d'un coach,");
+        }
+
+        /// <summary>
+        /// Insère le contrat (id 0, l'id reçu est gardé dans le contrat) ou le met à jour : les colonnes
+        /// propres à la table (valeurs dans leur ordre) et celles de tout contrat.
+        /// </summary>
+        private static void Enregistrer(Contrat c, string table, string colonnes, object[] valeurs, SqlCeConnection connev, string probleme)
+        {
+            colonnes += ", id_equipe, duree, debut_jour, debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe";
+            valeurs = valeurs.Concat(new object[] { c.id_equipe, c.duree, c.debut_jour, c.debut_mois, c.debut_annee, c.fin_jour, c.fin_mois, c.fin_annee, c.salaire, c.accepte, c.emission_jour, c.emission_mois, c.emission_annee, c.prime, c.victoire_championnat, c.victoire_coupe }).ToArray();
+            string[] noms = colonnes.Split(new[] { ", " }, StringSplitOptions.None);
+            AvecConnexion(connev, probleme, cn =>
+            {
+                SqlCeCommand cmd;
+                if (c.id == 0)
+                    cmd = new SqlCeCommand("INSERT INTO " + table + " (" + colonnes + ") VALUES (@" + colonnes.Replace(", ", ", @") + ")", cn);
+                else
+                {
+                    cmd = new SqlCeCommand("UPDATE " + table + " SET " + string.Join(", ", noms.Select(x => x + "=@" + x)) + " WHERE id=@id", cn);
+                    cmd.Parameters.AddWithValue("@id", c.id);
+                }
+                for (int i = 0; i < noms.Length; i++) cmd.Parameters.AddWithValue("@" + noms[i], valeurs[i]);
+                cmd.ExecuteNonQuery();
+                if (c.id == 0)
+                {
+                    cmd = new SqlCeCommand("SELECT @@IDENTITY", cn);
+                    c.id = Convert.ToInt32(cmd.ExecuteScalar());
+                }
+                cmd.Dispose();
+                MettreAJourMemoire(c);
+            });
+        }
+
+        /// <summary>
+        /// Ouvre une connexion quand aucune n'est donnée (et la referme) pour le travail ; une erreur
+        /// est notée avec le message probleme.
+        /// </summary>
+        private static void AvecConnexion(SqlCeConnection connev, string probleme, Action<SqlCeConnection> travail)
         {
             bool local = connev == null;
             try
@@ -251,53 +295,11 @@ namespace BPM2014.SVC.Contrats
                     connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                     connev.Open();
                 }
-                string colonnes = "id_joueur, id_equipe, duree, debut_jour, debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement, statut, responsabilite, promesse, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe, clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle";
-                SqlCeCommand cmd;
-                if (c.id == 0)
-                    cmd = new SqlCeCommand("INSERT INTO DYN_contrat (" + colonnes + ") VALUES (@" + colonnes.Replace(", ", ", @") + ")", connev);
-                else
-                {
-                    cmd = new SqlCeCommand("UPDATE DYN_contrat SET " + string.Join(", ", colonnes.Split(new[] { ", " }, StringSplitOptions.None).Select(x => x + "=@" + x)) + " WHERE id=@id", connev);
-                    cmd.Parameters.AddWithValue("@id", c.id);
-                }
-                cmd.Parameters.AddWithValue("@id_joueur", c.id_joueur);
-                cmd.Parameters.AddWithValue("@id_equipe", c.id_equipe);
-                cmd.Parameters.AddWithValue("@duree", c.duree);
-                cmd.Parameters.AddWithValue("@debut_jour", c.debut_jour);
-                cmd.Parameters.AddWithValue("@debut_mois", c.debut_mois);
-                cmd.Parameters.AddWithValue("@debut_annee", c.debut_annee);
-                cmd.Parameters.AddWithValue("@fin_jour", c.fin_jour);
-                cmd.Parameters.AddWithValue("@fin_mois", c.fin_mois);
-                cmd.Parameters.AddWithValue("@fin_annee", c.fin_annee);
-                cmd.Parameters.AddWithValue("@salaire", c.salaire);
-                cmd.Parameters.AddWithValue("@voiture", c.voiture);
-                cmd.Parameters.AddWithValue("@logement", c.logement);
-                cmd.Parameters.AddWithValue("@statut", c.statut);
-                cmd.Parameters.AddWithValue("@responsabilite", c.responsabilite);
-                cmd.Parameters.AddWithValue("@promesse", c.promesse);
-                cmd.Parameters.AddWithValue("@accepte", c.accepte);
-                cmd.Parameters.AddWithValue("@emission_jour", c.emission_jour);
-                cmd.Parameters.AddWithValue("@emission_mois", c.emission_mois);
-                cmd.Parameters.AddWithValue("@emission_annee", c.emission_annee);
-                cmd.Parameters.AddWithValue("@prime", c.prime);
-                cmd.Parameters.AddWithValue("@victoire_championnat", c.victoire_championnat);
-                cmd.Parameters.AddWithValue("@victoire_coupe", c.victoire_coupe);
-                cmd.Parameters.AddWithValue("@clause_liberatoire", c.clause_liberatoire);
-                cmd.Parameters.AddWithValue("@liberation_non_qualification_europe", c.liberation_non_qualification_europe);
-                cmd.Parameters.AddWithValue("@liberation_relegation", c.liberation_relegation);
-                cmd.Parameters.AddWithValue("@augmentation_annuelle", c.augmentation_annuelle);
-                cmd.ExecuteNonQuery();
-                if (c.id == 0)
-                {
-                    cmd = new SqlCeCommand("SELECT @@IDENTITY", connev);
-                    c.id = Convert.ToInt32(cmd.ExecuteScalar());
-                }
-                cmd.Dispose();
-                MettreAJourMemoire(c);
+                travail(connev);
             }
             catch (Exception e)
             {
-                Monitoring.Exception("Probleme pour enregistrer le contrat d'un joueur,", e);
+                Monitoring.Exception(probleme, e);
             }
             finally
             {
@@ -305,59 +307,20 @@ namespace BPM2014.SVC.Contrats
             }
         }
 
-        public static void Persist(ContratCoach c, SqlCeConnection connev = null)
+        /// <summary>
+        /// Le contrat en cours (accepte 0) de la personne (colonne id_personne), sauf le contrat id,
+        /// devient ancien (4) et finit aujourd'hui.
+        /// </summary>
+        private static void ArchiverContratEnCours(string table, string colonne, int id_personne, int id, SqlCeConnection connev)
         {
-            bool local = connev == null;
-            try
-            {
-                if (local)
-                {
-                    connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-                    connev.Open();
-                }
-                string colonnes = "id_coach, id_equipe, duree, debut_jour, debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe";
-                SqlCeCommand cmd;
-                if (c.id == 0)
-                    cmd = new SqlCeCommand("INSERT INTO DYN_contrat_coach (" + colonnes + ") VALUES (@" + colonnes.Replace(", ", ", @") + ")", connev);
-                else
-                {
-                    cmd = new SqlCeCommand("UPDATE DYN_contrat_coach SET " + string.Join(", ", colonnes.Split(new[] { ", " }, StringSplitOptions.None).Select(x => x + "=@" + x)) + " WHERE id=@id", connev);
-                    cmd.Parameters.AddWithValue("@id", c.id);
-                }
-                cmd.Parameters.AddWithValue("@id_coach", c.id_coach);
-                cmd.Parameters.AddWithValue("@id_equipe", c.id_equipe);
-                cmd.Parameters.AddWithValue("@duree", c.duree);
-                cmd.Parameters.AddWithValue("@debut_jour", c.debut_jour);
-                cmd.Parameters.AddWithValue("@debut_mois", c.debut_mois);
-                cmd.Parameters.AddWithValue("@debut_annee", c.debut_annee);
-                cmd.Parameters.AddWithValue("@fin_jour", c.fin_jour);
-                cmd.Parameters.AddWithValue("@fin_mois", c.fin_mois);
-                cmd.Parameters.AddWithValue("@fin_annee", c.fin_annee);
-                cmd.Parameters.AddWithValue("@salaire", c.salaire);
-                cmd.Parameters.AddWithValue("@accepte", c.accepte);
-                cmd.Parameters.AddWithValue("@emission_jour", c.emission_jour);
-                cmd.Parameters.AddWithValue("@emission_mois", c.emission_mois);
-                cmd.Parameters.AddWithValue("@emission_annee", c.emission_annee);
-                cmd.Parameters.AddWithValue("@prime", c.prime);
-                cmd.Parameters.AddWithValue("@victoire_championnat", c.victoire_championnat);
-                cmd.Parameters.AddWithValue("@victoire_coupe", c.victoire_coupe);
-                cmd.ExecuteNonQuery();
-                if (c.id == 0)
-                {
-                    cmd = new SqlCeCommand("SELECT @@IDENTITY", connev);
-                    c.id = Convert.ToInt32(cmd.ExecuteScalar());
-                }
-                cmd.Dispose();
-                MettreAJourMemoire(c);
-            }
-            catch (Exception e)
-            {
-                Monitoring.Exception("Probleme pour enregistrer le contrat d'un coach,", e);
-            }
-            finally
-            {
-                if (local && connev != null) connev.Close();
-            }
+            SqlCeCommand cmd = new SqlCeCommand("UPDATE " + table + " SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE " + colonne + "=@personne AND accepte=0 AND id<>@id", connev);
+            cmd.Parameters.AddWithValue("@jour", Partie_Memoire.DateActuelle.Day);
+            cmd.Parameters.AddWithValue("@mois", Partie_Memoire.DateActuelle.Month);
+            cmd.Parameters.AddWithValue("@annee", Partie_Memoire.DateActuelle.Year);
+            cmd.Parameters.AddWithValue("@personne", id_personne);
+            cmd.Parameters.AddWithValue("@id", id);
+            cmd.ExecuteNonQuery();
+            cmd.Dispose();
         }
 
         public static void ArchiverContratJoueur(int id_joueur, DateTime date, bool save_changes)
@@ -439,9 +402,7 @@ namespace BPM2014.SVC.Contrats
         /// </summary>
         public static void AccepterContratJoueurTransfert(int id_joueur, ContratChoixJoueur choix, SqlCeConnection connev)
         {
-            ContratJoueur c = choix.Contrat;
-            c.SetDebutContrat(Partie_Memoire.DateActuelle);
-            DebutFinissantJoueur(c, connev);
+            AccepterContratJoueurLibre(id_joueur, choix, connev);
         }
 
         /// <summary>
@@ -473,35 +434,13 @@ namespace BPM2014.SVC.Contrats
         /// </summary>
         public static void DebutFinissantJoueur(ContratJoueur c, SqlCeConnection connev = null)
         {
-            bool local = connev == null;
-            try
+            AvecConnexion(connev, "Probleme pour commencer le contrat d'un joueur,", cn =>
             {
-                if (local)
-                {
-                    connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-                    connev.Open();
-                }
-                SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_contrat SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE id_joueur=@id_joueur AND accepte=0 AND id<>@id", connev);
-                cmd.Parameters.AddWithValue("@jour", Partie_Memoire.DateActuelle.Day);
-                cmd.Parameters.AddWithValue("@mois", Partie_Memoire.DateActuelle.Month);
-                cmd.Parameters.AddWithValue("@annee", Partie_Memoire.DateActuelle.Year);
-                cmd.Parameters.AddWithValue("@id_joueur", c.id_joueur);
-                cmd.Parameters.AddWithValue("@id", c.id);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-
+                ArchiverContratEnCours("DYN_contrat", "id_joueur", c.id_joueur, c.id, cn);
                 c.accepte = 0;
-                Persist(c, connev);
-                ChangerEquipeJoueur(c.id_joueur, c.id_equipe, connev);
-            }
-            catch (Exception e)
-            {
-                Monitoring.Exception("Probleme pour commencer le contrat d'un joueur,", e);
-            }
-            finally
-            {
-                if (local && connev != null) connev.Close();
-            }
+                Persist(c, cn);
+                ChangerEquipeJoueur(c.id_joueur, c.id_equipe, cn);
+            });
         }
 
         /// <summary>
@@ -531,31 +470,11 @@ namespace BPM2014.SVC.Contrats
         /// </summary>
         public static void LibererJoueur(int id_joueur, SqlCeConnection connev = null)
         {
-            bool local = connev == null;
-            try
+            AvecConnexion(connev, "Probleme pour libérer un joueur,", cn =>
             {
-                if (local)
-                {
-                    connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-                    connev.Open();
-                }
-                SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_contrat SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE id_joueur=@id_joueur AND accepte=0", connev);
-                cmd.Parameters.AddWithValue("@jour", Partie_Memoire.DateActuelle.Day);
-                cmd.Parameters.AddWithValue("@mois", Partie_Memoire.DateActuelle.Month);
-                cmd.Parameters.AddWithValue("@annee", Partie_Memoire.DateActuelle.Year);
-                cmd.Parameters.AddWithValue("@id_joueur", id_joueur);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-                ChangerEquipeJoueur(id_joueur, 0, connev);
-            }
-            catch (Exception e)
-            {
-                Monitoring.Exception("Probleme pour libérer un joueur,", e);
-            }
-            finally
-            {
-                if (local && connev != null) connev.Close();
-            }
+                ArchiverContratEnCours("DYN_contrat", "id_joueur", id_joueur, 0, cn);
+                ChangerEquipeJoueur(id_joueur, 0, cn);
+            });
         }
 
         private static void ChangerEquipeJoueur(int id_joueur, int id_equipe, SqlCeConnection connev)
@@ -607,37 +526,15 @@ namespace BPM2014.SVC.Contrats
 
         private static void DebutContratCoach(ContratCoach c, SqlCeConnection connev)
         {
-            bool local = connev == null;
-            try
+            AvecConnexion(connev, "Probleme pour commencer le contrat d'un coach,", cn =>
             {
-                if (local)
-                {
-                    connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-                    connev.Open();
-                }
-                SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_contrat_coach SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE id_coach=@id_coach AND accepte=0 AND id<>@id", connev);
-                cmd.Parameters.AddWithValue("@jour", Partie_Memoire.DateActuelle.Day);
-                cmd.Parameters.AddWithValue("@mois", Partie_Memoire.DateActuelle.Month);
-                cmd.Parameters.AddWithValue("@annee", Partie_Memoire.DateActuelle.Year);
-                cmd.Parameters.AddWithValue("@id_coach", c.id_coach);
-                cmd.Parameters.AddWithValue("@id", c.id);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-
+                ArchiverContratEnCours("DYN_contrat_coach", "id_coach", c.id_coach, c.id, cn);
                 c.accepte = 0;
-                Persist(c, connev);
-                ChangerEquipeCoach(c.id_coach, c.id_equipe, connev);
+                Persist(c, cn);
+                ChangerEquipeCoach(c.id_coach, c.id_equipe, cn);
                 Coach coach = Coachs_SVC.RechercherCoachParId(c.id_coach);
                 if (coach != null) coach.contrat = c;
-            }
-            catch (Exception e)
-            {
-                Monitoring.Exception("Probleme pour commencer le contrat d'un coach,", e);
-            }
-            finally
-            {
-                if (local && connev != null) connev.Close();
-            }
+            });
         }
 
         /// <summary>
@@ -645,33 +542,13 @@ namespace BPM2014.SVC.Contrats
         /// </summary>
         public static void LibererCoach(int id_coach, SqlCeConnection connev)
         {
-            bool local = connev == null;
-            try
+            AvecConnexion(connev, "Probleme pour libérer un coach,", cn =>
             {
-                if (local)
-                {
-                    connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-                    connev.Open();
-                }
-                SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_contrat_coach SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE id_coach=@id_coach AND accepte=0", connev);
-                cmd.Parameters.AddWithValue("@jour", Partie_Memoire.DateActuelle.Day);
-                cmd.Parameters.AddWithValue("@mois", Partie_Memoire.DateActuelle.Month);
-                cmd.Parameters.AddWithValue("@annee", Partie_Memoire.DateActuelle.Year);
-                cmd.Parameters.AddWithValue("@id_coach", id_coach);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-                ChangerEquipeCoach(id_coach, 0, connev);
+                ArchiverContratEnCours("DYN_contrat_coach", "id_coach", id_coach, 0, cn);
+                ChangerEquipeCoach(id_coach, 0, cn);
                 Coach coach = Coachs_SVC.RechercherCoachParId(id_coach);
                 if (coach != null) coach.contrat = null;
-            }
-            catch (Exception e)
-            {
-                Monitoring.Exception("Probleme pour libérer un coach,", e);
-            }
-            finally
-            {
-                if (local && connev != null) connev.Close();
-            }
+            });
         }
 
         private static void ChangerEquipeCoach(int id_coach, int id_equipe, SqlCeConnection connev)
