@@ -84,7 +84,7 @@ namespace BPM2014.DOMAINES.Championnats
         {
             int tours = 1;
             while (equipes.Count - (equipes.Count >> tours) < surplus && (equipes.Count >> tours) > 1) tours++;
-            DateTime debut = Jeudi(new DateTime(Calculs.GetAnneeDebut(), 9, 20));
+            DateTime debut = Phases_DOMAINE.Prochain(new DateTime(Calculs.GetAnneeDebut(), 9, 20), DayOfWeek.Thursday);
             Calendrier_DAO dao = new Calendrier_DAO();
             for (int tour = 0; tour < tours; tour++)
             {
@@ -99,7 +99,7 @@ namespace BPM2014.DOMAINES.Championnats
                     Inserer(connev, "DYN_euroleague_preliminaire", "id_match, tour, serie_nb, annee", cm.match_id, tour, serie, Calculs.GetAnneeDebut());
                 }
             }
-            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_PRELIM);
+            Phases_DOMAINE.ChangerAvancement(connev, id_euroleague, Euroleague_CONSTANTES.PHASE_PRELIM);
         }
 
         /// <summary>
@@ -113,9 +113,9 @@ namespace BPM2014.DOMAINES.Championnats
                 EcrireClassement(connev, "DYN_classement_euroleague_saison_reguliere", poules[g], g + 1);
 
             DateTime debut = new DateTime(Calculs.GetAnneeDebut(), 10, 15);
-            DateTime fin = CreerPoules(connev, poules, Jeudi(debut), Euroleague_CONSTANTES.PHASE_SR, "DYN_euroleague_saison_reguliere");
+            DateTime fin = CreerPoules(connev, poules, Phases_DOMAINE.Prochain(debut, DayOfWeek.Thursday), Euroleague_CONSTANTES.PHASE_SR, "DYN_euroleague_saison_reguliere");
 
-            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_SR);
+            Phases_DOMAINE.ChangerAvancement(connev, id_euroleague, Euroleague_CONSTANTES.PHASE_SR);
             DateTime d = fin.AddDays(1);
             Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinSaisonReguliereEuroleague());
         }
@@ -139,8 +139,8 @@ namespace BPM2014.DOMAINES.Championnats
             for (int g = 0; g < poules.Length; g++)
                 EcrireClassement(connev, "DYN_classement_euroleague_top16", poules[g], g + 1);
 
-            DateTime fin = CreerPoules(connev, poules, Jeudi(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(7)), Euroleague_CONSTANTES.PHASE_TOP16, "DYN_euroleague_top16");
-            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_TOP16);
+            DateTime fin = CreerPoules(connev, poules, Phases_DOMAINE.Prochain(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(7), DayOfWeek.Thursday), Euroleague_CONSTANTES.PHASE_TOP16, "DYN_euroleague_top16");
+            Phases_DOMAINE.ChangerAvancement(connev, id_euroleague, Euroleague_CONSTANTES.PHASE_TOP16);
             DateTime d = fin.AddDays(1);
             Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinTop16Euroleague());
         }
@@ -157,7 +157,7 @@ namespace BPM2014.DOMAINES.Championnats
                 new[] { q[1][0], q[0][3] }, new[] { q[0][1], q[1][2] } };
             int[] ecarts = { 0, 2, 7, 9, 14 };
             bool[] domicileMieuxClasse = { true, true, false, false, true };
-            DateTime debut = Jeudi(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(7));
+            DateTime debut = Phases_DOMAINE.Prochain(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(7), DayOfWeek.Thursday);
             DateTime fin = debut;
             Calendrier_DAO dao = new Calendrier_DAO();
             for (int s = 0; s < series.Length; s++)
@@ -173,7 +173,7 @@ namespace BPM2014.DOMAINES.Championnats
                     if (date > fin) fin = date;
                 }
             }
-            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_PLAYOFFS);
+            Phases_DOMAINE.ChangerAvancement(connev, id_euroleague, Euroleague_CONSTANTES.PHASE_PLAYOFFS);
             DateTime d = fin.AddDays(1);
             Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinPlayOffsEuroleague());
         }
@@ -189,7 +189,7 @@ namespace BPM2014.DOMAINES.Championnats
             for (int s = 1; s <= 4; s++)
                 vainqueurs[s - 1] = VainqueurSerie(connev, s);
 
-            DateTime demies = Jeudi(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(14)).AddDays(1);
+            DateTime demies = Phases_DOMAINE.Prochain(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(14), DayOfWeek.Thursday).AddDays(1);
             Calendrier_DAO dao = new Calendrier_DAO();
             for (int demi = 0; demi < 2; demi++)
             {
@@ -205,50 +205,19 @@ namespace BPM2014.DOMAINES.Championnats
                 dao.PersisterUnMatch(ref cm, true);
                 Inserer(connev, "DYN_euroleague_final4", "id_match, tour, annee", cm.match_id, tour, Calculs.GetAnneeDebut());
             }
-            ChangerAvancement(connev, Euroleague_CONSTANTES.PHASE_F4);
+            Phases_DOMAINE.ChangerAvancement(connev, id_euroleague, Euroleague_CONSTANTES.PHASE_F4);
             DateTime d = demies.AddDays(3);
             Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new DoClassementFinalEuroleague());
         }
 
         /// <summary>
-        /// Matchs aller-retour de chaque poule (méthode du cercle ; une équipe exempte quand la poule
-        /// est impaire), une journée par semaine à partir de debut ; rend la date du dernier match.
+        /// Matchs aller-retour de chaque poule, une journée par semaine à partir de debut, notés dans
+        /// la table de la phase ; rend la date du dernier match.
         /// </summary>
         private static DateTime CreerPoules(SqlCeConnection connev, List<int>[] poules, DateTime debut, int phase, string table)
         {
-            Calendrier_DAO dao = new Calendrier_DAO();
-            DateTime fin = debut;
-            for (int g = 0; g < poules.Length; g++)
-            {
-                List<int> p = new List<int>(poules[g]);
-                if (p.Count % 2 == 1) p.Add(0);
-                int n = p.Count;
-                for (int tour = 0; tour < 2; tour++)
-                {
-                    for (int r = 0; r < n - 1; r++)
-                    {
-                        int journee = tour * (n - 1) + r + 1;
-                        for (int i = 0; i < n / 2; i++)
-                        {
-                            int a = p[i], b = p[n - 1 - i];
-                            if (a == 0 || b == 0) continue;
-                            bool aRecoit = (r + i) % 2 == 0;
-                            if (tour == 1) aRecoit = !aRecoit;
-                            int home = aRecoit ? a : b, away = aRecoit ? b : a;
-                            DateTime date = MemoireService.DecalerMatch(id_euroleague, home, away, debut.AddDays(7 * (journee - 1)), 0, 1);
-                            CalendrierMatch cm = new CalendrierMatch(id_euroleague, home, away, date, 0, 0, 0, 0, journee, 0, phase);
-                            dao.PersisterUnMatch(ref cm, true);
-                            Inserer(connev, table, "id_match, groupe, annee", cm.match_id, g + 1, Calculs.GetAnneeDebut());
-                            if (date > fin) fin = date;
-                        }
-                        // rotation : la première équipe reste, les autres tournent
-                        int derniere = p[n - 1];
-                        p.RemoveAt(n - 1);
-                        p.Insert(1, derniere);
-                    }
-                }
-            }
-            return fin;
+            return Phases_DOMAINE.CreerMatchs(id_euroleague, poules, debut, true, phase,
+                (cm, g) => Inserer(connev, table, "id_match, groupe, annee", cm.match_id, g, Calculs.GetAnneeDebut()));
         }
 
         private static List<int>[] Repartir(List<int> equipes, int nbPoules)
@@ -257,14 +226,6 @@ namespace BPM2014.DOMAINES.Championnats
             for (int g = 0; g < nbPoules; g++) poules[g] = new List<int>();
             for (int i = 0; i < equipes.Count; i++) poules[i % nbPoules].Add(equipes[i]);
             return poules;
-        }
-
-        private static DateTime Jeudi(DateTime date)
-        {
-            DateTime d = date.Date;
-            if (d <= Memoire.Partie.Partie_Memoire.DateActuelle.Date) d = Memoire.Partie.Partie_Memoire.DateActuelle.Date.AddDays(1);
-            while (d.DayOfWeek != DayOfWeek.Thursday) d = d.AddDays(1);
-            return d;
         }
 
         private static void EcrireClassement(SqlCeConnection connev, string table, List<int> equipes, int groupe)
@@ -294,18 +255,6 @@ namespace BPM2014.DOMAINES.Championnats
             cmd = new SqlCeCommand("INSERT INTO " + table + " (id, " + colonnes + ") VALUES (@id, @" + string.Join(", @", noms) + ")", connev);
             cmd.Parameters.AddWithValue("@id", id);
             for (int i = 0; i < noms.Length; i++) cmd.Parameters.AddWithValue("@" + noms[i], valeurs[i]);
-            cmd.ExecuteNonQuery();
-            cmd.Dispose();
-        }
-
-        private static void ChangerAvancement(SqlCeConnection connev, int phase)
-        {
-            SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM avancement_championnat WHERE id_championnat=@id", connev);
-            cmd.Parameters.AddWithValue("@id", id_euroleague);
-            bool existe = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-            cmd = new SqlCeCommand(existe ? "UPDATE avancement_championnat SET avancement=@avancement WHERE id_championnat=@id" : "INSERT INTO avancement_championnat (id_championnat, avancement) VALUES (@id, @avancement)", connev);
-            cmd.Parameters.AddWithValue("@id", id_euroleague);
-            cmd.Parameters.AddWithValue("@avancement", phase);
             cmd.ExecuteNonQuery();
             cmd.Dispose();
         }
@@ -666,13 +615,7 @@ namespace BPM2014.DOMAINES.Championnats
                 int[] classement = { finale[0], finale[1], petiteFinale[0], petiteFinale[1] };
                 for (int i = 0; i < classement.Length; i++)
                 {
-                    SqlCeCommand cmd = new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) VALUES (@id_champ, @id_equipe, @position, @annee)", connev);
-                    cmd.Parameters.AddWithValue("@id_champ", id_euroleague);
-                    cmd.Parameters.AddWithValue("@id_equipe", classement[i]);
-                    cmd.Parameters.AddWithValue("@position", i + 1);
-                    cmd.Parameters.AddWithValue("@annee", annee);
-                    cmd.ExecuteNonQuery();
-                    cmd.Dispose();
+                    Phases_DOMAINE.InsererClassementFinal(connev, id_euroleague, classement[i], i + 1, annee);
                     Satisfaction_SVC.modifierSatisfactionEuroleague(classement[i], i + 1, true);
                 }
                 Equipes_SVC.AjouterPrimeEquipe(finale[0], 200000, id_euroleague, connev);

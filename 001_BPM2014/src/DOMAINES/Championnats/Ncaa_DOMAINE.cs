@@ -104,9 +104,9 @@ namespace BPM2014.DOMAINES.Championnats
                     cmd.Dispose();
 
                     List<List<int>> groupes = universites.GroupBy(u => new { u.Conference, u.Poule }).Select(g => g.Select(u => u.IdEquipe).ToList()).ToList();
-                    DateTime fin = CreerMatchs(groupes, Samedi(new DateTime(Calculs.GetAnneeDebut(), 11, 10)), true, NCAA_CONSTANTES.PHASE_REGULIERE_1);
+                    DateTime fin = Phases_DOMAINE.CreerMatchs(id_ncaa, groupes, Phases_DOMAINE.Prochain(new DateTime(Calculs.GetAnneeDebut(), 11, 10), DayOfWeek.Saturday), true, NCAA_CONSTANTES.PHASE_REGULIERE_1);
 
-                    ChangerAvancement(connev, NCAA_CONSTANTES.PHASE_REGULIERE_1);
+                    Phases_DOMAINE.ChangerAvancement(connev, id_ncaa, NCAA_CONSTANTES.PHASE_REGULIERE_1);
                     DateTime d = fin.AddDays(1);
                     Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new PassagePhase1Ncaa());
                 }
@@ -127,8 +127,8 @@ namespace BPM2014.DOMAINES.Championnats
             {
                 DoClassementNCAA(connev);
                 List<List<int>> conferences = Universites(connev).GroupBy(u => u.Conference).Select(g => g.Select(u => u.IdEquipe).ToList()).ToList();
-                DateTime fin = CreerMatchs(conferences, Samedi(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(3)), false, NCAA_CONSTANTES.PHASE_REGULIERE_2);
-                ChangerAvancement(connev, NCAA_CONSTANTES.PHASE_REGULIERE_2);
+                DateTime fin = Phases_DOMAINE.CreerMatchs(id_ncaa, conferences, Phases_DOMAINE.Prochain(Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(3), DayOfWeek.Saturday), false, NCAA_CONSTANTES.PHASE_REGULIERE_2);
+                Phases_DOMAINE.ChangerAvancement(connev, id_ncaa, NCAA_CONSTANTES.PHASE_REGULIERE_2);
                 DateTime d = fin.AddDays(1);
                 Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinSaisonReguliereNcaa(), 0, 1, NCAA_CONSTANTES.PLAYOFFS_TOUR_QUART);
             }
@@ -136,65 +136,6 @@ namespace BPM2014.DOMAINES.Championnats
             {
                 Monitoring.Exception("Probleme pour passer à la phase 2 de la NCAA,", e);
             }
-        }
-
-        /// <summary>
-        /// Matchs de chaque groupe (méthode du cercle, une exemptée si le groupe est impair), une
-        /// journée par semaine ; en aller-retour si allerRetour. Rend la date du dernier match.
-        /// </summary>
-        private static DateTime CreerMatchs(List<List<int>> groupes, DateTime debut, bool allerRetour, int type)
-        {
-            Calendrier_DAO dao = new Calendrier_DAO();
-            DateTime fin = debut;
-            foreach (List<int> groupe in groupes)
-            {
-                List<int> p = new List<int>(groupe);
-                if (p.Count < 2) continue;
-                if (p.Count % 2 == 1) p.Add(0);
-                int n = p.Count;
-                for (int tour = 0; tour < (allerRetour ? 2 : 1); tour++)
-                {
-                    for (int r = 0; r < n - 1; r++)
-                    {
-                        int journee = tour * (n - 1) + r + 1;
-                        for (int i = 0; i < n / 2; i++)
-                        {
-                            int a = p[i], b = p[n - 1 - i];
-                            if (a == 0 || b == 0) continue;
-                            bool aRecoit = ((r + i) % 2 == 0) != (tour == 1);
-                            int home = aRecoit ? a : b, away = aRecoit ? b : a;
-                            DateTime date = MemoireService.DecalerMatch(id_ncaa, home, away, debut.AddDays(7 * (journee - 1)), 0, 1);
-                            CalendrierMatch cm = new CalendrierMatch(id_ncaa, home, away, date, 0, 0, 0, 0, journee, 0, type);
-                            dao.PersisterUnMatch(ref cm, true);
-                            if (date > fin) fin = date;
-                        }
-                        int derniere = p[n - 1];
-                        p.RemoveAt(n - 1);
-                        p.Insert(1, derniere);
-                    }
-                }
-            }
-            return fin;
-        }
-
-        private static DateTime Samedi(DateTime date)
-        {
-            DateTime d = date.Date;
-            if (d <= Memoire.Partie.Partie_Memoire.DateActuelle.Date) d = Memoire.Partie.Partie_Memoire.DateActuelle.Date.AddDays(1);
-            while (d.DayOfWeek != DayOfWeek.Saturday) d = d.AddDays(1);
-            return d;
-        }
-
-        private static void ChangerAvancement(SqlCeConnection connev, int phase)
-        {
-            SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM avancement_championnat WHERE id_championnat=@id", connev);
-            cmd.Parameters.AddWithValue("@id", id_ncaa);
-            bool existe = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-            cmd = new SqlCeCommand(existe ? "UPDATE avancement_championnat SET avancement=@avancement WHERE id_championnat=@id" : "INSERT INTO avancement_championnat (id_championnat, avancement) VALUES (@id, @avancement)", connev);
-            cmd.Parameters.AddWithValue("@id", id_ncaa);
-            cmd.Parameters.AddWithValue("@avancement", phase);
-            cmd.ExecuteNonQuery();
-            cmd.Dispose();
         }
 
         /// <summary>
@@ -267,7 +208,7 @@ namespace BPM2014.DOMAINES.Championnats
                 if (tour == NCAA_CONSTANTES.PLAYOFFS_TOUR_QUART)
                 {
                     DoClassementNCAA(connev);
-                    ChangerAvancement(connev, NCAA_CONSTANTES.PHASE_PLAYOFFS);
+                    Phases_DOMAINE.ChangerAvancement(connev, id_ncaa, NCAA_CONSTANTES.PHASE_PLAYOFFS);
                 }
                 List<int> conferences = Universites(connev).Select(u => u.Conference).Distinct().Where(c => conference == 0 || c == conference).ToList();
                 DateTime date = Memoire.Partie.Partie_Memoire.DateActuelle.AddDays(1);
@@ -320,7 +261,7 @@ namespace BPM2014.DOMAINES.Championnats
                 List<int> equipes;
                 if (tour == NCAA_CONSTANTES.MARCH_MADNESS_TOUR_32)
                 {
-                    ChangerAvancement(connev, NCAA_CONSTANTES.PHASE_MARCH_MADNESS);
+                    Phases_DOMAINE.ChangerAvancement(connev, id_ncaa, NCAA_CONSTANTES.PHASE_MARCH_MADNESS);
                     List<int> champions = Universites(connev).Select(u => u.Conference).Distinct()
                         .SelectMany(c => Vainqueurs(connev, c, DernierTour(connev, c))).Where(v => v > 0).ToList();
                     List<int> autres = new List<int>();
@@ -383,13 +324,7 @@ namespace BPM2014.DOMAINES.Championnats
             int[] classement = { champion, finaliste };
             for (int i = 0; i < classement.Length; i++)
             {
-                cmd = new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) VALUES (@id_champ, @id_equipe, @position, @annee)", connev);
-                cmd.Parameters.AddWithValue("@id_champ", id_ncaa);
-                cmd.Parameters.AddWithValue("@id_equipe", classement[i]);
-                cmd.Parameters.AddWithValue("@position", i + 1);
-                cmd.Parameters.AddWithValue("@annee", annee);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
+                Phases_DOMAINE.InsererClassementFinal(connev, id_ncaa, classement[i], i + 1, annee);
                 Trophée_SVC.AjouterUnNouveauTrophe(classement[i], id_ncaa, i + 1, 0, 0, annee, Coachs_SVC.RechercherCoachIdEquipe(classement[i]), false);
             }
             RecompensesJoueur.GenererRecompensesAnnee(connev, id_ncaa);
