@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Documents;
 using System.Net.Sockets;
 using Classes;
 
@@ -65,6 +66,11 @@ namespace BPM2014
             }
         }
 
+        private void amis_Click(object sender, RoutedEventArgs e)
+        {
+            reseau.ajouterOnglet(new Onglet(new onglet_vue_amis(ClientServices.joueur)));
+        }
+
         internal void setJoueur(SerialisationJoueur ap)
         {
             if (ap == null)
@@ -97,6 +103,12 @@ namespace BPM2014
                 label_mdp.Visibility = Visibility.Hidden;
                 
                 label_connecte.Text = "Bienvenue " + ap.j.Pseudo + " !";
+                // lien vers l'onglet des amis du joueur connecté
+                Hyperlink h = new Hyperlink();
+                h.Inlines.Add(MemoireLangue.Langue.GetStringFromResources("RESEAU_ONGLET_VUE_AMIS"));
+                h.Click += new RoutedEventHandler(amis_Click);
+                label_connecte.Inlines.Add(" ");
+                label_connecte.Inlines.Add(h);
 
             }
             Update();
