@@ -265,31 +265,41 @@ namespace ServeurJeu
 
         #region Ports chat et refresh
 
-        private void RoutineChat(Socket socket)
+        /// <summary>
+        /// A chat or refresh connection belongs to the first waiting client from its address (garder
+        /// keeps it as that client's socket); each message it brings is handled under the lock.
+        /// </summary>
+        private void RoutineSecondaire(Socket socket, List<ClassClient> attente, Action<ClassClient> garder, string nom, Action<ClassClient, NetworkStream, Serialisation> traiter)
         {
             ClassClient client;
             lock (verrou)
             {
-                client = Associer(attenteChat, socket);
+                client = Associer(attente, socket);
                 if (client != null)
-                    client.SocketChat = socket;
+                    garder(client);
             }
             try
             {
                 NetworkStream ns = new NetworkStream(socket);
                 Serialisation s;
                 while (client != null && (s = Serialisation.Receive(ns)) != null)
-                {
-                    if (s is SerialisationMessage)
-                        lock (verrou)
-                            Relayer(((SerialisationMessage)s).m);
-                }
+                    lock (verrou)
+                        traiter(client, ns, s);
             }
             catch (Exception e)
             {
-                Console.WriteLine("Connexion chat terminee," + e.Message);
+                Console.WriteLine("Connexion " + nom + " terminee," + e.Message);
             }
             socket.Close();
+        }
+
+        private void RoutineChat(Socket socket)
+        {
+            RoutineSecondaire(socket, attenteChat, c => c.SocketChat = socket, "chat", (client, ns, s) =>
+            {
+                if (s is SerialisationMessage)
+                    Relayer(((SerialisationMessage)s).m);
+            });
         }
 
         /// <summary>
@@ -312,30 +322,12 @@ namespace ServeurJeu
 
         private void RoutineRefresh(Socket socket)
         {
-            ClassClient client;
-            lock (verrou)
+            RoutineSecondaire(socket, attenteRefresh, c => c.SocketRefresh = socket, "refresh", (client, ns, s) =>
             {
-                client = Associer(attenteRefresh, socket);
-                if (client != null)
-                    client.SocketRefresh = socket;
-            }
-            try
-            {
-                NetworkStream ns = new NetworkStream(socket);
-                Serialisation s;
-                while (client != null && (s = Serialisation.Receive(ns)) != null)
-                {
-                    SerialisationString m = s as SerialisationString;
-                    if (m != null && m._type == REFRESH)
-                        lock (verrou)
-                            Serialisation.Serialize(ns, Refresh(client));
-                }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine("Connexion refresh terminee," + e.Message);
-            }
-            socket.Close();
+                SerialisationString m = s as SerialisationString;
+                if (m != null && m._type == REFRESH)
+                    Serialisation.Serialize(ns, Refresh(client));
+            });
         }
 
         /// <summary>
