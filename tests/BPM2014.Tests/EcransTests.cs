@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
-using WELVIVO;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -49,27 +48,11 @@ namespace BPM2014.Tests
         }
     }
 
-    public class EcransPartieTests : IDisposable
+    public class EcransPartieTests : PartieTest
     {
-        class Textes : System.Resources.ResourceManager { public override string GetString(string name) { return name; } }
-
-        readonly TemplateDatabase _base = new TemplateDatabase();
-        readonly SqlCeConnection _c;
-        readonly System.Resources.ResourceManager _textes = MemoireLangue.Langue.RM;
-
         public EcransPartieTests()
         {
-            MemoireLangue.Langue.RM = new Textes();
             Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 8, 1, 1, 0, 0);
-            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-            _c.Open();
-        }
-
-        public void Dispose()
-        {
-            _c.Close();
-            _base.Dispose();
-            MemoireLangue.Langue.RM = _textes;
         }
 
         // The inbox and memory services are internal to the program: reached as the window reaches them.

@@ -17,45 +17,20 @@ using BPM2014_METIER.Matchs.Simule;
 using Memoire.Equipes;
 using Memoire.Joueurs;
 using Memoire.Partie;
-using WELVIVO;
 using Xunit;
 
 namespace BPM2014.Tests
 {
-    public class EvenementsTests : IDisposable
+    public class EvenementsTests : PartieTest
     {
-        readonly TemplateDatabase _base = new TemplateDatabase();
-        readonly SqlCeConnection _c;
         // The game's memory caches (MemoireService is internal to the program).
         static readonly Type Memoire = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
 
-        // The program's texts come from 001's resources; here every text is its own key.
-        class Textes : System.Resources.ResourceManager
-        {
-            public override string GetString(string name) { return name; }
-        }
-
         public EvenementsTests()
         {
-            MemoireLangue.Langue.RM = new Textes();
-            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-            _c.Open();
             Partie_Memoire.DateActuelle = new DateTime(2013, 7, 2);
             Partie_Memoire.Equipe_id = 1;
             Memoire.GetMethod("ChargerEvenements").Invoke(null, new object[] { _c });
-        }
-
-        public void Dispose()
-        {
-            _c.Close();
-            _base.Dispose();
-        }
-
-        object Valeur(string sql, int id)
-        {
-            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
-            cmd.Parameters.AddWithValue("@id", id);
-            return cmd.ExecuteScalar();
         }
 
         void Executer(string sql)
@@ -76,7 +51,7 @@ namespace BPM2014.Tests
                 Evenements_SVC.GererJourSuivant(_c, ev);
 
             Assert.Equal("fin_rapport_observation", jour.Single().Fonction.Nom);
-            Assert.Equal(1, Convert.ToInt32(Valeur("SELECT fin FROM DYN_observer WHERE id=@id", observation)));
+            Assert.Equal(1, Convert.ToInt32(Cmd("SELECT fin FROM DYN_observer WHERE id=@id", observation).ExecuteScalar()));
             Assert.Equal("calendrier", Evenement.rechercherEvenementsParDate(2, 7, 2013).Single().Fonction.Nom);
         }
 
@@ -93,34 +68,21 @@ namespace BPM2014.Tests
             Memoire.GetField("CorrespondanceIdCoachs").SetValue(null, idCoachs);
             foreach (int id in ids)
             {
-                Equipe equipe;
-                using (IDataReader r = new SqlCeCommand("SELECT * FROM DYN_equipe WHERE id_equipe=" + id, _c).ExecuteReader()) { r.Read(); equipe = new Equipe(r, _c); }
-                using (IDataReader r = new SqlCeCommand("SELECT * FROM DYN_coach WHERE equipe_id=" + id, _c).ExecuteReader())
-                    if (r.Read())
-                    {
-                        Coach coach = new Coach(r, _c, Partie_Memoire.DateActuelle);
-                        equipe.CoachId = coach.id_coach;
-                        idCoachs[coach.id_coach] = coachs.Count;
-                        coachs.Add(coach);
-                    }
+                Equipe equipe = LireEquipe(id, Partie_Memoire.DateActuelle, out Coach coach, out List<Joueur> joueurs);
+                if (coach != null)
+                {
+                    idCoachs[coach.id_coach] = coachs.Count;
+                    coachs.Add(coach);
+                }
                 equipe.Listej = new List<int>();
                 Equipes_Memoire.CorrespondanceIdEquipe[id] = Equipes_Memoire.ListeEquipe.Count;
                 Equipes_Memoire.ListeEquipe.Add(equipe);
-                using (IDataReader r = new SqlCeCommand("SELECT * FROM DYN_joueur WHERE team_id=" + id, _c).ExecuteReader())
-                    while (r.Read())
-                    {
-                        DYN_joueur dj = new DYN_joueur();
-                        for (int i = 0; i < r.FieldCount; i++)
-                        {
-                            var p = typeof(DYN_joueur).GetProperty(r.GetName(i));
-                            if (p != null && p.CanWrite && !r.IsDBNull(i))
-                                p.SetValue(dj, Convert.ChangeType(r.GetValue(i), Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
-                        }
-                        Joueur j = new Joueur(dj, Partie_Memoire.DateActuelle);
-                        Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = Joueurs_Memoire.ListeJoueurs.Count;
-                        Joueurs_Memoire.ListeJoueurs.Add(j);
-                        equipe.Listej.Add(j.EtatCivil.IdJoueur);
-                    }
+                foreach (Joueur j in joueurs)
+                {
+                    Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = Joueurs_Memoire.ListeJoueurs.Count;
+                    Joueurs_Memoire.ListeJoueurs.Add(j);
+                    equipe.Listej.Add(j.EtatCivil.IdJoueur);
+                }
             }
         }
 

@@ -4,7 +4,6 @@
 // does not run under Mono: the rows themselves are not read back here.)
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
@@ -15,66 +14,13 @@ using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Matchs.Simule;
-using WELVIVO;
 using Xunit;
 
 namespace BPM2014.Tests
 {
-    public class MatchLiveTests : IDisposable
+    public class MatchLiveTests : PartieTest
     {
-        class Textes : System.Resources.ResourceManager
-        {
-            public override string GetString(string name) { return name; }
-        }
-
-        readonly TemplateDatabase _base = new TemplateDatabase();
-        readonly SqlCeConnection _c;
         readonly DateTime _date = new DateTime(2013, 7, 1);
-        readonly System.Resources.ResourceManager _textes = MemoireLangue.Langue.RM;
-
-        public MatchLiveTests()
-        {
-            MemoireLangue.Langue.RM = new Textes();
-            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-            _c.Open();
-        }
-
-        public void Dispose()
-        {
-            _c.Close();
-            _base.Dispose();
-            MemoireLangue.Langue.RM = _textes;
-        }
-
-        SqlCeCommand Cmd(string sql, int id)
-        {
-            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
-            cmd.Parameters.AddWithValue("@id", id);
-            return cmd;
-        }
-
-        // The teams as the program keeps them in memory: DYN_equipe, DYN_coach, DYN_joueur rows.
-        void LireEquipe(int id, out Equipe equipe, out Coach coach, out List<Joueur> joueurs)
-        {
-            using (IDataReader r = Cmd("SELECT * FROM DYN_equipe WHERE id_equipe=@id", id).ExecuteReader()) { r.Read(); equipe = new Equipe(r, _c); }
-            using (IDataReader r = Cmd("SELECT * FROM DYN_coach WHERE equipe_id=@id", id).ExecuteReader()) { coach = r.Read() ? new Coach(r, _c, _date) : null; }
-            if (coach != null) equipe.CoachId = coach.id_coach;
-            joueurs = new List<Joueur>();
-            using (IDataReader r = Cmd("SELECT * FROM DYN_joueur WHERE team_id=@id ORDER BY joueur_id", id).ExecuteReader())
-            {
-                while (r.Read())
-                {
-                    DYN_joueur dj = new DYN_joueur();
-                    for (int i = 0; i < r.FieldCount; i++)
-                    {
-                        var p = typeof(DYN_joueur).GetProperty(r.GetName(i));
-                        if (p != null && p.CanWrite && !r.IsDBNull(i))
-                            p.SetValue(dj, Convert.ChangeType(r.GetValue(i), Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
-                    }
-                    joueurs.Add(new Joueur(dj, _date));
-                }
-            }
-        }
 
         [Fact]
         public void MatchEnDirect_DuPrematchALaFin_DonneLeResultatDuMatchJoue()
@@ -85,7 +31,7 @@ namespace BPM2014.Tests
             List<int> ordre = null;
             for (int e = 0; e < 2; e++)
             {
-                LireEquipe(e + 1, out equipes[e], out coachs[e], out List<Joueur> joueurs);
+                equipes[e] = LireEquipe(e + 1, _date, out coachs[e], out List<Joueur> joueurs);
                 if (e == 1)
                 {
                     // The user's line-up as composition_match saves it: the last five start, in
@@ -113,22 +59,8 @@ namespace BPM2014.Tests
             Assert.DoesNotContain(ordre.Last(), ids);
             Assert.Equal(12, m.Equipes[0].NbJoueur);
 
-            // Match_UC's loop: the engine runs; a player of the user's who must leave is replaced
-            // from the bench before play goes on.
-            for (int i = 0; i < 200000 && !m.Score.IsMatchTermine; i++)
-            {
-                m.SimulerUnTick(10);
-                if (m.EtatDuMatch != MatchJoue.CONSTANTE_EXPULSES && m.EtatDuMatch != MatchJoue.CONSTANTE_BLESSES) continue;
-                JoueurMatchJoue[] j = m.Equipes[1].Joueurs;
-                Func<int, bool> horsJeu = k => j[k].Stats.Faute >= m.Score.FauteMax || j[k].Blesse >= 2;
-                for (int k = 0, banc = 5; k < 5; k++)
-                {
-                    if (!horsJeu(k)) continue;
-                    while (banc < j.Length && horsJeu(banc)) banc++;
-                    m.Score.Changement[1][k] = ++banc;
-                }
-                m.GererChangements();
-            }
+            // Match_UC's loop, the user's team being the second (rank 1 above).
+            Jouer(m, () => m.Score.IsMatchTermine, 200000);
             Assert.True(m.Score.IsMatchTermine);
 
             MatchSimule ms = MatchEnDirect.Resultat(m);

@@ -3,8 +3,6 @@
 // rows as the program builds them, then the rules the live match rests on.
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Coachs;
@@ -17,74 +15,13 @@ using BPM2014_METIER.Matchs.Simule;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
-using WELVIVO;
 using Xunit;
 
 namespace BPM2014.Tests
 {
-    public class MetierMatchsTests : IDisposable
+    public class MetierMatchsTests : PartieTest
     {
-        // The program's texts come from 001's resources; here every text is its own key.
-        class Textes : System.Resources.ResourceManager
-        {
-            public override string GetString(string name) { return name; }
-        }
-
-        readonly TemplateDatabase _base = new TemplateDatabase();
-        readonly SqlCeConnection _c;
         readonly DateTime _date = new DateTime(2013, 7, 1);
-        readonly System.Resources.ResourceManager _textes = MemoireLangue.Langue.RM;
-
-        public MetierMatchsTests()
-        {
-            MemoireLangue.Langue.RM = new Textes();
-            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
-            _c.Open();
-        }
-
-        public void Dispose()
-        {
-            _c.Close();
-            _base.Dispose();
-            MemoireLangue.Langue.RM = _textes;
-        }
-
-        IDataReader Lire(string sql, int id)
-        {
-            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
-            cmd.Parameters.AddWithValue("@id", id);
-            return cmd.ExecuteReader();
-        }
-
-        Equipe LireEquipe(int id, out Coach coach)
-        {
-            Equipe equipe;
-            using (IDataReader r = Lire("SELECT * FROM DYN_equipe WHERE id_equipe=@id", id)) { r.Read(); equipe = new Equipe(r, _c); }
-            using (IDataReader r = Lire("SELECT * FROM DYN_coach WHERE equipe_id=@id", id)) { coach = r.Read() ? new Coach(r, _c, _date) : null; }
-            if (coach != null) equipe.CoachId = coach.id_coach;
-            return equipe;
-        }
-
-        // The DYN_joueur rows as entities (what EF hands to Joueurs_DAO), then new Joueur(row, date).
-        List<Joueur> LireJoueurs(int idEquipe)
-        {
-            List<Joueur> joueurs = new List<Joueur>();
-            using (IDataReader r = Lire("SELECT * FROM DYN_joueur WHERE team_id=@id ORDER BY joueur_id", idEquipe))
-            {
-                while (r.Read())
-                {
-                    DYN_joueur dj = new DYN_joueur();
-                    for (int i = 0; i < r.FieldCount; i++)
-                    {
-                        var p = typeof(DYN_joueur).GetProperty(r.GetName(i));
-                        if (p != null && p.CanWrite && !r.IsDBNull(i))
-                            p.SetValue(dj, Convert.ChangeType(r.GetValue(i), Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
-                    }
-                    joueurs.Add(new Joueur(dj, _date));
-                }
-            }
-            return joueurs;
-        }
 
         static CalendrierMatch Rencontre() { return new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0); }
 
@@ -117,35 +54,14 @@ namespace BPM2014.Tests
             EquipeMatchJoue[] equipes = new EquipeMatchJoue[2];
             for (int e = 0; e < 2; e++)
             {
-                Equipe equipe = LireEquipe(e + 1, out Coach coach);
-                equipes[e] = new EquipeMatchJoue(equipe, coach, LireJoueurs(e + 1), e);
+                Equipe equipe = LireEquipe(e + 1, _date, out Coach coach, out List<Joueur> joueurs);
+                equipes[e] = new EquipeMatchJoue(equipe, coach, joueurs, e);
             }
             MatchJoue m = new MatchJoue(Rencontre()) { Equipes = equipes, Systemes = Enumerable.Range(0, 6).Select(Systeme).ToList() };
             m.Salle = new SalleMatch(equipes[0].ObjetEquipe.Salle);
             m.CoefficientsPourBorner.InitialiserLesCoefficients();
             m.SetAutorisationsJoueurs();
             return m;
-        }
-
-        // The host's loop. When one of the user's players on court is sent off or injured, the
-        // match waits; the user then sends in a bench player and the host makes the changes.
-        static void Jouer(MatchJoue m, Func<bool> jusqua, int max = 20000)
-        {
-            for (int i = 0; i < max && !jusqua(); i++)
-            {
-                m.SimulerUnTick(10);
-                if (m.EtatDuMatch != MatchJoue.CONSTANTE_EXPULSES && m.EtatDuMatch != MatchJoue.CONSTANTE_BLESSES) continue;
-                JoueurMatchJoue[] j = m.Equipes[m.Score.UserId].Joueurs;
-                Func<int, bool> horsJeu = k => j[k].Stats.Faute >= m.Score.FauteMax || j[k].Blesse >= 2;
-                int banc = 5;
-                for (int k = 0; k < 5; k++)
-                {
-                    if (!horsJeu(k)) continue;
-                    while (banc < j.Length && horsJeu(banc)) banc++;
-                    m.Score.Changement[m.Score.UserId][k] = ++banc;
-                }
-                m.GererChangements();
-            }
         }
 
         [Fact]
@@ -155,9 +71,8 @@ namespace BPM2014.Tests
             ms.Equipes = new EquipeMatchSimule[2];
             for (int e = 0; e < 2; e++)
             {
-                Equipe equipe = LireEquipe(e + 1, out Coach coach);
+                Equipe equipe = LireEquipe(e + 1, _date, out Coach coach, out List<Joueur> joueurs);
                 EquipeMatchSimule em = new EquipeMatchSimule(equipe, coach, ms.ObjetMatch);
-                List<Joueur> joueurs = LireJoueurs(e + 1);
                 em.Joueurs = joueurs.Select((j, i) => new JoueurMatchSimule(j, i < 5 ? 1 : 0)).ToArray();
                 em.NbJoueur = joueurs.Count;
                 em.CalculerMoyenne();

@@ -1,9 +1,17 @@
-// Test helper: a fresh game made from the template databases that the build puts beside the tests
+// Test helpers: a fresh game made from the template databases that the build puts beside the tests
 // (database/BM_Database.sdf and database/sy.sdf, from 001_BPM2014/database/*.sql), copied to a new
 // temporary folder as new_partie copies them into the save folder, with WELVIVO.Connexion_Bdd pointed
-// at the copies. Dispose deletes the folder.
+// at the copies (Dispose deletes the folder); and PartieTest, the base of the tests on such a game.
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlServerCe;
 using System.IO;
+using BPM2014_METIER.Coachs;
+using BPM2014_METIER.Equipes;
+using BPM2014_METIER.Joueurs;
+using BPM2014_METIER.Matchs.Joue;
+using WELVIVO;
 
 namespace BPM2014.Tests
 {
@@ -29,6 +37,90 @@ namespace BPM2014.Tests
         public void Dispose()
         {
             try { Directory.Delete(Dossier, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// A game from the template with a connection _c open on it; the program's texts come from 001's
+    /// resources, here every text is its own key. Dispose gives the texts back.
+    /// </summary>
+    public abstract class PartieTest : IDisposable
+    {
+        class Textes : System.Resources.ResourceManager
+        {
+            public override string GetString(string name) { return name; }
+        }
+
+        readonly TemplateDatabase _base = new TemplateDatabase();
+        readonly System.Resources.ResourceManager _textes = MemoireLangue.Langue.RM;
+        protected readonly SqlCeConnection _c;
+
+        protected PartieTest()
+        {
+            MemoireLangue.Langue.RM = new Textes();
+            _c = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+            _c.Open();
+        }
+
+        public void Dispose()
+        {
+            _c.Close();
+            _base.Dispose();
+            MemoireLangue.Langue.RM = _textes;
+        }
+
+        protected SqlCeCommand Cmd(string sql, int id)
+        {
+            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
+            cmd.Parameters.AddWithValue("@id", id);
+            return cmd;
+        }
+
+        // A team as the program keeps it in memory: its DYN_equipe row, its coach (DYN_coach), and its
+        // DYN_joueur rows as entities (what EF hands to Joueurs_DAO), then new Joueur(row, date).
+        protected Equipe LireEquipe(int id, DateTime date, out Coach coach, out List<Joueur> joueurs)
+        {
+            Equipe equipe;
+            using (IDataReader r = Cmd("SELECT * FROM DYN_equipe WHERE id_equipe=@id", id).ExecuteReader()) { r.Read(); equipe = new Equipe(r, _c); }
+            using (IDataReader r = Cmd("SELECT * FROM DYN_coach WHERE equipe_id=@id", id).ExecuteReader()) { coach = r.Read() ? new Coach(r, _c, date) : null; }
+            if (coach != null) equipe.CoachId = coach.id_coach;
+            joueurs = new List<Joueur>();
+            using (IDataReader r = Cmd("SELECT * FROM DYN_joueur WHERE team_id=@id ORDER BY joueur_id", id).ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    DYN_joueur dj = new DYN_joueur();
+                    for (int i = 0; i < r.FieldCount; i++)
+                    {
+                        var p = typeof(DYN_joueur).GetProperty(r.GetName(i));
+                        if (p != null && p.CanWrite && !r.IsDBNull(i))
+                            p.SetValue(dj, Convert.ChangeType(r.GetValue(i), Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+                    }
+                    joueurs.Add(new Joueur(dj, date));
+                }
+            }
+            return equipe;
+        }
+
+        // The host's loop (Match_UC). When one of the user's players on court is sent off or injured,
+        // the match waits; the user then sends in a bench player and the host makes the changes.
+        protected static void Jouer(MatchJoue m, Func<bool> jusqua, int max = 20000)
+        {
+            for (int i = 0; i < max && !jusqua(); i++)
+            {
+                m.SimulerUnTick(10);
+                if (m.EtatDuMatch != MatchJoue.CONSTANTE_EXPULSES && m.EtatDuMatch != MatchJoue.CONSTANTE_BLESSES) continue;
+                JoueurMatchJoue[] j = m.Equipes[m.Score.UserId].Joueurs;
+                Func<int, bool> horsJeu = k => j[k].Stats.Faute >= m.Score.FauteMax || j[k].Blesse >= 2;
+                int banc = 5;
+                for (int k = 0; k < 5; k++)
+                {
+                    if (!horsJeu(k)) continue;
+                    while (banc < j.Length && horsJeu(banc)) banc++;
+                    m.Score.Changement[m.Score.UserId][k] = ++banc;
+                }
+                m.GererChangements();
+            }
         }
     }
 }
