@@ -11,24 +11,13 @@ using Xunit;
 
 namespace BPM2014.Tests
 {
-    public class ContratsTests : IDisposable
+    public class ContratsTests : PartieTest
     {
-        private readonly TemplateDatabase _partie = new TemplateDatabase();
-        private readonly SqlCeConnection _c;
-
         public ContratsTests()
         {
             Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 7, 1);
-            _c = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString);
-            _c.Open();
             Appeler("MemoireService", "ChargerEquipe", _c);
             Contrats_SVC.initialiserListeMemoireContrat(_c);
-        }
-
-        public void Dispose()
-        {
-            _c.Close();
-            _partie.Dispose();
         }
 
         // MemoireService and VirerJoueur are internal to the program.
@@ -39,9 +28,7 @@ namespace BPM2014.Tests
 
         private object Valeur(string sql, int id)
         {
-            SqlCeCommand cmd = new SqlCeCommand(sql, _c);
-            cmd.Parameters.AddWithValue("@id", id);
-            return cmd.ExecuteScalar();
+            return Cmd(sql, id).ExecuteScalar();
         }
 
         private int JoueurDe(int idt)
