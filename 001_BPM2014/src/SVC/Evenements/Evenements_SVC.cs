@@ -34,13 +34,7 @@ namespace BPM2014.SVC
             {
                 Evenement ev = new Evenement(id, date_jour, date_mois, date_annee, fonction, arg_id, arg_id2, arg_id3, arg_id4, arg_id5, arg_id6, arg_id7, arg_id8, arg_id9, arg_id10);
                 ev.Persist(null);
-                if (MemoireService.ListeEvenements != null)
-                {
-                    lock (MemoireService.ListeEvenements)
-                    {
-                        MemoireService.ListeEvenements.Add(ev);
-                    }
-                }
+                ModifierListeEnMemoire(l => l.Add(ev));
             }
             catch (Exception e)
             {
@@ -56,13 +50,7 @@ namespace BPM2014.SVC
             try
             {
                 new Evenements_DAO().SupprimerEvenement(ev);
-                if (MemoireService.ListeEvenements != null)
-                {
-                    lock (MemoireService.ListeEvenements)
-                    {
-                        MemoireService.ListeEvenements.Remove(ev);
-                    }
-                }
+                ModifierListeEnMemoire(l => l.Remove(ev));
             }
             catch (Exception e)
             {
@@ -78,17 +66,24 @@ namespace BPM2014.SVC
             try
             {
                 new Evenements_DAO().SupprimerEvenements(date);
-                if (MemoireService.ListeEvenements != null)
-                {
-                    lock (MemoireService.ListeEvenements)
-                    {
-                        MemoireService.ListeEvenements.RemoveAll(e => new DateTime(e.Date_annee, e.Date_mois, e.Date_jour) < date);
-                    }
-                }
+                ModifierListeEnMemoire(l => l.RemoveAll(e => new DateTime(e.Date_annee, e.Date_mois, e.Date_jour) < date));
             }
             catch (Exception e)
             {
                 Monitoring.Exception(e, nomClasse + " > SupprimerEvenements");
+            }
+        }
+
+        /// <summary>
+        /// La liste des événements en mémoire, quand elle est chargée, est modifiée sous son verrou.
+        /// </summary>
+        private static void ModifierListeEnMemoire(Action<List<Evenement>> modification)
+        {
+            if (MemoireService.ListeEvenements == null)
+                return;
+            lock (MemoireService.ListeEvenements)
+            {
+                modification(MemoireService.ListeEvenements);
             }
         }
 
