@@ -58,6 +58,7 @@ namespace BPM2014_METIER.Equipes
 
         private Objectif _objectifs;
         private Satisfaction _satisfaction;
+        [NonSerialized]
         private Salle.SalleXML _salle;
 
         #endregion

@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Equipes
     /// <summary>
     /// Classe Objectif, comporte les objectifs des équipes
     /// </summary>
+    [Serializable]
     public class Objectif
     {
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 namespace BPM2014_METIER.Equipes
 {
+    [Serializable]
     public class Satisfaction
     {
         private int _id;

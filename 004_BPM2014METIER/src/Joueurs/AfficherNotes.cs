@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Joueurs
     /// 26 notes sont rangées en quatre groupes : attaque (8), défense, physique et mental (6
     /// chacun) ; les index de GetVisibiliteAttribut sont ceux de Constantes_Aptitude.
     /// </summary>
+    [Serializable]
     public class AfficherNotes
     {
         // Index Constantes_Aptitude de chaque case des groupes ; -1 pour la régularité cachée, qui

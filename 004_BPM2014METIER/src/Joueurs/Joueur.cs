@@ -10,6 +10,7 @@ namespace BPM2014_METIER.Joueurs
     /// Player built from a DYN_joueur record; rating getters return 0 when the AfficherNotes rules
     /// say the value is hidden, while Moyenne, Valeur and Regularite always return the real figure.
     /// </summary>
+    [Serializable]
     public class Joueur
     {
 

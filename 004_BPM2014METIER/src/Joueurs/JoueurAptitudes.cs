@@ -5,6 +5,7 @@ namespace BPM2014_METIER.Joueurs
     /// <summary>
     /// Position aptitudes, handedness, and the player's average and value.
     /// </summary>
+    [Serializable]
     public class JoueurAptitudes
     {
 

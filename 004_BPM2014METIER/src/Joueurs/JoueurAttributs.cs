@@ -10,6 +10,7 @@ namespace BPM2014_METIER.Joueurs
     /// whole-number match values from them, and can write a single changed skill back to
     /// DYN_joueur.
     /// </summary>
+    [Serializable]
     public class JoueurAttributs
     {
         #region "Déclaration des attributs des joueurs"

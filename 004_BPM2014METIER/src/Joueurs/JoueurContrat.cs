@@ -1,6 +1,7 @@
 using BPM2014_METIER.Equipes;
 namespace BPM2014_METIER.Joueurs
 {
+    [System.Serializable]
     public class JoueurContrat
     {
         private int _salaire;

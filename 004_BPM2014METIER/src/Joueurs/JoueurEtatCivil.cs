@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Joueurs
     /// Identity and civil data of a player. Age is stored and only refreshed by CalculerAge in the
     /// derived class.
     /// </summary>
+    [Serializable]
     public class JoueurEtatCivil
     {
         protected int _joueur_id;
@@ -121,6 +122,7 @@ namespace BPM2014_METIER.Joueurs
     /// <summary>
     /// Adds birthplace, build, career and fame fields for screens that need the full record.
     /// </summary>
+    [Serializable]
     public class JoueurEtatCivilComplet : JoueurEtatCivil
     {
         protected string lieu_naissance;

@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Joueurs
     /// Integer character and behaviour codes of a player. The class only stores them and has no
     /// logic or database access of its own.
     /// </summary>
+    [System.Serializable]
     public class JoueurMental
     {
         private int _joueur_id;

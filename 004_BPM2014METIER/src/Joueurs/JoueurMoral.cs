@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Joueurs
     /// Morale components and fitness of a player. The class only stores them; the date of the last
     /// physical session is kept alongside.
     /// </summary>
+    [Serializable]
     public class JoueurMoral
     {
         #region "Attributs"

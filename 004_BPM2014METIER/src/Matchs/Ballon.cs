@@ -9,6 +9,7 @@ namespace BPM2014_METIER.Matchs
     /// <summary>
     /// Objet servant à réprésenter le ballon lors d'un match
     /// </summary>
+    [Serializable]
     public class Ballon
     {
         /// <summary>

@@ -9,6 +9,7 @@ namespace BPM2014_METIER.Matchs
     /// Holds one side of a match: team, coach and team totals. Subclasses supply the evaluation,
     /// average and stat calculations.
     /// </summary>
+    [Serializable]
     public abstract class EquipeMatch
     {
         private Equipe _objetEquipe;

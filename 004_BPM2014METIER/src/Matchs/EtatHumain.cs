@@ -5,6 +5,7 @@ namespace BPM2014_METIER.Matchs
     /// <summary>
     /// Un état (position et point qu'on regarde)
     /// </summary>
+    [System.Serializable]
     public class EtatHumain
     {
         /// <summary>

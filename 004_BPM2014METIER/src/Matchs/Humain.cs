@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Matchs
     /// <summary>
     /// Keeps one EtatHumain per tick, so the index into the list is the tick number.
     /// </summary>
+    [Serializable]
     public class Humain
     {
         /// <summary>

@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Matchs
     /// A player for one match: the stored player plus statistics, expulsion state and form for this
     /// game only.
     /// </summary>
+    [Serializable]
     public class JoueurMatch : Humain
     {
         private Joueur _joueur;

@@ -3,6 +3,7 @@ namespace BPM2014_METIER.Matchs
     /// <summary>
     /// Objet ephemere stockant les informations sur la derniere action effectuee.
     /// </summary>
+    [System.Serializable]
     internal class LastAction
     {
         /// <summary>

@@ -6,6 +6,7 @@ using BPM2014_METIER.Matchs.Reqs;
 
 namespace BPM2014_METIER.Matchs
 {
+    [Serializable]
     public abstract class Match
     {
         /// <summary>

@@ -15,6 +15,7 @@ namespace BPM2014_METIER.Matchs
         /// <summary>
         /// Implementation d'INotifyPropertyChanged
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged(string name)
         {

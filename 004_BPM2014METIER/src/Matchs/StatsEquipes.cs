@@ -11,6 +11,7 @@ namespace BPM2014_METIER.Matchs
     [Serializable]
     public class StatsEquipes : INotifyPropertyChanged
     {
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged(string name)
         {

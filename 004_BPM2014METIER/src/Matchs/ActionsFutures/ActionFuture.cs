@@ -5,6 +5,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// <summary>
     /// Classe représentant une action future du match.
     /// </summary>
+    [System.Serializable]
     public abstract class ActionFuture
     {
         /// <summary>

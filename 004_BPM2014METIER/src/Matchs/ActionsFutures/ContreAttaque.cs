@@ -4,6 +4,7 @@ using Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.ActionsFutures
 {
+    [System.Serializable]
     public class ContreAttaque : ActionFuture
     {
         /// <summary>

@@ -14,6 +14,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// Opening tip-off: it places every player and the ball, decides possession, sets up the
     /// inbound and starts the match.
     /// </summary>
+    [Serializable]
     public class EntreDeuxMilieuDeTerrain : ActionFuture
     {
         public EntreDeuxMilieuDeTerrain(MatchJoue _parent)

@@ -11,6 +11,7 @@ using Helper = Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.ActionsFutures
 {
+    [Serializable]
     public class FaireLancersFrancs : ActionFuture
     {
         #region Attributs

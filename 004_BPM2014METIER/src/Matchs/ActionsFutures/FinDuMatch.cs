@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// <summary>
     /// Action future de type fin du match
     /// </summary>
+    [Serializable]
     public class FinDuMatch : ActionFuture
     {
         /// <summary>

@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// Sets up play after a defensive rebound: the ball travels to the rebounder, a statistic is
     /// recorded, and then the ball is passed to the libero or the libero carries it up.
     /// </summary>
+    [Serializable]
     class RebondDefensif : ActionFuture
     {
         /// <summary>

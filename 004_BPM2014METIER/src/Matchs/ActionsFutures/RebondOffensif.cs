@@ -7,6 +7,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// Future action for an offensive rebound. JoueurQuiPrendLeRebond is a 1-based player rank,
     /// while RangEquipeDuJoueurQuiPrendLeRebond indexes Parent.Equipes directly.
     /// </summary>
+    [Serializable]
     public class RebondOffensif : ActionFuture
     {
         public int JoueurQuiPrendLeRebond { get; set; }

@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// Schedules the inbound after a made basket: player 4 takes the ball out and passes to player
     /// 1, who then brings it up under the chosen system.
     /// </summary>
+    [Serializable]
     public class RemiseEnJeuApresTirReussi : ActionFuture
     {
         public RemiseEnJeuApresTirReussi(Joue.MatchJoue _parent)

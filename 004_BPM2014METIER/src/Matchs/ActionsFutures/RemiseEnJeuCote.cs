@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// Sideline inbound: the same passer and receiver sequence as after a made basket, from the
     /// side positions.
     /// </summary>
+    [Serializable]
     public class RemiseEnJeuCote : ActionFuture
     {
         public RemiseEnJeuCote(Joue.MatchJoue _parent)

@@ -12,6 +12,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// <summary>
     /// Baseline inbound: it reuses the made-basket positions and their mirroring on both axes.
     /// </summary>
+    [Serializable]
     public class RemiseEnJeuFond : ActionFuture
     {
         public RemiseEnJeuFond(Joue.MatchJoue _parent)

@@ -6,6 +6,7 @@ using Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.ActionsFutures
 {
+    [System.Serializable]
     public class RemiseEnJeuMilieu : ActionFuture
     {
         public RemiseEnJeuMilieu(Joue.MatchJoue _parent)

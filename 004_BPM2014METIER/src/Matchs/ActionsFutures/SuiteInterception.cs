@@ -11,6 +11,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// <summary>
     /// Action future de type suite d'interception .
     /// </summary>
+    [Serializable]
     public class SuiteInterception : ActionFuture
     {
         /// <summary>

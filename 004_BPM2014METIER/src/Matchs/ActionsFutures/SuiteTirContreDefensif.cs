@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// <summary>
     /// Uilisée quand une équipe adverse a réalisée un contre
     /// </summary>
+    [Serializable]
     public class SuiteTirContreDefensif : ActionFuture
     {
         /// <summary>

@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
     /// <summary>
     /// Action future correspondant à l'arrivée de la balle sur un joueur adversaire ayant réalisé un contre
     /// </summary>
+    [Serializable]
     public class SuiteTirContreOffensif : ActionFuture
     {
         /// <summary>

@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Classe abstraite qui caractérise une action terminé, tous les arrêts de jeu vont hériter de cette classe, qui permet de mettre en place l'action future juste après cet arrêt de jeu
     /// </summary>
+    [System.Serializable]
     public abstract class ActionTerminee
     {
         private bool _isTerminee;

@@ -5,6 +5,7 @@ using Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.ActionsPrecedentes
 {
+    [System.Serializable]
     public class BallePerdue : ActionTerminee
     {
         public BallePerdue(bool isTermine, Joue.MatchJoue _parent)

@@ -5,6 +5,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// void dire que l'on ne fait rien à la fin de l'action, car la blessure prend du temps à revenir
     /// </summary>
+    [System.Serializable]
     public class Blessure : ActionTerminee
     {
         /// <summary>

@@ -12,6 +12,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Faute de tir ou de joueur.
     /// </summary>
+    [Serializable]
     public class Faute : ActionTerminee
     {
         public int JoueurQuiFaitLaFaute { get; set; }

@@ -10,6 +10,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// C'est une action terminée car on peut
     /// minuter les conséquences.
     /// </summary>
+    [System.Serializable]
     public class FauteLF : ActionTerminee
     {
         public FauteLF(bool isTermine, Joue.MatchJoue _parent)

@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Action terminée correspondant à la fin des 24 secondes de possession de l'équipe en attaque
     /// </summary>
+    [Serializable]
     public class Fin24Secondes : ActionTerminee
     {
         /// <summary>

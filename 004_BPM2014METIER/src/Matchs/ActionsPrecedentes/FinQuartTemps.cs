@@ -7,6 +7,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Action terminé de fin de quart temps
     /// </summary>
+    [Serializable]
     public class FinQuartTemps : ActionTerminee
     {
         /// <summary>

@@ -12,6 +12,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// Closes a steal: logs the commentary, gives possession to the stealing side, resets the shot
     /// clock and hands over to the follow-up action.
     /// </summary>
+    [Serializable]
     public class Interception : ActionTerminee
     {
         /// <summary>

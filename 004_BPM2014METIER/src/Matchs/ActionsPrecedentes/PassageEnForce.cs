@@ -10,6 +10,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Après un possible le jeu présente quelques instant d'attente.
     /// </summary>
+    [Serializable]
     public class PassageEnForce : ActionTerminee
     {
         public PassageEnForce(bool isTermine, Joue.MatchJoue _parent)

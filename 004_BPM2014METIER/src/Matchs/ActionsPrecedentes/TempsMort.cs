@@ -11,6 +11,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Un temps mort
     /// </summary>
+    [Serializable]
     public class TempsMort : ActionTerminee
     {
         /// <summary>

@@ -12,6 +12,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// Ends a shot that was blocked. It animates the block, picks who recovers the ball and returns
     /// the action that follows. Every step logs its errors and swallows them.
     /// </summary>
+    [Serializable]
     public class TirContre : ActionTerminee
     {
 

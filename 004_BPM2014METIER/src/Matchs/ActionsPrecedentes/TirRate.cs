@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// <summary>
     /// Classe representant le faite de rater un tir, calcul la trajectoire de la balle en utilisant la methode CalculerTrajectoireTirs
     /// </summary>
+    [Serializable]
     public class TirRate : ActionTerminee
     {
         #region Constructor

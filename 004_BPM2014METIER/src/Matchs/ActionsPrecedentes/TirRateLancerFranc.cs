@@ -14,6 +14,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// One free throw that misses; only the last throw of a series starts a rebound, earlier ones
     /// only draw the ball's flight.
     /// </summary>
+    [Serializable]
     public class TirRateLancerFranc : ActionTerminee
     {
         /// <summary>

@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// Ends a made shot. It animates the ball into the rim, records the stats, gives the ball to
     /// the other team and starts the inbound after a basket.
     /// </summary>
+    [Serializable]
     public class TirReussi : ActionTerminee
     {
         #region Constructor

@@ -14,6 +14,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
     /// One free throw that scores; the last throw in the series hands the ball over for the inbound
     /// after a made basket.
     /// </summary>
+    [Serializable]
     public class TirReussiLancerFranc : ActionTerminee
     {
         /// <summary>

@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Matchs.Evenements
     /// <summary>
     /// Event du match, effectue une action
     /// </summary>
+    [System.Serializable]
     public class Event
     {
         /// <summary>

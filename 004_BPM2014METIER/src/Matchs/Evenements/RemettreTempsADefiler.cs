@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Matchs.Evenements
     /// <summary>
     /// Restarts the game clock.
     /// </summary>
+    [System.Serializable]
     public class RemettreTempsADefiler : Event
     {
         /// <summary>

@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Matchs.Evenements
     /// <summary>
     /// Restarts the 24-second shot clock to a full count.
     /// </summary>
+    [System.Serializable]
     public class Reset24Secondes : Event
     {
         /// <summary>

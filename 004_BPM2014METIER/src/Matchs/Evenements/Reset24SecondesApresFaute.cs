@@ -3,6 +3,7 @@ using Transverse.Helper;
 
 namespace BPM2014_METIER.Matchs.Evenements
 {
+    [System.Serializable]
     class Reset24SecondesApresFaute : Event
     {
         /// <summary>

@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Matchs.Evenements
     /// <summary>
     /// Freezes the game clock, for example during a timeout.
     /// </summary>
+    [System.Serializable]
     public class StopperLeDefilementDuTemps : Event
     {
         /// <summary>

@@ -1,5 +1,6 @@
 namespace BPM2014_METIER.Matchs.Joue
 {
+    [System.Serializable]
     public class Bruitage
     {
         /// <summary>

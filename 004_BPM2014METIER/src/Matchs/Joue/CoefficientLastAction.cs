@@ -2,6 +2,7 @@ namespace BPM2014_METIER.Matchs.Joue
 {
     using System;
 
+    [Serializable]
     public class CoefficientLastAction
     {
         /// <summary>

@@ -12,6 +12,7 @@ namespace BPM2014_METIER.Matchs.Joue
     /// recent actions per side, and answers whether a given event is required or barred so the box
     /// score stays plausible.
     /// </summary>
+    [Serializable]
     public class Coefficients
     {
         private MatchJoue _matchParent;

@@ -5,6 +5,7 @@ namespace BPM2014_METIER.Matchs.Joue
     /// <summary>
     /// One commentary line, tied to the side it concerns and to a display time in milliseconds.
     /// </summary>
+    [Serializable]
     public class Commentaire
     {
         /// <summary>

@@ -15,6 +15,7 @@ namespace BPM2014_METIER.Matchs.Joue
     /// remplaçants ensuite), ses tactiques (défense, durée de possession, formation) et les
     /// instants, en temps écoulé, de ses derniers changements de tactique.
     /// </summary>
+    [Serializable]
     public class EquipeMatchJoue : EquipeMatch
     {
         #region Attributs

@@ -4,6 +4,7 @@ namespace BPM2014_METIER.Matchs.Joue
     /// Etat du score à un tick du match (ScoreMatch.AjouterEtatScoreActuel) : points, horloges et
     /// fautes d'équipe, relu par le tableau d'affichage.
     /// </summary>
+    [System.Serializable]
     public class EtatScore
     {
         public EtatScore(int pointsHome, int pointsAway)

@@ -19,10 +19,12 @@ namespace BPM2014_METIER.Matchs.Joue
     /// Live match state of one player. Fatigue and Moral are kept within 1 to 100, and shot
     /// permissions are stored as 0/1 ints that the bool properties expose.
     /// </summary>
+    [Serializable]
     public class JoueurMatchJoue : JoueurMatch, INotifyPropertyChanged
     {
         #region INotifyPropertyChanged Members
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion

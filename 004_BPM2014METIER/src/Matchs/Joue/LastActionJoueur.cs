@@ -3,6 +3,7 @@ namespace BPM2014_METIER.Matchs.Joue
     /// <summary>
     /// Pairs an action value with the elapsed time recorded for it; both are stored as given.
     /// </summary>
+    [System.Serializable]
     public class LastActionJoueur
     {
         public int Valeur { get; set; }

@@ -98,6 +98,7 @@ namespace BPM2014_METIER.Matchs.Joue
         public Ballon BallonDuMatch { get; set; }
         public int EncoursTimer;
         public List<BPM2014_METIER.Matchs.Evenements.Event> ListeDesEvenements { get; set; }
+        [field: NonSerialized]
         public Random Aleatoire { get; set; }
         public List<Bruitage> ListeDesBruitages { get; set; }
         public Coefficients CoefficientsPourBorner { get; set; }

@@ -11,6 +11,7 @@ namespace BPM2014_METIER.Matchs.Joue
     [Serializable]
     public class SalleMatch
     {
+        [NonSerialized]
         private SalleXML _salle;
 
         public int PourcentageBruit

@@ -3,6 +3,7 @@ namespace BPM2014_METIER.Matchs.Joue
     /// <summary>
     /// Groups a player id, team rank and a Statistiques set, all settable after creation.
     /// </summary>
+    [System.Serializable]
     public class StatistiquesPendings
     {
         public int IdJoueur { get; set; }

@@ -17,6 +17,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
     [XmlRootAttribute("Fondamental", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
     [XmlInclude(typeof(FondamentalOffensif))]
     [XmlInclude(typeof(FondamentalDefensif))]
+    [Serializable]
     public class Fondamental : IElementSysteme
     {
         #region les proprietes

@@ -16,6 +16,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
     [XmlRootAttribute("FondDef", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
     [XmlInclude(typeof(Defense.DefenseIndividuelle))]
     [XmlInclude(typeof(Defense.DefenseDeZone))]
+    [Serializable]
     public class FondamentalDefensif: Fondamental
     {
         #region les accesseurs

@@ -19,6 +19,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
     [XmlInclude(typeof(Attaque.DeplacementOffensifAvecBallon))]
     [XmlInclude(typeof(Attaque.ReceptionPasse))]
     [XmlInclude(typeof(Attaque.Passe))]
+    [Serializable]
     public class FondamentalOffensif : Fondamental
     {
         #region les accesseurs

@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// Classe métier de description d'un fondamental
     /// </summary>
     [XmlRoot("AttendreAvecBallon", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class AttendreAvecBallon : FondamentalOffensif
     {
         [XmlElement("dplb753")]

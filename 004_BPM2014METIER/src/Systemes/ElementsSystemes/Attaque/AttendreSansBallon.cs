@@ -13,6 +13,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// Classe métier de description d'un fondamental
     /// </summary>
     [XmlRoot("ASB745666", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class AttendreSansBallon : FondamentalOffensif
     {
         public override Boolean DoitPossederLaBalle

@@ -15,6 +15,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// Classe métier de description d'un fondamental
     /// </summary>
     [XmlRoot("DeplacementOffensifAvecBallon", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class DeplacementOffensifAvecBallon : FondamentalOffensif
     {
         public override Boolean DoitPossederLaBalle

@@ -14,6 +14,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// Classe métier de description d'un fondamental
     /// </summary>
     [XmlRoot("DeplacementOffensifSansBallon", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class DeplacementOffensifSansBallon : FondamentalOffensif
     {
         public override Boolean DoitPossederLaBalle

@@ -11,6 +11,7 @@ using MemoireLangue;
 namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
 {
     [XmlRootAttribute("FaireEcran", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class FaireEcran:FondamentalOffensif
     {
         #region les propriétées

@@ -15,6 +15,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// Classe métier de description d'un fondamental
     /// </summary>
     [XmlRoot("Passe", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class Passe : FondamentalOffensif
     {
         public override Boolean DoitPossederLaBalle

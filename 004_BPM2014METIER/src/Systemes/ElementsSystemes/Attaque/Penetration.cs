@@ -22,6 +22,7 @@ using System.Xml;
 namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
 {
     [XmlRoot("Penetration", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class Penetration : FondamentalOffensif
     {
         public override bool DoitPossederLaBalle

@@ -18,6 +18,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// Classe représentant une reception de passe
     /// </summary>
     [XmlRoot(ElementName = "ReceptionPasse", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+    [Serializable]
     public class ReceptionPasse : FondamentalOffensif
     {
         /// <summary>

@@ -19,6 +19,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
     /// resulting previous action.
     /// </summary>
     [ XmlRoot(ElementName = "Tir", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false) ]
+    [Serializable]
     public class Tir : FondamentalOffensif
     {
         /// <summary>

@@ -9,6 +9,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense
 	/// </summary>
 	[XmlInclude(typeof(Zone.ZonePress)), XmlInclude(typeof(Zone.Zone131)), XmlInclude(typeof(Zone.Zone23)), XmlInclude(typeof(Zone.Zone32))]
 	[XmlRoot("Def2z", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+	[Serializable]
 	public class DefenseDeZone : FondamentalDefensif
 	{
 		/// <summary>

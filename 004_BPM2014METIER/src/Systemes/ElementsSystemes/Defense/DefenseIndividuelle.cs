@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense
 	/// </summary>
 	[XmlInclude(typeof(Individuelle.IndivDemiTerrain)), XmlInclude(typeof(Individuelle.IndivToutTerrain))]
 	[XmlRoot("DefI", Namespace = "BPM2014_METIER.Systemes.ElementsSystemes", IsNullable = false)]
+	[Serializable]
 	public class DefenseIndividuelle : FondamentalDefensif
 	{
 		/// <summary>

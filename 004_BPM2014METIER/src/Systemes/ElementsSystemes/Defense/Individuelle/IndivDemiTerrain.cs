@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Individuelle
 	/// Half-court man-to-man: tight marking inside the attackers' offensive half, sagging at a set
 	/// distance from the basket elsewhere.
 	/// </summary>
+	[Serializable]
 	public class IndivDemiTerrain : DefenseIndividuelle
 	{
 		public IndivDemiTerrain()

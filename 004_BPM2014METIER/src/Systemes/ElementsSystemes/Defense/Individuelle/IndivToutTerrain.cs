@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Individuelle
 	/// Full-court man-to-man: the same tight marking as the half-court version, applied anywhere on
 	/// the floor.
 	/// </summary>
+	[Serializable]
 	public class IndivToutTerrain : DefenseIndividuelle
 	{
 		public IndivToutTerrain()

@@ -6,6 +6,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Zone
 	/// 1-3-1 zone defence: each defender holds one of five fixed rectangles, and TypeDeDefense
 	/// identifies it as 4.
 	/// </summary>
+	[Serializable]
 	public class Zone131 : DefenseDeZone
 	{
 		public Zone131()

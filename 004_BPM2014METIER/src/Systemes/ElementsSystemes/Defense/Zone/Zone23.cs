@@ -9,6 +9,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Zone
 	/// Zone defence where each defender keeps to one of five rectangles returned by GetZone1 to
 	/// GetZone5, and follows the ball only while already standing inside it.
 	/// </summary>
+	[Serializable]
 	public class Zone23  : DefenseDeZone
 	{
 		public Zone23()

@@ -8,6 +8,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Zone
 	/// <summary>
 	/// Zone defence with the same movement logic as Zone23 but a different five-rectangle layout.
 	/// </summary>
+	[Serializable]
 	public class Zone32 : DefenseDeZone
 	{
 		public Zone32()

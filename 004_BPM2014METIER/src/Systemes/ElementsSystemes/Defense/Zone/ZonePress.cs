@@ -9,6 +9,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Defense.Zone
 	/// Full-court press: same zone logic as the other zone defences, but the defender moves at
 	/// speed 3 instead of 2.
 	/// </summary>
+	[Serializable]
 	public class ZonePress : DefenseDeZone
 	{
 		public ZonePress()
