@@ -7,6 +7,11 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Threading.Tasks;
 using BPM2014.Modules.matchs;
 using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Coachs;
@@ -82,6 +87,52 @@ namespace BPM2014.Tests
             // The man of the match is the best of the match played, the winners' players counting more.
             JoueurMatchSimule homme = ms.Equipes.SelectMany(em => em.Joueurs).OrderByDescending(j => j.Stats.valeurHommeDuMatch).First();
             Assert.Equal(homme.ObjetJoueur.EtatCivil.IdJoueur, ms.HommeDuMatch);
+        }
+
+        // Job 63: the host sends the match being played as ThreadClientMatch sends it, here on loopback;
+        // the guest reads it as routineEcouteMatch does. Mono has no WPF: the formatter reads every
+        // method signature of the types it writes, and two engine types name Color and Brush, so they
+        // resolve to empty types here.
+        [Fact]
+        public void MatchEnReseau_LeMatchEnvoyeArriveChezLInvite()
+        {
+            ResolveEventHandler wpf = (o, a) => !a.Name.StartsWith("PresentationCore,") ? null : _wpf ?? (_wpf = PresentationCoreVide(a.Name));
+            AppDomain.CurrentDomain.AssemblyResolve += wpf;
+            Equipe[] equipes = new Equipe[2];
+            Coach[] coachs = new Coach[2];
+            List<Joueur>[] joueurs = new List<Joueur>[2];
+            for (int e = 0; e < 2; e++)
+                equipes[e] = LireEquipe(e + 1, _date, out coachs[e], out joueurs[e]);
+            MatchJoue m = MatchEnDirect.Creer(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), equipes, coachs, joueurs,
+                0, 10, 5, MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
+            Jouer(m, () => m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
+
+            TcpListener invite = new TcpListener(IPAddress.Loopback, 0);
+            invite.Start();
+            using (ThreadClientMatch._clientMatch = new TcpClient("127.0.0.1", ((IPEndPoint)invite.LocalEndpoint).Port))
+            using (Socket s = invite.AcceptSocket())
+            {
+                s.ReceiveTimeout = 10000;
+                Task envoi = Task.Run(() => ThreadClientMatch.envoyerMessage(new SerialisationInfoMatch(m)));
+                MatchJoue recu = ((SerialisationInfoMatch)Classes.Serialisation.Receive(new NetworkStream(s))).m;
+                envoi.Wait();
+                Assert.Equal(m.Score.GetPointsHome(), recu.Score.GetPointsHome());
+                Assert.Equal(m.Score.GetPointsAway(), recu.Score.GetPointsAway());
+                for (int e = 0; e < 2; e++)
+                    Assert.Equal(m.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur), recu.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
+            }
+            invite.Stop();
+            AppDomain.CurrentDomain.AssemblyResolve -= wpf;
+        }
+
+        static Assembly _wpf;
+
+        static Assembly PresentationCoreVide(string nom)
+        {
+            ModuleBuilder mb = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(nom), AssemblyBuilderAccess.Run).DefineDynamicModule("PresentationCore");
+            mb.DefineType("System.Windows.Media.Color", TypeAttributes.Public | TypeAttributes.Sealed, typeof(ValueType)).CreateType();
+            mb.DefineType("System.Windows.Media.Brush", TypeAttributes.Public).CreateType();
+            return mb.Assembly;
         }
     }
 }
