@@ -706,7 +706,8 @@ namespace BPM2014.SVC
 
         /// <summary>
         /// 30 juin : la satisfaction de fin de saison de chaque équipe pro compare sa place finale
-        /// à ses objectifs, puis les objectifs de la saison suivante sont fixés.
+        /// dans son championnat (classement final, sinon saison régulière) à ses objectifs, puis les
+        /// objectifs de la saison suivante sont fixés.
         /// </summary>
         public static void FinirObjectifsSaison(SqlCeConnection connev)
         {
@@ -716,12 +717,9 @@ namespace BPM2014.SVC
                 {
                     if (e == null || e.IdEquipe == 0)
                         continue;
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT position FROM DYN_classement_final WHERE id_equipe=@idt AND annee_debut_championnat=@annee", connev);
-                    cmd.Parameters.AddWithValue("@idt", e.IdEquipe);
-                    cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
-                    object o = cmd.ExecuteScalar();
-                    cmd.Dispose();
-                    int place = o == null || o == DBNull.Value ? Classement_SVC.getClassementFromIdt(e.IdEquipe, e.ChampionnatId, connev) : Convert.ToInt32(o);
+                    int place = Classement_SVC.getClassementFinalFromIdt(e.IdEquipe, e.ChampionnatId, connev);
+                    if (place == 0)
+                        place = Classement_SVC.getClassementFromIdt(e.IdEquipe, e.ChampionnatId, connev);
                     if (place > 0)
                         Equipes.Satisfaction_SVC.modifierSatisfactionFinSaison(e.IdEquipe, place, 0, false);
                 }
