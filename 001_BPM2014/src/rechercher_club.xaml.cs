@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using MemoireLangue;
 using BPM2014_METIER.Equipes;
 using BPM2014.SVC.Championnats;
+using BPM2014.SVC.Equipes;
 using CONSTANTES.Equipes;
 using Transverse.Helper;
 
@@ -37,9 +38,9 @@ namespace BPM2014
             try
             {
                 _Data = new ObservableCollection<ClubSansCoach>();
-                foreach (Equipe e in Memoire.Equipes.Equipes_Memoire.ListeEquipe)
+                foreach (Equipe e in Equipes_SVC.RechercherEquipeSansCoachs())
                 {
-                    if (e.CoachId == 0 && e.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO && e.ChampionnatId > 0)
+                    if (e.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO && e.ChampionnatId > 0)
                         _Data.Add(new ClubSansCoach(e.IdEquipe, e.NomCourtEquipe, Championnats_SVC.RechercherChampionnatParId(e.ChampionnatId).NomChamp));
                 }
                 dataGrid1.ItemsSource = _Data;
