@@ -127,11 +127,8 @@ namespace BPM2014
         private void AfficherTexteMessage(int type, int[] infos)
         {
             int[] champs = ChampsMessage(type);
+            // infos[0] reste à 0 : un champ 0 (aucun) donne l'id 0
             int idj = infos[champs[0]], idt = infos[champs[1]], idl = infos[champs[2]], idm = infos[champs[3]];
-            if (champs[0] == 0) idj = 0;
-            if (champs[1] == 0) idt = 0;
-            if (champs[2] == 0) idl = 0;
-            if (champs[3] == 0) idm = 0;
 
             string cle = "MESSAGE_" + type + "_0";
             if (type == 33 || type == 34)
