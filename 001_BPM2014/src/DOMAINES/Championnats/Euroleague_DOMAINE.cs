@@ -404,14 +404,10 @@ namespace BPM2014.DOMAINES.Championnats
                     Championnat champ = Championnats_SVC.RechercherChampionnatParId(id_euroleague);
                     champ.ListEquipes.Remove(perdant);
 
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT tour, serie_nb FROM DYN_euroleague_preliminaire WHERE id_match=@id_match", connev);
-                    cmd.Parameters.AddWithValue("@id_match", matchid);
-                    IDataReader r = cmd.ExecuteReader();
-                    r.Read();
-                    int tour = Convert.ToInt32(r["tour"]), serie = Convert.ToInt32(r["serie_nb"]);
-                    r.Dispose();
+                    DYN_euroleague_preliminaire prelim = Euroleague_Calendrier_DAO.RechercherMatchPrelim(matchid);
+                    int tour = prelim.tour.Value, serie = prelim.serie_nb.Value;
 
-                    cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=@tour AND serie_nb=@serie AND annee=@annee", connev);
+                    SqlCeCommand cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=@tour AND serie_nb=@serie AND annee=@annee", connev);
                     cmd.Parameters.AddWithValue("@tour", tour + 1);
                     cmd.Parameters.AddWithValue("@serie", (serie + 1) / 2);
                     cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
@@ -453,14 +449,12 @@ namespace BPM2014.DOMAINES.Championnats
                 using (SqlCeConnection connev = new SqlCeConnection(Connexion_Bdd.ConnexionString))
                 {
                     connev.Open();
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT match FROM DYN_euroleague_playoffs WHERE id_match=@id_match", connev);
-                    cmd.Parameters.AddWithValue("@id_match", matchid);
-                    int serie = Convert.ToInt32(cmd.ExecuteScalar());
+                    int serie = Euroleague_Calendrier_DAO.RechercherMatchPlayoffsParId(matchid).match.Value;
                     int victoiresMax = Euroleague_CONSTANTES.NB_MATCHS_EQUIPE_PLAYOFFS / 2 + 1;
                     if (VictoiresSerie(connev, serie).Values.Any(v => v >= victoiresMax))
                     {
                         List<int> restants = new List<int>();
-                        cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_playoffs WHERE match=@serie AND annee=@annee AND id_match NOT IN (SELECT id_match FROM DYN_resultat)", connev);
+                        SqlCeCommand cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_playoffs WHERE match=@serie AND annee=@annee AND id_match NOT IN (SELECT id_match FROM DYN_resultat)", connev);
                         cmd.Parameters.AddWithValue("@serie", serie);
                         cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
                         IDataReader r = cmd.ExecuteReader();
@@ -474,8 +468,8 @@ namespace BPM2014.DOMAINES.Championnats
                             cmd.Parameters.AddWithValue("@id_match", id);
                             cmd.ExecuteNonQuery();
                         }
+                        cmd.Dispose();
                     }
-                    cmd.Dispose();
                 }
             }
             catch (Exception e)
@@ -490,17 +484,10 @@ namespace BPM2014.DOMAINES.Championnats
             mut.WaitOne();
             try
             {
-                using (SqlCeConnection connev = new SqlCeConnection(Connexion_Bdd.ConnexionString))
+                if (Euroleague_Calendrier_DAO.RechercherMatchF4ParID(matchid).tour == Euroleague_CONSTANTES.F4_TOUR_DEMIES)
                 {
-                    connev.Open();
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT tour FROM DYN_euroleague_final4 WHERE id_match=@id_match", connev);
-                    cmd.Parameters.AddWithValue("@id_match", matchid);
-                    if (Convert.ToInt32(cmd.ExecuteScalar()) == Euroleague_CONSTANTES.F4_TOUR_DEMIES)
-                    {
-                        Placer(connev, Euroleague_CONSTANTES.F4_TOUR_FINALE, gagnant);
-                        Placer(connev, Euroleague_CONSTANTES.F4_TOUR_PETITE_FINALE, perdant);
-                    }
-                    cmd.Dispose();
+                    Placer(Euroleague_CONSTANTES.F4_TOUR_FINALE, gagnant);
+                    Placer(Euroleague_CONSTANTES.F4_TOUR_PETITE_FINALE, perdant);
                 }
             }
             catch (Exception e)
@@ -511,13 +498,9 @@ namespace BPM2014.DOMAINES.Championnats
             Connexion_Bdd.SaveChangesCurrent();
         }
 
-        private static void Placer(SqlCeConnection connev, int tour, int idt)
+        private static void Placer(int tour, int idt)
         {
-            SqlCeCommand cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_final4 WHERE tour=@tour AND annee=@annee", connev);
-            cmd.Parameters.AddWithValue("@tour", tour);
-            cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
-            CalendrierMatch cm = Calendrier_SVC.RechercherMatchFromId(Convert.ToInt32(cmd.ExecuteScalar()));
-            cmd.Dispose();
+            CalendrierMatch cm = Euroleague_Calendrier_DAO.RechercherMatchF4ParTour(tour, Calculs.GetAnneeDebut());
             if (cm.equipeAway == 0) cm.equipeAway = idt; else cm.equipeHome = idt;
             EnleverMatch(idt, cm, id_euroleague);
             new Calendrier_DAO().PersisterUnMatch(ref cm, true);
@@ -610,8 +593,8 @@ namespace BPM2014.DOMAINES.Championnats
             try
             {
                 int annee = Calculs.GetAnneeDebut();
-                int[] finale = VainqueurEtPerdant(connev, Euroleague_CONSTANTES.F4_TOUR_FINALE);
-                int[] petiteFinale = VainqueurEtPerdant(connev, Euroleague_CONSTANTES.F4_TOUR_PETITE_FINALE);
+                int[] finale = VainqueurEtPerdant(Euroleague_CONSTANTES.F4_TOUR_FINALE);
+                int[] petiteFinale = VainqueurEtPerdant(Euroleague_CONSTANTES.F4_TOUR_PETITE_FINALE);
                 int[] classement = { finale[0], finale[1], petiteFinale[0], petiteFinale[1] };
                 for (int i = 0; i < classement.Length; i++)
                 {
@@ -631,13 +614,9 @@ namespace BPM2014.DOMAINES.Championnats
             Connexion_Bdd.SaveChangesCurrent();
         }
 
-        private static int[] VainqueurEtPerdant(SqlCeConnection connev, int tour)
+        private static int[] VainqueurEtPerdant(int tour)
         {
-            SqlCeCommand cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_final4 WHERE tour=@tour AND annee=@annee", connev);
-            cmd.Parameters.AddWithValue("@tour", tour);
-            cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
-            CalendrierMatch cm = Calendrier_SVC.RechercherMatchFromId(Convert.ToInt32(cmd.ExecuteScalar()));
-            cmd.Dispose();
+            CalendrierMatch cm = Euroleague_Calendrier_DAO.RechercherMatchF4ParTour(tour, Calculs.GetAnneeDebut());
             int[] scores = Calendrier_SVC.RechercherResultatMatch(cm.match_id);
             return scores[0] > scores[1] ? new[] { cm.equipeHome, cm.equipeAway } : new[] { cm.equipeAway, cm.equipeHome };
         }
