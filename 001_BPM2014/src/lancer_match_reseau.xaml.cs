@@ -75,6 +75,8 @@ namespace BPM2014
 
                     RemplirSystemes(connev);
 
+                    // le match de la partie en ligne, que l'hôte fait avancer et envoie
+                    ThreadClientMatch._infosMatch = BPM2014.Modules.matchs.MatchEnDirect.Creer(_p.p, BPM2014.Modules.matchs.MatchEnDirect.ChargerSystemes(connev, "tactiques\\systemes"));
                     connev.Close();
 
 

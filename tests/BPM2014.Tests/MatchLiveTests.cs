@@ -4,6 +4,7 @@
 // does not run under Mono: the rows themselves are not read back here.)
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using BPM2014.Modules.matchs;
 using BPM2014_METIER.Calendrier;
@@ -89,22 +91,23 @@ namespace BPM2014.Tests
             Assert.Equal(homme.ObjetJoueur.EtatCivil.IdJoueur, ms.HommeDuMatch);
         }
 
-        // Job 63: the host sends the match being played as ThreadClientMatch sends it, here on loopback;
-        // the guest reads it as routineEcouteMatch does. Mono has no WPF: the formatter reads every
-        // method signature of the types it writes, and two engine types name Color and Brush, so they
-        // resolve to empty types here.
+        // Job 63: the host builds the match of the online game (its two teams as they travel with it, here
+        // the template's first two) and sends it as ThreadClientMatch sends it, here on loopback; the guest
+        // reads it as routineEcouteMatch does. Mono has no WPF: the formatter reads every method signature
+        // of the types it writes, and two engine types name Color and Brush, so they resolve to empty types.
         [Fact]
-        public void MatchEnReseau_LeMatchEnvoyeArriveChezLInvite()
+        public void MatchEnReseau_LeMatchDeLHoteArriveChezLInvite()
         {
             ResolveEventHandler wpf = (o, a) => !a.Name.StartsWith("PresentationCore,") ? null : _wpf ?? (_wpf = PresentationCoreVide(a.Name));
             AppDomain.CurrentDomain.AssemblyResolve += wpf;
-            Equipe[] equipes = new Equipe[2];
-            Coach[] coachs = new Coach[2];
-            List<Joueur>[] joueurs = new List<Joueur>[2];
-            for (int e = 0; e < 2; e++)
-                equipes[e] = LireEquipe(e + 1, _date, out coachs[e], out joueurs[e]);
-            MatchJoue m = MatchEnDirect.Creer(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), equipes, coachs, joueurs,
-                0, 10, 5, MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
+            Classes.Partie p = new Classes.Partie(null, Classes.TypePartie.Carriere_coach);
+            p.EquipeHost = new Classes.EquipeMatch(0, "Team A", "Team A", "team_a", "TA", 1, "Team A City", 0, -16777011, -32944);
+            p.EquipeInvite = new Classes.EquipeMatch(0, "Team B", "Team B", "team_b", "TB", 1, "Team B City", 0, -16777011, -32944);
+            p.JoueursHost = JoueursEnLigne(1);
+            p.JoueursInvite = JoueursEnLigne(2);
+            MatchJoue m = MatchEnDirect.Creer(p, MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
+            Assert.Equal(6, m.Systemes.Count);
+            Assert.Equal(p.JoueursInvite.Select(j => j.joueur_nom), m.Equipes[1].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
             Jouer(m, () => m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
 
             TcpListener invite = new TcpListener(IPAddress.Loopback, 0);
@@ -119,10 +122,32 @@ namespace BPM2014.Tests
                 Assert.Equal(m.Score.GetPointsHome(), recu.Score.GetPointsHome());
                 Assert.Equal(m.Score.GetPointsAway(), recu.Score.GetPointsAway());
                 for (int e = 0; e < 2; e++)
-                    Assert.Equal(m.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur), recu.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
+                    Assert.Equal(m.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom), recu.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
             }
             invite.Stop();
             AppDomain.CurrentDomain.AssemblyResolve -= wpf;
+        }
+
+        // A team's players as the online game carries them (onglet_creation_partie): JoueurMatch, the
+        // DYN_joueur row by column name.
+        List<Classes.JoueurMatch> JoueursEnLigne(int equipe)
+        {
+            List<Classes.JoueurMatch> joueurs = new List<Classes.JoueurMatch>();
+            using (IDataReader r = Cmd("SELECT * FROM DYN_joueur WHERE team_id=@id ORDER BY joueur_id", equipe).ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    object j = FormatterServices.GetUninitializedObject(typeof(Classes.JoueurMatch));
+                    for (int i = 0; i < r.FieldCount; i++)
+                    {
+                        FieldInfo f = typeof(Classes.JoueurMatch).GetField(r.GetName(i));
+                        if (f != null && !r.IsDBNull(i))
+                            f.SetValue(j, Convert.ChangeType(r.GetValue(i), f.FieldType));
+                    }
+                    joueurs.Add((Classes.JoueurMatch)j);
+                }
+            }
+            return joueurs;
         }
 
         static Assembly _wpf;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using System.Xml.Serialization;
 using BPM2014.SVC;
@@ -76,6 +77,43 @@ namespace BPM2014.Modules.matchs
                 Monitoring.Exception(e, nomClasse + " > Creer");
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Le match en réseau chez l'hôte (lancer_match_reseau.Depart), l'hôte à domicile : les deux
+        /// équipes de la partie en ligne, lignes DYN_equipe et DYN_joueur venues avec elle (EquipeMatch,
+        /// JoueurMatch, aux noms des colonnes ; une colonne qu'elles ne portent pas vaut 0), et les
+        /// systèmes de la sauvegarde de l'hôte.
+        /// </summary>
+        public static MatchJoue Creer(Classes.Partie p, List<Systeme> systemes)
+        {
+            Classes.EquipeMatch[] em = { p.EquipeHost, p.EquipeInvite };
+            List<Classes.JoueurMatch>[] jm = { p.JoueursHost, p.JoueursInvite };
+            Equipe[] equipes = new Equipe[2];
+            List<Joueur>[] joueurs = new List<Joueur>[2];
+            for (int e = 0; e < 2; e++)
+            {
+                equipes[e] = new Equipe { IdEquipe = e + 1, NomEquipe = em[e].nom_equipe, NomCourtEquipe = em[e].nom_court_equipe, abrev_logo = em[e].abrev_logo,
+                    abrev_nom = em[e].abrev_nom, pays_id = em[e].pays_id, ville = em[e].ville, type_jeu = em[e].type_jeu, couleur_home = em[e].couleur_home, couleur_away = em[e].couleur_away };
+                joueurs[e] = new List<Joueur>();
+                foreach (Classes.JoueurMatch j in jm[e])
+                {
+                    DYN_joueur dj = new DYN_joueur();
+                    foreach (PropertyInfo pi in typeof(DYN_joueur).GetProperties())
+                    {
+                        Type type = Nullable.GetUnderlyingType(pi.PropertyType);
+                        FieldInfo champ = typeof(Classes.JoueurMatch).GetField(pi.Name);
+                        if (champ != null)
+                            pi.SetValue(dj, Convert.ChangeType(champ.GetValue(j), type ?? pi.PropertyType));
+                        else if (type != null)
+                            pi.SetValue(dj, Activator.CreateInstance(type));
+                    }
+                    dj.joueur_id = 100 * e + joueurs[e].Count + 1;
+                    dj.team_id = e + 1;
+                    joueurs[e].Add(new Joueur(dj, p.Date));
+                }
+            }
+            return Creer(new CalendrierMatch(0, 1, 2, p.Date, em[0].pays_id, 0, 0, 0, 0), equipes, new Coach[2], joueurs, 0, 10, 5, systemes);
         }
 
         /// <summary>
