@@ -6,6 +6,7 @@ using System.Linq;
 using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Equipes;
 using BPM2014.DAO.Calendriers;
+using BPM2014.DAO.Championnats;
 using BPM2014.DAO.Classements;
 using BPM2014.Metier.Evenements;
 using BPM2014.SVC;
@@ -251,7 +252,8 @@ namespace BPM2014.DOMAINES.Championnats
 
         /// <summary>
         /// Tour de la March Madness : au premier, les champions de conférence puis les meilleures
-        /// équipes aux points, 64 au plus (une puissance de deux), la meilleure contre la moins bonne ;
+        /// équipes au pourcentage de victoires (NCAA_DAO.RechercherEquipesMarchMadness), 64 au plus
+        /// (une puissance de deux), la meilleure contre la moins bonne ;
         /// ensuite les vainqueurs du tour d'avant. Après la finale, le classement final.
         /// </summary>
         public static void AvancementMarchMadness(SqlCeConnection connev, int tour)
@@ -262,16 +264,9 @@ namespace BPM2014.DOMAINES.Championnats
                 if (tour == NCAA_CONSTANTES.MARCH_MADNESS_TOUR_32)
                 {
                     Phases_DOMAINE.ChangerAvancement(connev, id_ncaa, NCAA_CONSTANTES.PHASE_MARCH_MADNESS);
-                    List<int> champions = Universites(connev).Select(u => u.Conference).Distinct()
+                    List<int> qualifies = Universites(connev).Select(u => u.Conference).Distinct()
                         .SelectMany(c => Vainqueurs(connev, c, DernierTour(connev, c))).Where(v => v > 0).ToList();
-                    List<int> autres = new List<int>();
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT idt FROM DYN_classement_divisions WHERE idl=@idl ORDER BY points DESC, victoire DESC", connev);
-                    cmd.Parameters.AddWithValue("@idl", id_ncaa);
-                    IDataReader r = cmd.ExecuteReader();
-                    while (r.Read()) autres.Add(Convert.ToInt32(r["idt"]));
-                    r.Dispose();
-                    cmd.Dispose();
-                    List<int> qualifies = champions.Concat(autres.Where(a => !champions.Contains(a))).ToList();
+                    new NCAA_DAO().RechercherEquipesMarchMadness(ref qualifies);
                     equipes = Tableau(qualifies.Take(PuissanceDeDeux(Math.Min(NB_EQUIPES_MARCH_MADNESS, qualifies.Count))).ToList());
                 }
                 else
