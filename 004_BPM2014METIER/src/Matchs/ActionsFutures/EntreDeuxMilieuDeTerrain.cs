@@ -71,7 +71,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
 
                 // This is set only if no earlier step threw. After a logged exception the match
                 // keeps its previous state.
-                Parent.EtatDuMatch = EtatMatch.MatchEncours;
+                Parent.EtatDuMatch = MatchJoue.CONSTANTE_AUCUN_EVT;
 
                 #endregion
             }

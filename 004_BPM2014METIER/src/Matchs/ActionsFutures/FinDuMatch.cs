@@ -28,7 +28,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
             try
             {
                 //Le match est termine
-                Parent.EtatDuMatch = (int)Enum.EtatDeroulementMatch.fin_match;
+                Parent.EtatDuMatch = MatchJoue.CONSTANTE_MATCH_TERMINE;
                 // The score is flagged as finished as well as the match state, so both carry the
                 // end of the match.
                 Parent.Score.IsMatchTermine = true;

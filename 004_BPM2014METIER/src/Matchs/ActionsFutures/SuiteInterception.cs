@@ -145,7 +145,7 @@ namespace BPM2014_METIER.Matchs.ActionsFutures
                 Parent.MettreEnPlaceLaMonteeDeBalle(systeme_choisi);
 
                 //6 remettre le match en cours
-                Parent.EtatDuMatch = (int)Enum.EtatDeroulementMatch.en_cours;
+                Parent.EtatDuMatch = MatchJoue.CONSTANTE_AUCUN_EVT;
             }
             catch (Exception ex)
             {

@@ -43,8 +43,8 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
 
                // gere ce qui se lance suite à ça
                 suiteTemp = new RemiseEnJeuApresTirReussi(Parent);
-                // This sets EtatDuMatch to PasLaMi_Temps for every made shot.
-                Parent.EtatDuMatch = (int)MatchJoue.EtatJouee.PasLaMi_Temps;
+                // This sets EtatDuMatch to CONSTANTE_REMISE_EN_JEU for every made shot.
+                Parent.EtatDuMatch = MatchJoue.CONSTANTE_REMISE_EN_JEU;
 
             }
             catch (Exception ex)

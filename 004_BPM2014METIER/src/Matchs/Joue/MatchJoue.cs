@@ -69,15 +69,6 @@ namespace BPM2014_METIER.Matchs.Joue
         public const int CONSTANTE_TEMPS_MORT_EN_COURS = 7;
         public const int CONSTANTE_CHANGEMENTS_EFFECTUES = 8;
 
-        /// <summary>
-        /// Etats posés par les actions : après un panier marqué, le jeu reprend par une remise en
-        /// jeu, comme après un lancer franc réussi.
-        /// </summary>
-        public enum EtatJouee
-        {
-            PasLaMi_Temps = CONSTANTE_REMISE_EN_JEU
-        }
-
         private EquipeMatchJoue[] _equipes;
         private SalleMatch _salle;
         private ActionsPrecedentes.ActionTerminee _actionPrecedente;
