@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using BPM2014_METIER.Championnats;
 using BPM2014.SVC.Championnats;
+using BPM2014.SVC.PaysSVC;
 using Memoire.Partie;
 using Memoire.Pays;
 using Transverse.Helper;
@@ -94,7 +95,8 @@ namespace BPM2014
                         if (!pays.ContainsKey(c.championnats_pays))
                         {
                             MenuItem mp = new MenuItem();
-                            mp.Header = NomPays(c.championnats_pays);
+                            var p = Pays_SVC.GetPaysFromId(c.championnats_pays);
+                            mp.Header = p != null ? p.NomPays : "";
                             mp.Tag = -1;
                             pays.Add(c.championnats_pays, mp);
                             menu.Items.Add(mp);
@@ -143,16 +145,6 @@ namespace BPM2014
             {
                 Monitoring.Exception(ex, "Calculs > RemplirContextPays");
             }
-        }
-
-        private static string NomPays(int id)
-        {
-            foreach (var p in Pays_Memoire.ListePays)
-            {
-                if (p != null && p.id == id)
-                    return p.NomPays;
-            }
-            return "";
         }
     }
 }
