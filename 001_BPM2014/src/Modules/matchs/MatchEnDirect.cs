@@ -244,7 +244,6 @@ namespace BPM2014.Modules.matchs
             ms.ScoreHome = m.Score.GetPointsHome();
             ms.ScoreAway = m.Score.GetPointsAway();
             ms.Equipes = new EquipeMatchSimule[2];
-            double meilleur = double.MinValue;
             for (int e = 0; e < 2; e++)
             {
                 EquipeMatchJoue ej = m.Equipes[e];
@@ -258,16 +257,9 @@ namespace BPM2014.Modules.matchs
                     em.Joueurs[i].AddMinutes(ej.Joueurs[i].Stats.Minute);
                 }
                 em.CalculerEvaluation(m.Score.GetPoints(e) > m.Score.GetPoints(1 - e));
-                for (int i = 0; i < em.NbJoueur; i++)
-                {
-                    if (em.Joueurs[i].Stats.valeurHommeDuMatch > meilleur)
-                    {
-                        meilleur = em.Joueurs[i].Stats.valeurHommeDuMatch;
-                        ms.HommeDuMatch = em.Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur;
-                    }
-                }
                 ms.Equipes[e] = em;
             }
+            Matchs_SVC.DesignerHommeDuMatch(ms);
             return ms;
         }
 

@@ -68,23 +68,31 @@ namespace BPM2014.SVC
                 ms.SimulerMatch();
                 ms.TrouverStatPrelim();
                 ms.StatIndiv();
-
-                double meilleur = double.MinValue;
-                foreach (EquipeMatchSimule em in ms.Equipes)
-                {
-                    for (int i = 0; i < em.NbJoueur; i++)
-                    {
-                        if (em.Joueurs[i].Stats.valeurHommeDuMatch > meilleur)
-                        {
-                            meilleur = em.Joueurs[i].Stats.valeurHommeDuMatch;
-                            ms.HommeDuMatch = em.Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur;
-                        }
-                    }
-                }
+                DesignerHommeDuMatch(ms);
             }
             catch (Exception e)
             {
                 Monitoring.Exception(e, nomClasse + " > CreateMatchSimule");
+            }
+        }
+
+        /// <summary>
+        /// L'homme du match : le joueur des deux équipes à la plus grande valeurHommeDuMatch
+        /// (match simulé, ou match joué en direct une fois converti par MatchEnDirect.Resultat).
+        /// </summary>
+        public static void DesignerHommeDuMatch(MatchSimule ms)
+        {
+            double meilleur = double.MinValue;
+            foreach (EquipeMatchSimule em in ms.Equipes)
+            {
+                for (int i = 0; i < em.NbJoueur; i++)
+                {
+                    if (em.Joueurs[i].Stats.valeurHommeDuMatch > meilleur)
+                    {
+                        meilleur = em.Joueurs[i].Stats.valeurHommeDuMatch;
+                        ms.HommeDuMatch = em.Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur;
+                    }
+                }
             }
         }
 
