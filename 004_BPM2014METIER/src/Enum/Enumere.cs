@@ -18,8 +18,7 @@ namespace BPM2014_METIER.Enum
 
         public enum Type_Match_Euroligue
         {
-            SAISON_REGULIERE = Euroleague_CONSTANTES.PHASE_SR,
-            PLAYOFFS = Euroleague_CONSTANTES.PHASE_PLAYOFFS
+            SAISON_REGULIERE = Euroleague_CONSTANTES.PHASE_SR
         }
 
         public enum Type_Match_Eurocup
