@@ -502,8 +502,8 @@ namespace BPM2014.SVC
                     if (e == null || e.IdEquipe == 0)
                         continue;
                     int idt = e.IdEquipe;
-                    long[] frais = new long[5];
                     int[] types = { (int)Calculs.TypesTransactions.SALAIRES_JOUEURS, (int)Calculs.TypesTransactions.SALAIRES_STAFF, (int)Calculs.TypesTransactions.CENTRE_FORMATION, (int)Calculs.TypesTransactions.PRELEVEMENT };
+                    long[] frais = new long[types.Length];
                     frais[0] = e.Listej.Count > 0 ? Equipes.Equipes_SVC.RechercherSalaireParEquipe(idt, true) : 0;
                     frais[1] = (long)Math.Round(Scalaire(connev, "SELECT SUM(s_medecin + s_preparateur + s_entraineur + s_kine + s_scout1 + s_scout2 + s_scout3) FROM DYN_staff WHERE id_equipe=@idt", idt) / 12.0, 0);
                     frais[2] = (long)Scalaire(connev, "SELECT SUM(argent) FROM DYN_centre_formation WHERE id_equipe=@idt", idt) / 12;
