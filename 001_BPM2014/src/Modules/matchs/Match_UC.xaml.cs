@@ -107,7 +107,6 @@ namespace BPM2014
             button_temps_mort.Content = Langue.GetStringFromResources("TEMPS_MORT");
             CreerPanneaux();
             Timer1.Tick += new EventHandler(Timer1_Tick);
-            Timer1.Interval = TimeSpan.FromMilliseconds(40);
             Vitesse.ActiverVitesse1();
         }
 
