@@ -611,7 +611,7 @@ namespace BPM2014
             // The team is looked up by id and its TypeEquipe is read directly, so the lookup must
             // return a team for any Equipe_id that is set.
             BPM2014_METIER.Equipes.Equipe monEquipe = BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false);
-            // Only a PrincipaleFrance team is redirected to its associated youth team. Any other
+            // Only a pro team (EQUIPE_PRO) is redirected to its associated youth team. Any other
             // type lists its own squad.
             if (monEquipe.TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO)
             {
