@@ -14,9 +14,8 @@ namespace BPM2014.Tests
         [Fact]
         public void LaBlessureDUnJoueurSeLitDansLaListeDeSTA_blessure()
         {
-            var cmd = new SqlCeCommand("SELECT id, duree_min, duree_max FROM STA_blessure ORDER BY id DESC", _c);
-            int id, min, max;
-            using (var r = cmd.ExecuteReader()) { r.Read(); id = r.GetInt32(0); min = r.GetInt32(1); max = r.GetInt32(2); }
+            var cmd = new SqlCeCommand("SELECT MAX(id) FROM STA_blessure", _c);
+            int id = (int)cmd.ExecuteScalar();
             cmd.CommandText = "SELECT COUNT(*) FROM STA_blessure";
             int nombre = (int)cmd.ExecuteScalar();
 
@@ -25,7 +24,7 @@ namespace BPM2014.Tests
             CalculBlessure liste = Blessures_Memoire.Blessures;
             Assert.Equal(nombre, liste.ListeBlessures.Count);
             TypeDeBlessure blessure = liste.ListeBlessures[liste.IndexOf(id)];
-            Assert.Equal(new[] { id, min, max }, new[] { blessure.Id, blessure.DureeMin, blessure.DureeMax });
+            Assert.Equal(id, blessure.Id);
             Assert.Equal("BLESSURE_" + id, blessure.NomBlessure);
             Assert.Equal(-1, liste.IndexOf(id + 1));
         }

@@ -7,14 +7,12 @@ using Transverse.Helper;
 namespace BPM2014_METIER.Joueurs.Blessures
 {
     /// <summary>
-    /// Une sorte de blessure de STA_blessure : sa durée en jours (de duree_min à duree_max) et son
-    /// nom, pris dans les textes de la langue (BLESSURE_id).
+    /// Une sorte de blessure de STA_blessure : son id et son nom, pris dans les textes de la langue
+    /// (BLESSURE_id).
     /// </summary>
     public class TypeDeBlessure
     {
         public int Id { get; set; }
-        public int DureeMin { get; set; }
-        public int DureeMax { get; set; }
 
         public string NomBlessure
         {
@@ -30,7 +28,7 @@ namespace BPM2014_METIER.Joueurs.Blessures
         public List<TypeDeBlessure> ListeBlessures { get; private set; }
 
         /// <summary>
-        /// Lit au plus count lignes (id, duree_min, duree_max) ; le lecteur est fermé ensuite.
+        /// Lit au plus count lignes (id) ; le lecteur est fermé ensuite.
         /// </summary>
         public CalculBlessure(IDataReader lignes, int count)
         {
@@ -39,12 +37,7 @@ namespace BPM2014_METIER.Joueurs.Blessures
             {
                 while (ListeBlessures.Count < count && lignes.Read())
                 {
-                    ListeBlessures.Add(new TypeDeBlessure
-                    {
-                        Id = Convert.ToInt32(lignes["id"]),
-                        DureeMin = lignes["duree_min"] is DBNull ? 0 : Convert.ToInt32(lignes["duree_min"]),
-                        DureeMax = lignes["duree_max"] is DBNull ? 0 : Convert.ToInt32(lignes["duree_max"])
-                    });
+                    ListeBlessures.Add(new TypeDeBlessure { Id = Convert.ToInt32(lignes["id"]) });
                 }
                 lignes.Dispose();
             }
