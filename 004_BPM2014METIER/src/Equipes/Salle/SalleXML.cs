@@ -13,7 +13,6 @@ namespace BPM2014_METIER.Equipes.Salle
     /// Les tribunes sont repérées par leur couronne (1 ou 2) et leur côté (nord, sud, est, ouest),
     /// les vestiaires par "locaux" ou "visiteurs".
     /// </summary>
-    [Serializable]
     public class SalleXML
     {
         private static readonly string[] COTES = { "nord", "sud", "est", "ouest" };
