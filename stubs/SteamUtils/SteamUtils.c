@@ -3,10 +3,9 @@
  * steam_api.dll whose presence turns Steam on in Steam_Memoire). Steam is a sign-in and
  * achievements service whose client cannot run here. This library exports the six functions
  * MyGameSteam declares, with its signatures (Cdecl, bool arguments as one byte, bool results as
- * a 4-byte BOOL), and keeps the achievements it is given: in memory (read back by GetAchievement)
- * and, once stored, one name per line in steam_achievements.txt in the current folder (the game
- * folder, where steam_api.dll is looked for), which Init reads back as Steam gives back the
- * user's stats.
+ * a 4-byte BOOL), and keeps the achievements it is given: in memory and, once stored, one name
+ * per line in steam_achievements.txt in the current folder (the game folder, where steam_api.dll
+ * is looked for), which Init reads back as Steam gives back the user's stats.
  * Built with gcc by SteamUtils.targets under the names SteamUtils.dll (found so by Mono) and
  * steam_api.dll.
  */
@@ -100,10 +99,4 @@ void SetAchievement(const char *strAch, unsigned char bUpload)
     pending = 1;
     if (bUpload)
         Stocker();
-}
-
-/* Not called by the program: lets a check read whether an achievement is set. */
-int GetAchievement(const char *strAch)
-{
-    return strAch && Trouver(strAch) >= 0;
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using Memoire.Steam;
 using Xunit;
 
@@ -11,9 +10,6 @@ namespace BPM2014.Tests
     // current folder, as the game does in its own folder.
     public class SteamTests
     {
-        [DllImport("SteamUtils.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
-        private static extern int GetAchievement(string strAch);
-
         private static void DansDossier(bool avecSteam, Action action)
         {
             string dossier = Path.Combine(Path.GetTempPath(), "bpm_steam_" + Guid.NewGuid().ToString("N"));
@@ -35,7 +31,6 @@ namespace BPM2014.Tests
                 Steam_Memoire.AjouterAchievment("MVP_ANNEE");
 
                 Assert.True(Steam_Memoire.IsJeuSteam);
-                Assert.Equal(1, GetAchievement("MVP_ANNEE"));
                 Assert.Equal(new[] { "MVP_ANNEE" }, File.ReadAllLines("steam_achievements.txt"));
             });
         }
@@ -49,7 +44,7 @@ namespace BPM2014.Tests
                 Steam_Memoire.AjouterAchievment("M5_ANNEE");
 
                 Assert.False(Steam_Memoire.IsJeuSteam);
-                Assert.Equal(0, GetAchievement("M5_ANNEE"));
+                Assert.False(File.Exists("steam_achievements.txt"));
             });
         }
     }
