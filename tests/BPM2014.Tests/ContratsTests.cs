@@ -105,9 +105,9 @@ namespace BPM2014.Tests
         {
             // a player on loan (running loan, accepte 1) is one no offer may be made for
             int prete = JoueurDe(4);
-            new SqlCeCommand("INSERT INTO DYN_pret (idj, idt_emet, idt_recep, date_jour, date_mois, date_annee, accepte) VALUES (" + prete + ", 5, 4, 1, 7, 2013, 1)", _c).ExecuteNonQuery();
+            Cmd("INSERT INTO DYN_pret (idj, idt_emet, idt_recep, date_jour, date_mois, date_annee, accepte) VALUES (@id, 5, 4, 1, 7, 2013, 1)", prete).ExecuteNonQuery();
             int demande = JoueurDe(6);
-            new SqlCeCommand("INSERT INTO DYN_pret (idj, idt_emet, idt_recep, date_jour, date_mois, date_annee, accepte) VALUES (" + demande + ", 7, 6, 1, 7, 2013, 0)", _c).ExecuteNonQuery();
+            Cmd("INSERT INTO DYN_pret (idj, idt_emet, idt_recep, date_jour, date_mois, date_annee, accepte) VALUES (@id, 7, 6, 1, 7, 2013, 0)", demande).ExecuteNonQuery();
             Assert.True(Contrats_SVC.IsJoueurPrete(5, prete));
             Assert.False(Contrats_SVC.IsJoueurPrete(7, demande));
 

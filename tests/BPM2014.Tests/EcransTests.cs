@@ -107,7 +107,7 @@ namespace BPM2014.Tests
             new SqlCeCommand("INSERT INTO DYN_transfert (accepte, idj, idt_emet, idt_recep, montant) VALUES (0, 3, 2, 1, 100000)", _c).ExecuteNonQuery();
             int id = Convert.ToInt32(new SqlCeCommand("SELECT MAX(id) FROM DYN_transfert", _c).ExecuteScalar());
             Appeler("BPM2014.MemoireService", "ChargerEvenements", _c);
-            new SqlCeCommand("INSERT INTO DYN_messages (auteur, sujet, date, lu, info_comple, info2, info3, type) VALUES ('TITRE_DIRIGEANT', 'MESSAGE_OFFRE_TRANSFERT_TITRE', '2013-08-01', 0, '" + id + "', 3, 2, 52)", _c).ExecuteNonQuery();
+            Cmd("INSERT INTO DYN_messages (auteur, sujet, date, lu, info_comple, info2, info3, type) VALUES ('TITRE_DIRIGEANT', 'MESSAGE_OFFRE_TRANSFERT_TITRE', '2013-08-01', 0, @id, 3, 2, 52)", id).ExecuteNonQuery();
 
             // The answer link carries the mail's info_comple.
             int idMessage = Convert.ToInt32(Lignes("SELECT info_comple FROM DYN_messages WHERE type=52")[0]);
