@@ -46,15 +46,11 @@ namespace BPM2014
                 textBlock1.Text = Langue.GetStringFromResources("SOUS_MENU_LAST") + " : " + Championnats_SVC.RechercherChampionnatParId(IDL).NomChamp;
                 _Data = new ObservableCollection<LigneDerniereJournee>();
                 List<CalendrierMatch> matchs = Calendrier_SVC.RechercherMatchParChampionnat(IDL);
-                CalendrierMatch dernier = null;
-                foreach (CalendrierMatch cm in matchs)
-                {
-                    if (cm.date <= Memoire.Partie.Partie_Memoire.DateActuelle && (dernier == null || cm.date > dernier.date) && Calendrier_SVC.RechercherCountResultat(cm.match_id) > 0)
-                        dernier = cm;
-                }
+                matchs.Sort((a, b) => a.date.CompareTo(b.date));
+                // Le dernier match joué, cherché depuis la fin
+                CalendrierMatch dernier = matchs.FindLast(cm => cm.date <= Memoire.Partie.Partie_Memoire.DateActuelle && Calendrier_SVC.RechercherCountResultat(cm.match_id) > 0);
                 if (dernier != null)
                 {
-                    matchs.Sort((a, b) => a.date.CompareTo(b.date));
                     foreach (CalendrierMatch cm in matchs)
                     {
                         if ((dernier.journe > 0 && cm.journe == dernier.journe)
