@@ -68,28 +68,13 @@ namespace BPM2014_DAO.Coachs
 
         /// <summary>
         /// Coach of the team the player belongs to now (his team_id), whatever team he played for
-        /// in a given match. 0 when he has no team or the team has no coach, -1 when the query fails.
+        /// in a given match (Joueurs_DAO.recupererEquipeIdJoueur, then RechercherCoachIdEquipe): 0 when he
+        /// has no team or the team has no coach, -1 when the coach can't be read.
         /// </summary>
         static public int RechercherIdCoachJoueur(int id_joueur)
         {
-            string nomMethode = (nomClasse + " > " + MethodBase.GetCurrentMethod().ToString());
-
-            try
-            {
-                BM_databaseEntities entity = Connexion_Bdd.getCurrentEntityContext();
-
-                int id_equipe = entity.DYN_joueur.Where(j => (j.joueur_id == id_joueur)).Select(j => (j.team_id)).FirstOrDefault();
-                if (id_equipe <= 0)
-                {
-                    return 0;
-                }
-                return entity.DYN_coach.Where(c => (c.equipe_id == id_equipe)).Select(c => (c.id_coach)).FirstOrDefault();
-            }
-            catch (Exception ex)
-            {
-                Monitoring.Exception(ex, nomMethode);
-                return -1;
-            }
+            int id_equipe = BPM2014_DAO.Joueurs.Joueurs_DAO.recupererEquipeIdJoueur(id_joueur);
+            return id_equipe > 0 ? RechercherCoachIdEquipe(id_equipe) : 0;
         }
 
         public static int RechercherSexeCoach(int id_coach)
