@@ -15,11 +15,11 @@ namespace CONSTANTES.Equipes
 
         /// <summary>
         /// Kind of a friendly (DYN_calendrier type when the competition id is 0): an invitation
-        /// friendly is type 2, as Calendrier_CONSTANTES.TYPE_MATCH_AMICAL.
+        /// friendly is Calendrier_CONSTANTES.TYPE_MATCH_AMICAL.
         /// </summary>
         public enum AmicauxType
         {
-            Invitation = 2
+            Invitation = Calendrier_CONSTANTES.TYPE_MATCH_AMICAL
         }
 
         /// <summary>
