@@ -103,6 +103,15 @@ namespace BPM2014.Tests
             }
         }
 
+        // What the server does with a message that gets no answer shows in a later refresh: asked again
+        // until it shows, for 5 s at most.
+        private static bool Attendre(Func<bool> condition)
+        {
+            for (DateTime fin = DateTime.Now.AddSeconds(5); !condition(); System.Threading.Thread.Sleep(50))
+                if (DateTime.Now > fin) return false;
+            return true;
+        }
+
         [Fact]
         public void ConnexionAvecLeBonMotDePasseSeulementEtDeconnexion()
         {
@@ -112,7 +121,7 @@ namespace BPM2014.Tests
             Assert.Equal(2, bob.Refresher()._connectes.Count);
 
             ClientServices.envoyerMessage(new SerialisationString(4, 1, "1"));
-            System.Threading.Thread.Sleep(300);
+            Assert.True(Attendre(() => bob.Refresher()._connectes.Count == 1));
             Assert.Equal(new[] { "bob" }, bob.Refresher()._connectes.ConvertAll(j => j.Pseudo));
         }
 
@@ -159,12 +168,11 @@ namespace BPM2014.Tests
             ConnecterAlice("pa");
             Bob bob = new Bob(serveur);
             ClientServices.envoyerMessage(new SerialisationAmi(new Amis(0, ClientServices.joueur.Id, bob.Joueur.Id, 0)));
-            System.Threading.Thread.Sleep(300);
-            Amis demande = bob.Refresher()._amis.Find(a => a.Idj1 == ClientServices.joueur.Id);
+            Amis demande = null;
+            Assert.True(Attendre(() => (demande = bob.Refresher()._amis.Find(a => a.Idj1 == ClientServices.joueur.Id)) != null));
             demande.Etat = 1;
             Serialisation.Serialize(bob.Principal.GetStream(), new SerialisationAmi(demande));
-            System.Threading.Thread.Sleep(300);
-            Assert.Empty(bob.Refresher()._amis);
+            Assert.True(Attendre(() => bob.Refresher()._amis.Count == 0));
             Assert.NotEqual(-1, RefreshAlice()._joueur.estAmi(bob.Joueur.Id));
         }
     }
