@@ -106,8 +106,8 @@ namespace BPM2014.Modules.matchs.IHM
                 Langue.GetStringFromResources("LISTE_COLONNE_ACC");
                 Langue.GetStringFromResources("COMPOSITION_MORAL");
                 Langue.GetStringFromResources("FATIGUE");
-                // This is the only column declared in the XAML. It binds to the item itself, so
-                // each row shows the Commentaire's string form under an empty header.
+                // This is the only column declared in the XAML. It shows each comment's
+                // TexteDuCommentaire under an empty header.
                 this.dataGrid1.Columns[0].Header = "";
 
                 // On rempli le grid
