@@ -276,6 +276,7 @@ namespace BPM2014
                 Effectif[1].RemplirDatagrid();
                 Fatigue.RemplirDatagrid();
                 TactiquesOffensives.ListRefresh();
+                TactiquesDefensives.List2Refresh();
                 Terrain.RefreshPions();
                 _stats[0].RemplirDatagrid();
                 _stats[1].RemplirDatagrid();
