@@ -153,6 +153,8 @@ namespace BPM2014
 
                     frmSaisiesBoutons.BouttonsHaut.SetNbNonLu(NbNonLu);
 
+                    dataGrid1.ItemsSource = _Data;
+
                     cnn.Close();
                     cnn.Dispose();
                     
