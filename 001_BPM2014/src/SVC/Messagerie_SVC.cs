@@ -32,6 +32,33 @@ namespace BPM2014.SVC
         }
 
         /// <summary>
+        /// Which field (1 = info_comple, 2..9 = info2..info9) holds the player, team, league and
+        /// match of a message type, for the inbox reader (frmSaisiesBoutons.dataGrid1_SelectionChanged);
+        /// 0 when it names none.
+        /// </summary>
+        public static int[] ChampsMessage(int type)
+        {
+            switch (type)
+            {
+                case 1: case 14: case 18: case 93: return new int[] { 0, 0, 0, 0 };
+                case 8: case 9: case 46: case 33: case 34: return new int[] { 1, 0, 0, 0 };
+                case 11: case 50: case 52: return new int[] { 2, 3, 0, 0 };
+                case 16: case 87: case 91: return new int[] { 0, 1, 0, 0 };
+                case 32: case 74: return new int[] { 0, 0, 0, 1 };
+                case 75: case 76: case 77: case 78: return new int[] { 0, 0, 2, 0 };
+                case 79: return new int[] { 0, 0, 1, 0 };
+                case 80: case 82: case 83: case 84: case 85: case 90: return new int[] { 0, 2, 0, 0 };
+                case 81: case 89: case 100: case 102: return new int[] { 0, 0, 0, 0 };
+                case 96: case 97: return new int[] { 3, 0, 2, 0 };
+                case 99: return new int[] { 0, 0, 3, 0 };
+                case 103: return new int[] { 2, 0, 0, 0 };
+                default:
+                    if (type >= 55 && type <= 73) return new int[] { 1, 0, 2, 0 };
+                    return new int[] { 1, 2, 0, 0 };
+            }
+        }
+
+        /// <summary>
         /// The cutoff handed to the DAO is 15 days before the given date, e.g. the 20th gives the
         /// 5th.
         /// </summary>
