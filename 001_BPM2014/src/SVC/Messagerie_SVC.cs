@@ -43,15 +43,16 @@ namespace BPM2014.SVC
                 case 1: case 14: case 18: case 93: return new int[] { 0, 0, 0, 0 };
                 case 8: case 9: case 46: case 33: case 34: return new int[] { 1, 0, 0, 0 };
                 case 11: case 50: case 52: return new int[] { 2, 3, 0, 0 };
-                case 16: case 87: case 91: return new int[] { 0, 1, 0, 0 };
+                case 15: case 16: case 87: case 91: return new int[] { 0, 1, 0, 0 };
                 case 32: case 74: return new int[] { 0, 0, 0, 1 };
                 case 75: case 76: case 77: case 78: return new int[] { 0, 0, 2, 0 };
-                case 79: return new int[] { 0, 0, 1, 0 };
-                case 80: case 82: case 83: case 84: case 85: case 90: return new int[] { 0, 2, 0, 0 };
+                case 79: case 90: return new int[] { 0, 0, 1, 0 };
+                case 80: case 82: case 83: return new int[] { 0, 2, 0, 0 };
                 case 81: case 89: case 100: case 102: return new int[] { 0, 0, 0, 0 };
                 case 96: case 97: return new int[] { 3, 0, 2, 0 };
+                case 98: return new int[] { 2, 3, 5, 0 };
                 case 99: return new int[] { 0, 0, 3, 0 };
-                case 103: return new int[] { 2, 0, 0, 0 };
+                case 84: case 85: case 103: return new int[] { 2, 0, 0, 0 };
                 default:
                     if (type >= 55 && type <= 73) return new int[] { 1, 0, 2, 0 };
                     return new int[] { 1, 2, 0, 0 };
