@@ -1065,12 +1065,10 @@ namespace BPM2014
 
                                 case 28:            // détail d'un échange (trade) entre équipes
                                     infoLigue = Langue.GetStringFromResources("INFO_LIGUE_28_0");                                    
-                                    // Trade messages are written into show_messagerie, not into
-                                    // show_info, which this handler cleared and reset earlier.
-                                    show_messagerie.linkLabel_message.Inlines.Add(infoLigue);
+                                    show_info.linkLabel_message.Inlines.Add(infoLigue);
                                     Trade_NBA trade = Nba_SVC.rechercherTradeParId(Convert.ToInt32(selectMessageResult["info1"]));
-                                    show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
-                                    show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                    show_info.linkLabel_message.Inlines.Add(new LineBreak());
+                                    show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                     // A trade involves up to three teams. A slot with an id of 0
                                     // or less is skipped, so two-team trades list only two blocks.
                                     int[] equipesTrade = new int[3] { trade.Idt1, trade.Idt2, trade.Idt3 };
@@ -1084,9 +1082,9 @@ namespace BPM2014
                                             // "#abcdefg" is used only as a single token standing
                                             // for the team name. The result is the linked team
                                             // name followed by a colon.
-                                            show_messagerie.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#abcdefg :", new string[1] { "#abcdefg" },
+                                            show_info.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#abcdefg :", new string[1] { "#abcdefg" },
                                                 new string[1] { Equipes_SVC.RechercherNomCourtEquipe(equipesTrade[y], false) }, new RoutedEventHandler[1] { afficher_equipe_detail_Hyperlink }, new int[1] { equipesTrade[y] }));
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                             for (int z = 0; z < trade.ListeJoueurs.Count; z++)
                                             {
                                                 // Each team block lists only the entries whose
@@ -1103,13 +1101,13 @@ namespace BPM2014
                                                         DYN_draft_pick monTradeDP = Nba_SVC.rechercherDraftPickById(trade.ListeJoueurs[z].IdDraft);
                                                         // The pick line links only the original team. The
                                                         // year is plain text inside the template.
-                                                        show_messagerie.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink(Langue.GetStringFromResources("TRADE_PICK") + " ( " + monTradeDP.annee
+                                                        show_info.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink(Langue.GetStringFromResources("TRADE_PICK") + " ( " + monTradeDP.annee
                                                             + " - #t1 )", new string[1] { "#t1" }, new string[1] { Equipes_SVC.RechercherNomCourtEquipe((int)monTradeDP.idt_initiale, false) },
                                                             new RoutedEventHandler[1] { afficher_equipe_detail_Hyperlink }, new int[1] { (int)monTradeDP.idt_initiale }));
                                                     }
                                                     else
                                                     {
-                                                        show_messagerie.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#j1 ( #t1 )", new string[2] { "#j1", "#t1" },
+                                                        show_info.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#j1 ( #t1 )", new string[2] { "#j1", "#t1" },
                                                             new string[2] { Joueurs_SVC.RechercherNomCompletJoueur(trade.ListeJoueurs[z].Idj, false), Equipes_SVC.RechercherNomCourtEquipe(equipesTrade[y], false) },
                                                             new RoutedEventHandler[2] { afficher_joueur_detail_Hyperlink, afficher_equipe_detail_Hyperlink }, new int[2] { trade.ListeJoueurs[z].Idj, equipesTrade[y] }));
                                                         // The picture player is the traded player with the
@@ -1123,14 +1121,14 @@ namespace BPM2014
                                                             idJoueurMax = trade.ListeJoueurs[z].Idj;
                                                         }
                                                     }
-                                                    show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                                    show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                                 }
                                             }
                                             // Three line breaks separate one team block from the
                                             // next.
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                         }
                                     }
                                     // With no player chosen (picks only, or all averages 0 or
@@ -1139,17 +1137,17 @@ namespace BPM2014
                                     // -1 in the second slot.
                                     if (idJoueurMax > 0)
                                     {
-                                        show_messagerie.SetImages(new int[2] { Equipei, idJoueurMax }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
+                                        show_info.SetImages(new int[2] { Equipei, idJoueurMax }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
                                     }
                                     else
                                     {
                                         if (trade.Idt3 > 0)
                                         {
-                                            show_messagerie.SetImages(new int[2] { trade.Idt2, trade.Idt3 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_equipe_detail_Hyperlink }, new int[2] { 1, 1 });
+                                            show_info.SetImages(new int[2] { trade.Idt2, trade.Idt3 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_equipe_detail_Hyperlink }, new int[2] { 1, 1 });
                                         }
                                         else
                                         {
-                                            show_messagerie.SetImages(new int[2] { Equipei, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
+                                            show_info.SetImages(new int[2] { Equipei, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
                                         }
                                     }
 
@@ -1159,10 +1157,10 @@ namespace BPM2014
                                 // lookup. Only the heading resource differs.
                                 case 29:            // autre vue du trade défini par le type 28
                                     infoLigue = Langue.GetStringFromResources("INFO_LIGUE_29_0");
-                                    show_messagerie.linkLabel_message.Inlines.Add(infoLigue);
+                                    show_info.linkLabel_message.Inlines.Add(infoLigue);
                                     Trade_NBA trade2 = Nba_SVC.rechercherTradeParId(Convert.ToInt32(selectMessageResult["info1"]));
-                                    show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
-                                    show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                    show_info.linkLabel_message.Inlines.Add(new LineBreak());
+                                    show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                     int[] equipesTrade2 = new int[3] { trade2.Idt1, trade2.Idt2, trade2.Idt3 };
                                     double infoMoyenneMax2 = 0.0;
                                     int idJoueurMax2 = 0;
@@ -1171,9 +1169,9 @@ namespace BPM2014
                                     {
                                         if (equipesTrade2[y] > 0)
                                         {
-                                            show_messagerie.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#abcdefg :", new string[1] { "#abcdefg" },
+                                            show_info.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#abcdefg :", new string[1] { "#abcdefg" },
                                                 new string[1] { Equipes_SVC.RechercherNomCourtEquipe(equipesTrade2[y], false) }, new RoutedEventHandler[1] { afficher_equipe_detail_Hyperlink }, new int[1] { equipesTrade2[y] }));
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                             for (int z = 0; z < trade2.ListeJoueurs.Count; z++)
                                             {
                                                 if (trade2.ListeJoueurs[z].IdtRecep == equipesTrade2[y])  // on etudie la liste des joueurs regardant d'abord idtRecep soit l'equipe receveur
@@ -1182,13 +1180,13 @@ namespace BPM2014
                                                     {
 
                                                         DYN_draft_pick monTradeDP = Nba_SVC.rechercherDraftPickById(trade2.ListeJoueurs[z].IdDraft);
-                                                        show_messagerie.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink(Langue.GetStringFromResources("TRADE_PICK") + " ( " + monTradeDP.annee
+                                                        show_info.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink(Langue.GetStringFromResources("TRADE_PICK") + " ( " + monTradeDP.annee
                                                             + " - #t1 )", new string[1] { "#t1" }, new string[1] { Equipes_SVC.RechercherNomCourtEquipe((int)monTradeDP.idt_initiale, false) },
                                                             new RoutedEventHandler[1] { afficher_equipe_detail_Hyperlink }, new int[1] { (int)monTradeDP.idt_initiale }));
                                                     }
                                                     else
                                                     {
-                                                        show_messagerie.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#j1 ( #t1 )", new string[2] { "#j1", "#t1" },
+                                                        show_info.linkLabel_message.Inlines.Add(Utils.GetXamlHyperlink("#j1 ( #t1 )", new string[2] { "#j1", "#t1" },
                                                             new string[2] { Joueurs_SVC.RechercherNomCompletJoueur(trade2.ListeJoueurs[z].Idj, false), Equipes_SVC.RechercherNomCourtEquipe(equipesTrade2[y], false) },
                                                             new RoutedEventHandler[2] { afficher_joueur_detail_Hyperlink, afficher_equipe_detail_Hyperlink }, new int[2] { trade2.ListeJoueurs[z].Idj, equipesTrade2[y] }));
                                                         infoMoyenne2 = Joueurs_SVC.RechercherJoueurMoyenne(trade2.ListeJoueurs[z].Idj, false);
@@ -1198,27 +1196,27 @@ namespace BPM2014
                                                             idJoueurMax2 = trade2.ListeJoueurs[z].Idj;
                                                         }
                                                     }
-                                                    show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                                    show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                                 }
                                             }
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
-                                            show_messagerie.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
+                                            show_info.linkLabel_message.Inlines.Add(new LineBreak());
                                         }
                                     }
                                     if (idJoueurMax2 > 0)
                                     {
-                                        show_messagerie.SetImages(new int[2] { Equipei, idJoueurMax2 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
+                                        show_info.SetImages(new int[2] { Equipei, idJoueurMax2 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
                                     }
                                     else
                                     {
                                         if (trade2.Idt3 > 0)
                                         {
-                                            show_messagerie.SetImages(new int[2] { trade2.Idt2, trade2.Idt3 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_equipe_detail_Hyperlink }, new int[2] { 1, 1 });
+                                            show_info.SetImages(new int[2] { trade2.Idt2, trade2.Idt3 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_equipe_detail_Hyperlink }, new int[2] { 1, 1 });
                                         }
                                         else
                                         {
-                                            show_messagerie.SetImages(new int[2] { Equipei, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
+                                            show_info.SetImages(new int[2] { Equipei, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
                                         }
                                     }
                                     break;
