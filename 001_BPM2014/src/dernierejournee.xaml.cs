@@ -30,6 +30,10 @@ namespace BPM2014
             IDL = idl > 0 ? idl : frmSaisiesBoutons.LigueJoueur;
             ressource_design.InitialiserBouton(button3, Langue.GetStringFromResources("SOUS_MENU_CHAMP"));
             ressource_design.InitialiserDataGrid(dataGrid1);
+            // No text names the score: its column (2) stays without a header
+            dataGrid1.Columns[0].Header = Langue.GetStringFromResources("DATE");
+            dataGrid1.Columns[1].Header = Langue.GetStringFromResources("CALENDRIER_DOMICILE");
+            dataGrid1.Columns[3].Header = Langue.GetStringFromResources("CALENDRIER_EXTERIEUR");
             Calculs.RemplirContextChampionnats(context1, mi2_click, 0, true, true);
             Remplir();
         }
