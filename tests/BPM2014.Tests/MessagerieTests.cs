@@ -1,0 +1,59 @@
+// The inbox reader (frmSaisiesBoutons.dataGrid1_SelectionChanged) on a copy of the template game: the
+// messages are stored as their writers store them (through EF, which doesn't run under Mono, so the rows
+// are written here), read back as the reader reads a row, and linked through its field map.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using BPM2014.SVC;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class MessagerieTests : PartieTest
+    {
+        [Fact]
+        public void LeLecteurLieLeJoueurLEquipeEtLaLigueQueLAuteurDuMessageYAMis()
+        {
+            int idt = 2;
+            int idl = Convert.ToInt32(Cmd("SELECT championnat_id FROM DYN_equipe WHERE id_equipe=@id", idt).ExecuteScalar());
+            int idj = Convert.ToInt32(Cmd("SELECT joueur_id FROM DYN_joueur WHERE team_id=@id ORDER BY joueur_id", idt).ExecuteScalar());
+            // 15 (prematch, a forfeit won): the losing team; 84 (Satisfaction_SVC, the fans on a
+            // signing): the bad-news variant, then the player; 98 (Nba_DOMAINE, a draft pick): the
+            // player, his team, the pick and the league.
+            Ecrire(15, idt.ToString(), 0, 0, 0, 0);
+            Ecrire(84, "1", idj, 0, 0, 0);
+            Ecrire(98, "", idj, idt, 9, idl);
+
+            Assert.Equal(new[] { 0, idt, 0, 0 }, Liens(15));
+            Assert.Equal(new[] { idj, 0, 0, 0 }, Liens(84));
+            Assert.Equal(new[] { idj, idt, idl, 0 }, Liens(98));
+        }
+
+        void Ecrire(int type, string infoComple, params int[] info2a5)
+        {
+            var cmd = Cmd("INSERT INTO DYN_messages (auteur, sujet, date, lu, type, info_comple, info2, info3, info4, info5, info6, info7, info8, info9) " +
+                "VALUES ('TITRE_DIRIGEANT', 'TITRE_LIGUE', '2013-08-01', 0, @id, @c, @i2, @i3, @i4, @i5, 0, 0, 0, 0)", type);
+            cmd.Parameters.AddWithValue("@c", infoComple);
+            for (int i = 0; i < 4; i++)
+                cmd.Parameters.AddWithValue("@i" + (i + 2), info2a5[i]);
+            cmd.ExecuteNonQuery();
+        }
+
+        // The player, team, league and match ids the reader links, from the row as it reads it.
+        int[] Liens(int type)
+        {
+            int[] infos = new int[10];
+            using (IDataReader lecteur = Cmd("SELECT * FROM DYN_messages WHERE type=@id", type).ExecuteReader())
+            {
+                lecteur.Read();
+                int.TryParse(Convert.ToString(lecteur["info_comple"]), out infos[1]);
+                for (int i = 2; i <= 9; i++)
+                    infos[i] = (lecteur["info" + i] == DBNull.Value) ? 0 : Convert.ToInt32(lecteur["info" + i]);
+            }
+            List<int> liens = new List<int>();
+            foreach (int champ in Messagerie_SVC.ChampsMessage(type))
+                liens.Add(infos[champ]);
+            return liens.ToArray();
+        }
+    }
+}
