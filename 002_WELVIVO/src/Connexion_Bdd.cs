@@ -6,7 +6,7 @@ namespace WELVIVO {
     using System.IO;
     /// <summary>
     /// Static holder of every connection string used by the game; all state here is shared across
-    /// the process except the two ThreadStatic fields, which are per thread.
+    /// the process except the ThreadStatic fields, which are per thread.
     /// </summary>
     public class Connexion_Bdd {
 
@@ -55,19 +55,24 @@ namespace WELVIVO {
         }
 
         /// <summary>
-        /// One connection per thread, built lazily from _nomPartie at first use; a thread that
-        /// already built it keeps the old game's file after a later call to MettreString or
-        /// SetEntityConnectionString.
+        /// One connection per thread, built lazily from _nomPartie at first use, and built again
+        /// once _nomPartie has changed (another game loaded or created), so that the thread then
+        /// reads and writes the new game's file.
         /// </summary>
         [ThreadStaticAttribute]
         protected static EntityConnection current;
+        /// <summary>
+        /// The game whose file current was built for.
+        /// </summary>
+        [ThreadStaticAttribute]
+        protected static string currentNomPartie;
         /// <summary>
         /// Independent of ConnexionBddEntity; only the game name is shared. If _nomPartie is still
         /// empty the file name becomes .sdf in the save folder.
         /// </summary>
         public static EntityConnection getEntityconnection()
         {
-            if (current == null)
+            if (current == null || currentNomPartie != _nomPartie)
             {
                 EntityConnectionStringBuilder entityBuilder = new EntityConnectionStringBuilder();
                 entityBuilder.Metadata = "res://*/BM_database.csdl|res://*/BM_database.ssdl|res://*/BM_database.msl";
@@ -76,6 +81,7 @@ namespace WELVIVO {
                     + System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\Renvolor Studios\\Basketball Pro Management 2014\\"
                     + _nomPartie + ".sdf;Password=YOUR_DB_PASSWORD;Persist Security Info=True";
                 current = new EntityConnection(entityBuilder.ToString());
+                currentNomPartie = _nomPartie;
             }
             return (current);
         }
@@ -113,13 +119,15 @@ namespace WELVIVO {
 
         /// <summary>
         /// Lazily creates one context per thread on that thread's connection; every call on the
-        /// same thread returns the same context and its tracked entities until reset.
+        /// same thread returns the same context and its tracked entities until reset, or until
+        /// the connection is built again for another game, which gives a new context on it.
         /// </summary>
         public static BM_databaseEntities getCurrentEntityContext()
         {
-            if (currentEntite == null)
+            EntityConnection connexion = getEntityconnection();
+            if (currentEntite == null || currentEntite.Connection != connexion)
             {
-                currentEntite = new BM_databaseEntities(getEntityconnection());
+                currentEntite = new BM_databaseEntities(connexion);
             }
 
             return currentEntite;
