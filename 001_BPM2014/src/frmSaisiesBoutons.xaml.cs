@@ -675,9 +675,9 @@ namespace BPM2014
         }
         #region methode qui affiche le menu principal
         /// <summary>
-        /// Returns to the main menu. It resets the menu flags, frees memory, switches the panels to
-        /// mode 0, where music stays in mode 1, and fills them with a null connection before
-        /// showing the home page.
+        /// Returns to the main menu. It resets the menu flags and the pages' history, frees memory,
+        /// switches the panels to mode 0, where music stays in mode 1, and fills them with a null
+        /// connection before showing the home page.
         /// </summary>
         public void Afficher_Menu_Principal()
         {
@@ -688,6 +688,10 @@ namespace BPM2014
                 menu2 = false;
                 menu3 = false;
                 menu4 = false;
+                // The back and next arrows of the next game start from an empty history.
+                Array.Clear(ArrayArriere, 0, ArrayArriere.Length);
+                Array.Clear(ComplementArriere, 0, ComplementArriere.Length);
+                ActuelArriere = 0;
                 MemoireService.LibererMemoire();
 
                 BouttonsHaut.Updatebouton(0);
