@@ -88,9 +88,8 @@ namespace BPM2014
                     string[] s = list[i].Split('\\', '.');
 
                     // Skips the base database, the "Load" file and any name starting with "sy",
-                    // which holds the companion file of a save. A name shorter than two characters
-                    // makes Substring throw and stops the whole listing.
-                    if (s[s.Length - 2] != "BM_database" && s[s.Length - 2] != "Load" && s[s.Length - 2].Substring(0, 2) != "sy")
+                    // which holds the companion file of a save; a one-character name is listed.
+                    if (s[s.Length - 2] != "BM_database" && s[s.Length - 2] != "Load" && !s[s.Length - 2].StartsWith("sy", StringComparison.Ordinal))
                     {
                         inter[i2] = s[s.Length - 2];
                         ListePartie LP = ChercherInfosPartie(inter[i2]);
