@@ -149,8 +149,13 @@ namespace BPM2014
                 MemoireService.ChargerJoueurs(conn);
                 Espoirs_SVC.CreerEspoirs(conn, equipeid, idc, 1, sexe, new Random((int)DateTime.Now.Ticks));
                 // Loading the players started the ratings thread, which entering the game starts
-                // again: this one stops.
+                // again: this one stops. Entering the game loads the clubs again and puts the
+                // players on them only when no player is in memory, so once the thread has ended
+                // the memory is freed.
                 BPM2014.Modules.Services.ThreadMajNotes._isThreadFini = true;
+                if (MemoireService._majNotesJoueurs != null)
+                    MemoireService._majNotesJoueurs.Join();
+                MemoireService.LibererMemoire();
                 conn.Close();
             }
             catch (Exception ex)
