@@ -326,9 +326,10 @@ namespace BPM2014_DAO.Equipes
                 // First throws when no team has this id; the catch then logs it and the budget is
                 // left unchanged.
                 DYN_equipe equipe = mcd.DYN_equipe.First(i => i.id_equipe == idt);
-                // The amount is subtracted as given, with no lower bound, so a budget of 1000
-                // minus 1500 is stored as -500, and a negative enlever raises the budget.
-                equipe.budget -= enlever;
+                // Despite the name, the signed amount is added as given, as Equipes_SVC does in
+                // memory (a gain is positive, a cost negative), with no lower bound: a budget of
+                // 1000 with -1500 is stored as -500.
+                equipe.budget += enlever;
                 // With save_changes false the change stays pending in the shared context until
                 // some later SaveChanges on that same context.
                 if (save_changes)
