@@ -135,5 +135,18 @@ namespace BPM2014.Tests
             Assert.Equal(50000, Convert.ToInt32(Valeur("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", sous_contrat)));
             Assert.Empty(Contrats_SVC.rechercherContratsSignesJoueur(sous_contrat));
         }
+
+        [Fact]
+        public void Un_joueur_prete_garde_son_contrat_de_pret_quand_son_club_le_libere()
+        {
+            // as PretService.DebutPret: the borrower's contract runs until the loan's end, then the player leaves his club
+            int idj = JoueurDe(1);
+            ContratJoueur pret = new ContratJoueur(idj, 2, 12, 1, 7, 2013, 1, 7, 2014, 3000, 0, 0, 2, 1, 0, 0, 1, 7, 2013, 0, 0, 0, 0, 0, 0, 0);
+            Contrats_SVC.Persist(pret, _c);
+            Contrats_SVC.LibererJoueur(idj, _c);
+
+            Assert.Equal(pret.id, Convert.ToInt32(Valeur("SELECT id FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+            Assert.Equal(1, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+        }
     }
 }

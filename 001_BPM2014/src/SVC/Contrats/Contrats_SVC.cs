@@ -309,11 +309,12 @@ namespace BPM2014.SVC.Contrats
 
         /// <summary>
         /// Le contrat en cours (accepte 0) de la personne (colonne id_personne), sauf le contrat id,
-        /// devient ancien (4) et finit aujourd'hui.
+        /// devient ancien (4) et finit aujourd'hui ; avec equipes (une requête sur @personne), seul
+        /// celui avec l'une de ces équipes.
         /// </summary>
-        private static void ArchiverContratEnCours(string table, string colonne, int id_personne, int id, SqlCeConnection connev)
+        private static void ArchiverContratEnCours(string table, string colonne, int id_personne, int id, SqlCeConnection connev, string equipes = null)
         {
-            SqlCeCommand cmd = new SqlCeCommand("UPDATE " + table + " SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE " + colonne + "=@personne AND accepte=0 AND id<>@id", connev);
+            SqlCeCommand cmd = new SqlCeCommand("UPDATE " + table + " SET accepte=4, fin_jour=@jour, fin_mois=@mois, fin_annee=@annee WHERE " + colonne + "=@personne AND accepte=0 AND id<>@id" + (equipes == null ? "" : " AND id_equipe IN (" + equipes + ")"), connev);
             cmd.Parameters.AddWithValue("@jour", Partie_Memoire.DateActuelle.Day);
             cmd.Parameters.AddWithValue("@mois", Partie_Memoire.DateActuelle.Month);
             cmd.Parameters.AddWithValue("@annee", Partie_Memoire.DateActuelle.Year);
@@ -466,13 +467,15 @@ namespace BPM2014.SVC.Contrats
         }
 
         /// <summary>
-        /// Le joueur est libéré : son contrat en cours est archivé et il quitte son équipe.
+        /// Le joueur est libéré : son contrat en cours avec son équipe est archivé et il la quitte. Un
+        /// contrat en cours avec une autre équipe reste : celui du prêt que PretService.DebutPret
+        /// vient d'enregistrer avant de libérer le joueur de son club.
         /// </summary>
         public static void LibererJoueur(int id_joueur, SqlCeConnection connev = null)
         {
             AvecConnexion(connev, "Probleme pour libérer un joueur,", cn =>
             {
-                ArchiverContratEnCours("DYN_contrat", "id_joueur", id_joueur, 0, cn);
+                ArchiverContratEnCours("DYN_contrat", "id_joueur", id_joueur, 0, cn, "SELECT team_id FROM DYN_joueur WHERE joueur_id=@personne");
                 ChangerEquipeJoueur(id_joueur, 0, cn);
             });
         }
