@@ -1538,7 +1538,9 @@ namespace BPM2014
 
         /// <summary>
         /// Sends a free player a contract. When it follows a transfer, the salary grows with each
-        /// round of the bid, and the round counter goes up once the contract is saved.
+        /// round of the bid, the offer is one linked to the transfer (accepte 3, which
+        /// Choisir_contrat settles as a transfer), and the round counter goes up once the contract
+        /// is saved.
         /// </summary>
         public static void EnvoyerContrat5(SqlCeConnection connev, long sal, int idj, int idt, long valmax, int id_transfert)
         {
@@ -1587,7 +1589,7 @@ namespace BPM2014
                 {
                     augmentation_annuelle = ra.Next(0, 10);
                 }
-                ContratJoueur c = new ContratJoueur(idj, idt, n * 12, debut_contrat.Day, debut_contrat.Month, debut_contrat.Year, fin_contrat.Day, fin_contrat.Month, fin_contrat.Year, salaire, voiture, logement, promesse, statut, prime, 2, debut_contrat.Day, debut_contrat.Month, debut_contrat.Year, 0, envoyeur_accord_aptitude, envoyeur_accord_politique, clause, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle);
+                ContratJoueur c = new ContratJoueur(idj, idt, n * 12, debut_contrat.Day, debut_contrat.Month, debut_contrat.Year, fin_contrat.Day, fin_contrat.Month, fin_contrat.Year, salaire, voiture, logement, promesse, statut, prime, id_transfert > 0 ? 3 : 2, debut_contrat.Day, debut_contrat.Month, debut_contrat.Year, 0, envoyeur_accord_aptitude, envoyeur_accord_politique, clause, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle);
                 Contrats_SVC.Persist(c, connev);
                 // Transfer follow-ups always schedule a new decision. Other offers schedule one
                 // only if the player has none pending.

@@ -1,12 +1,16 @@
 // Contracts and arena of part 001 (Contrats_SVC, Salle_SVC) on a game made from the template database,
 // driven as the contract, release and arena screens and the contract answer (GestionContrats) drive them.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Contrats;
 using BPM2014_METIER.Equipes.Salle;
+using BPM2014_METIER.Joueurs;
+using Memoire.Joueurs;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -147,6 +151,32 @@ namespace BPM2014.Tests
 
             Assert.Equal(pret.id, Convert.ToInt32(Valeur("SELECT id FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
             Assert.Equal(1, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+        }
+
+        [Fact]
+        public void Une_offre_de_l_ordinateur_acceptee_paie_le_transfert_et_emmene_le_joueur()
+        {
+            Memoire.Partie.Partie_Memoire.Equipe_id = 1;
+            Appeler("MemoireService", "ChargerEvenements", _c);
+            Appeler("ListeSuivi", "initialiserListeJoueursSuivis", _c);
+            LireEquipe(1, Memoire.Partie.Partie_Memoire.DateActuelle, out _, out List<Joueur> joueurs);
+            Joueurs_Memoire.ListeJoueurs = joueurs;
+            Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
+            foreach (Joueur j in joueurs) Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = joueurs.IndexOf(j);
+            Contrats_SVC.LibererJoueur(JoueurDe(2), _c); // a club bids with fewer than 12 players (EnvoyerA_Contrat)
+            int idj = JoueurDe(1);
+            Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 2, 1, 500000, 0)", idj).ExecuteNonQuery();
+            int id = Convert.ToInt32(Valeur("SELECT id FROM DYN_transfert WHERE idj=@id", idj));
+            long acheteur = Equipes_SVC.RechercherEquipeParId(2, false).Budget, vendeur = Equipes_SVC.RechercherEquipeParId(1, false).Budget;
+
+            // the user accepts the bid (page_transfert), the player answers the club's offer on the choisir_contrat day
+            Appeler("TransfertsService", "AccepterTransfertUser", _c, id);
+            Appeler("GestionContrats", "Choisir_contrat", _c, idj, id);
+
+            Assert.Equal(2, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj)));
+            Assert.Equal(2, Convert.ToInt32(Valeur("SELECT id_equipe FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
+            Assert.Equal(acheteur - 500000, Equipes_SVC.RechercherEquipeParId(2, false).Budget);
+            Assert.Equal(vendeur + 500000, Equipes_SVC.RechercherEquipeParId(1, false).Budget);
         }
     }
 }
