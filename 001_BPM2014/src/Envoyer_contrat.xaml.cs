@@ -469,8 +469,6 @@ namespace BPM2014
 
                     //Récupérations des infos :
                     // date d'envoi :
-                    int jour = 12;
-
                     int em_jour = Partie.Partie_Memoire.DateActuelle.Day;
                     int em_mois = Partie.Partie_Memoire.DateActuelle.Month;
                     int em_annee = Partie.Partie_Memoire.DateActuelle.Year;
@@ -583,7 +581,7 @@ namespace BPM2014
                         if (!Contrats_SVC.isContractSentBetweenPlayerTeam(this.Idj, Partie.Partie_Memoire.Equipe_id))
                         {
                             // ============================== Création d'un nouveau contrat ==============================================
-                            ContratJoueur contrat = new ContratJoueur(this.Idj, Partie.Partie_Memoire.Equipe_id, jour, em_jour, em_mois, em_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement, statut, responsabilite, promesse, this.Typec, Partie.Partie_Memoire.DateActuelle.Day, Partie.Partie_Memoire.DateActuelle.Month, Partie.Partie_Memoire.DateActuelle.Year, 0, victory, cup_victory, clause, europe, relegation, augment_annuelle);
+                            ContratJoueur contrat = new ContratJoueur(this.Idj, Partie.Partie_Memoire.Equipe_id, duree, em_jour, em_mois, em_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement, statut, responsabilite, promesse, this.Typec, Partie.Partie_Memoire.DateActuelle.Day, Partie.Partie_Memoire.DateActuelle.Month, Partie.Partie_Memoire.DateActuelle.Year, 0, victory, cup_victory, clause, europe, relegation, augment_annuelle);
 
                             Contrats_SVC.Persist(contrat, myCommandConnection); 
                         }
