@@ -182,7 +182,7 @@ namespace BPM2014
                     // The loan date columns are turned into a DateTime; an impossible day, month
                     // or year throws, the exception is logged and only the rows read so far stay
                     // listed.
-                    ListePageTransfert J = new ListePageTransfert((Int32)reader["idj"], Partie_Memoire.DateActuelle, 0, new DateTime((Int32)reader["date_annee"], (Int32)reader["date_mois"], (Int32)reader["date_jour"]), (Int32)reader["idt_recep"], couleur, vu);
+                    ListePageTransfert J = new ListePageTransfert((Int32)reader["idj"], Partie_Memoire.DateActuelle, 0, new DateTime((Int32)reader["date_annee"], (Int32)reader["date_mois"], (Int32)reader["date_jour"]), (Int32)reader["idt_emet"], couleur, vu);
                     _Data.Add(J);
                 }
                 reader.Dispose();
@@ -265,7 +265,7 @@ namespace BPM2014
                         couleur = Utils.BrushFromColor(Color.FromArgb((byte)255, (byte)255, (byte)140, (byte)114));
                         vu = 1;
                     }
-                    ListePageTransfert J = new ListePageTransfert((Int32)reader["idj"], Partie_Memoire.DateActuelle, (Int32)reader["montant"], Partie_Memoire.DateActuelle, (Int32)reader["idt_recep"], couleur, vu);
+                    ListePageTransfert J = new ListePageTransfert((Int32)reader["idj"], Partie_Memoire.DateActuelle, (Int32)reader["montant"], Partie_Memoire.DateActuelle, (Int32)reader["idt_emet"], couleur, vu);
                     _Data.Add(J);
                 }
                 reader.Dispose();
