@@ -554,8 +554,13 @@ namespace BPM2014.SVC.Contrats
             });
         }
 
+        /// <summary>
+        /// Le club de la partie (Partie_Memoire.Equipe_id) suit celui du coach du joueur : 0 quand il
+        /// n'en a plus, ce qu'attend la recherche d'un club.
+        /// </summary>
         private static void ChangerEquipeCoach(int id_coach, int id_equipe, SqlCeConnection connev)
         {
+            if (id_coach == Partie_Memoire.Coach_id) Partie_Memoire.Equipe_id = id_equipe;
             Coach coach = Coachs_SVC.RechercherCoachParId(id_coach);
             if (coach != null)
             {
