@@ -89,12 +89,10 @@ namespace BPM2014.Tests
             }
         }
 
-        // table -> column -> "type[ identity]" of 001_BPM2014/database/BM_Database.sql
+        // table -> column -> "type[ identity]" of 001_BPM2014/database/BM_Database.sql, which the build puts beside the tests
         static Dictionary<string, Dictionary<string, string>> Schema()
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "001_BPM2014", "database", "BM_Database.sql"))) dir = dir.Parent;
-            var sql = File.ReadAllText(Path.Combine(dir.FullName, "001_BPM2014", "database", "BM_Database.sql"));
+            var sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "database", "BM_Database.sql"));
             var r = new Dictionary<string, Dictionary<string, string>>();
             foreach (Match t in Regex.Matches(sql, @"CREATE\s+TABLE\s+\[?(\w+)\]?\s*\((.*?)\n\s*\)\s*;", RegexOptions.Singleline | RegexOptions.IgnoreCase))
                 r[t.Groups[1].Value.ToLower()] = Regex.Matches(t.Groups[2].Value, @"^\s*\[?(\w+)\]?\s+(\w+)(.*)$", RegexOptions.Multiline)
