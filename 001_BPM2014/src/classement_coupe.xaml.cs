@@ -99,7 +99,7 @@ namespace BPM2014
 				// ExecuteScalar returns the first row, so descending order yields the highest
 				// round. With no rows it returns null and Convert gives 0.
 				Tourmax = System.Convert.ToInt32(commande_nb_journee.ExecuteScalar());
-				commande_nb_journee = new SqlCeCommand("SELECT nb_tour FROM avancement_coupe WHERE id_pays=@pays", connev);
+				commande_nb_journee = new SqlCeCommand("SELECT nb_tour FROM avancement_coupe WHERE id_pays=@pays ORDER BY id DESC", connev);
 				commande_nb_journee.Parameters.AddWithValue("@pays", IDPAYS);
 				Tour = System.Convert.ToInt32(commande_nb_journee.ExecuteScalar());
 
@@ -160,7 +160,7 @@ namespace BPM2014
 				commande_nb_journee = new SqlCeCommand("SELECT tour_nb FROM STA_calendrier_coupe WHERE pays_id=@pays ORDER BY tour_nb DESC", connev);
 				commande_nb_journee.Parameters.AddWithValue("@pays", IDPAYS);
 				Tourmax = System.Convert.ToInt32(commande_nb_journee.ExecuteScalar());
-				commande_nb_journee = new SqlCeCommand("SELECT nb_tour FROM avancement_coupe WHERE id_pays=@pays", connev);
+				commande_nb_journee = new SqlCeCommand("SELECT nb_tour FROM avancement_coupe WHERE id_pays=@pays ORDER BY id DESC", connev);
 				commande_nb_journee.Parameters.AddWithValue("@pays", IDPAYS);
 				Tour = System.Convert.ToInt32(commande_nb_journee.ExecuteScalar());
 

@@ -175,9 +175,9 @@ namespace BPM2014.SVC.Championnats
 
                                 Evenements_SVC.AjouterEvenement(0, dt.Day, dt.Month, dt.Year, new BPM2014.Metier.Evenements.SimulerCoupeTour(), tour, pays_id);
 
-                                // Records the round just drawn as this country's progress.
-                                // simuler_coupe_tour reads this value to find the next round, so
-                                // exactly one row per country is expected.
+                                // Records the round just drawn as this country's progress for
+                                // the season, a new row each season; simuler_coupe_tour reads the
+                                // last one to find the next round.
                                 IDbCommand com11 = new SqlCeCommand("INSERT INTO avancement_coupe (id_pays, nb_tour) VALUES(" + pays_id + ", " + nb_tour + ")", connev);
                                 com11.ExecuteNonQuery();
                                 com11.Dispose();
@@ -247,7 +247,8 @@ namespace BPM2014.SVC.Championnats
                 int nb_tour_total = Convert.ToInt32(com.ExecuteScalar());
 
                 // On recherche le nb de tours déjà réalisés
-                IDbCommand com3 = new SqlCeCommand("SELECT nb_tour FROM avancement_coupe WHERE id_pays=" + pays_id, connev);
+                // Each season's draw adds the country a row, so the season's is the last one.
+                IDbCommand com3 = new SqlCeCommand("SELECT nb_tour FROM avancement_coupe WHERE id_pays=" + pays_id + " ORDER BY id DESC", connev);
                 int nb_tour = Convert.ToInt32(com3.ExecuteScalar());
 
 
