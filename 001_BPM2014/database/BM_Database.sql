@@ -1,10 +1,10 @@
 -- BM_Database.sql: schema and seed data of the game database template (database\BM_Database.sdf).
 -- new_partie copies the template into the save folder; every table and column the code uses is here,
 -- EF tables with their columns in the order of the entity classes' properties (002_WELVIVO).
--- Written in SQL Server Compact 4.0's SQL. The build (stubs/System.Data.SqlServerCe/SqlCeDatabases.targets)
--- runs it through sqlite3, the storage of the SQL CE stand-in, turning "INT IDENTITY(1,1) PRIMARY KEY"
--- into SQLite's "INTEGER PRIMARY KEY". Dates are stored as 'yyyy-MM-dd HH:mm:ss', as the stand-in writes them.
--- The seed rows give their identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF).
+-- The schema and the seed's rows are written in SQL Server Compact 4.0's SQL, the rows made from them at the
+-- end in SQLite's. The build (stubs/System.Data.SqlServerCe/SqlCeDatabases.targets) runs it through sqlite3,
+-- the storage of the SQL CE stand-in, turning "INT IDENTITY(1,1) PRIMARY KEY" into SQLite's "INTEGER PRIMARY
+-- KEY". Dates are stored as 'yyyy-MM-dd HH:mm:ss', as the stand-in writes them.
 
 CREATE TABLE avancement_championnat (
     id_championnat INT,
@@ -1409,7 +1409,24 @@ CREATE TABLE STA_tactiques (
     defenseur5_y INT
 );
 
--- Seed data: one men's league of eight teams of twelve players, enough to start a new game and play a season.
+-- Seed data: the template game, the smallest world a new game accepts: two countries, one men's league
+-- of eight clubs of twelve players with its youth league (one youth team of five per club), one
+-- national cup. It has two parts:
+-- 1. the world, written row by row: the game's date and settings, the countries, and for each league its
+--    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts;
+-- 2. made at the end from part 1, for every league and club: the youth leagues' rules, the youth teams and
+--    their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets, standings.
+-- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next id_equipe below the
+-- youth teams that part 2 numbers after the last club), its coach (DYN_coach, the next id_coach), its
+-- players (DYN_joueur, the next joueur_id) and one running contract for each (DYN_contrat, accepte 0);
+-- its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 2 does the rest.
+-- To add a league: its DYN_championnat row (id below 150, type 0, abreviation_logo with a blank
+-- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row, its youth league (type = the league's
+-- id) and its clubs. A new country: its DYN_pays row, whose abreviation has PAYS_, NATION_ and NATION_..._1
+-- texts in BPM.resx and a blank flag images/pays/<abreviation>.png (also the logo of its cup), and its cup
+-- (one sta_coupe row, its rounds in STA_calendrier_coupe numbered from 1 with team counts its clubs fill).
+-- Part 1 gives the identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF);
+-- part 2 is written in SQLite's SQL, which the build runs.
 
 -- DYN_date: the day the game starts (read by position: day, month, year)
 -- (date_jour, date_mois, date_annee)
@@ -1419,42 +1436,77 @@ INSERT INTO DYN_date VALUES (1, 7, 2013);
 -- (entrainement_on)
 INSERT INTO DYN_param_partie VALUES (1);
 
--- DYN_pays: the league country, and the USA (id 2, Pays_CONSTANTES.NATIONALITE_USA)
+-- DYN_evenement: the event that builds the season's calendars and draws the cups on the game's second day
+-- (date_jour, date_mois, date_annee, fonction, id, arg_id, arg_id2, arg_id3, arg_id4, arg_id5, arg_id6, arg_id7, arg_id8, arg_id9, arg_id10)
+INSERT INTO DYN_evenement VALUES (2, 7, 2013, 'calendrier', 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '');
+
+-- STA_blessure: injury types, durations in days
+-- (id, duree_min, duree_max)
+INSERT INTO STA_blessure VALUES (1, 1, 3);
+INSERT INTO STA_blessure VALUES (2, 3, 7);
+INSERT INTO STA_blessure VALUES (3, 7, 14);
+INSERT INTO STA_blessure VALUES (4, 14, 28);
+INSERT INTO STA_blessure VALUES (5, 21, 42);
+INSERT INTO STA_blessure VALUES (6, 42, 90);
+
+-- DYN_tactique: the user's tactic file (tactiques\default.xml); oui 0 = none saved yet
+-- (id, nom, oui)
+INSERT INTO DYN_tactique VALUES (1, 'default', 0);
+
+-- DYN_systemes: the plays of a new game, one for each kind of defence (0-5); the point guard
+-- drives to mid-range and shoots. Their actions are in tactiques\systemes\<nom>.xml
+-- (id, nom, formation_depart, description, duree, defense, type, protection, scenario)
+INSERT INTO DYN_systemes VALUES (1, 'Meneur_mi_distance_individuelle', 0, '', 84, 0, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (2, 'Meneur_mi_distance_tout_terrain', 0, '', 84, 1, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (3, 'Meneur_mi_distance_zone_2_3', 0, '', 84, 2, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (4, 'Meneur_mi_distance_zone_3_2', 0, '', 84, 3, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (5, 'Meneur_mi_distance_zone_1_3_1', 0, '', 84, 4, 1, 0, 0);
+INSERT INTO DYN_systemes VALUES (6, 'Meneur_mi_distance_zone_press', 0, '', 84, 5, 1, 0, 0);
+
+-- DYN_pays: the league's country (France, whose cup's name is the text COUPE_1), and the USA (id 2,
+-- Pays_CONSTANTES.NATIONALITE_USA, which plays no national cup); the name is the text PAYS_<abreviation>
 -- (id, nom_pays, nom_habitants, abreviation)
-INSERT INTO DYN_pays VALUES (1, 'Valmorie', 'Valmoriens', 'VAL');
+INSERT INTO DYN_pays VALUES (1, 'France', 'Francais', 'FRA');
 INSERT INTO DYN_pays VALUES (2, 'Etats-Unis', 'Americains', 'USA');
 
--- DYN_championnat: one first-division men's league (id 1 is none of the special ids 42, 44, 47, 49, 50, 71)
--- (id, championnat_pays, nom_ligue, abreviation_championnat, nom_championnat, division, creation, president, abreviation_logo, sous_ligue, joue, reputation, sexe, type, fake_name)
-INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championnat de Valmorie', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 10, 0, 0, 'Ligue Valmorienne');
+-- ---------------------------------------------------------------------------------------------------
+-- France: league 1, its youth league 2, cup 1
 
--- DYN_regles: a double round robin (match_nb = rounds) starting the first Saturday of October, no playoffs, no promotion or relegation
+-- DYN_championnat: one first-division men's league (id 1 is none of the special ids 42, 44, 47, 49, 50,
+-- 71), and its youth league (type = the league's id, whose clubs' youth teams play it)
+-- (id, championnat_pays, nom_ligue, abreviation_championnat, nom_championnat, division, creation, president, abreviation_logo, sous_ligue, joue, reputation, sexe, type, fake_name)
+INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championnat de France', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 10, 0, 0, 'Ligue Valmorienne');
+INSERT INTO DYN_championnat VALUES (2, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
+
+-- DYN_regles: a double round robin (match_nb = rounds) starting the first Saturday of October, no playoffs,
+-- no promotion or relegation (its youth league's are made from it in part 2)
 -- (ligue_id, quart_temps, faute_max, usa_max, etranger_max, playoff_nb_equipe, promu_nb, relegue_nb, match_nb, sous_ligue, playoff_match, playoff_finale, playoff_finale_lieu, type_promu1, type_promu2, type_promu3, ecart_match, debut_championnat)
 INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 0, 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
 
--- DYN_equipe: eight professional teams of league 1 (type 0)
+-- sta_coupe: the country's cup; Coupe_SVC joins this one row with each of its rounds
+-- (id_coupe, nb_equipe, prime_finale, nb_match, nom_coupe, lieu_finale, final_nb_match, pays_id)
+INSERT INTO sta_coupe VALUES (1, 8, 100000, 1, 'Coupe de France', 0, '1', 1);
+
+-- STA_calendrier_coupe: its rounds, one match each: quarter-finals of the eight clubs (drawn with the
+-- calendars), semi-finals, final; a round's date moves by its weekday less semaine_jour (Wednesday, 3),
+-- months after July in the season's first year
+-- (coupe_id, date_annee, date_jour, date_mois, equipe_nb, n_match, pays_id, semaine_jour, tour_nb, id)
+INSERT INTO STA_calendrier_coupe VALUES (1, 2013, 6, 11, 8, 1, 1, 3, 1, 1);
+INSERT INTO STA_calendrier_coupe VALUES (1, 2013, 11, 12, 4, 1, 1, 3, 2, 2);
+INSERT INTO STA_calendrier_coupe VALUES (1, 2014, 12, 2, 2, 1, 1, 3, 3, 3);
+
+-- DYN_equipe: eight professional clubs of league 1 (type 0); masse_salariale is set in part 2
 -- (championnat_id, id_equipe, nom_equipe, nom_court_equipe, creation, budget, president, masse_salariale, abrev_logo, abrev_nom, DYN_valeur, pays_id, ville, type_jeu, joue, couleur_home, couleur_away, ennemie_1, ennemie_2, historique, supporter, renomee, cohesion, renomee_mondiale, capacite_salle, type, sexe)
-INSERT INTO DYN_equipe VALUES (1, 1, 'BC Brevanne', 'Brevanne', 1937, 5200000, 'Aurel Noiret', 804000, 'bre', 'BRE', 80, 1, 'Brevanne', 3, 1, -16776961, -1, 2, 8, '', 9000, 14, 50, 5, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 2, 'Castelmont Basket', 'Castelmont', 1944, 4400000, 'Pierrick Pradeilles', 780000, 'cas', 'CAS', 72, 1, 'Castelmont', 4, 1, -65536, -1, 3, 1, '', 7000, 12, 50, 4, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 3, 'Lorvieux Olympique', 'Lorvieux', 1951, 4100000, 'Hugo Issartel', 800400, 'lor', 'LOR', 70, 1, 'Lorvieux', 4, 1, -16744448, -1, 4, 2, '', 6500, 12, 50, 4, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 4, 'Saint-Arles BC', 'Saint-Arles', 1958, 3600000, 'Dorian Kervalec', 798000, 'sar', 'SAR', 65, 1, 'Saint-Arles', 1, 1, -256, -1, 5, 3, '', 5000, 10, 50, 3, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 5, 'Union Montgaray', 'Montgaray', 1965, 3400000, 'Gaetan Hourtal', 782400, 'mon', 'MON', 62, 1, 'Montgaray', 4, 1, -8388480, -1, 6, 4, '', 4500, 9, 50, 3, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 6, 'Vallombre Basket', 'Vallombre', 1972, 3200000, 'Gaetan Mazerand', 782400, 'val', 'VAL', 60, 1, 'Vallombre', 0, 1, -23296, -1, 7, 5, '', 4200, 9, 50, 3, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 7, 'Perignac Sporting', 'Perignac', 1979, 2800000, 'Brice Isarne', 782400, 'per', 'PER', 55, 1, 'Perignac', 4, 1, -16777216, -1, 8, 6, '', 3500, 7, 50, 2, 2000, 0, 0);
-INSERT INTO DYN_equipe VALUES (1, 8, 'Roquefeuil Basket Club', 'Roquefeuil', 1986, 2600000, 'Zacharie Gravelot', 784800, 'roq', 'ROQ', 52, 1, 'Roquefeuil', 2, 1, -1, -16777216, 1, 7, '', 3000, 6, 50, 2, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 1, 'BC Brevanne', 'Brevanne', 1937, 5200000, 'Aurel Noiret', 0, 'bre', 'BRE', 80, 1, 'Brevanne', 3, 1, -16776961, -1, 2, 8, '', 9000, 14, 50, 5, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 2, 'Castelmont Basket', 'Castelmont', 1944, 4400000, 'Pierrick Pradeilles', 0, 'cas', 'CAS', 72, 1, 'Castelmont', 4, 1, -65536, -1, 3, 1, '', 7000, 12, 50, 4, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 3, 'Lorvieux Olympique', 'Lorvieux', 1951, 4100000, 'Hugo Issartel', 0, 'lor', 'LOR', 70, 1, 'Lorvieux', 4, 1, -16744448, -1, 4, 2, '', 6500, 12, 50, 4, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 4, 'Saint-Arles BC', 'Saint-Arles', 1958, 3600000, 'Dorian Kervalec', 0, 'sar', 'SAR', 65, 1, 'Saint-Arles', 1, 1, -256, -1, 5, 3, '', 5000, 10, 50, 3, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 5, 'Union Montgaray', 'Montgaray', 1965, 3400000, 'Gaetan Hourtal', 0, 'mon', 'MON', 62, 1, 'Montgaray', 4, 1, -8388480, -1, 6, 4, '', 4500, 9, 50, 3, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 6, 'Vallombre Basket', 'Vallombre', 1972, 3200000, 'Gaetan Mazerand', 0, 'val', 'VAL', 60, 1, 'Vallombre', 0, 1, -23296, -1, 7, 5, '', 4200, 9, 50, 3, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 7, 'Perignac Sporting', 'Perignac', 1979, 2800000, 'Brice Isarne', 0, 'per', 'PER', 55, 1, 'Perignac', 4, 1, -16777216, -1, 8, 6, '', 3500, 7, 50, 2, 2000, 0, 0);
+INSERT INTO DYN_equipe VALUES (1, 8, 'Roquefeuil Basket Club', 'Roquefeuil', 1986, 2600000, 'Zacharie Gravelot', 0, 'roq', 'ROQ', 52, 1, 'Roquefeuil', 2, 1, -1, -16777216, 1, 7, '', 3000, 6, 50, 2, 2000, 0, 0);
 
--- DYN_salle: one arena per team: four stands of 500 seats (propriete is the arena as SalleXML reads it)
--- (id_equipe, nom_stade, propriete, affluence, travaux, recettes)
-INSERT INTO DYN_salle VALUES (1, 'Palais des Sports de Brevanne', '<salle nom="Palais des Sports de Brevanne" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (2, 'Salle du Castel', '<salle nom="Salle du Castel" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (3, 'Arena de Lorvieux', '<salle nom="Arena de Lorvieux" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (4, 'Halle Saint-Arles', '<salle nom="Halle Saint-Arles" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (5, 'Palais Montgaray', '<salle nom="Palais Montgaray" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (6, 'Salle Vallombre', '<salle nom="Salle Vallombre" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (7, 'Complexe de Perignac', '<salle nom="Complexe de Perignac" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-INSERT INTO DYN_salle VALUES (8, 'Dome de Roquefeuil', '<salle nom="Dome de Roquefeuil" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" /><tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" /><tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>', NULL, 0, NULL);
-
--- DYN_coach: one coach per team; id_coach 1 is kept for the user's coach (NouvellePartie_SVC inserts it)
+-- DYN_coach: one coach per club; id_coach 1 is kept for the user's coach (NouvellePartie_SVC inserts it)
 -- (nom, prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite_id, equipe_id, type_jeu, attribut_mental, attribut_formation, attribut_experience, attribut_coaching, attribut_entrainement, attribut_sang_froid, attribut_controle_user, id_coach, sexe)
 INSERT INTO DYN_coach VALUES ('Belcourt', 'Sylvain', 15, 8, 1968, 44, 1, 1, 3, 7, 12, 11, 14, 12, 13, 0, 2, 0);
 INSERT INTO DYN_coach VALUES ('Estrabaud', 'Adrien', 1, 9, 1963, 49, 1, 2, 2, 6, 11, 6, 6, 16, 15, 0, 3, 0);
@@ -1465,7 +1517,7 @@ INSERT INTO DYN_coach VALUES ('Oustalet', 'Pierrick', 19, 11, 1970, 42, 1, 6, 4,
 INSERT INTO DYN_coach VALUES ('Puymirol', 'Bastien', 9, 10, 1959, 53, 1, 7, 0, 14, 12, 17, 12, 14, 9, 0, 8, 0);
 INSERT INTO DYN_coach VALUES ('Esquilat', 'Ugo', 8, 12, 1965, 47, 1, 8, 4, 8, 14, 7, 6, 16, 16, 0, 9, 0);
 
--- DYN_joueur: twelve players per team, attributes on the 1-20 scale, aptitudes 0-100 (as Espoirs_SVC makes them)
+-- DYN_joueur: twelve players per club, attributes on the 1-20 scale, aptitudes 0-100 (as Espoirs_SVC makes them)
 -- (joueur_id, joueur_nom, joueur_prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite, aptitude_meneur, aptitude_arriere, aptitude_ailier, aptitude_interieur, aptitude_pivot, main_droite, main_gauche, taille, attribut_3_points, attribut_2_ponts, attribut_lancer_franc, attribut_defense_int, attribut_defense_ext, attribut_interception, attribut_rebond_def, attribut_rebond_off, attribut_dribble, attribut_passe, attribut_penetration, attribut_contre, attribut_tir_interieur, attribut_collectif, attribut_sang_froid, attribut_placement, attribut_influence, attribut_vitesse, attribut_endurance, attribut_detente, attribut_puissance, cache_potentiel, cache_frequence_blessure, cache_motivation, mental, team_id, attribut_experience, attribut_creation_shoot, attribut_cache_prise_decision, attribut_cache_regularite, attribut_explosivite, attribut_acc, caractere_comportement, caractere_mental, type_joueur, caractere_jeu, moyenne, joueur_valeur, retraite, blesse, nationalite_bis, lieu_naissance, poids, renomee_nationale, renomee_monde, loyaute, moral_poste, moral_entrainement, moral_tempsjeu, nb_annee_nba, sexe, statut, couleur)
 INSERT INTO DYN_joueur VALUES (1, 'Nayrac', 'Kevin', 25, 7, 1980, 32, 1, 100, 40, 0, 0, 0, 100, 0, 182, 13.0, 11.0, 13.0, 8.0, 11.0, 15.0, 10.0, 6.0, 15.0, 15.0, 14.0, 4.0, 6.0, 12.0, 10.0, 15.0, 11.0, 18.0, 16.0, 14.0, 9.0, 12.0, 1.0, 6.0, 2, 1, 6.0, 8.0, 15.0, 9.0, 15.0, 9.0, 2, 11, 0, 0, 11.5, 198375, 0, 0, 0, 'Montgaray', 76, 1, 1, 16, 0.0, 0.0, 0.0, 0, 0, 0, 50);
 INSERT INTO DYN_joueur VALUES (2, 'Jaubertie', 'Mathis', 4, 11, 1986, 26, 1, 100, 60, 0, 0, 0, 100, 0, 187, 12.0, 14.0, 17.0, 5.0, 12.0, 12.0, 9.0, 3.0, 12.0, 17.0, 11.0, 8.0, 5.0, 15.0, 13.0, 16.0, 10.0, 17.0, 12.0, 15.0, 10.0, 17.0, 3.0, 6.0, 2, 1, 7.0, 8.0, 10.0, 9.0, 6.0, 5.0, 0, 1, 1, 0, 11.4, 194940, 0, 0, 0, 'Lorvieux', 71, 2, 1, 13, 0.0, 0.0, 0.0, 0, 0, 0, 50);
@@ -1663,95 +1715,98 @@ INSERT INTO DYN_contrat VALUES (94, 8, 12.0, 1, 7, 2013, 30, 6, 2014, 2100, 0, 0
 INSERT INTO DYN_contrat VALUES (95, 8, 24.0, 1, 7, 2013, 30, 6, 2015, 7600, 0, 1, 1, 1, 0, 0, 1, 6, 2013, 0, 0, 0, 0, 0, 0, 0, 95);
 INSERT INTO DYN_contrat VALUES (96, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 96);
 
--- DYN_classement: the standings of league 1
--- (id_equipe, id_champ, position, victoire, defaite, points)
-INSERT INTO DYN_classement VALUES (1, 1, 1, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (2, 1, 2, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (3, 1, 3, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (4, 1, 4, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (5, 1, 5, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (6, 1, 6, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (7, 1, 7, 0, 0, 0);
-INSERT INTO DYN_classement VALUES (8, 1, 8, 0, 0, 0);
+-- ---------------------------------------------------------------------------------------------------
+-- Part 2: made from the rows above, for every league and club.
 
--- DYN_evenement: the event that builds the season's calendars on the game's second day
--- (date_jour, date_mois, date_annee, fonction, id, arg_id, arg_id2, arg_id3, arg_id4, arg_id5, arg_id6, arg_id7, arg_id8, arg_id9, arg_id10)
-INSERT INTO DYN_evenement VALUES (2, 7, 2013, 'calendrier', 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '');
+-- DYN_regles: a youth league plays by its league's rules (its matches are drawn with the league's)
+INSERT INTO DYN_regles
+SELECT y.id, r.quart_temps, r.faute_max, r.usa_max, r.etranger_max, r.playoff_nb_equipe, r.promu_nb, r.relegue_nb, r.match_nb, r.sous_ligue,
+       r.playoff_match, r.playoff_finale, r.playoff_finale_lieu, r.type_promu1, r.type_promu2, r.type_promu3, r.ecart_match, r.debut_championnat
+FROM DYN_championnat y JOIN DYN_regles r ON r.ligue_id = y.type WHERE y.type > 0;
 
--- STA_blessure: injury types, durations in days
--- (id, duree_min, duree_max)
-INSERT INTO STA_blessure VALUES (1, 1, 3);
-INSERT INTO STA_blessure VALUES (2, 3, 7);
-INSERT INTO STA_blessure VALUES (3, 7, 14);
-INSERT INTO STA_blessure VALUES (4, 14, 28);
-INSERT INTO STA_blessure VALUES (5, 21, 42);
-INSERT INTO STA_blessure VALUES (6, 42, 90);
+-- DYN_equipe: one youth team per club of a league that has a youth league, numbered after the last team:
+-- it plays that youth league, its type is the club's id (MemoireService links them), it shows the club's
+-- logo and plays in its arena (Equipes_SVC.InstancierEquipe); budget 0, it pays nothing
+INSERT INTO DYN_equipe
+SELECT y.id, (SELECT MAX(id_equipe) FROM DYN_equipe) + ROW_NUMBER() OVER (ORDER BY e.id_equipe), e.nom_equipe || ' Espoirs', e.nom_court_equipe || ' Espoirs',
+       e.creation, 0, e.president, 0, e.abrev_logo, e.abrev_nom, 10, e.pays_id, e.ville, e.type_jeu, e.joue, e.couleur_home, e.couleur_away,
+       0, 0, '', 0, 1, 50, 1, 0, e.id_equipe, e.sexe
+FROM DYN_equipe e JOIN DYN_championnat y ON y.type = e.championnat_id WHERE e.type = 0;
 
--- DYN_staff: staff levels 0-5 (0 = vacant) and yearly salaries
+-- DYN_joueur: five players (one per position) in each youth team, 17 or 18 years old, statut 1 and no
+-- contract (as Espoirs_SVC.CreerEspoirs makes them), of the club's country, named after its first ten players.
+-- profil_espoir, a table of this script only, holds what differs by position; moyenne is the mean of the
+-- 26 ratings that Joueur.CalculerMoyenneJoueur counts
+CREATE TEMP TABLE profil_espoir (rang INT, aptitude_meneur INT, aptitude_arriere INT, aptitude_ailier INT, aptitude_interieur INT, aptitude_pivot INT,
+    main_droite INT, main_gauche INT, taille INT, poids INT, attribut_3_points FLOAT, attribut_2_ponts FLOAT, attribut_lancer_franc FLOAT,
+    attribut_defense_int FLOAT, attribut_defense_ext FLOAT, attribut_interception FLOAT, attribut_rebond_def FLOAT, attribut_rebond_off FLOAT,
+    attribut_dribble FLOAT, attribut_passe FLOAT, attribut_penetration FLOAT, attribut_contre FLOAT, attribut_tir_interieur FLOAT,
+    attribut_vitesse FLOAT, attribut_detente FLOAT, attribut_puissance FLOAT, cache_potentiel FLOAT, moyenne FLOAT);
+INSERT INTO profil_espoir VALUES (1, 100, 40, 0, 0, 0, 100, 0, 183, 72, 9, 8, 9, 4, 8, 8, 4, 3, 10, 10, 9, 2, 4, 11, 8, 5, 14, 7.12);
+INSERT INTO profil_espoir VALUES (2, 40, 100, 0, 0, 0, 100, 0, 190, 78, 10, 9, 9, 5, 9, 7, 5, 4, 9, 8, 9, 3, 5, 10, 9, 6, 13, 7.31);
+INSERT INTO profil_espoir VALUES (3, 0, 40, 100, 0, 0, 0, 100, 197, 85, 8, 9, 8, 7, 8, 7, 7, 6, 7, 7, 8, 5, 7, 9, 9, 8, 12, 7.42);
+INSERT INTO profil_espoir VALUES (4, 0, 0, 40, 100, 60, 100, 0, 203, 95, 5, 9, 7, 9, 6, 5, 9, 8, 5, 5, 6, 8, 9, 7, 9, 10, 12, 7.31);
+INSERT INTO profil_espoir VALUES (5, 0, 0, 0, 60, 100, 100, 0, 209, 104, 3, 8, 6, 10, 4, 4, 10, 9, 4, 4, 5, 9, 10, 6, 8, 11, 11, 7.08);
+INSERT INTO DYN_joueur (joueur_nom, joueur_prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite, aptitude_meneur, aptitude_arriere,
+    aptitude_ailier, aptitude_interieur, aptitude_pivot, main_droite, main_gauche, taille, attribut_3_points, attribut_2_ponts, attribut_lancer_franc,
+    attribut_defense_int, attribut_defense_ext, attribut_interception, attribut_rebond_def, attribut_rebond_off, attribut_dribble, attribut_passe,
+    attribut_penetration, attribut_contre, attribut_tir_interieur, attribut_collectif, attribut_sang_froid, attribut_placement, attribut_influence,
+    attribut_vitesse, attribut_endurance, attribut_detente, attribut_puissance, cache_potentiel, cache_frequence_blessure, cache_motivation, mental,
+    team_id, attribut_experience, attribut_creation_shoot, attribut_cache_prise_decision, attribut_cache_regularite, attribut_explosivite, attribut_acc,
+    caractere_comportement, caractere_mental, type_joueur, caractere_jeu, moyenne, joueur_valeur, retraite, blesse, nationalite_bis, lieu_naissance,
+    poids, renomee_nationale, renomee_monde, loyaute, moral_poste, moral_entrainement, moral_tempsjeu, nb_annee_nba, sexe, statut, couleur)
+SELECT (SELECT joueur_nom FROM DYN_joueur j WHERE j.team_id = e.type AND (SELECT COUNT(*) FROM DYN_joueur k WHERE k.team_id = e.type AND k.joueur_id < j.joueur_id) = 2 * p.rang - 2),
+       (SELECT joueur_prenom FROM DYN_joueur j WHERE j.team_id = e.type AND (SELECT COUNT(*) FROM DYN_joueur k WHERE k.team_id = e.type AND k.joueur_id < j.joueur_id) = 2 * p.rang - 1),
+       5 * p.rang, 1 + p.rang, 1995 + p.rang % 2, 18 - p.rang % 2, e.pays_id, p.aptitude_meneur, p.aptitude_arriere,
+       p.aptitude_ailier, p.aptitude_interieur, p.aptitude_pivot, p.main_droite, p.main_gauche, p.taille, p.attribut_3_points, p.attribut_2_ponts, p.attribut_lancer_franc,
+       p.attribut_defense_int, p.attribut_defense_ext, p.attribut_interception, p.attribut_rebond_def, p.attribut_rebond_off, p.attribut_dribble, p.attribut_passe,
+       p.attribut_penetration, p.attribut_contre, p.attribut_tir_interieur, 8.0, 7.0, 8.0, 6.0,
+       p.attribut_vitesse, 10.0, p.attribut_detente, p.attribut_puissance, p.cache_potentiel, 4.0, 12.0, 2,
+       e.id_equipe, 3.0, 7.0, 7.0, 7.0, 9.0, 8.0,
+       1, 10, 1, 1, p.moyenne, CAST(1500 * p.moyenne * p.moyenne AS INT), 0, 0, 0, e.ville,
+       p.poids, 1, 1, 10, 0.0, 0.0, 0.0, 0, e.sexe, 1, 10 * p.rang
+FROM DYN_equipe e, profil_espoir p WHERE e.type > 0 ORDER BY e.id_equipe, p.rang;
+DROP TABLE profil_espoir;
+
+-- DYN_centre_formation: the academy's yearly money, under each club (which the finance, staff and
+-- meeting screens show and each month charges) and under its youth team (whose level it sets when
+-- Espoirs_SVC tops the youth team up)
+-- (id_equipe, argent)
+INSERT INTO DYN_centre_formation SELECT id_equipe, 100000 FROM DYN_equipe WHERE type = 0 OR type IN (SELECT id_equipe FROM DYN_equipe);
+
+-- DYN_salle: one arena per club: four stands of 500 seats (propriete is the arena as SalleXML reads it)
+-- (id_equipe, nom_stade, propriete, affluence, travaux, recettes)
+INSERT INTO DYN_salle
+SELECT id_equipe, 'Palais des Sports de ' || ville, '<salle nom="Palais des Sports de ' || ville || '" couronnes="1" ecrans="0" panneau="0"><buvettes nb="0" /><boutiques nb="0" /><animations /><vestiaire type="locaux" /><vestiaire type="visiteurs" />'
+       || '<tribune couronne="1" cote="nord" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="sud" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="est" capacite="500" prix="10" confort="0" /><tribune couronne="1" cote="ouest" capacite="500" prix="10" confort="0" />'
+       || '<tribune couronne="2" cote="nord" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="sud" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="est" capacite="0" prix="0" confort="0" /><tribune couronne="2" cote="ouest" capacite="0" prix="0" confort="0" /></salle>',
+       NULL, 0, NULL
+FROM DYN_equipe WHERE type = 0;
+
+-- DYN_staff: each club's staff, levels 0-5 (0 = vacant) and yearly salaries
 -- (id_equipe, medecin, kine, entraineur_adjoint, scout1, scout2, scout3, preparateur_physique, s_medecin, s_kine, s_entraineur, s_scout1, s_scout2, s_scout3, s_preparateur)
-INSERT INTO DYN_staff VALUES (1, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (2, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (3, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (4, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (5, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (6, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (7, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
-INSERT INTO DYN_staff VALUES (8, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000);
+INSERT INTO DYN_staff SELECT id_equipe, 1, 1, 1, 1, 0, 0, 1, 30000, 30000, 24000, 30000, 0, 0, 30000 FROM DYN_equipe WHERE type = 0;
 
 -- DYN_prolongement_staff: no staff contract extended yet
 -- (id_equipe, medecin, kine, entraineur_adjoint, scout1, scout2, scout3, preparateur_physique)
-INSERT INTO DYN_prolongement_staff VALUES (1, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (2, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (3, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (4, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (5, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (6, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (7, 0, 0, 0, 0, 0, 0, 0);
-INSERT INTO DYN_prolongement_staff VALUES (8, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO DYN_prolongement_staff SELECT id_equipe, 0, 0, 0, 0, 0, 0, 0 FROM DYN_equipe WHERE type = 0;
 
--- DYN_budget: the 2013 season's resources of each team
--- (id_equipe, saison, sponsoring, sponsoring_collectivite, subventions, droits_tv, masse_salariale)
-INSERT INTO DYN_budget VALUES (1, 2013, 2340000, 1040000, 780000, 1040000, 804000);
-INSERT INTO DYN_budget VALUES (2, 2013, 1980000, 880000, 660000, 880000, 780000);
-INSERT INTO DYN_budget VALUES (3, 2013, 1845000, 820000, 615000, 820000, 800400);
-INSERT INTO DYN_budget VALUES (4, 2013, 1620000, 720000, 540000, 720000, 798000);
-INSERT INTO DYN_budget VALUES (5, 2013, 1530000, 680000, 510000, 680000, 782400);
-INSERT INTO DYN_budget VALUES (6, 2013, 1440000, 640000, 480000, 640000, 782400);
-INSERT INTO DYN_budget VALUES (7, 2013, 1260000, 560000, 420000, 560000, 782400);
-INSERT INTO DYN_budget VALUES (8, 2013, 1170000, 520000, 390000, 520000, 784800);
-
--- DYN_centre_formation: the youth academy budget of each team
--- (id_equipe, argent)
-INSERT INTO DYN_centre_formation VALUES (1, 100000);
-INSERT INTO DYN_centre_formation VALUES (2, 100000);
-INSERT INTO DYN_centre_formation VALUES (3, 100000);
-INSERT INTO DYN_centre_formation VALUES (4, 100000);
-INSERT INTO DYN_centre_formation VALUES (5, 100000);
-INSERT INTO DYN_centre_formation VALUES (6, 100000);
-INSERT INTO DYN_centre_formation VALUES (7, 100000);
-INSERT INTO DYN_centre_formation VALUES (8, 100000);
-
--- DYN_formation: starting formation of each team
+-- DYN_formation: each club's starting formation
 -- (id_equipe, formation)
-INSERT INTO DYN_formation VALUES (1, 0);
-INSERT INTO DYN_formation VALUES (2, 0);
-INSERT INTO DYN_formation VALUES (3, 0);
-INSERT INTO DYN_formation VALUES (4, 0);
-INSERT INTO DYN_formation VALUES (5, 0);
-INSERT INTO DYN_formation VALUES (6, 0);
-INSERT INTO DYN_formation VALUES (7, 0);
-INSERT INTO DYN_formation VALUES (8, 0);
+INSERT INTO DYN_formation SELECT id_equipe, 0 FROM DYN_equipe WHERE type = 0;
 
--- DYN_tactique: the user's tactic file (tactiques\default.xml); oui 0 = none saved yet
--- (id, nom, oui)
-INSERT INTO DYN_tactique VALUES (1, 'default', 0);
+-- DYN_equipe.masse_salariale: each club's yearly payroll ceiling, twelve months of its players' running
+-- contracts, of the coach's 5,000 (NouvellePartie_SVC gives every coach that contract) and of 10,000 of
+-- room, within which the user's offers pass (Envoyer_contrat) and the computer's clubs recruit
+-- (GestionContrats)
+UPDATE DYN_equipe SET masse_salariale = 12 * (5000 + 10000 + COALESCE((SELECT SUM(salaire) FROM DYN_contrat c WHERE c.id_equipe = DYN_equipe.id_equipe AND c.accepte = 0), 0))
+WHERE type = 0;
 
--- DYN_systemes: the plays of a new game, one for each kind of defence (0-5); the point guard
--- drives to mid-range and shoots. Their actions are in tactiques\systemes\<nom>.xml
--- (id, nom, formation_depart, description, duree, defense, type, protection, scenario)
-INSERT INTO DYN_systemes VALUES (1, 'Meneur_mi_distance_individuelle', 0, '', 84, 0, 1, 0, 0);
-INSERT INTO DYN_systemes VALUES (2, 'Meneur_mi_distance_tout_terrain', 0, '', 84, 1, 1, 0, 0);
-INSERT INTO DYN_systemes VALUES (3, 'Meneur_mi_distance_zone_2_3', 0, '', 84, 2, 1, 0, 0);
-INSERT INTO DYN_systemes VALUES (4, 'Meneur_mi_distance_zone_3_2', 0, '', 84, 3, 1, 0, 0);
-INSERT INTO DYN_systemes VALUES (5, 'Meneur_mi_distance_zone_1_3_1', 0, '', 84, 4, 1, 0, 0);
-INSERT INTO DYN_systemes VALUES (6, 'Meneur_mi_distance_zone_press', 0, '', 84, 5, 1, 0, 0);
+-- DYN_budget: each club's resources for the 2013 season: its budget shared 45/20/15/20 between sponsors,
+-- local authorities, grants and TV rights, and its payroll ceiling
+-- (id_equipe, saison, sponsoring, sponsoring_collectivite, subventions, droits_tv, masse_salariale)
+INSERT INTO DYN_budget SELECT id_equipe, 2013, budget * 45 / 100, budget * 20 / 100, budget * 15 / 100, budget * 20 / 100, masse_salariale FROM DYN_equipe WHERE type = 0;
+
+-- DYN_classement: the standings of every league, its teams in the order of their ids
+-- (id_equipe, id_champ, position, victoire, defaite, points)
+INSERT INTO DYN_classement SELECT id_equipe, championnat_id, ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe), 0, 0, 0 FROM DYN_equipe WHERE championnat_id > 0;

@@ -1,15 +1,19 @@
 // Jobs 11 and 12, as far as they run under Mono: NouvellePartie_SVC's two methods read and write statics
 // of frmSaisiesBoutons (info_db, AnneeDebut, Afficher_pop_up), a WPF Window, so Mono can't compile them
-// and the pruning and the user's coach are followed through the code only. What runs: new_partie's list
-// of the template's leagues (read from <current directory>\database), the copy into the save folder
-// that MettreString then points at, routineThreadCorrectionBDD's creerPartieFin, the coach's contract as
-// ValiderLeChoixDeLEquipe makes it, and the first day read back as change_design_to_game reads it. The
+// and the pruning and the user's coach are followed through the code only. What runs: new_partie's tree
+// of the template's leagues (read from <current directory>\database) under the program's texts, the copy
+// into the save folder that MettreString then points at, routineThreadCorrectionBDD's creerPartieFin, the
+// coach's contract as ValiderLeChoixDeLEquipe makes it, the first day read back as change_design_to_game
+// reads it, and the countries that the game's entry loads (MemoireService.ChargerPays). The
 // save folder is the program's own, under SpecialFolder.Personal (Mono reads $HOME once, at start-up):
 // the game gets a name of its own there and is deleted at the end.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Reflection;
+using System.Resources;
+using BPM2014.Comparaisons;
 using BPM2014.SVC;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Contrats;
@@ -17,6 +21,8 @@ using BPM2014.SVC.PaysSVC;
 using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Contrats;
 using BPM2014_METIER.PaysMetier;
+using Memoire.Pays;
+using MemoireLangue;
 using WELVIVO;
 using Xunit;
 
@@ -26,11 +32,19 @@ namespace BPM2014.Tests
     {
         readonly string _nom = "Test_" + Guid.NewGuid().ToString("N");
         readonly string _courant = Environment.CurrentDirectory;
+        readonly ResourceManager _textes = Langue.RM;
+        static readonly Assembly Programme = typeof(Evenements_SVC).Assembly;
 
-        public NouvellePartieTests() { Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory; }
+        // The program's folder and texts, as frmSaisiesBoutons sets them (Langue.RM = BPM.ResourceManager).
+        public NouvellePartieTests()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Langue.RM = (ResourceManager)Programme.GetType("BPM2014.BPM").GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
 
         public void Dispose()
         {
+            Langue.RM = _textes;
             Environment.CurrentDirectory = _courant;
             File.Delete(Connexion_Bdd.DossierSauvegarde + _nom + ".sdf");
             File.Delete(Connexion_Bdd.DossierSauvegarde + "sy_" + _nom + ".sdf");
@@ -51,15 +65,24 @@ namespace BPM2014.Tests
         [Fact]
         public void UneNouvellePartieCommenceLe1erJuillet()
         {
-            List<int> ligues = new List<int>();
+            // new_partie.RemplirTreeView: the countries sorted by name, each (with its flag) over its men's
+            // leagues (sex combo index 0) sorted by division.
+            List<string> arbre = new List<string>();
+            var parDivision = (Comparison<Championnat>)Programme.GetType("BPM2014.ComparaisonChampionnats").GetField("TrierParDivisionAsc").GetValue(null);
             using (SqlCeConnection t = new SqlCeConnection(Connexion_Bdd.Provisoire("BM_Database")))
             {
                 t.Open();
-                foreach (Pays p in Pays_SVC.GetTousLesPays(t))
-                    foreach (Championnat ch in Championnats_SVC.RechercherChampionnatParPays(p.id, t))
-                        ligues.Add(ch.id);
+                List<Pays> pays = Pays_SVC.GetTousLesPays(t);
+                pays.Sort(ComparaisonPays.TrierPaysParNomAsc);
+                foreach (Pays p in pays)
+                {
+                    List<Championnat> ligues = Championnats_SVC.RechercherChampionnatParPays(p.id, t);
+                    ligues.Sort(parDivision);
+                    foreach (Championnat ch in ligues.FindAll(l => l.Sexe == 0))
+                        arbre.Add(p.NomPays + (File.Exists(Pays_SVC.GetDrapeauLink(p.Abrev)) ? " (drapeau) " : " ") + ch.id);
+                }
             }
-            Assert.Equal(new[] { 1 }, ligues);
+            Assert.Equal(new[] { "France (drapeau) 1" }, arbre);
 
             Directory.CreateDirectory(Connexion_Bdd.DossierSauvegarde);
             File.Copy(Path.GetFullPath("database") + @"\BM_Database.sdf", Connexion_Bdd.DossierSauvegarde + _nom + ".sdf");
@@ -77,6 +100,10 @@ namespace BPM2014.Tests
                 Assert.Equal(new object[] { 1 }, Ligne(c, "SELECT entrainement_on FROM DYN_param_partie"));
                 Assert.Equal(new object[] { 8, 8 }, Ligne(c, "SELECT COUNT(*), COUNT(DISTINCT id_equipe) FROM DYN_classement WHERE id_champ=1"));
                 Assert.Equal(new object[] { 3, 2000, 2015, 0 }, Ligne(c, "SELECT id_equipe, salaire, fin_annee, accepte FROM DYN_contrat_coach WHERE id_coach=1"));
+
+                // The game's entry keeps the countries sorted by name.
+                Programme.GetType("BPM2014.MemoireService").GetMethod("ChargerPays").Invoke(null, new object[] { c });
+                Assert.Equal(new[] { "Etats-unis", "France" }, Pays_Memoire.ListePays.ConvertAll(p => p.NomPays));
             }
         }
     }

@@ -1,0 +1,103 @@
+// The template game's clubs once a career is entered: frmSaisiesBoutons loads the leagues, countries,
+// teams, coaches, events and players into memory (MemoireService, internal to the program, is called by
+// reflection); the players are read from their rows, as Joueurs_DAO hands them over through EF (which
+// doesn't run under Mono), then placed as ChargerJoueurs places them. On that game: the youth page of
+// the user's club, and an offer within its payroll ceiling.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using BPM2014.SVC;
+using BPM2014.SVC.Championnats;
+using BPM2014.SVC.Contrats;
+using BPM2014.SVC.Equipes;
+using BPM2014.SVC.Joueurs;
+using BPM2014_METIER.Championnats;
+using BPM2014_METIER.Coachs;
+using BPM2014_METIER.Contrats;
+using BPM2014_METIER.Equipes;
+using BPM2014_METIER.Joueurs;
+using CONSTANTES.Equipes;
+using Memoire.Equipes;
+using Memoire.Joueurs;
+using Memoire.Partie;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class PartieModeleTests : PartieTest
+    {
+        static readonly Type Programme = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
+
+        static void Appeler(Type classe, string methode, params object[] arguments)
+        {
+            classe.GetMethod(methode).Invoke(null, arguments);
+        }
+
+        public PartieModeleTests()
+        {
+            Partie_Memoire.DateActuelle = new DateTime(2013, 7, 1, 1, 0, 0);
+            Partie_Memoire.Equipe_id = 1;
+            foreach (string charger in new[] { "ChargerChampionnats", "ChargerPays", "ChargerEquipe", "ChargerCoachs", "ChargerEvenements" })
+                Appeler(Programme, charger, _c);
+            Joueurs_Memoire.ListeJoueurs = new List<Joueur>();
+            Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
+            foreach (Equipe equipe in Equipes_Memoire.ListeEquipe.Skip(1).ToList())
+            {
+                LireEquipe(equipe.IdEquipe, Partie_Memoire.DateActuelle, out Coach coach, out List<Joueur> joueurs);
+                foreach (Joueur j in joueurs)
+                {
+                    Joueurs_SVC.InstancierJoueur(j);
+                    Joueurs_Memoire.ListeJoueurs.Add(j);
+                    Joueurs_Memoire.CorrespondanceIdJoueurs.Add(j.EtatCivil.IdJoueur, Joueurs_Memoire.ListeJoueurs.Count - 1);
+                    Appeler(Programme, "AjouterJoueurDansEquipe", j.EtatCivil.IdEquipe, j.EtatCivil.IdJoueur);
+                }
+            }
+            Contrats_SVC.initialiserListeMemoireContrat(_c);
+        }
+
+        [Fact]
+        public void La_page_des_espoirs_du_club_liste_ses_espoirs()
+        {
+            // frmSaisiesBoutons.afficher_espoir_liste: a professional club shows its youth team's page,
+            // whose list is afficher_espoir.Remplir's.
+            Equipe club = Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false);
+            Assert.Equal(Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO, club.TypeEquipe);
+            int idEspoirs = Equipes_SVC.RechercherEquipeEspoirIdAssociee(club.IdEquipe, false);
+            List<int> espoirs = Joueurs_SVC.RechercherJoueursEquipe(idEspoirs).ConvertAll(j => j.EtatCivil.IdJoueur);
+
+            List<int> attendus = new List<int>();
+            using (var r = Cmd("SELECT joueur_id FROM DYN_joueur WHERE statut=1 AND team_id IN (SELECT id_equipe FROM DYN_equipe WHERE type=@id)", club.IdEquipe).ExecuteReader())
+                while (r.Read()) attendus.Add(Convert.ToInt32(r[0]));
+            Assert.Equal(5, attendus.Count);
+            Assert.Equal(attendus, espoirs.OrderBy(id => id));
+            // The youth team plays the youth league of the club's league, whose standings and calendar
+            // each season's 'calendrier' event builds with the league's.
+            Assert.Equal(Championnats_SVC.RechercherChampionnatParId(club.ChampionnatId, false).IdChampionnatEspoir, Equipes_SVC.RechercherEquipeParId(idEspoirs, false).ChampionnatId);
+        }
+
+        [Fact]
+        public void Une_offre_dans_la_masse_salariale_restante_est_signee_par_le_joueur()
+        {
+            // Envoyer_contrat: the room left each month is the payroll ceiling less twelve months of the
+            // running contracts of the players and the coach, whose salaries EF looks up (read here from
+            // the same rows); the coach's is the 5,000 that NouvellePartie_SVC gives every coach.
+            Equipe club = Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id, false);
+            long salaires = Convert.ToInt64(Cmd("SELECT SUM(salaire) FROM DYN_contrat WHERE accepte=0 AND id_equipe=@id", club.IdEquipe).ExecuteScalar()) + 5000;
+            double reste = (club.MasseSalariale - 12 * salaires) / 12d;
+
+            // The screen's own offer, 5,000 a month, to a player that another club has released; it
+            // passes the screen's checks and is saved as pending (accepte 2).
+            int idj = Convert.ToInt32(Cmd("SELECT MIN(joueur_id) FROM DYN_joueur WHERE team_id=@id", 2).ExecuteScalar());
+            Contrats_SVC.LibererJoueur(idj, _c);
+            int salaire = 5000;
+            Assert.True(reste - salaire >= 0, "reste " + reste);
+            Contrats_SVC.Persist(new ContratJoueur(idj, club.IdEquipe, 24, 1, 7, 2013, 30, 6, 2015, salaire, 0, 0, 1, 1, 0, 2, 1, 7, 2013, 0, 0, 0, 0, 0, 0, 0), _c);
+
+            // The player's answer (event choisir_contrat): he signs.
+            Appeler(typeof(Evenements_SVC).Assembly.GetType("BPM2014.GestionContrats"), "Choisir_contrat", _c, idj, 0);
+            Assert.Equal(club.IdEquipe, Convert.ToInt32(Cmd("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj).ExecuteScalar()));
+            Assert.Equal(salaire, Convert.ToInt32(Cmd("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj).ExecuteScalar()));
+        }
+    }
+}
