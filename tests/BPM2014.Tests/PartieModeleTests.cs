@@ -1,26 +1,31 @@
 // The template game's clubs once a career is entered: frmSaisiesBoutons loads the leagues, countries,
 // teams, coaches, events and players into memory (MemoireService, internal to the program, is called by
 // reflection); the players are read from their rows, as Joueurs_DAO hands them over through EF (which
-// doesn't run under Mono), then placed as ChargerJoueurs places them. On that game: the youth page of
-// the user's club, and an offer within its payroll ceiling.
+// doesn't run under Mono), then placed as ChargerJoueurs places them. On that game: the images the
+// screens look for, the youth page of the user's club, and an offer within its payroll ceiling.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using BPM2014.SVC;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
+using BPM2014.SVC.PaysSVC;
 using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Contrats;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
+using BPM2014_METIER.PaysMetier;
 using CONSTANTES.Equipes;
+using Memoire.Championnats;
 using Memoire.Equipes;
 using Memoire.Joueurs;
 using Memoire.Partie;
+using Memoire.Pays;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -54,6 +59,23 @@ namespace BPM2014.Tests
                 }
             }
             Contrats_SVC.initialiserListeMemoireContrat(_c);
+        }
+
+        [Fact]
+        public void Logos_et_drapeaux_sont_ou_les_ecrans_les_cherchent()
+        {
+            // Each team's logo as Equipes_SVC gives it to the screens, and as choisir_equipe builds it from
+            // the current folder (App makes it the program's); each league's and each country's (also its
+            // cup's).
+            foreach (Equipe e in Equipes_Memoire.ListeEquipe.Skip(1))
+            {
+                Assert.NotEqual("", Equipes_SVC.GetLinkLogo(e.abrev_logo));
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images") + "\\logos\\Clubs\\" + e.abrev_logo + ".jpg"), e.abrev_logo);
+            }
+            foreach (Championnat ch in Championnats_Memoire.LChamp)
+                Assert.NotEqual("", Championnats_SVC.GetLienLogo(ch.AbrevLogo));
+            foreach (Pays p in Pays_Memoire.ListePays)
+                Assert.True(File.Exists(Pays_SVC.GetDrapeauLink(p.id)), p.Abrev);
         }
 
         [Fact]
