@@ -1416,15 +1416,16 @@ CREATE TABLE STA_tactiques (
 --    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts;
 -- 2. made at the end from part 1, for every league and club: the youth leagues' rules, the youth teams and
 --    their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets, standings.
--- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next id_equipe below the
--- youth teams that part 2 numbers after the last club), its coach (DYN_coach, the next id_coach), its
--- players (DYN_joueur, the next joueur_id) and one running contract for each (DYN_contrat, accepte 0);
+-- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next id_equipe), its coach
+-- (DYN_coach, the next id_coach), its players (DYN_joueur, the next joueur_id; at least ten, whose names
+-- part 2 gives the youth players) and one running contract for each (DYN_contrat, accepte 0, the next id);
 -- its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 2 does the rest.
 -- To add a league: its DYN_championnat row (id below 150, type 0, abreviation_logo with a blank
--- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row, its youth league (type = the league's
--- id) and its clubs. A new country: its DYN_pays row, whose abreviation has PAYS_, NATION_ and NATION_..._1
--- texts in BPM.resx and a blank flag images/pays/<abreviation>.png (also the logo of its cup), and its cup
--- (one sta_coupe row, its rounds in STA_calendrier_coupe numbered from 1 with team counts its clubs fill).
+-- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row, its clubs and, if its clubs have youth
+-- teams, its youth league (type = the league's id). A new country: its DYN_pays row, whose abreviation has
+-- PAYS_, NATION_ and NATION_..._1 texts in BPM.resx and a blank flag images/pays/<abreviation>.png (also the
+-- logo of its cup), and its cup (one sta_coupe row, its rounds in STA_calendrier_coupe numbered from 1,
+-- with team counts its clubs fill).
 -- Part 1 gives the identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF);
 -- part 2 is written in SQLite's SQL, which the build runs.
 
