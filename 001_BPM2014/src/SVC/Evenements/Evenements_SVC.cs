@@ -202,6 +202,9 @@ namespace BPM2014.SVC
         /// Objectifs de championnat de chaque équipe pro : la place que lui donne son budget dans
         /// son championnat (1 + le nombre d'équipes plus riches). Plus objectivite_managers dépasse
         /// 1, plus les dirigeants peuvent viser haut (jusqu'à objectivite_managers - 1 places).
+        /// La place de départ est, comme à la réunion de début de saison, celle de la saison passée
+        /// dans ce championnat ; une équipe qui n'y a pas de place (montée, descendue) part de
+        /// l'objectif.
         /// </summary>
         public static void DefinirObjectifs(SqlCeConnection connev, int objectivite_managers)
         {
@@ -217,8 +220,9 @@ namespace BPM2014.SVC
                         int place = 1 + Equipes.Equipes_SVC.RechercherCountMeilleurBudget(c.id, e.IdEquipe);
                         if (objectivite_managers > 1)
                             place = Math.Max(1, place - rnd.Next(0, objectivite_managers));
+                        int depart = PlaceSaison(connev, e.IdEquipe, c.id);
                         Equipes.Objectifs_SVC.SupprimerObjectifs(e.IdEquipe, connev);
-                        BPM2014_METIER.Equipes.Objectif o = new BPM2014_METIER.Equipes.Objectif(e, place, 1, place, 1);
+                        BPM2014_METIER.Equipes.Objectif o = new BPM2014_METIER.Equipes.Objectif(e, place, 1, depart > 0 ? depart : place, 1);
                         o.Persist(connev);
                         e.Objectifs = o;
                     }
@@ -706,8 +710,10 @@ namespace BPM2014.SVC
 
         /// <summary>
         /// 30 juin : la satisfaction de fin de saison de chaque équipe pro compare sa place finale
-        /// dans son championnat (classement final, sinon saison régulière) à ses objectifs, puis les
-        /// objectifs de la saison suivante sont fixés.
+        /// dans le championnat qu'elle a joué (classement final, sinon saison régulière) à ses
+        /// objectifs, puis les objectifs de la saison suivante sont fixés. Les montées et descentes
+        /// du 27 juin ont changé le championnat des équipes, pas encore leur ligne de classement
+        /// (refaite par l'événement 'calendrier') : c'est elle qui donne le championnat joué.
         /// </summary>
         public static void FinirObjectifsSaison(SqlCeConnection connev)
         {
@@ -717,9 +723,11 @@ namespace BPM2014.SVC
                 {
                     if (e == null || e.IdEquipe == 0)
                         continue;
-                    int place = Classement_SVC.getClassementFinalFromIdt(e.IdEquipe, e.ChampionnatId, connev);
-                    if (place == 0)
-                        place = Classement_SVC.getClassementFromIdt(e.IdEquipe, e.ChampionnatId, connev);
+                    SqlCeCommand cmd = new SqlCeCommand("SELECT id_champ FROM DYN_classement WHERE id_equipe=@idt", connev);
+                    cmd.Parameters.AddWithValue("@idt", e.IdEquipe);
+                    object joue = cmd.ExecuteScalar();
+                    cmd.Dispose();
+                    int place = PlaceSaison(connev, e.IdEquipe, joue == null ? e.ChampionnatId : Convert.ToInt32(joue));
                     if (place > 0)
                         Equipes.Satisfaction_SVC.modifierSatisfactionFinSaison(e.IdEquipe, place, 0, false);
                 }
@@ -730,6 +738,16 @@ namespace BPM2014.SVC
             {
                 Monitoring.Exception(e, nomClasse + " > FinirObjectifsSaison");
             }
+        }
+
+        /// <summary>
+        /// Place de l'équipe dans le championnat à la fin de la saison : classement final (après les
+        /// playoffs), sinon saison régulière ; 0 si elle n'y a pas de place.
+        /// </summary>
+        private static int PlaceSaison(SqlCeConnection connev, int idt, int idl)
+        {
+            int place = Classement_SVC.getClassementFinalFromIdt(idt, idl, connev);
+            return place > 0 ? place : Classement_SVC.getClassementFromIdt(idt, idl, connev);
         }
 
         /// <summary>
