@@ -752,55 +752,104 @@ namespace BPM2014.SVC
 
         /// <summary>
         /// Moyennes de la saison de chaque joueur pour chaque équipe (DYN_stat des matchs non
-        /// archivés) ajoutées à sa ligne de carrière (DYN_stat_archives) : matchs joués cumulés,
-        /// moyennes pondérées, fin de période à la fin de la saison.
+        /// archivés) ajoutées à sa ligne de carrière (DYN_stat_archives).
         /// </summary>
         public static void AjouterStatsMoyennes(SqlCeConnection connev)
         {
             try
             {
                 DateTime debut = new DateTime(Calculs.GetAnneeDebut(), 7, 1);
-                SqlCeCommand cmd = new SqlCeCommand("SELECT s.id_joueur, s.id_equipe, COUNT(*) AS mj, AVG(CAST(s.points AS FLOAT)) AS pts, AVG(CAST(s.tir_reussi AS FLOAT)) AS deuxpts, " +
-                    "AVG(CAST(s.trois_pts_reussi AS FLOAT)) AS troispts, AVG(CAST(s.lf_reussi AS FLOAT)) AS lf, AVG(CAST(s.rebond_def + s.rebond_off AS FLOAT)) AS reb, " +
-                    "AVG(CAST(s.interception AS FLOAT)) AS inter, AVG(CAST(s.balle_perdue AS FLOAT)) AS bp, AVG(CAST(s.minute AS FLOAT)) AS mn, AVG(CAST(s.evaluation AS FLOAT)) AS eval, " +
-                    "AVG(CAST(s.faute AS FLOAT)) AS faute, AVG(CAST(s.rebond_off AS FLOAT)) AS reboff, AVG(CAST(s.faute_provoquee AS FLOAT)) AS fautep, AVG(CAST(s.contre AS FLOAT)) AS contre, " +
-                    "AVG(CAST(s.passe_decisive AS FLOAT)) AS passe FROM DYN_stat s, DYN_calendrier c WHERE s.match_id=c.match_id AND c.archives=0 AND c.date>=@debut GROUP BY s.id_joueur, s.id_equipe", connev);
-                SqlCeParameter p = new SqlCeParameter("@debut", SqlDbType.DateTime);
-                p.Value = debut;
-                cmd.Parameters.Add(p);
-                IDataReader r = cmd.ExecuteReader();
-                while (r.Read())
+                foreach (DYN_stat_archives saison in MoyennesSaison(connev, debut))
                 {
-                    int mj = Convert.ToInt32(r["mj"]);
-                    DYN_stat_archives a = Joueurs.Joueurs_SVC.RechercherStatsJoueurMoyenne(Convert.ToInt32(r["id_joueur"]), Convert.ToInt32(r["id_equipe"]), true, debut);
-                    int avant = a.mj ?? 0;
-                    Func<double?, string, double> moyenne = (ancienne, col) => ((ancienne ?? 0) * avant + Convert.ToDouble(r[col]) * mj) / (avant + mj);
-                    a.pts = moyenne(a.pts, "pts");
-                    a.deuxpts = moyenne(a.deuxpts, "deuxpts");
-                    a.troispts = moyenne(a.troispts, "troispts");
-                    a.LF = moyenne(a.LF, "lf");
-                    a.Reb = moyenne(a.Reb, "reb");
-                    a.Interception = moyenne(a.Interception, "inter");
-                    a.Bp = moyenne(a.Bp, "bp");
-                    a.Min = moyenne(a.Min, "mn");
-                    a.Eval = moyenne(a.Eval, "eval");
-                    a.faute = moyenne(a.faute, "faute");
-                    a.RebOff = moyenne(a.RebOff, "reboff");
-                    a.fautep = moyenne(a.fautep, "fautep");
-                    a.contre = moyenne(a.contre, "contre");
-                    a.passe = moyenne(a.passe, "passe");
-                    a.mj = avant + mj;
-                    a.saison_fin = debut.AddYears(1).AddDays(-1);
+                    DYN_stat_archives a = Joueurs.Joueurs_SVC.RechercherStatsJoueurMoyenne(saison.id_joueur, saison.id_equipe, true, debut);
+                    AjouterALaCarriere(a, saison);
                     Joueurs.Joueurs_SVC.UpdateStatsJoueurMoyenne(a, false);
                 }
-                r.Dispose();
-                cmd.Dispose();
                 Connexion_Bdd.SaveChangesCurrent();
             }
             catch (Exception e)
             {
                 Monitoring.Exception(e, nomClasse + " > AjouterStatsMoyennes");
             }
+        }
+
+        /// <summary>
+        /// La saison de chaque joueur pour chaque équipe (DYN_stat des matchs non archivés depuis
+        /// debut) : matchs joués, moyennes par match, et pourcentages de réussite à 2 points, à 3
+        /// points et aux lancers francs (réussis / tentés x 100, null sans tentative), comme la
+        /// grille de carrière (CarriereJoueur) les montre ; fin de période à la fin de la saison.
+        /// </summary>
+        public static List<DYN_stat_archives> MoyennesSaison(SqlCeConnection connev, DateTime debut)
+        {
+            List<DYN_stat_archives> saisons = new List<DYN_stat_archives>();
+            SqlCeCommand cmd = new SqlCeCommand("SELECT s.id_joueur, s.id_equipe, COUNT(*) AS mj, AVG(CAST(s.points AS FLOAT)) AS pts, SUM(s.tir_reussi) AS deuxpts, SUM(s.tir_tente) AS deuxpts_tentes, " +
+                "SUM(s.trois_pts_reussi) AS troispts, SUM(s.trois_pts_tente) AS troispts_tentes, SUM(s.lf_reussi) AS lf, SUM(s.lf_tente) AS lf_tentes, AVG(CAST(s.rebond_def + s.rebond_off AS FLOAT)) AS reb, " +
+                "AVG(CAST(s.interception AS FLOAT)) AS inter, AVG(CAST(s.balle_perdue AS FLOAT)) AS bp, AVG(CAST(s.minute AS FLOAT)) AS mn, AVG(CAST(s.evaluation AS FLOAT)) AS eval, " +
+                "AVG(CAST(s.faute AS FLOAT)) AS faute, AVG(CAST(s.rebond_off AS FLOAT)) AS reboff, AVG(CAST(s.faute_provoquee AS FLOAT)) AS fautep, AVG(CAST(s.contre AS FLOAT)) AS contre, " +
+                "AVG(CAST(s.passe_decisive AS FLOAT)) AS passe FROM DYN_stat s, DYN_calendrier c WHERE s.match_id=c.match_id AND c.archives=0 AND c.date>=@debut GROUP BY s.id_joueur, s.id_equipe", connev);
+            SqlCeParameter p = new SqlCeParameter("@debut", SqlDbType.DateTime);
+            p.Value = debut;
+            cmd.Parameters.Add(p);
+            IDataReader r = cmd.ExecuteReader();
+            while (r.Read())
+            {
+                Func<string, double?> pourcentage = col => Convert.ToDouble(r[col + "_tentes"]) > 0 ? 100 * Convert.ToDouble(r[col]) / Convert.ToDouble(r[col + "_tentes"]) : (double?)null;
+                saisons.Add(new DYN_stat_archives
+                {
+                    id_joueur = Convert.ToInt32(r["id_joueur"]),
+                    id_equipe = Convert.ToInt32(r["id_equipe"]),
+                    saison_debut = debut,
+                    saison_fin = debut.AddYears(1).AddDays(-1),
+                    mj = Convert.ToInt32(r["mj"]),
+                    pts = Convert.ToDouble(r["pts"]),
+                    deuxpts = pourcentage("deuxpts"),
+                    troispts = pourcentage("troispts"),
+                    LF = pourcentage("lf"),
+                    Reb = Convert.ToDouble(r["reb"]),
+                    Interception = Convert.ToDouble(r["inter"]),
+                    Bp = Convert.ToDouble(r["bp"]),
+                    Min = Convert.ToDouble(r["mn"]),
+                    Eval = Convert.ToDouble(r["eval"]),
+                    faute = Convert.ToDouble(r["faute"]),
+                    RebOff = Convert.ToDouble(r["reboff"]),
+                    fautep = Convert.ToDouble(r["fautep"]),
+                    contre = Convert.ToDouble(r["contre"]),
+                    passe = Convert.ToDouble(r["passe"])
+                });
+            }
+            r.Dispose();
+            cmd.Dispose();
+            return saisons;
+        }
+
+        /// <summary>
+        /// Une saison ajoutée à la ligne de carrière du joueur dans l'équipe : les matchs joués
+        /// s'additionnent et chaque moyenne se pondère par les matchs. Un pourcentage se pondère par
+        /// les tentatives ; celles des saisons déjà dans la ligne ne sont pas gardées et comptent au
+        /// rythme de cette saison, ce qui revient à pondérer par les matchs ; une saison sans
+        /// tentative laisse le pourcentage tel qu'il était.
+        /// </summary>
+        public static void AjouterALaCarriere(DYN_stat_archives ligne, DYN_stat_archives saison)
+        {
+            int avant = ligne.mj ?? 0;
+            int mj = saison.mj ?? 0;
+            Func<double?, double?, double?> moyenne = (ancienne, nouvelle) => nouvelle == null ? ancienne : ((ancienne ?? 0) * avant + nouvelle * mj) / (avant + mj);
+            ligne.pts = moyenne(ligne.pts, saison.pts);
+            ligne.deuxpts = moyenne(ligne.deuxpts, saison.deuxpts);
+            ligne.troispts = moyenne(ligne.troispts, saison.troispts);
+            ligne.LF = moyenne(ligne.LF, saison.LF);
+            ligne.Reb = moyenne(ligne.Reb, saison.Reb);
+            ligne.Interception = moyenne(ligne.Interception, saison.Interception);
+            ligne.Bp = moyenne(ligne.Bp, saison.Bp);
+            ligne.Min = moyenne(ligne.Min, saison.Min);
+            ligne.Eval = moyenne(ligne.Eval, saison.Eval);
+            ligne.faute = moyenne(ligne.faute, saison.faute);
+            ligne.RebOff = moyenne(ligne.RebOff, saison.RebOff);
+            ligne.fautep = moyenne(ligne.fautep, saison.fautep);
+            ligne.contre = moyenne(ligne.contre, saison.contre);
+            ligne.passe = moyenne(ligne.passe, saison.passe);
+            ligne.mj = avant + mj;
+            ligne.saison_fin = saison.saison_fin;
         }
 
         #endregion

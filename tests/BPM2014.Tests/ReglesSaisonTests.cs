@@ -1,0 +1,65 @@
+// Season and match rules on a copy of the template game: the career line's shooting percentages
+// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF).
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.Linq;
+using BPM2014.Modules.matchs;
+using BPM2014.SVC;
+using BPM2014.SVC.Equipes;
+using BPM2014.SVC.Joueurs;
+using BPM2014_METIER.Calendrier;
+using BPM2014_METIER.Coachs;
+using BPM2014_METIER.Equipes;
+using BPM2014_METIER.Joueurs;
+using BPM2014_METIER.Matchs.Joue;
+using BPM2014_METIER.Matchs.Simule;
+using BPM2014_METIER.Systemes;
+using Memoire.Partie;
+using WELVIVO;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class ReglesSaisonTests : PartieTest
+    {
+        public ReglesSaisonTests()
+        {
+            Partie_Memoire.DateActuelle = new DateTime(2013, 10, 5);
+        }
+
+        // A match of the season and player 1's line in it, as Matchs_SVC.MAJResultat writes them.
+        void Statistique(int deuxReussis, int deuxTentes, int troisReussis, int troisTentes)
+        {
+            new SqlCeCommand("INSERT INTO DYN_calendrier (competition_id, equipe_home, equipe_away, date, pays_id, coupe, journe, archives, type) VALUES (1, 1, 2, '2013-10-05', 1, 0, 1, 0, 0)", _c).ExecuteNonQuery();
+            SqlCeCommand cmd = new SqlCeCommand("INSERT INTO DYN_stat (match_id, id_joueur, minute, points, tir_tente, tir_reussi, trois_pts_tente, trois_pts_reussi, lf_tente, lf_reussi, rebond_def, rebond_off, contre, passe_decisive, " +
+                "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (@match, 1, 1800000, @points, @dt, @dr, @tt, @tr, 0, 0, 2, 1, 0, 3, 1, 2, 1, 2, 10, 1, 1, 0, 1)", _c);
+            cmd.Parameters.AddWithValue("@match", Convert.ToInt32(new SqlCeCommand("SELECT MAX(match_id) FROM DYN_calendrier", _c).ExecuteScalar()));
+            cmd.Parameters.AddWithValue("@points", 2 * deuxReussis + 3 * troisReussis);
+            cmd.Parameters.AddWithValue("@dt", deuxTentes);
+            cmd.Parameters.AddWithValue("@dr", deuxReussis);
+            cmd.Parameters.AddWithValue("@tt", troisTentes);
+            cmd.Parameters.AddWithValue("@tr", troisReussis);
+            cmd.ExecuteNonQuery();
+        }
+
+        [Fact]
+        public void LaLigneDeCarriereGardeLesPourcentagesDeReussite()
+        {
+            // 8 of 20 two-pointers and 2 of 5 threes over two matches; no free throw.
+            Statistique(5, 15, 2, 5);
+            Statistique(3, 5, 0, 0);
+
+            DYN_stat_archives saison = Evenements_SVC.MoyennesSaison(_c, new DateTime(2013, 7, 1)).Single();
+            Assert.Equal(new double?[] { 40, 40, null }, new[] { saison.deuxpts, saison.troispts, saison.LF });
+            Assert.Equal(2, saison.mj);
+
+            // Added to the line of his 10 earlier games at the club: a season without free throws
+            // leaves that percentage as it was.
+            DYN_stat_archives ligne = new DYN_stat_archives { mj = 10, deuxpts = 50, troispts = 28, LF = 80 };
+            Evenements_SVC.AjouterALaCarriere(ligne, saison);
+            Assert.Equal(new double?[] { 48.333, 30, 80 }, new[] { ligne.deuxpts, ligne.troispts, ligne.LF }.Select(x => (double?)Math.Round(x.Value, 3)));
+            Assert.Equal(12, ligne.mj);
+        }
+    }
+}
