@@ -55,37 +55,6 @@ namespace BPM2014.Tests
             Assert.Equal("calendrier", Evenement.rechercherEvenementsParDate(2, 7, 2013).Single().Fonction.Nom);
         }
 
-        // The teams, coaches and players in memory, as the game's loaders leave them.
-        void ChargerEquipes(params int[] ids)
-        {
-            Equipes_Memoire.ListeEquipe = new List<Equipe> { new Equipe() };
-            Equipes_Memoire.CorrespondanceIdEquipe = new Hashtable { { 0, 0 } };
-            Joueurs_Memoire.ListeJoueurs = new List<Joueur>();
-            Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
-            List<Coach> coachs = new List<Coach>();
-            Hashtable idCoachs = new Hashtable();
-            Memoire.GetField("ListeCoachs").SetValue(null, coachs);
-            Memoire.GetField("CorrespondanceIdCoachs").SetValue(null, idCoachs);
-            foreach (int id in ids)
-            {
-                Equipe equipe = LireEquipe(id, Partie_Memoire.DateActuelle, out Coach coach, out List<Joueur> joueurs);
-                if (coach != null)
-                {
-                    idCoachs[coach.id_coach] = coachs.Count;
-                    coachs.Add(coach);
-                }
-                equipe.Listej = new List<int>();
-                Equipes_Memoire.CorrespondanceIdEquipe[id] = Equipes_Memoire.ListeEquipe.Count;
-                Equipes_Memoire.ListeEquipe.Add(equipe);
-                foreach (Joueur j in joueurs)
-                {
-                    Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = Joueurs_Memoire.ListeJoueurs.Count;
-                    Joueurs_Memoire.ListeJoueurs.Add(j);
-                    equipe.Listej.Add(j.EtatCivil.IdJoueur);
-                }
-            }
-        }
-
         [Fact]
         public void MatchDuJour_EstSimuleEntreLesEquipesDeLaJournee()
         {

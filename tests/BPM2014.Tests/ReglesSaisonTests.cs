@@ -1,5 +1,6 @@
 // Season and match rules on a copy of the template game: the career line's shooting percentages
-// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF).
+// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF),
+// and the players a simulated match may field.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
@@ -60,6 +61,31 @@ namespace BPM2014.Tests
             Evenements_SVC.AjouterALaCarriere(ligne, saison);
             Assert.Equal(new double?[] { 48.333, 30, 80 }, new[] { ligne.deuxpts, ligne.troispts, ligne.LF }.Select(x => (double?)Math.Round(x.Value, 3)));
             Assert.Equal(12, ligne.mj);
+        }
+
+        MatchSimule Simuler(DateTime jour)
+        {
+            MatchSimule ms = new MatchSimule(new CalendrierMatch(1, 1, 2, jour, 1, 0, 0, 0, 1, 0, 0), 10, 5);
+            Matchs_SVC.CreateMatchSimule(ms);
+            return ms;
+        }
+
+        [Fact]
+        public void UnBlesseNeJouePasNiNeCompteDansLesCinqDuForfait()
+        {
+            ChargerEquipes(1, 2);
+            List<Joueur> equipe = Joueurs_SVC.RechercherJoueursEquipe(1, false);
+            equipe[0].Blesse = 2;
+
+            MatchSimule ms = Simuler(new DateTime(2013, 10, 5));
+            Assert.Equal(equipe.Skip(1).Select(j => j.EtatCivil.IdJoueur), ms.Equipes[0].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
+            Assert.Equal(1, ms.Equipes[0].Joueurs[0].CinqDepart);
+
+            // Four fit players left, the injured ones still in the squad: the team forfeits.
+            equipe.Skip(5).ToList().ForEach(j => j.Blesse = 2);
+            ms = Simuler(new DateTime(2013, 10, 5));
+            Assert.Equal(new[] { 0, 30 }, new[] { ms.ScoreHome, ms.ScoreAway });
+            Assert.False(ms.continuer);
         }
     }
 }

@@ -3,6 +3,7 @@
 // temporary folder as new_partie copies them into the save folder, with WELVIVO.Connexion_Bdd pointed
 // at the copies (Dispose deletes the folder); and PartieTest, the base of the tests on such a game.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
@@ -11,6 +12,8 @@ using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs.Joue;
+using Memoire.Equipes;
+using Memoire.Joueurs;
 using WELVIVO;
 
 namespace BPM2014.Tests
@@ -100,6 +103,39 @@ namespace BPM2014.Tests
                 }
             }
             return equipe;
+        }
+
+        // The teams, coaches and players in memory, as the game's loaders leave them (MemoireService,
+        // which keeps the coaches, is internal to the program).
+        protected void ChargerEquipes(params int[] ids)
+        {
+            Type memoire = typeof(BPM2014.SVC.Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
+            Equipes_Memoire.ListeEquipe = new List<Equipe> { new Equipe() };
+            Equipes_Memoire.CorrespondanceIdEquipe = new Hashtable { { 0, 0 } };
+            Joueurs_Memoire.ListeJoueurs = new List<Joueur>();
+            Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
+            List<Coach> coachs = new List<Coach>();
+            Hashtable idCoachs = new Hashtable();
+            memoire.GetField("ListeCoachs").SetValue(null, coachs);
+            memoire.GetField("CorrespondanceIdCoachs").SetValue(null, idCoachs);
+            foreach (int id in ids)
+            {
+                Equipe equipe = LireEquipe(id, Memoire.Partie.Partie_Memoire.DateActuelle, out Coach coach, out List<Joueur> joueurs);
+                if (coach != null)
+                {
+                    idCoachs[coach.id_coach] = coachs.Count;
+                    coachs.Add(coach);
+                }
+                equipe.Listej = new List<int>();
+                Equipes_Memoire.CorrespondanceIdEquipe[id] = Equipes_Memoire.ListeEquipe.Count;
+                Equipes_Memoire.ListeEquipe.Add(equipe);
+                foreach (Joueur j in joueurs)
+                {
+                    Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = Joueurs_Memoire.ListeJoueurs.Count;
+                    Joueurs_Memoire.ListeJoueurs.Add(j);
+                    equipe.Listej.Add(j.EtatCivil.IdJoueur);
+                }
+            }
         }
 
         // The host's loop (Match_UC). When one of the user's players on court is sent off or injured,

@@ -9,6 +9,7 @@ using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs.Simule;
+using CONSTANTES.Championnats;
 using Transverse.Helper;
 using WELVIVO;
 
@@ -28,10 +29,11 @@ namespace BPM2014.SVC
         private const int SCORE_FORFAIT = 30;
 
         /// <summary>
-        /// Monte les deux équipes du match depuis la mémoire (joueurs classés par moyenne : les
-        /// cinq premiers débutent) et joue la simulation : score, statistiques préliminaires puis
-        /// individuelles, homme du match. Une équipe de moins de 5 joueurs perd par forfait, sans
-        /// simulation (le partage des minutes ne peut pas se faire à moins de 5).
+        /// Monte les deux équipes du match depuis la mémoire (joueurs classés par moyenne, gardés
+        /// comme l'avant-match les compte : JoueursAlignables ; les cinq premiers débutent) et joue
+        /// la simulation : score, statistiques préliminaires puis individuelles, homme du match. Une
+        /// équipe de moins de 5 joueurs alignables perd par forfait, sans simulation (le partage des
+        /// minutes ne peut pas se faire à moins de 5).
         /// </summary>
         public static void CreateMatchSimule(MatchSimule ms)
         {
@@ -44,8 +46,7 @@ namespace BPM2014.SVC
                 {
                     Equipe equipe = Equipes_SVC.RechercherEquipeParId(ids[e], false);
                     EquipeMatchSimule em = new EquipeMatchSimule(equipe, Coachs_SVC.RechercherCoachParEquipe(ids[e]), cm);
-                    List<Joueur> joueurs = Joueurs_SVC.RechercherJoueursEquipe(ids[e], false);
-                    joueurs.RemoveAll(j => j == null);
+                    List<Joueur> joueurs = JoueursAlignables(Joueurs_SVC.RechercherJoueursEquipe(ids[e], false), cm);
                     em.Joueurs = new JoueurMatchSimule[joueurs.Count];
                     for (int i = 0; i < joueurs.Count; i++)
                     {
@@ -74,6 +75,50 @@ namespace BPM2014.SVC
             {
                 Monitoring.Exception(e, nomClasse + " > CreateMatchSimule");
             }
+        }
+
+        /// <summary>
+        /// Les joueurs qui peuvent jouer le match, dans l'ordre donné, selon la règle de
+        /// l'avant-match (prematch) : ceux dont l'état de blessure est sous 2, dans les quotas
+        /// d'étrangers et d'Américains de la compétition (RechercherEtrangerMaxFromIdc et
+        /// RechercherUSAMaxFromIdc, des maximums). Un Américain (nationalité 2 sans autre) compte
+        /// comme Américain et comme étranger ; un joueur sans la nationalité du pays du championnat
+        /// (pays 0 pour les coupes et les amicaux) comme étranger.
+        /// </summary>
+        public static List<Joueur> JoueursAlignables(List<Joueur> joueurs, CalendrierMatch cm)
+        {
+            int pays = 0;
+            if (cm.coupe == 0 && cm.competitionId != (int)Championnats_CONSTANTES.Championnats.AmicauxFrancais)
+            {
+                try
+                {
+                    pays = Championnats_SVC.RechercherChampionnatParId(cm.competitionId, false).championnats_pays;
+                }
+                catch
+                {
+                    pays = 0;
+                }
+            }
+            int max_etr = Championnats_SVC.RechercherEtrangerMaxFromIdc(cm.competitionId, cm.coupe);
+            int max_usa = Championnats_SVC.RechercherUSAMaxFromIdc(cm.competitionId, cm.coupe);
+            int etr = 0;
+            int usa = 0;
+            List<Joueur> alignables = new List<Joueur>();
+            foreach (Joueur j in joueurs)
+            {
+                if (j == null || j.Blesse >= 2)
+                    continue;
+                bool americain = j.EtatCivil.Nationalite == 2 && j.EtatCivil.Nationalite_bis == 0;
+                bool etranger = americain || (j.EtatCivil.Nationalite != pays && j.EtatCivil.Nationalite_bis != pays);
+                if ((americain && usa >= max_usa) || (etranger && etr >= max_etr))
+                    continue;
+                if (americain)
+                    usa++;
+                if (etranger)
+                    etr++;
+                alignables.Add(j);
+            }
+            return alignables;
         }
 
         /// <summary>
