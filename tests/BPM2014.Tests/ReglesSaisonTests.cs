@@ -1,6 +1,7 @@
 // Season and match rules on a copy of the template game: the career line's shooting percentages
 // (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF),
-// and the players a simulated match may field.
+// the players a simulated match may field, and an injury of a live match kept for the next day
+// (the match's fatigue is written through EF, Fatigue_DAO: followed in the code).
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
@@ -86,6 +87,24 @@ namespace BPM2014.Tests
             ms = Simuler(new DateTime(2013, 10, 5));
             Assert.Equal(new[] { 0, 30 }, new[] { ms.ScoreHome, ms.ScoreAway });
             Assert.False(ms.continuer);
+        }
+
+        [Fact]
+        public void UnJoueurBlesseEnDirectLEstEncoreLeLendemain()
+        {
+            ChargerEquipes(1, 2);
+            Equipe[] equipes = { Equipes_SVC.RechercherEquipeParId(1, false), Equipes_SVC.RechercherEquipeParId(2, false) };
+            List<Joueur>[] joueurs = { Joueurs_SVC.RechercherJoueursEquipe(1, false), Joueurs_SVC.RechercherJoueursEquipe(2, false) };
+            MatchJoue m = MatchEnDirect.Creer(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), equipes, new Coach[2], joueurs, 0, 10, 5, new List<Systeme>());
+            // The engine's mark on a player hurt during the match.
+            JoueurMatchJoue blesse = m.Equipes[0].Joueurs[0];
+            blesse.Blesse = 2;
+
+            MatchEnDirect.Enregistrer(m);
+
+            Assert.Equal(2, Joueurs_SVC.RechercherJoueurParId(blesse.ObjetJoueur.EtatCivil.IdJoueur, false).Blesse);
+            MatchSimule lendemain = Simuler(new DateTime(2013, 10, 6));
+            Assert.DoesNotContain(blesse.ObjetJoueur, lendemain.Equipes[0].Joueurs.Select(j => j.ObjetJoueur));
         }
     }
 }

@@ -265,13 +265,22 @@ namespace BPM2014.Modules.matchs
 
         /// <summary>
         /// Enregistre le match terminé par Matchs_SVC, comme un match simulé (classement, résultat,
-        /// statistiques), puis sauve.
+        /// statistiques, fatigue), et l'état de blessure que le match laisse à chaque joueur, puis
+        /// sauve.
         /// </summary>
         public static void Enregistrer(MatchJoue m)
         {
             try
             {
                 Matchs_SVC.MAJResultat(Resultat(m));
+                foreach (EquipeMatchJoue e in m.Equipes)
+                {
+                    for (int i = 0; i < e.NbJoueur; i++)
+                    {
+                        if (e.Joueurs[i].Blesse != e.Joueurs[i].ObjetJoueur.Blesse)
+                            Blessures_SVC.UpdateBlessureJoueur(e.Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur, e.Joueurs[i].Blesse, false);
+                    }
+                }
                 Connexion_Bdd.SaveChangesCurrent();
             }
             catch (Exception e)

@@ -444,8 +444,8 @@ namespace BPM2014.SVC
         #region Jour et saison
 
         /// <summary>
-        /// Chaque jour, chaque joueur récupère : son moral (griefs), et sa forme de quelques
-        /// points jusqu'à 100.
+        /// Chaque jour, chaque joueur récupère : son moral (griefs), sa forme de quelques points
+        /// jusqu'à 100, et les fatigues dont la durée est passée s'effacent.
         /// </summary>
         public static void GestionForme(SqlCeConnection connev)
         {
@@ -461,6 +461,7 @@ namespace BPM2014.SVC
                     if (jou.MoralJoueur.JoueurForme < 100)
                         Joueurs.Forme_SVC.UpdateFormeJoueur(jou.EtatCivil.IdJoueur, Convert.ToInt32(jou.MoralJoueur.JoueurForme) + RECUPERATION_FORME, jou.MoralJoueur.DernierPhysique, false);
                 }
+                Joueurs.Fatigue_SVC.RecupererFatigues(connev, Partie_Memoire.DateActuelle);
             }
             catch (Exception e)
             {

@@ -29,6 +29,15 @@ namespace BPM2014.SVC
         private const int SCORE_FORFAIT = 30;
 
         /// <summary>
+        /// Fatigue que laisse un match (DYN_joueur_fatigue, type match) : un point par
+        /// MINUTES_PAR_POINT_FATIGUE minutes jouées (10 pour un match entier de 40 minutes : le
+        /// joueur est à 90 % dans la composition et au match suivant), pendant DUREE_FATIGUE_MATCH
+        /// jours (Fatigue_SVC.RecupererFatigues l'efface ensuite).
+        /// </summary>
+        private const int MINUTES_PAR_POINT_FATIGUE = 4;
+        private const int DUREE_FATIGUE_MATCH = 2;
+
+        /// <summary>
         /// Monte les deux équipes du match depuis la mémoire (joueurs classés par moyenne, gardés
         /// comme l'avant-match les compte : JoueursAlignables ; les cinq premiers débutent) et joue
         /// la simulation : score, statistiques préliminaires puis individuelles, homme du match. Une
@@ -143,9 +152,10 @@ namespace BPM2014.SVC
 
         /// <summary>
         /// Enregistre le match simulé comme la simulation rapide : fin de match de la compétition
-        /// (classement), résultat et homme du match, puis une ligne DYN_stat par joueur et les
-        /// statistiques des deux équipes (sauf forfait). Le tout est sauvé par le SaveChanges de la
-        /// journée.
+        /// (classement), résultat et homme du match, puis une ligne DYN_stat et la fatigue du match
+        /// par joueur et les statistiques des deux équipes (sauf forfait). Le tout est sauvé par le
+        /// SaveChanges de la journée. (Les blessures d'un match joué en direct, MatchEnDirect les
+        /// enregistre : le match simulé ne blesse personne.)
         /// </summary>
         public static void MAJResultat(MatchSimule ms)
         {
@@ -196,6 +206,9 @@ namespace BPM2014.SVC
                             cinq_majeur = em.Joueurs[i].CinqDepart
                         };
                         Statistiques_SVC.AjouterStatistiqueJoueur(stat, false);
+                        int fatigue = Convert.ToInt32(Math.Round(s.Minute / 60000.0 / MINUTES_PAR_POINT_FATIGUE));
+                        if (fatigue > 0)
+                            Fatigue_SVC.ajouterFatigueJoueur(stat.id_joueur, CONSTANTES.Joueurs.Fatigue_CONSTANTES.TYPE_FATIGUE_MATCH, cm.date, fatigue, 0, DUREE_FATIGUE_MATCH, false);
                     }
                     MAJStatsEquipe(cm, ids[e], em, e == 0 ? ms.ScoreAway : ms.ScoreHome);
                 }
