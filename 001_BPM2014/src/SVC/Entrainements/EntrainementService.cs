@@ -157,7 +157,9 @@ namespace BPM2014
 
         /// <summary>
         /// Créneau individuel : chaque joueur inscrit à la séance (DYN_equipe_session) travaille la
-        /// caractéristique de sa séance à son intensité.
+        /// caractéristique de sa séance à son intensité. La séance est une ligne de la liste des
+        /// exercices (ListeEntrainementJeu) : les caractéristiques de jeu (0 à 16) puis les qualités
+        /// physiques (17 à 22), dans l'ordre de Joueur.Attribut_x.
         /// </summary>
         private static void SessionsIndividuelles(DateTime jour, int heure, SqlCeConnection connev)
         {
@@ -176,7 +178,7 @@ namespace BPM2014
             cmd.Dispose();
             foreach (int[] s in sessions)
             {
-                if (s[1] >= 0 && s[1] <= CARAC_COLLECTIF)
+                if (s[1] >= 0 && s[1] <= PHYSIQUE[PHYSIQUE.Length - 1])
                     Progresser(s[0], s[1], GAIN_HEURE * (s[2] + 1), connev);
             }
         }
