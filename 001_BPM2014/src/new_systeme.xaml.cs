@@ -12,6 +12,7 @@ using MemoireLangue;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
 using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
+using CONSTANTES.Systemes;
 using Transverse.Helper;
 
 namespace BPM2014
@@ -43,9 +44,8 @@ namespace BPM2014
 
             foreach (string f in new string[] { "2-3", "1-5", "3-2", "5-1" })
                 comboBox_formation.Items.Add(f);
-            comboBox_defense.Items.Add(Langue.GetStringFromResources("NEWSYS_ZONE_23"));
-            comboBox_defense.Items.Add(Langue.GetStringFromResources("NEWSYS_ZONE_32"));
-            comboBox_defense.Items.Add(Langue.GetStringFromResources("NEWSYS_ZONE_131"));
+            foreach (string d in DefensesSysteme.Textes)
+                comboBox_defense.Items.Add(Langue.GetStringFromResources(d));
             foreach (string p in new string[] { "ABREV_MENEUR", "ABREV_ARRIERE", "ABREV_AILIER", "ABREV_INTERIEUR", "ABREV_PIVOT" })
                 comboBox_joueur.Items.Add(Langue.GetStringFromResources(p));
             // The actions offered, by index; each label is the element's own text.
@@ -182,7 +182,7 @@ namespace BPM2014
             {
                 _systeme.Nom = textBox_nom.Text.Trim();
                 _systeme.FormationDepart = comboBox_formation.SelectedIndex;
-                _systeme.TypeDeDefense = comboBox_defense.SelectedIndex;
+                _systeme.TypeDeDefense = DefensesSysteme.Defenses[comboBox_defense.SelectedIndex];
                 // DYN_systemes.id is given by the caller: a play keeps its row's id (found by name,
                 // as the DAO matches it), a new one takes the next free id.
                 WELVIVO.DYN_systemes existant = _systemesBdd.Find(x => x.nom == _systeme.Nom);
@@ -215,13 +215,33 @@ namespace BPM2014
                 }
                 textBox_nom.Text = _systeme.Nom;
                 comboBox_formation.SelectedIndex = Math.Max(0, Math.Min(3, _systeme.FormationDepart));
-                comboBox_defense.SelectedIndex = Math.Max(0, Math.Min(2, _systeme.TypeDeDefense));
+                comboBox_defense.SelectedIndex = DefensesSysteme.Ligne(_systeme.TypeDeDefense);
                 Dessiner();
             }
             catch (Exception ex)
             {
                 Monitoring.Exception("Probleme pour charger le systeme " + nom, ex);
             }
+        }
+    }
+
+    /// <summary>
+    /// Les défenses de la liste de l'éditeur de systèmes, dans son ordre : la constante de défense
+    /// (TypeDeDefense, celle que le match et les systèmes livrés lisent) de chaque ligne, et son
+    /// texte, ceux des menus de systèmes du match.
+    /// </summary>
+    public static class DefensesSysteme
+    {
+        public static readonly int[] Defenses = { Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN, Defenses_CONSTANTES.DEFENSE_INDIV_TOUT_TERRAIN,
+            Defenses_CONSTANTES.DEFENSE_ZONE_2_3, Defenses_CONSTANTES.DEFENSE_ZONE_3_2, Defenses_CONSTANTES.DEFENSE_ZONE_1_3_1, Defenses_CONSTANTES.DEFENSE_ZONE_PRESS };
+        public static readonly string[] Textes = { "NEWSYS_INDIV_DEMI", "NEWSYS_INDIV_TOUT", "NEWSYS_ZONE_23", "NEWSYS_ZONE_32", "NEWSYS_ZONE_131", "ZONE_PRESS" };
+
+        /// <summary>
+        /// La ligne de la liste d'une constante de défense (la première pour une défense inconnue).
+        /// </summary>
+        public static int Ligne(int defense)
+        {
+            return Math.Max(0, Array.IndexOf(Defenses, defense));
         }
     }
 }

@@ -1,6 +1,7 @@
 // Jobs of 001's screens that run outside WPF: a play made as the plays editor (new_systeme) makes it,
-// saved to its file and read back as the editor opens it; then, on a copy of the template game, the
-// shortlist's removal, the NBA draft picks of a new season and an offer refused from the inbox.
+// filed under a defence of its list, saved to its file and read back as the editor opens it; then, on
+// a copy of the template game, the shortlist's removal, the NBA draft picks of a new season and an
+// offer refused from the inbox.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,7 +27,9 @@ namespace BPM2014.Tests
             try
             {
                 Environment.CurrentDirectory = dossier;
-                Systeme s = new Systeme { Nom = "Pick", FormationDepart = 2, TypeDeDefense = 1 };
+                // Filed under the editor's "2-3" line, as the editor maps its defence list.
+                int ligne = Array.IndexOf(DefensesSysteme.Textes, "NEWSYS_ZONE_23");
+                Systeme s = new Systeme { Nom = "Pick", FormationDepart = 2, TypeDeDefense = DefensesSysteme.Defenses[ligne] };
                 for (int j = 1; j <= 5; j++)
                     s.AjouterObjectifToJoueur(j, new ObjectifARealiser { PositionAAtteindre = new Position(40 * j, 100), ElementDESystemeAAccomplir = new DeplacementOffensifSansBallon() });
                 s.AjouterObjectifToJoueur(4, new ObjectifARealiser { PositionAAtteindre = new Position(200, 30), ElementDESystemeAAccomplir = new Penetration() });
@@ -35,7 +38,8 @@ namespace BPM2014.Tests
                 Systeme lu;
                 using (StreamReader r = new StreamReader(Path.Combine("tactiques", "systemes", "Pick.xml")))
                     lu = (Systeme)new XmlSerializer(typeof(Systeme)).Deserialize(r);
-                Assert.Equal(new object[] { "Pick", 2, 1, 4, 2 }, new object[] { lu.Nom, lu.FormationDepart, lu.TypeDeDefense, lu.JoueurQuiTire, lu.TypeDeFinDuSysteme });
+                Assert.Equal(new object[] { "Pick", 2, CONSTANTES.Systemes.Defenses_CONSTANTES.DEFENSE_ZONE_2_3, 4, 2 }, new object[] { lu.Nom, lu.FormationDepart, lu.TypeDeDefense, lu.JoueurQuiTire, lu.TypeDeFinDuSysteme });
+                Assert.Equal(ligne, DefensesSysteme.Ligne(lu.TypeDeDefense));
                 Assert.Equal(2, lu.ListeSequencesSysteme.ObjectifsJoueurs[4].Count);
                 Assert.IsType<Penetration>(lu.GetLastObjectif(4).ElementDESystemeAAccomplir);
                 Assert.Equal(200, lu.GetLastObjectif(4).PositionAAtteindre.X);
