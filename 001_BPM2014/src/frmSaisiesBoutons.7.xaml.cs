@@ -26,7 +26,8 @@ namespace BPM2014
 
         /// <summary>
         /// Reads the message selected in the inbox: author, subject and date, then its text, built
-        /// from its type (resource MESSAGE_type_0, or MESSAGE_type_info2 for the morale notes) with
+        /// from its type (resource MESSAGE_type_0, or MESSAGE_type_info2 for the morale notes,
+        /// MESSAGE_type_info_comple for the fans' and board's good or bad word, 82 to 85) with
         /// the player (#j1), team (#t1), league (#l1) or match (#m1) it names as links, then the
         /// answers it offers: accept or refuse a loan (50) or transfer (52) offer for one's player,
         /// a coach's contract (81, 89) or an NBA trade (102), and the transfer page of a player whose
@@ -107,6 +108,8 @@ namespace BPM2014
             string cle = "MESSAGE_" + type + "_0";
             if (type == 33 || type == 34)
                 cle = "MESSAGE_" + type + "_" + infos[2];
+            else if (type >= 82 && type <= 85)
+                cle = "MESSAGE_" + type + "_" + infos[1];
             string texte = null;
             if (idj > 0 && Joueurs_SVC.RechercherSexeJoueur(idj) == 1)
                 texte = Langue.GetStringFromResources(cle + "_1");

@@ -250,7 +250,7 @@ namespace BPM2014.SVC.Equipes
                         string auteur = MemoireLangue.Langue.GetStringFromResources("MESSAGE_AUTEUR_82");
                         string sujet = MemoireLangue.Langue.GetStringFromResources("MESSAGE_SUJET_82_1");
                         Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle,
-                            auteur, sujet, 82, 1, 0, idt, 0, 0, 0, 0, 0, 0);
+                            auteur, sujet, 82, 1, idt, 0, 0, 0, 0, 0, 0, 0);
                     }
 
                     if (newDirigeants > 2.5)
