@@ -444,8 +444,10 @@ namespace BPM2014
                 var_masse_salariale = 2;
             else if (me.MasseSalariale > 2000000)
                 var_masse_salariale = 1;
-            // With 10 or more players and a bonus of zero this count is zero or below. The
-            // division then yields zero, or a quotient that is not a number.
+            // With 10 or more players and a small bonus this count is zero or below. The
+            // division is a whole-number one: a count of zero throws (DivideByZeroException), so
+            // Choisir_contrat's catch logs it and no new offer is sent; below zero the share is
+            // negative.
             int nbjoueurs = 10-me.Listej.Count + var_masse_salariale;
             double msjoueur = Math.Round(Convert.ToDouble(ms / nbjoueurs), 0);
 
