@@ -220,7 +220,9 @@ namespace BPM2014.SVC.Joueurs
               IDbCommand oledbc = new SqlCeCommand("SELECT argent FROM DYN_centre_formation WHERE id_equipe=@idt", connev);
                 IDbDataParameter paramIdEquipe = oledbc.CreateParameter();
                 paramIdEquipe.ParameterName = "@idt";
-                paramIdEquipe.Value = idt;
+                // The academy's money is set under the pro club (reunion_depart, staff, finance): a
+                // youth team (type > 0) reads it under its club, the id its type holds.
+                paramIdEquipe.Value = Unequipe.type > 0 ? Unequipe.type : idt;
                 oledbc.Parameters.Add(paramIdEquipe);
                 // A missing centre row makes ExecuteScalar return null. Convert.ToInt64(null)
                 // gives 0, which the infinity check below then handles.
