@@ -523,7 +523,7 @@ namespace BPM2014
         {
             ChangerFond("recrutement");
             ActuelFonction = "afficher_resume_draft";
-            ActuelNom = "SOUS_MENU_SUIVI";
+            ActuelNom = "DRAFT_TITRE";
             LibererMemoire();
             grid_centre.Children.Clear();
             // The draft summary is always built for competition 44 and the current season's year.
@@ -768,7 +768,7 @@ namespace BPM2014
         {
             ChangerFond("recrutement");
             ActuelFonction = "afficher_trade";
-            ActuelNom = "SOUS_MENU_TRADE";
+            ActuelNom = "TRADE_MENU";
             LibererMemoire();
             grid_centre.Children.Clear();
             showTrade = new envoyer_trade(0);
@@ -785,7 +785,7 @@ namespace BPM2014
         {
             ChangerFond("recrutement");
             ActuelFonction = "afficher_trade";
-            ActuelNom = "SOUS_MENU_TRADE";
+            ActuelNom = "TRADE_MENU";
             LibererMemoire();
             // With a selected player, the trade screen opens in mode -1 preloaded with that
             // player; otherwise it opens the same empty trade screen as afficher_trade.
