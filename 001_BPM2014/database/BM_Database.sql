@@ -1,8 +1,8 @@
 -- BM_Database.sql: schema and seed data of the game database template (database\BM_Database.sdf).
 -- new_partie copies the template into the save folder; every table and column the code uses is here,
 -- EF tables with their columns in the order of the entity classes' properties (002_WELVIVO).
--- The schema and the seed's rows are written in SQL Server Compact 4.0's SQL, the rows made from them at the
--- end in SQLite's. The build (stubs/System.Data.SqlServerCe/SqlCeDatabases.targets) runs it through sqlite3,
+-- The schema and the seed's rows are written in SQL Server Compact 4.0's SQL, the rows made in bulk or from them
+-- at the end in SQLite's. The build (stubs/System.Data.SqlServerCe/SqlCeDatabases.targets) runs it through sqlite3,
 -- the storage of the SQL CE stand-in, turning "INT IDENTITY(1,1) PRIMARY KEY" into SQLite's "INTEGER PRIMARY
 -- KEY". Dates are stored as 'yyyy-MM-dd HH:mm:ss', as the stand-in writes them.
 
@@ -1409,17 +1409,25 @@ CREATE TABLE STA_tactiques (
     defenseur5_y INT
 );
 
--- Seed data: the template game, the smallest world a new game accepts: two countries, one men's league
--- of eight clubs of twelve players with its youth league (one youth team of five per club), one
--- national cup. It has two parts:
+-- Seed data: the template game, the smallest world a new game accepts: two countries; in France one men's
+-- league of eight clubs of twelve players with its youth league (one youth team of five per club) and
+-- one national cup; in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two
+-- conferences). It has three parts:
 -- 1. the world, written row by row: the game's date and settings, the countries, and for each league its
---    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts;
--- 2. made at the end from part 1, for every league and club: the youth leagues' rules, the youth teams and
---    their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets, standings.
--- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next id_equipe), its coach
--- (DYN_coach, the next id_coach), its players (DYN_joueur, the next joueur_id; at least ten, whose names
--- part 2 gives the youth players) and one running contract for each (DYN_contrat, accepte 0, the next id);
--- its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 2 does the rest.
+--    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts
+--    (the NBA's and the NCAA's leagues, rules, divisions and conferences only);
+-- 2. the clubs of the leagues made in bulk (the NBA and the NCAA): one row a club in club_genere, from
+--    which its DYN_equipe row, its coach, its players (from the rank and position profiles) with their
+--    contracts, and its league's division or conference rows are made;
+-- 3. made at the end from parts 1 and 2, for every league and club: the youth leagues' rules, the youth
+--    teams and their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets,
+--    standings.
+-- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next free id_equipe below 326:
+-- 326-355 are the NBA's, NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's), its coach (DYN_coach, the
+-- next id_coach), its players (DYN_joueur, the next joueur_id; at least ten, whose names part 3 gives the
+-- youth players) and one running contract for each (DYN_contrat, accepte 0, the next id); or, for a
+-- league of many clubs, a club_genere row in part 2 (whose players and contracts take the ids after part
+-- 1's). Its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 3 does the rest.
 -- To add a league: its DYN_championnat row (id below 150, type 0, abreviation_logo with a blank
 -- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row, its clubs and, if its clubs have youth
 -- teams, its youth league (type = the league's id). A new country: its DYN_pays row, whose abreviation has
@@ -1427,7 +1435,7 @@ CREATE TABLE STA_tactiques (
 -- logo of its cup), and its cup (one sta_coupe row, its rounds in STA_calendrier_coupe numbered from 1,
 -- with team counts its clubs fill).
 -- Part 1 gives the identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF);
--- part 2 is written in SQLite's SQL, which the build runs.
+-- parts 2 and 3 are written in SQLite's SQL, which the build runs.
 
 -- DYN_date: the day the game starts (read by position: day, month, year)
 -- (date_jour, date_mois, date_annee)
@@ -1480,7 +1488,7 @@ INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championn
 INSERT INTO DYN_championnat VALUES (2, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
 
 -- DYN_regles: a double round robin (match_nb = rounds) starting the first Saturday of October, no playoffs,
--- no promotion or relegation (its youth league's are made from it in part 2)
+-- no promotion or relegation (its youth league's are made from it in part 3)
 -- (ligue_id, quart_temps, faute_max, usa_max, etranger_max, playoff_nb_equipe, promu_nb, relegue_nb, match_nb, sous_ligue, playoff_match, playoff_finale, playoff_finale_lieu, type_promu1, type_promu2, type_promu3, ecart_match, debut_championnat)
 INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 0, 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
 
@@ -1496,7 +1504,7 @@ INSERT INTO STA_calendrier_coupe VALUES (1, 2013, 6, 11, 8, 1, 1, 3, 1, 1);
 INSERT INTO STA_calendrier_coupe VALUES (1, 2013, 11, 12, 4, 1, 1, 3, 2, 2);
 INSERT INTO STA_calendrier_coupe VALUES (1, 2014, 12, 2, 2, 1, 1, 3, 3, 3);
 
--- DYN_equipe: eight professional clubs of league 1 (type 0); masse_salariale is set in part 2
+-- DYN_equipe: eight professional clubs of league 1 (type 0); masse_salariale is set in part 3
 -- (championnat_id, id_equipe, nom_equipe, nom_court_equipe, creation, budget, president, masse_salariale, abrev_logo, abrev_nom, DYN_valeur, pays_id, ville, type_jeu, joue, couleur_home, couleur_away, ennemie_1, ennemie_2, historique, supporter, renomee, cohesion, renomee_mondiale, capacite_salle, type, sexe)
 INSERT INTO DYN_equipe VALUES (1, 1, 'BC Brevanne', 'Brevanne', 1937, 5200000, 'Aurel Noiret', 0, 'bre', 'BRE', 80, 1, 'Brevanne', 3, 1, -16776961, -1, 2, 8, '', 9000, 14, 50, 5, 2000, 0, 0);
 INSERT INTO DYN_equipe VALUES (1, 2, 'Castelmont Basket', 'Castelmont', 1944, 4400000, 'Pierrick Pradeilles', 0, 'cas', 'CAS', 72, 1, 'Castelmont', 4, 1, -65536, -1, 3, 1, '', 7000, 12, 50, 4, 2000, 0, 0);
@@ -1717,7 +1725,199 @@ INSERT INTO DYN_contrat VALUES (95, 8, 24.0, 1, 7, 2013, 30, 6, 2015, 7600, 0, 1
 INSERT INTO DYN_contrat VALUES (96, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1, 1, 1, 0, 0, 1, 6, 2012, 0, 0, 0, 0, 0, 0, 0, 96);
 
 -- ---------------------------------------------------------------------------------------------------
--- Part 2: made from the rows above, for every league and club.
+-- United States: the NBA (league 44) and the NCAA (71), whose clubs part 2 makes; no youth league (the
+-- NBA's young players come from the NCAA and the other clubs by the draft), no cup (the USA plays none)
+
+-- DYN_championnat: the NBA (Championnats_CONSTANTES.ID_NBA) and below it the NCAA (ID_NCAA), whose
+-- universities' players are young players (statut 1) that the NBA drafts; neither promotes or relegates
+INSERT INTO DYN_championnat VALUES (44, 2, 'National Basketball Association', 'NBA', 'NBA', 1, 1946, 'Howard Calloway', 'nba', 0, 1, 20, 0, 0, 'National Basketball Association');
+INSERT INTO DYN_championnat VALUES (71, 2, 'National Collegiate Athletic Association', 'NCAA', 'NCAA', 2, 1939, 'Warren Pennington', 'ncaa', 0, 1, 8, 0, 0, 'National Collegiate Athletic Association');
+
+-- DYN_regles: the NBA plays 12-minute quarters, six fouls, its calendar from Database\USA.xml from
+-- 26 October, 8 clubs a conference in best-of-seven play-offs (Nba_DOMAINE); the NCAA plays its
+-- conferences from mid-November (Ncaa_DOMAINE), the 8 best of each in its play-offs
+INSERT INTO DYN_regles VALUES (44, 12, 6, 100, 100, 16, 0, 0, 4, 0, 7, 7, 0, 0, 0, 0, 1, '2013-10-26 00:00:00');
+INSERT INTO DYN_regles VALUES (71, 10, 5, 100, 100, 8, 0, 0, 2, 0, 1, 1, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+
+-- STA_division_infos: the NBA's divisions, 1-3 in conference 0 and 4-6 in conference 1, as the
+-- standings page names its tabs
+-- (id, conference, idl, nom)
+INSERT INTO STA_division_infos VALUES (1, 0, 44, 'Atlantique');
+INSERT INTO STA_division_infos VALUES (2, 0, 44, 'Centrale');
+INSERT INTO STA_division_infos VALUES (3, 0, 44, 'Sud-Est');
+INSERT INTO STA_division_infos VALUES (4, 1, 44, 'Nord-Ouest');
+INSERT INTO STA_division_infos VALUES (5, 1, 44, 'Pacifique');
+INSERT INTO STA_division_infos VALUES (6, 1, 44, 'Sud-Ouest');
+
+-- STA_NCAA_conferences: the NCAA's conferences of division 1 (the pages list those), one group each
+-- (id, division, nom, nb_poule, tournoi_preliminaire)
+INSERT INTO STA_NCAA_conferences VALUES (1, 1, 'Conference Est', 1, 0);
+INSERT INTO STA_NCAA_conferences VALUES (2, 1, 'Conference Ouest', 1, 0);
+
+-- ---------------------------------------------------------------------------------------------------
+-- Part 2: the clubs of the leagues made in bulk (the NBA and the NCAA), from one row each in club_genere,
+-- a table of this script only.
+
+-- club_genere: the club (id_equipe, its league), its names, city and logo (images/logos/Clubs/<abrev_logo>.png
+-- and .jpg), founding year, level (niveau: its players' ratings centre on it, and its value, fans and fame
+-- follow it) and budget; for the NBA
+-- its division (1-6) and conference (0: divisions 1-3, 1: divisions 4-6); for the NCAA its group (division)
+-- and conference (STA_NCAA_conferences); and its number of players (joueurs, at most 12: the NCAA's
+-- universities have none here, Ncaa_DOMAINE.GenererJoueursNCAA fills each with 15 young players when the
+-- new game is made). The NBA's clubs are exactly NBA_CONSTANTES.IDT_EQUIPES (326-355), which the trades and
+-- the draft name; the NCAA's follow them
+CREATE TEMP TABLE club_genere (id_equipe INT, championnat_id INT, nom_equipe TEXT, nom_court_equipe TEXT, ville TEXT, abrev_logo TEXT,
+    creation INT, niveau INT, budget BIGINT, division INT, conference INT, joueurs INT);
+INSERT INTO club_genere VALUES (326, 44, 'Boston Mariners', 'Boston', 'Boston', 'bos', 1946, 14, 105000000, 1, 0, 12);
+INSERT INTO club_genere VALUES (327, 44, 'New York Skyline', 'New York', 'New York', 'nyc', 1946, 13, 98000000, 1, 0, 12);
+INSERT INTO club_genere VALUES (328, 44, 'Philadelphia Founders', 'Philadelphia', 'Philadelphia', 'phi', 1949, 12, 91000000, 1, 0, 12);
+INSERT INTO club_genere VALUES (329, 44, 'Baltimore Anchors', 'Baltimore', 'Baltimore', 'bal', 1963, 13, 98000000, 1, 0, 12);
+INSERT INTO club_genere VALUES (330, 44, 'Newark Ironmen', 'Newark', 'Newark', 'nwk', 1967, 12, 91000000, 1, 0, 12);
+INSERT INTO club_genere VALUES (331, 44, 'Chicago Blizzard', 'Chicago', 'Chicago', 'chi', 1966, 14, 105000000, 2, 0, 12);
+INSERT INTO club_genere VALUES (332, 44, 'Detroit Motors', 'Detroit', 'Detroit', 'det', 1948, 12, 91000000, 2, 0, 12);
+INSERT INTO club_genere VALUES (333, 44, 'Cleveland Foundry', 'Cleveland', 'Cleveland', 'cle', 1970, 13, 98000000, 2, 0, 12);
+INSERT INTO club_genere VALUES (334, 44, 'Indianapolis Racers', 'Indianapolis', 'Indianapolis', 'ind', 1967, 13, 98000000, 2, 0, 12);
+INSERT INTO club_genere VALUES (335, 44, 'Milwaukee Lakeshore', 'Milwaukee', 'Milwaukee', 'mil', 1968, 12, 91000000, 2, 0, 12);
+INSERT INTO club_genere VALUES (336, 44, 'Atlanta Peaches', 'Atlanta', 'Atlanta', 'atl', 1968, 13, 98000000, 3, 0, 12);
+INSERT INTO club_genere VALUES (337, 44, 'Miami Tides', 'Miami', 'Miami', 'mia', 1988, 14, 105000000, 3, 0, 12);
+INSERT INTO club_genere VALUES (338, 44, 'Charlotte Queens', 'Charlotte', 'Charlotte', 'cha', 1988, 12, 91000000, 3, 0, 12);
+INSERT INTO club_genere VALUES (339, 44, 'Orlando Comets', 'Orlando', 'Orlando', 'orl', 1989, 12, 91000000, 3, 0, 12);
+INSERT INTO club_genere VALUES (340, 44, 'Washington Monuments', 'Washington', 'Washington', 'was', 1961, 13, 98000000, 3, 0, 12);
+INSERT INTO club_genere VALUES (341, 44, 'Denver Summits', 'Denver', 'Denver', 'den', 1967, 13, 98000000, 4, 1, 12);
+INSERT INTO club_genere VALUES (342, 44, 'Minneapolis Frost', 'Minneapolis', 'Minneapolis', 'min', 1989, 12, 91000000, 4, 1, 12);
+INSERT INTO club_genere VALUES (343, 44, 'Portland Lumberjacks', 'Portland', 'Portland', 'por', 1970, 13, 98000000, 4, 1, 12);
+INSERT INTO club_genere VALUES (344, 44, 'Salt Lake Pioneers', 'Salt Lake', 'Salt Lake City', 'slc', 1974, 12, 91000000, 4, 1, 12);
+INSERT INTO club_genere VALUES (345, 44, 'Oklahoma City Drillers', 'Oklahoma City', 'Oklahoma City', 'okc', 1967, 14, 105000000, 4, 1, 12);
+INSERT INTO club_genere VALUES (346, 44, 'Los Angeles Stars', 'Los Angeles', 'Los Angeles', 'lax', 1948, 14, 105000000, 5, 1, 12);
+INSERT INTO club_genere VALUES (347, 44, 'San Francisco Fog', 'San Francisco', 'San Francisco', 'sfo', 1946, 14, 105000000, 5, 1, 12);
+INSERT INTO club_genere VALUES (348, 44, 'Sacramento Gold', 'Sacramento', 'Sacramento', 'sac', 1948, 12, 91000000, 5, 1, 12);
+INSERT INTO club_genere VALUES (349, 44, 'Phoenix Scorpions', 'Phoenix', 'Phoenix', 'phx', 1968, 13, 98000000, 5, 1, 12);
+INSERT INTO club_genere VALUES (350, 44, 'Seattle Rain', 'Seattle', 'Seattle', 'sea', 1967, 12, 91000000, 5, 1, 12);
+INSERT INTO club_genere VALUES (351, 44, 'Dallas Outlaws', 'Dallas', 'Dallas', 'dal', 1980, 13, 98000000, 6, 1, 12);
+INSERT INTO club_genere VALUES (352, 44, 'Houston Orbit', 'Houston', 'Houston', 'hou', 1967, 13, 98000000, 6, 1, 12);
+INSERT INTO club_genere VALUES (353, 44, 'San Antonio Vaqueros', 'San Antonio', 'San Antonio', 'sat', 1967, 14, 105000000, 6, 1, 12);
+INSERT INTO club_genere VALUES (354, 44, 'Memphis Blues', 'Memphis', 'Memphis', 'mem', 1995, 12, 91000000, 6, 1, 12);
+INSERT INTO club_genere VALUES (355, 44, 'New Orleans Bayou', 'New Orleans', 'New Orleans', 'nor', 2002, 12, 91000000, 6, 1, 12);
+INSERT INTO club_genere VALUES (356, 71, 'Ashcombe University', 'Ashcombe', 'Ashcombe', 'ash', 1871, 6, 3000000, 1, 1, 0);
+INSERT INTO club_genere VALUES (357, 71, 'Brackenridge College', 'Brackenridge', 'Brackenridge', 'brk', 1889, 6, 3000000, 1, 1, 0);
+INSERT INTO club_genere VALUES (358, 71, 'Carverton State', 'Carverton', 'Carverton', 'cvt', 1902, 6, 3000000, 1, 1, 0);
+INSERT INTO club_genere VALUES (359, 71, 'Dunmore University', 'Dunmore', 'Dunmore', 'dun', 1866, 6, 3000000, 1, 1, 0);
+INSERT INTO club_genere VALUES (360, 71, 'Eastbrook University', 'Eastbrook', 'Eastbrook', 'eab', 1884, 6, 3000000, 1, 2, 0);
+INSERT INTO club_genere VALUES (361, 71, 'Fallowfield College', 'Fallowfield', 'Fallowfield', 'fal', 1895, 6, 3000000, 1, 2, 0);
+INSERT INTO club_genere VALUES (362, 71, 'Glenhaven State', 'Glenhaven', 'Glenhaven', 'glh', 1910, 6, 3000000, 1, 2, 0);
+INSERT INTO club_genere VALUES (363, 71, 'Harrowgate University', 'Harrowgate', 'Harrowgate', 'hrg', 1877, 6, 3000000, 1, 2, 0);
+
+-- nom_genere, prenom_genere: the names that presidents, coaches and players take, by their rank
+CREATE TEMP TABLE nom_genere (i INT, nom TEXT);
+INSERT INTO nom_genere VALUES (0, 'Ashby'), (1, 'Bellamy'), (2, 'Calloway'), (3, 'Dempsey'), (4, 'Ellison'), (5, 'Fairbanks'), (6, 'Garrity'),
+    (7, 'Halloran'), (8, 'Jessup'), (9, 'Kinsella'), (10, 'Lockridge'), (11, 'Merriweather'), (12, 'Northcutt'), (13, 'Oakes'), (14, 'Pennington'),
+    (15, 'Quarles'), (16, 'Rutledge'), (17, 'Stallworth'), (18, 'Tillman'), (19, 'Underwood'), (20, 'Vickers'), (21, 'Whitlock'), (22, 'Yarbrough'), (23, 'Bramlett');
+CREATE TEMP TABLE prenom_genere (i INT, prenom TEXT);
+INSERT INTO prenom_genere VALUES (0, 'Darnell'), (1, 'Marcus'), (2, 'Tyrell'), (3, 'Andre'), (4, 'Devin'), (5, 'Jamal'), (6, 'Cody'), (7, 'Trent'),
+    (8, 'Malik'), (9, 'Brandon'), (10, 'Corey'), (11, 'Dwayne'), (12, 'Terrence'), (13, 'Xavier'), (14, 'Reggie'), (15, 'Quentin');
+
+-- DYN_equipe: the clubs (type 0, American); value, fans and fame follow the level; each club's rivals
+-- are the next and the previous club of its division or group; masse_salariale is set in part 3
+INSERT INTO DYN_equipe
+SELECT championnat_id, id_equipe, nom_equipe, nom_court_equipe, creation, budget,
+       (SELECT prenom FROM prenom_genere WHERE i = id_equipe * 3 % 16) || ' ' || (SELECT nom FROM nom_genere WHERE i = id_equipe * 7 % 24), 0,
+       abrev_logo, UPPER(abrev_logo), 20 + 5 * niveau, 2, ville, id_equipe % 5, 1,
+       CASE id_equipe % 6 WHEN 0 THEN -16776961 WHEN 1 THEN -65536 WHEN 2 THEN -16744448 WHEN 3 THEN -8388480 WHEN 4 THEN -23296 ELSE -16777216 END, -1,
+       COALESCE(LEAD(id_equipe) OVER g, FIRST_VALUE(id_equipe) OVER g), COALESCE(LAG(id_equipe) OVER g, LAST_VALUE(id_equipe) OVER g),
+       '', 1000 * niveau, niveau, 50, niveau / 2, 2000, 0, 0
+FROM club_genere
+WINDOW g AS (PARTITION BY championnat_id, conference, division ORDER BY id_equipe ROWS BETWEEN UNBOUNDED PRECEDING AND UNBOUNDED FOLLOWING);
+
+-- DYN_coach: one coach per club, numbered after the last one
+INSERT INTO DYN_coach
+SELECT (SELECT nom FROM nom_genere WHERE i = (id_equipe * 11 + 3) % 24), (SELECT prenom FROM prenom_genere WHERE i = (id_equipe * 5 + 1) % 16),
+       1 + id_equipe % 28, 1 + id_equipe % 12, 1955 + id_equipe % 15, 2012 - 1955 - id_equipe % 15, 2, id_equipe, id_equipe % 5,
+       6 + id_equipe % 10, 8 + id_equipe * 3 % 9, 6 + id_equipe * 7 % 11, 7 + id_equipe * 5 % 10, 8 + id_equipe % 9, 6 + id_equipe * 3 % 11, 0,
+       (SELECT MAX(id_coach) FROM DYN_coach) + ROW_NUMBER() OVER (ORDER BY id_equipe), 0
+FROM club_genere;
+
+-- DYN_joueur: the clubs' players, one per row of profil_rang up to the club's count: rank 1-5 the
+-- starters (point guard to centre), then the bench, each at the club's level plus the rank's; a rating is
+-- that level, plus its position's offset (profil_poste) and a spread of -2 to +2 that follows the player's
+-- number n, kept within 1-20. They are American, 20 to 34 years old, with their years in the NBA since
+-- 21; moyenne is the mean of the 26 ratings that Joueur.CalculerMoyenneJoueur counts
+CREATE TEMP TABLE profil_rang (rang INT, poste INT, niveau INT, salaire INT, statut INT);
+INSERT INTO profil_rang VALUES (1, 1, 2, 800000, 0), (2, 2, 2, 550000, 0), (3, 3, 1, 350000, 1), (4, 4, 1, 350000, 1), (5, 5, 1, 350000, 1), (6, 1, 0, 150000, 3),
+    (7, 2, 0, 150000, 3), (8, 3, 0, 120000, 4), (9, 4, 0, 120000, 4), (10, 5, -1, 60000, 5), (11, 3, -1, 60000, 5), (12, 4, -2, 60000, 5);
+CREATE TEMP TABLE profil_poste (poste INT, aptitude_meneur INT, aptitude_arriere INT, aptitude_ailier INT, aptitude_interieur INT, aptitude_pivot INT,
+    taille INT, poids INT, a3 INT, a2 INT, lf INT, di INT, de INT, it INT, rd INT, ro INT, dr INT, pa INT, pe INT, co INT, ti INT, vi INT, dt INT, pu INT);
+INSERT INTO profil_poste VALUES (1, 100, 40, 0, 0, 0, 185, 84, 2, 1, 2, -5, 1, 2, -5, -6, 4, 4, 3, -7, -4, 3, 0, -4),
+    (2, 40, 100, 0, 0, 0, 193, 92, 3, 2, 2, -4, 2, 1, -3, -4, 2, 1, 2, -5, -2, 2, 1, -2),
+    (3, 0, 40, 100, 0, 0, 201, 100, 1, 2, 0, -1, 2, 1, 0, -1, 0, 0, 2, -2, 1, 1, 2, 0),
+    (4, 0, 0, 40, 100, 60, 206, 108, -3, 1, -1, 2, -2, -2, 3, 2, -4, -3, -2, 2, 3, -2, 1, 3),
+    (5, 0, 0, 0, 60, 100, 211, 115, -7, 0, -3, 4, -4, -3, 4, 4, -6, -4, -4, 4, 4, -4, 0, 4);
+INSERT INTO DYN_joueur (joueur_nom, joueur_prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite, aptitude_meneur, aptitude_arriere,
+    aptitude_ailier, aptitude_interieur, aptitude_pivot, main_droite, main_gauche, taille, attribut_3_points, attribut_2_ponts, attribut_lancer_franc,
+    attribut_defense_int, attribut_defense_ext, attribut_interception, attribut_rebond_def, attribut_rebond_off, attribut_dribble, attribut_passe,
+    attribut_penetration, attribut_contre, attribut_tir_interieur, attribut_collectif, attribut_sang_froid, attribut_placement, attribut_influence,
+    attribut_vitesse, attribut_endurance, attribut_detente, attribut_puissance, cache_potentiel, cache_frequence_blessure, cache_motivation, mental,
+    team_id, attribut_experience, attribut_creation_shoot, attribut_cache_prise_decision, attribut_cache_regularite, attribut_explosivite, attribut_acc,
+    caractere_comportement, caractere_mental, type_joueur, caractere_jeu, moyenne, joueur_valeur, retraite, blesse, nationalite_bis, lieu_naissance,
+    poids, renomee_nationale, renomee_monde, loyaute, moral_poste, moral_entrainement, moral_tempsjeu, nb_annee_nba, sexe, statut, couleur)
+SELECT (SELECT nom FROM nom_genere WHERE i = n * 5 % 24), (SELECT prenom FROM prenom_genere WHERE i = n * 7 % 16),
+       1 + n * 11 % 28, m, a, 2013 - a - (m * 100 + 1 + n * 11 % 28 > 701), 2, aptitude_meneur, aptitude_arriere, aptitude_ailier, aptitude_interieur, aptitude_pivot,
+       CASE n % 5 WHEN 0 THEN 0 ELSE 100 END, CASE n % 5 WHEN 0 THEN 100 ELSE 0 END, taille + n % 5 - 2,
+       MAX(1, MIN(20, l + a3 + (n + 1) % 5 - 2)), MAX(1, MIN(20, l + a2 + (n + 2) % 5 - 2)), MAX(1, MIN(20, l + lf + (n + 3) % 5 - 2)),
+       MAX(1, MIN(20, l + di + (n + 4) % 5 - 2)), MAX(1, MIN(20, l + de + n % 5 - 2)), MAX(1, MIN(20, l + it + n * 2 % 5 - 2)),
+       MAX(1, MIN(20, l + rd + (n * 2 + 1) % 5 - 2)), MAX(1, MIN(20, l + ro + (n * 2 + 2) % 5 - 2)), MAX(1, MIN(20, l + dr + (n * 2 + 3) % 5 - 2)),
+       MAX(1, MIN(20, l + pa + (n * 2 + 4) % 5 - 2)), MAX(1, MIN(20, l + pe + n * 3 % 5 - 2)), MAX(1, MIN(20, l + co + (n * 3 + 1) % 5 - 2)),
+       MAX(1, MIN(20, l + ti + (n * 3 + 2) % 5 - 2)), MIN(20, l + (n * 3 + 3) % 5 - 2), MIN(20, l + (n * 3 + 4) % 5 - 2), MIN(20, l + n * 4 % 5 - 2),
+       MIN(20, l + (n * 4 + 1) % 5 - 2), MAX(1, MIN(20, l + vi + (n * 4 + 2) % 5 - 2)), MIN(20, l + (n * 4 + 3) % 5 - 2),
+       MAX(1, MIN(20, l + dt + (n * 4 + 4) % 5 - 2)), MAX(1, MIN(20, l + pu + (n + 1) % 5 - 2)), MIN(20, l + 2 + n % 3), 1 + n % 8, 8 + n % 10, 2,
+       id_equipe, 2013 - a - 18 + n % 3, MIN(20, l + (n + 2) % 5 - 2), MIN(20, l + (n + 3) % 5 - 2), MIN(20, l + (n + 4) % 5 - 2),
+       MIN(20, l + n % 5 - 2), MIN(20, l + n * 2 % 5 - 2),
+       n % 3, n * 7 % 21, n % 3, (n + 1) % 3, 0, 0, 0, 0, 0, ville,
+       poids + n % 7 - 3, l - 8, l - 10, 1 + n * 3 % 20, 0.0, 0.0, 0.0, MAX(0, 2013 - a - 21), 0, 0, 10 * (n % 7)
+FROM (SELECT c.id_equipe, c.ville, c.niveau + r.niveau AS l, p.*, ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) AS n,
+             1 + ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) * 5 % 12 AS m, 1979 + ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) * 7 % 15 AS a
+      FROM club_genere c JOIN profil_rang r ON r.rang <= c.joueurs JOIN profil_poste p ON p.poste = r.poste)
+ORDER BY n;
+UPDATE DYN_joueur SET moyenne = ROUND((attribut_experience + attribut_cache_regularite + attribut_influence + attribut_placement + attribut_sang_froid
+    + attribut_collectif + attribut_explosivite + attribut_acc + attribut_puissance + attribut_detente + attribut_endurance + attribut_vitesse + attribut_contre
+    + attribut_rebond_def + attribut_rebond_off + attribut_interception + attribut_defense_ext + attribut_defense_int + attribut_creation_shoot
+    + attribut_tir_interieur + attribut_penetration + attribut_passe + attribut_dribble + attribut_3_points + attribut_2_ponts + attribut_lancer_franc) / 26.0, 2)
+WHERE team_id IN (SELECT id_equipe FROM club_genere);
+UPDATE DYN_joueur SET joueur_valeur = CAST(1500 * moyenne * moyenne AS INT) WHERE team_id IN (SELECT id_equipe FROM club_genere);
+
+-- DYN_contrat: one running contract a player, at his rank's monthly salary, from July 2012 or 2013 to the
+-- end of June 2014, 2015 or 2016
+INSERT INTO DYN_contrat (id_joueur, id_equipe, duree, debut_jour, debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement,
+    statut, responsabilite, promesse, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe,
+    clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle)
+SELECT j.joueur_id, j.team_id, 12 * (j.joueur_id % 3 + 1 + j.joueur_id % 2), 1, 7, 2013 - j.joueur_id % 2, 30, 6, 2014 + j.joueur_id % 3,
+       r.salaire + 10000 * (j.joueur_id % 5), 0, 0, r.statut, 1, 0, 0, 1, 6, 2013 - j.joueur_id % 2, 0, 0, 0, 0, 0, 0, 0
+FROM (SELECT joueur_id, team_id, ROW_NUMBER() OVER (PARTITION BY team_id ORDER BY joueur_id) AS rang FROM DYN_joueur
+      WHERE team_id IN (SELECT id_equipe FROM club_genere)) j JOIN profil_rang r ON r.rang = j.rang
+ORDER BY j.joueur_id;
+
+-- STA_equipe_division: the NBA's clubs in their divisions and conferences; DYN_classement_divisions: their
+-- standings, which the matches fill and each season's calendar (Nba_DOMAINE) starts again at 0
+-- (idl, idt, division, conf)
+INSERT INTO STA_equipe_division SELECT championnat_id, id_equipe, division, conference FROM club_genere WHERE championnat_id = 44;
+-- (idl, idt, position_div, position_conf, victoire, defaite, points, division, conf)
+INSERT INTO DYN_classement_divisions
+SELECT idl, idt, ROW_NUMBER() OVER (PARTITION BY division ORDER BY idt), ROW_NUMBER() OVER (PARTITION BY conf ORDER BY idt), 0, 0, 0, division, conf
+FROM STA_equipe_division WHERE idl = 44;
+
+-- STA_NCAA_Universites: the NCAA's clubs in their conferences and groups (Ncaa_DOMAINE makes their
+-- standings each season)
+-- (id, division, conference, poule, nom, id_equipe)
+INSERT INTO STA_NCAA_Universites
+SELECT ROW_NUMBER() OVER (ORDER BY id_equipe), 1, conference, division, nom_equipe, id_equipe FROM club_genere WHERE championnat_id = 71;
+
+DROP TABLE club_genere;
+DROP TABLE nom_genere;
+DROP TABLE prenom_genere;
+DROP TABLE profil_rang;
+DROP TABLE profil_poste;
+
+-- ---------------------------------------------------------------------------------------------------
+-- Part 3: made from the rows above, for every league and club.
 
 -- DYN_regles: a youth league plays by its league's rules (its matches are drawn with the league's)
 INSERT INTO DYN_regles

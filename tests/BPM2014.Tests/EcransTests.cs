@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using BPM2014_METIER.Systemes;
@@ -94,11 +95,10 @@ namespace BPM2014.Tests
         [Fact]
         public void ChaqueSaisonNbaAjouteLesDeuxChoixDeDraftDeLAnneeQuiEntreDansLesCinquanteAns()
         {
-            new SqlCeCommand("UPDATE DYN_equipe SET championnat_id=44 WHERE id_equipe IN (1, 2)", _c).ExecuteNonQuery();
             Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2014, 10, 1, 1, 0, 0);
             BPM2014.DOMAINES.Championnats.Nba_DOMAINE.GenererPicksDeLaSaison(_c);
             BPM2014.DOMAINES.Championnats.Nba_DOMAINE.GenererPicksDeLaSaison(_c);
-            Assert.Equal(new[] { "1,1,1,0,0", "1,2,1,0,0", "2,1,2,0,0", "2,2,2,0,0" },
+            Assert.Equal(CONSTANTES.Championnats.NBA_CONSTANTES.IDT_EQUIPES.SelectMany(t => new[] { t + ",1," + t + ",0,0", t + ",2," + t + ",0,0" }),
                 Lignes("SELECT idt, tour, idt_initiale, position, joueur_choisi FROM DYN_draft_pick WHERE annee=2064 AND id_championnat=44 ORDER BY idt, tour"));
         }
 

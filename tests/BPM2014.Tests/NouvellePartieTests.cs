@@ -82,7 +82,7 @@ namespace BPM2014.Tests
                         arbre.Add(p.NomPays + (File.Exists(Pays_SVC.GetDrapeauLink(p.Abrev)) ? " (drapeau) " : " ") + ch.id);
                 }
             }
-            Assert.Equal(new[] { "France (drapeau) 1" }, arbre);
+            Assert.Equal(new[] { "Etats-unis (drapeau) 44", "Etats-unis (drapeau) 71", "France (drapeau) 1" }, arbre);
 
             Directory.CreateDirectory(Connexion_Bdd.DossierSauvegarde);
             File.Copy(Path.GetFullPath("database") + @"\BM_Database.sdf", Connexion_Bdd.DossierSauvegarde + _nom + ".sdf");
