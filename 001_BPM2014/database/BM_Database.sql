@@ -1997,11 +1997,12 @@ INSERT INTO DYN_prolongement_staff SELECT id_equipe, 0, 0, 0, 0, 0, 0, 0 FROM DY
 INSERT INTO DYN_formation SELECT id_equipe, 0 FROM DYN_equipe WHERE type = 0;
 
 -- DYN_equipe.masse_salariale: each club's yearly payroll ceiling, twelve months of its players' running
--- contracts, of the coach's 5,000 (NouvellePartie_SVC gives every coach that contract) and of 10,000 of
--- room, within which the user's offers pass (Envoyer_contrat) and the computer's clubs recruit
--- (GestionContrats)
-UPDATE DYN_equipe SET masse_salariale = 12 * (5000 + 10000 + COALESCE((SELECT SUM(salaire) FROM DYN_contrat c WHERE c.id_equipe = DYN_equipe.id_equipe AND c.accepte = 0), 0))
-WHERE type = 0;
+-- contracts, of the coach's 5,000 (NouvellePartie_SVC gives every coach that contract) and of room, a
+-- tenth of its players' (10,000 at least), within which the user's offers pass (Envoyer_contrat), the
+-- computer's clubs recruit (GestionContrats) and the NBA's trades pass (Nba_SVC.isTradeValide)
+UPDATE DYN_equipe SET masse_salariale = 12 * (5000 + s + MAX(10000, s / 10))
+FROM (SELECT e.id_equipe AS idt, COALESCE((SELECT SUM(salaire) FROM DYN_contrat c WHERE c.id_equipe = e.id_equipe AND c.accepte = 0), 0) AS s FROM DYN_equipe e)
+WHERE type = 0 AND id_equipe = idt;
 
 -- DYN_budget: each club's resources for the 2013 season: its budget shared 45/20/15/20 between sponsors,
 -- local authorities, grants and TV rights, and its payroll ceiling
