@@ -51,6 +51,11 @@ namespace BPM2014.DOMAINES.Championnats
                 //On regarde si le championnat est en cours
                 if (Championnats_SVC.RechercherChampionnatParId(44) != null)
                 {
+                    // A new season: the standings of the divisions and conferences start again at 0.
+                    SqlCeCommand Command_classement = new SqlCeCommand("UPDATE DYN_classement_divisions SET position_div=0, position_conf=0, victoire=0, defaite=0, points=0 WHERE idl=@idl", conn);
+                    Command_classement.Parameters.AddWithValue("@idl", 44);
+                    Command_classement.ExecuteNonQuery();
+
                     //On compte les équipes du championnat
                     IDbCommand Command_countequipe = new SqlCeCommand("SELECT COUNT(*) FROM DYN_championnat", conn);
 
@@ -155,10 +160,9 @@ namespace BPM2014.DOMAINES.Championnats
                                 dateJourFin.Year
                                 , new SimulerLaDraft(), 44, 0, 0, 0, 0, 0, 0, 0, 0, "");
 
-                        // Progress row for league 44, starting at 0. PlayoffsNBA later sets it to
-                        // 1.
-                        IDbCommand command_calendrier = new SqlCeCommand("INSERT INTO avancement_championnat (id_championnat, avancement) VALUES(" + 44 + "," + 0 + ")", conn);
-                        command_calendrier.ExecuteNonQuery();
+                        // Progress of league 44, back to the regular season (its row is made the
+                        // first season). PlayoffsNBA later sets it to 1.
+                        Phases_DOMAINE.ChangerAvancement(conn, 44, CONSTANTES.Championnats.NBA_CONSTANTES.PHASE_SR);
 
                         // The picks of the year that enters the fifty-year window.
                         GenererPicksDeLaSaison(conn);

@@ -1,0 +1,98 @@
+// The NBA's and the NCAA's seasons on a game from the template, as far as they run under Mono: the game's
+// memory is loaded as the game's entry loads it (MemoireService, internal to the program, by reflection),
+// then the season turn's events run as the day loop runs them. Their matches are written through EF
+// (Calendrier_DAO.PersisterUnMatch), which doesn't run under Mono, so the regular seasons' games (the
+// NBA's from Database\USA.xml), the play-offs and March Madness are followed through the code; what is
+// read back is what the seasons' making writes by raw SQL: standings, progress and the next events.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Data.SqlServerCe;
+using BPM2014.SVC;
+using BPM2014.SVC.Championnats;
+using CONSTANTES.Championnats;
+using Memoire.Partie;
+using Xunit;
+
+namespace BPM2014.Tests
+{
+    public class SaisonNbaNcaaTests : PartieTest, IDisposable
+    {
+        static readonly Type Programme = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
+        readonly string _courant = Environment.CurrentDirectory;
+
+        public SaisonNbaNcaaTests()
+        {
+            // The program's folder is the current one (App makes it so): the NBA's schedule is read there.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Partie_Memoire.Equipe_id = 1;
+            foreach (string charger in new[] { "ChargerChampionnats", "ChargerPays", "ChargerEquipe", "ChargerCoachs", "ChargerEvenements" })
+                Programme.GetMethod(charger).Invoke(null, new object[] { _c });
+        }
+
+        public new void Dispose()
+        {
+            Environment.CurrentDirectory = _courant;
+            base.Dispose();
+        }
+
+        void Executer(string sql)
+        {
+            new SqlCeCommand(sql, _c).ExecuteNonQuery();
+        }
+
+        List<string> Lignes(string sql)
+        {
+            List<string> lignes = new List<string>();
+            using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader())
+                while (r.Read())
+                    lignes.Add(string.Join(",", Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r[i]))));
+            return lignes;
+        }
+
+        // The events of a day, as the day loop finds them in memory.
+        static List<string> Evenements(int jour, int mois, int annee)
+        {
+            return Evenement.rechercherEvenementsParDate(jour, mois, annee).Select(e => e.Fonction.Nom + " " + e.Arg_id + " " + e.Arg_id3).OrderBy(e => e).ToList();
+        }
+
+        [Fact]
+        public void La_deuxieme_saison_NBA_repart_de_zero_et_se_classe_par_division_et_conference()
+        {
+            // The first season's end: its standings and its progress (the play-offs' 1), as its matches
+            // and play-offs left them; on 2 July the 'calendrier' event makes the league's new season
+            // (Evenements_SVC.creer_calendrier, whose list of leagues reads the main window's LigueJoueur,
+            // so it is called here for the NBA as it calls it for each professional league).
+            Executer("UPDATE DYN_classement_divisions SET victoire=idt%50, defaite=82-idt%50, points=82+idt%50, position_div=1, position_conf=1 WHERE idl=44");
+            Executer("INSERT INTO avancement_championnat (id_championnat, avancement) VALUES (44, 1)");
+            Partie_Memoire.DateActuelle = new DateTime(2014, 7, 2, 1, 0, 0);
+            Championnats_SVC.CreerCalendrier(Championnats_CONSTANTES.ID_NBA);
+
+            // The standings start again at 0 and the progress at the regular season, which ends after the
+            // schedule's 171 days (14 April), with the play-offs two days later and the draft in June.
+            Assert.Equal(new[] { "30,0" }, Lignes("SELECT COUNT(*), SUM(victoire+defaite+points+position_div+position_conf) FROM DYN_classement_divisions WHERE idl=44"));
+            Assert.Equal(new[] { "0" }, Lignes("SELECT avancement FROM avancement_championnat WHERE id_championnat=44"));
+            Assert.Equal(new[] { "fin_saison_reguliere 44 0" }, Evenements(16, 4, 2015).Where(e => e.Contains(" 44 ")));
+            Assert.Equal(new[] { "GenererJoueursInscritsALaDraft 44 0" }, Evenements(15, 6, 2015));
+            Assert.Equal(new[] { "GenererTirageAuSortDraft 44 0" }, Evenements(22, 6, 2015));
+
+            // The matches as FinMatchNBA counts them (2 points a win, 1 a loss; clubs level on points), then the standings: each
+            // division from 1 to 5 by points; in each conference its three division winners and the best
+            // other club at places 1-4, the others from 5 by points: PlayoffsNBA takes places 1-8.
+            Executer("UPDATE DYN_classement_divisions SET victoire=idt%4, defaite=41-idt%4, points=41+idt%4 WHERE idl=44");
+            Championnats_SVC.DoClassement(44);
+
+            for (int div = 1; div <= 6; div++)
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Lignes("SELECT position_div FROM DYN_classement_divisions WHERE idl=44 AND division=" + div + " ORDER BY points DESC, position_div"));
+            for (int conf = 0; conf <= 1; conf++)
+            {
+                List<string> places = Lignes("SELECT position_conf, position_div FROM DYN_classement_divisions WHERE idl=44 AND conf=" + conf + " ORDER BY position_conf");
+                Assert.Equal(Enumerable.Range(1, 15).Select(p => p.ToString()), places.Select(p => p.Split(',')[0]));
+                Assert.Equal(3, places.Take(4).Count(p => p.EndsWith(",1")));
+                List<string> suite = Lignes("SELECT points FROM DYN_classement_divisions WHERE idl=44 AND conf=" + conf + " AND position_conf>4 ORDER BY position_conf");
+                Assert.Equal(suite.OrderByDescending(int.Parse), suite);
+            }
+        }
+    }
+}
