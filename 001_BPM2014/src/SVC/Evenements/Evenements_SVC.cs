@@ -639,7 +639,7 @@ namespace BPM2014.SVC
         /// 27 juin : montées et descentes entre les divisions pros de chaque pays. Les relegue_nb
         /// derniers de la saison régulière d'une division descendent dans la suivante, dont les
         /// promu_nb premiers du classement final montent ; les joueurs dont le contrat le prévoit
-        /// sont libérés par l'équipe reléguée.
+        /// sont libérés par l'équipe reléguée. Ni la NBA ni la NCAA ne montent ou ne descendent.
         /// </summary>
         public static void MonteeDescente(SqlCeConnection connev)
         {
@@ -649,7 +649,8 @@ namespace BPM2014.SVC
                 foreach (Championnat haut in pros)
                 {
                     Championnat bas = pros.FirstOrDefault(c => c.championnats_pays == haut.championnats_pays && c.Division == haut.Division + 1);
-                    if (bas == null || haut.regles == null || bas.regles == null)
+                    // La NCAA, sous la NBA, ne fait ni monter ni descendre personne : ses joueurs rejoignent la NBA par la draft.
+                    if (bas == null || bas.id == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NCAA || haut.regles == null || bas.regles == null)
                         continue;
                     List<int> classementHaut = Classement(connev, haut.id, false);
                     List<int> classementBas = Classement(connev, bas.id, true);
