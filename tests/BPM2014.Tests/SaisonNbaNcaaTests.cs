@@ -94,5 +94,34 @@ namespace BPM2014.Tests
                 Assert.Equal(suite.OrderByDescending(int.Parse), suite);
             }
         }
+
+        [Fact]
+        public void La_saison_NCAA_se_joue_dans_ses_conferences_jusqu_a_leurs_playoffs()
+        {
+            // 2 July: the 'calendrier' event makes the NCAA's season. Each university has its row in the
+            // standings of its conference and group; phase 1, in its group home and away on six Saturdays
+            // from 16 November, is followed the next day, 22 December, by phase 2.
+            Partie_Memoire.DateActuelle = new DateTime(2013, 7, 2, 1, 0, 0);
+            Championnats_SVC.CreerCalendrier(Championnats_CONSTANTES.ID_NCAA);
+
+            Assert.Equal(new[] { "356,1,1", "357,1,1", "358,1,1", "359,1,1", "360,2,1", "361,2,1", "362,2,1", "363,2,1" },
+                Lignes("SELECT idt, conf, division FROM DYN_classement_divisions WHERE idl=71 ORDER BY idt"));
+            Assert.Equal(new[] { "0" }, Lignes("SELECT avancement FROM avancement_championnat WHERE id_championnat=71"));
+            Evenement passage = Evenement.rechercherEvenementsParDate(22, 12, 2013).Single();
+            Assert.Equal("passage_phase1_ncaa", passage.Fonction.Nom);
+
+            // Phase 1's results as FinMatchNCAA counts them (2 points a win, 1 a loss). On 22 December the
+            // event ranks each conference and makes phase 2, each university once against the others of
+            // its conference on three Saturdays from 28 December; the next day, 12 January, the conferences'
+            // play-offs start with their first round.
+            Executer("UPDATE DYN_classement_divisions SET victoire=idt%5, defaite=6-idt%5, points=6+idt%5 WHERE idl=71");
+            Partie_Memoire.DateActuelle = new DateTime(2013, 12, 22, 1, 0, 0);
+            Evenements_SVC.GererJourSuivant(_c, passage);
+
+            Assert.Equal(new[] { "359,1", "358,2", "357,3", "356,4", "363,1", "362,2", "361,3", "360,4" },
+                Lignes("SELECT idt, position_conf FROM DYN_classement_divisions WHERE idl=71 ORDER BY conf, position_conf"));
+            Assert.Equal(new[] { "1" }, Lignes("SELECT avancement FROM avancement_championnat WHERE id_championnat=71"));
+            Assert.Equal(new[] { "fin_saison_reguliere_ncaa 0 1" }, Evenements(12, 1, 2014));
+        }
     }
 }
