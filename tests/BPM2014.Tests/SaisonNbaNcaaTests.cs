@@ -123,5 +123,43 @@ namespace BPM2014.Tests
             Assert.Equal(new[] { "1" }, Lignes("SELECT avancement FROM avancement_championnat WHERE id_championnat=71"));
             Assert.Equal(new[] { "fin_saison_reguliere_ncaa 0 1" }, Evenements(12, 1, 2014));
         }
+
+        [Fact]
+        public void Les_playoffs_NBA_finis_classent_leurs_16_clubs_devant_les_14_de_la_loterie()
+        {
+            // A season's play-offs as PlayoffsNBA and the matches leave them (DYN_playoff_correspondance,
+            // the games, their results): in each conference the 8 clubs of lowest id, each series won by
+            // its first club (in one game here), the finals by conference 0's champion; the play-off
+            // clubs ended the regular season with more points than the others.
+            Executer("UPDATE DYN_classement_divisions SET points=CASE WHEN (idt-326)%15<8 THEN 100 ELSE 50 END+idt%7 WHERE idl=44");
+            Partie_Memoire.DateActuelle = new DateTime(2014, 6, 10, 1, 0, 0);
+            int match = 1000;
+            Action<int, int, int, int, int> serie = (tour, idm, conf, home, away) =>
+            {
+                match++;
+                Executer("INSERT INTO DYN_calendrier (competition_id, equipe_home, equipe_away, date, pays_id, match_id, coupe, journe, archives, type) VALUES (44, " + home + ", " + away + ", '2014-05-01 00:00:00', 2, " + match + ", 0, " + tour + ", 0, 1)");
+                Executer("INSERT INTO DYN_resultat (id_match, home_score, away_score, homme_match) VALUES (" + match + ", 100, 90, 0)");
+                Executer("INSERT INTO DYN_playoff_correspondance (id_championnat, match_id, tour, match, idm, conference, annee) VALUES (44, " + match + ", " + tour + ", 1, " + idm + ", " + conf + ", 2013)");
+            };
+            List<int>[] restants = { Enumerable.Range(326, 8).ToList(), Enumerable.Range(341, 8).ToList() };
+            for (int tour = 1; tour <= 3; tour++)
+                for (int conf = 0; conf <= 1; conf++)
+                {
+                    for (int idm = 1; idm <= restants[conf].Count / 2; idm++)
+                        serie(tour, idm, conf, restants[conf][2 * idm - 2], restants[conf][2 * idm - 1]);
+                    restants[conf] = restants[conf].Where((t, k) => k % 2 == 0).ToList();
+                }
+            serie(4, 1, 0, restants[0][0], restants[1][0]);
+
+            // The event after the finals ends the season with its final standings, whose places 17-30
+            // take the draft lottery's tickets (Nba_DOMAINE.GenererTirageAuSortDraft).
+            DOMAINES.Championnats.Nba_DOMAINE.PlayoffsNBA(_c, 4, Championnats_CONSTANTES.ID_NBA);
+
+            List<string> final = Lignes("SELECT id_equipe FROM DYN_classement_final WHERE id_champ=44 AND annee_debut_championnat=2013 ORDER BY position");
+            Assert.Equal(new[] { "326", "341" }, final.Take(2));
+            Assert.Equal(new[] { "330", "345" }, final.Skip(2).Take(2).OrderBy(t => t));
+            Assert.Equal(Enumerable.Range(326, 8).Concat(Enumerable.Range(341, 8)).Select(t => t.ToString()), final.Take(16).OrderBy(t => t));
+            Assert.Equal(Enumerable.Range(334, 7).Concat(Enumerable.Range(349, 7)).Select(t => t.ToString()), final.Skip(16).OrderBy(t => t));
+        }
     }
 }

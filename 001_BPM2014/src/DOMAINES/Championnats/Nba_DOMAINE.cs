@@ -1262,7 +1262,9 @@ namespace BPM2014.DOMAINES.Championnats
                         // champion and the runner-up. Then come the losers of each earlier round,
                         // ordered by points, and then the teams that missed the playoffs, ordered
                         // by points.
-                        int[] teamid = new int[16];
+                        // Both teams of every series of both conferences and of the finals: 30 with
+                        // 8 clubs a conference.
+                        int[] teamid = new int[4 * playoff_equipe];
                         int teamsInMatchIndex = 0;
 
                         int anneedebut = Calculs.GetAnneeDebut();
@@ -1364,7 +1366,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 int[] Equipesaway = new int[compteurMatch*2];
                                 for (int i = 0; i <= 1; i++)
                                 {
-                                    for (; idMatchtourPrecedent <= compteurMatch; idMatchtourPrecedent++)
+                                    for (idMatchtourPrecedent = 1; idMatchtourPrecedent <= compteurMatch; idMatchtourPrecedent++)
                                     {
                                         Command = new SqlCeCommand("SELECT DYN_calendrier.equipe_home, DYN_calendrier.equipe_away,DYN_playoff_correspondance.match_id," +
                                         "DYN_resultat.home_score, DYN_resultat.away_score " +
@@ -1416,15 +1418,14 @@ namespace BPM2014.DOMAINES.Championnats
                                         datareader.Dispose();
                                         if (gagne1 > gagne2)
                                         {
-                                            // i*4 puts conference 1 after the four slots of
-                                            // conference 0.
-                                            Equipeshome[idMatchtourPrecedent-1 + i * 4] = equipes[0];
-                                            Equipesaway[idMatchtourPrecedent-1 + i * 4] = equipes[1];
+                                            // Conference 1's series come after conference 0's.
+                                            Equipeshome[idMatchtourPrecedent-1 + i * compteurMatch] = equipes[0];
+                                            Equipesaway[idMatchtourPrecedent-1 + i * compteurMatch] = equipes[1];
                                         }
                                         else
                                         {
-                                            Equipeshome[idMatchtourPrecedent-1 + i * 4] = equipes[1];
-                                            Equipesaway[idMatchtourPrecedent-1 + i * 4] = equipes[0];
+                                            Equipeshome[idMatchtourPrecedent-1 + i * compteurMatch] = equipes[1];
+                                            Equipesaway[idMatchtourPrecedent-1 + i * compteurMatch] = equipes[0];
                                         }
                                         
                                         teamid[teamsInMatchIndex] = equipes[1];
