@@ -837,7 +837,7 @@ namespace BPM2014.DOMAINES.Championnats
                                     + " AND DYN_playoff_correspondance.match_id IN (SELECT id_match FROM DYN_resultat) AND DYN_resultat.id_match"
                                     + " = DYN_playoff_correspondance.match_id" +
                                     " AND DYN_playoff_correspondance.id_championnat=" + id_champ + " AND DYN_playoff_correspondance.tour=" + (tour - 1)
-                                    + "AND DYN_playoff_correspondance.annee=" + anneedebut + " AND DYN_playoff_correspondance.idm=" + x, connev);
+                                    + " AND DYN_playoff_correspondance.annee=" + anneedebut + " AND DYN_playoff_correspondance.idm=" + x, connev);
 
                                 datareader = Command3.ExecuteReader();
                                 gagne1 = 0;
@@ -1019,7 +1019,8 @@ namespace BPM2014.DOMAINES.Championnats
                                     " WHERE DYN_calendrier.match_id=DYN_playoff_correspondance.match_id AND DYN_playoff_correspondance.conference=" + 0
                                     + " AND DYN_playoff_correspondance.match_id IN (SELECT id_match FROM DYN_resultat) AND DYN_resultat.id_match  "
                                     + " = DYN_playoff_correspondance.match_id" +
-                                    " AND DYN_playoff_correspondance.id_championnat=" + id_champ + " AND DYN_playoff_correspondance.tour=" + (tour - 1), connev);
+                                    " AND DYN_playoff_correspondance.id_championnat=" + id_champ + " AND DYN_playoff_correspondance.tour=" + (tour - 1)
+                                    + " AND DYN_playoff_correspondance.annee=" + anneedebut, connev);
 
                         IDataReader datareader = Command3.ExecuteReader();
                         int gagne1 = 0;
