@@ -59,9 +59,11 @@ namespace BPM2014.DAO.Championnats
                 using (BM_databaseEntities dbContext = new BM_databaseEntities())
                 {
                     // The championship id is fixed at 44, so the compId style parameter used
-                    // elsewhere has no effect here. Team ids are returned in ascending final
-                    // position, so the index in the list is the rank minus one.
-                    var results = dbContext.DYN_classement_final.Where(classementEntity => classementEntity.id_champ == 44)
+                    // elsewhere has no effect here. Team ids of the season that is ending are
+                    // returned in ascending final position, so the index in the list is the rank
+                    // minus one.
+                    int annee = Calculs.GetAnneeDebut();
+                    var results = dbContext.DYN_classement_final.Where(classementEntity => classementEntity.id_champ == 44 && classementEntity.annee_debut_championnat == annee)
                                         .Select(node => new { node.id_equipe, node.position })
                                         .OrderBy(u => u.position);
 
