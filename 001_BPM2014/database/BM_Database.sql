@@ -1840,7 +1840,8 @@ FROM club_genere;
 -- starters (point guard to centre), then the bench, each at the club's level plus the rank's; a rating is
 -- that level, plus its position's offset (profil_poste) and a spread of -2 to +2 that follows the player's
 -- number n, kept within 1-20. They are American, 20 to 34 years old, with their years in the NBA since
--- 21; moyenne is the mean of the 26 ratings that Joueur.CalculerMoyenneJoueur counts
+-- 21; moyenne is the mean of the 26 ratings that Joueur.CalculerMoyenneJoueur counts. The columns come in
+-- the table's order, joueur_id NULL for the next id
 CREATE TEMP TABLE profil_rang (rang INT, poste INT, niveau INT, salaire INT, statut INT);
 INSERT INTO profil_rang VALUES (1, 1, 2, 800000, 0), (2, 2, 2, 550000, 0), (3, 3, 1, 350000, 1), (4, 4, 1, 350000, 1), (5, 5, 1, 350000, 1), (6, 1, 0, 150000, 3),
     (7, 2, 0, 150000, 3), (8, 3, 0, 120000, 4), (9, 4, 0, 120000, 4), (10, 5, -1, 60000, 5), (11, 3, -1, 60000, 5), (12, 4, -2, 60000, 5);
@@ -1851,15 +1852,8 @@ INSERT INTO profil_poste VALUES (1, 100, 40, 0, 0, 0, 185, 84, 2, 1, 2, -5, 1, 2
     (3, 0, 40, 100, 0, 0, 201, 100, 1, 2, 0, -1, 2, 1, 0, -1, 0, 0, 2, -2, 1, 1, 2, 0),
     (4, 0, 0, 40, 100, 60, 206, 108, -3, 1, -1, 2, -2, -2, 3, 2, -4, -3, -2, 2, 3, -2, 1, 3),
     (5, 0, 0, 0, 60, 100, 211, 115, -7, 0, -3, 4, -4, -3, 4, 4, -6, -4, -4, 4, 4, -4, 0, 4);
-INSERT INTO DYN_joueur (joueur_nom, joueur_prenom, jour_naissance, mois_naissance, annee_naissance, age, nationalite, aptitude_meneur, aptitude_arriere,
-    aptitude_ailier, aptitude_interieur, aptitude_pivot, main_droite, main_gauche, taille, attribut_3_points, attribut_2_ponts, attribut_lancer_franc,
-    attribut_defense_int, attribut_defense_ext, attribut_interception, attribut_rebond_def, attribut_rebond_off, attribut_dribble, attribut_passe,
-    attribut_penetration, attribut_contre, attribut_tir_interieur, attribut_collectif, attribut_sang_froid, attribut_placement, attribut_influence,
-    attribut_vitesse, attribut_endurance, attribut_detente, attribut_puissance, cache_potentiel, cache_frequence_blessure, cache_motivation, mental,
-    team_id, attribut_experience, attribut_creation_shoot, attribut_cache_prise_decision, attribut_cache_regularite, attribut_explosivite, attribut_acc,
-    caractere_comportement, caractere_mental, type_joueur, caractere_jeu, moyenne, joueur_valeur, retraite, blesse, nationalite_bis, lieu_naissance,
-    poids, renomee_nationale, renomee_monde, loyaute, moral_poste, moral_entrainement, moral_tempsjeu, nb_annee_nba, sexe, statut, couleur)
-SELECT (SELECT nom FROM nom_genere WHERE i = n * 5 % 24), (SELECT prenom FROM prenom_genere WHERE i = n * 7 % 16),
+INSERT INTO DYN_joueur
+SELECT NULL, (SELECT nom FROM nom_genere WHERE i = n * 5 % 24), (SELECT prenom FROM prenom_genere WHERE i = n * 7 % 16),
        1 + n * 11 % 28, m, a, 2013 - a - (m * 100 + 1 + n * 11 % 28 > 701), 2, aptitude_meneur, aptitude_arriere, aptitude_ailier, aptitude_interieur, aptitude_pivot,
        CASE n % 5 WHEN 0 THEN 0 ELSE 100 END, CASE n % 5 WHEN 0 THEN 100 ELSE 0 END, taille + n % 5 - 2,
        MAX(1, MIN(20, l + a3 + (n + 1) % 5 - 2)), MAX(1, MIN(20, l + a2 + (n + 2) % 5 - 2)), MAX(1, MIN(20, l + lf + (n + 3) % 5 - 2)),
