@@ -1730,8 +1730,8 @@ INSERT INTO DYN_contrat VALUES (96, 8, 24.0, 1, 7, 2012, 30, 6, 2014, 7400, 0, 1
 
 -- DYN_championnat: the NBA (Championnats_CONSTANTES.ID_NBA) and below it the NCAA (ID_NCAA), whose
 -- universities' players are young players (statut 1) that the NBA drafts; neither promotes or relegates
-INSERT INTO DYN_championnat VALUES (44, 2, 'National Basketball Association', 'NBA', 'NBA', 1, 1946, 'Howard Calloway', 'nba', 0, 1, 20, 0, 0, 'National Basketball Association');
-INSERT INTO DYN_championnat VALUES (71, 2, 'National Collegiate Athletic Association', 'NCAA', 'NCAA', 2, 1939, 'Warren Pennington', 'ncaa', 0, 1, 8, 0, 0, 'National Collegiate Athletic Association');
+INSERT INTO DYN_championnat VALUES (44, 2, 'National Basketball Association', 'NBA', 'NBA', 1, 1946, 'Howard Calloway', 'nba', 0, 1, 10, 0, 0, 'National Basketball Association');
+INSERT INTO DYN_championnat VALUES (71, 2, 'National Collegiate Athletic Association', 'NCAA', 'NCAA', 2, 1939, 'Warren Pennington', 'ncaa', 0, 1, 6, 0, 0, 'National Collegiate Athletic Association');
 
 -- DYN_regles: the NBA plays 12-minute quarters, six fouls, its calendar from Database\USA.xml from
 -- 26 October, 8 clubs a conference in best-of-seven play-offs (Nba_DOMAINE); the NCAA plays its
@@ -1839,7 +1839,7 @@ FROM club_genere;
 -- DYN_joueur: the clubs' players, one per row of profil_rang up to the club's count: rank 1-5 the
 -- starters (point guard to centre), then the bench, each at the club's level plus the rank's; a rating is
 -- that level, plus its position's offset (profil_poste) and a spread of -2 to +2 that follows the player's
--- number n, kept within 1-20. They are American, 20 to 34 years old, with their years in the NBA since
+-- number n, kept within 1-20. They are American, 19 to 34 years old, with their years in the NBA since
 -- 21; moyenne is the mean of the 26 ratings that Joueur.CalculerMoyenneJoueur counts. The columns come in
 -- the table's order, joueur_id NULL for the next id
 CREATE TEMP TABLE profil_rang (rang INT, poste INT, niveau INT, salaire INT, statut INT);
@@ -1866,7 +1866,7 @@ SELECT NULL, (SELECT nom FROM nom_genere WHERE i = n * 5 % 24), (SELECT prenom F
        id_equipe, 2013 - a - 18 + n % 3, MIN(20, l + (n + 2) % 5 - 2), MIN(20, l + (n + 3) % 5 - 2), MIN(20, l + (n + 4) % 5 - 2),
        MIN(20, l + n % 5 - 2), MIN(20, l + n * 2 % 5 - 2),
        n % 3, n * 7 % 21, n % 3, (n + 1) % 3, 0, 0, 0, 0, 0, ville,
-       poids + n % 7 - 3, l - 8, l - 10, 1 + n * 3 % 20, 0.0, 0.0, 0.0, MAX(0, 2013 - a - 21), 0, 0, 10 * (n % 7)
+       poids + n % 7 - 3, l - 8, MAX(1, l - 10), 1 + n * 3 % 20, 0.0, 0.0, 0.0, MAX(0, 2013 - a - 21), 0, 0, 10 * (n % 7)
 FROM (SELECT c.id_equipe, c.ville, c.niveau + r.niveau AS l, p.*, ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) AS n,
              1 + ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) * 5 % 12 AS m, 1979 + ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) * 7 % 15 AS a
       FROM club_genere c JOIN profil_rang r ON r.rang <= c.joueurs JOIN profil_poste p ON p.poste = r.poste)
