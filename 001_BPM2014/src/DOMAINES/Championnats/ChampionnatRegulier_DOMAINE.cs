@@ -322,10 +322,9 @@ namespace BPM2014.DOMAINES.Championnats
                             datefinchamp = datefinchamp.AddDays(3);
                             Evenements_SVC.AjouterEvenement(0, datefinchamp.Day, datefinchamp.Month, datefinchamp.Year, new BPM2014.Metier.Evenements.FinSaisonReguliere(), id_champ, 0, 0, 0, 0, 0, 0, 0, 0, "");
 
-                            // The progress row starts at 0. Playoffs later move it to 1.
-                            string sql = "INSERT INTO avancement_championnat (id_championnat, avancement) VALUES(" + id_champ + "," + 0 + ")";
-                            SqlCeCommand cmd3 = new SqlCeCommand(sql, conn);
-                            cmd3.ExecuteNonQuery();
+                            // The league's one progress row (made the first season) goes back to 0. Playoffs
+                            // later move it to 1.
+                            Phases_DOMAINE.ChangerAvancement(conn, id_champ, 0);
 
                             //! pour l'espoirs
                             if (c.IdChampionnatEspoir > 0)
@@ -333,13 +332,8 @@ namespace BPM2014.DOMAINES.Championnats
                                 Evenements_SVC.AjouterEvenement(0, datefinchamp.Day, datefinchamp.Month, datefinchamp.Year, new BPM2014.Metier.Evenements.FinSaisonReguliere(), c.IdChampionnatEspoir, 0, 0, 0, 0, 0, 0, 0, 0, "");
 
 
-                                sql = "INSERT INTO avancement_championnat (id_championnat, avancement) VALUES(" + c.IdChampionnatEspoir + "," + 0 + ")";
-                                cmd3 = new SqlCeCommand(sql, conn);
-                                cmd3.ExecuteNonQuery();
+                                Phases_DOMAINE.ChangerAvancement(conn, c.IdChampionnatEspoir, 0);
                             }
-
-
-                            cmd3.Dispose();
                         }
 
                         tour++;
