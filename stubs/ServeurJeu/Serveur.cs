@@ -201,7 +201,8 @@ namespace ServeurJeu
         /// <summary>
         /// A game with id 0 is a new one: stored and sent back with its id. Otherwise the sender
         /// joins it: if it still waits for a guest, both players get the new-match notice with the
-        /// other's address and match port (the guest as the answer, the host on its chat connection).
+        /// other's address and match port, the guest first (as the answer), then the host (on its
+        /// chat connection): the guest listens for the host's connection, which comes on the notice.
         /// </summary>
         private Serialisation PartieRecue(ClassClient client, Partie p)
         {
@@ -223,8 +224,9 @@ namespace ServeurJeu
             partie.Etat = Etat.enCours;
             partie.Persist(connev);
             parties.Remove(partie);
+            Envoyer(client.SocketClient, new SerialisationNouveauMatch(partie, partie.HostIP, PORT_MATCH_HOST));
             Envoyer(hote.SocketChat, new SerialisationNouveauMatch(partie, partie.InviteIP, PORT_MATCH_INVITE));
-            return new SerialisationNouveauMatch(partie, partie.HostIP, PORT_MATCH_HOST);
+            return null;
         }
 
         private void AmiRecu(Amis a)

@@ -89,6 +89,8 @@ namespace BPM2014.Tests
                 Refresh = new TcpClient("127.0.0.1", serveur.PortRefresh);
                 Chat.ReceiveTimeout = Refresh.ReceiveTimeout = 5000;
                 Refresher();
+                // The server takes the chat connection on a thread of its own: a line to himself comes back once it has.
+                Demander(Chat, new SerialisationMessage(new Message(Joueur.Id, Joueur.Id, "bob", "bob", DateTime.Now, "")));
             }
 
             public Serialisation Demander(TcpClient t, Serialisation s)
@@ -151,6 +153,9 @@ namespace BPM2014.Tests
             Assert.Equal(TypePartie.Carriere_coach, vue.TypePartie);
             vue.Invite = ClientServices.joueur;
             ClientServices.envoyerMessage(new SerialisationPartie(vue));
+            // The guest is answered before the host is told: its answer is there when the host's notice comes.
+            Assert.True(bob.Chat.Client.Poll(5000000, SelectMode.SelectRead));
+            Assert.NotEqual(0, ClientServices._client.Available);
             SerialisationNouveauMatch invite = (SerialisationNouveauMatch)ClientServices.recevoirMessage();
             SerialisationNouveauMatch hote = (SerialisationNouveauMatch)Serialisation.Receive(bob.Chat.GetStream());
             Assert.Equal(ThreadClientMatch.getLocalIp() + ":" + ClientServices.PortMatchHost, invite.IP_autre + ":" + invite.Port_autre);
