@@ -86,6 +86,37 @@ namespace BPM2014
 
         #region Méthodes
 
+        /// <summary>
+        /// La connexion des deux joueurs pour le match (lancer_match_reseau.Depart), à l'annonce du
+        /// serveur, qui répond à l'invité avant de prévenir l'hôte. Chacun écoute d'abord sur son port
+        /// de match ; l'invité accepte l'hôte puis se connecte à lui, l'hôte se connecte à l'invité
+        /// puis l'accepte. L'hôte peut arriver avant que l'invité écoute : il réessaie tant que
+        /// l'invité refuse, 10 secondes au plus.
+        /// </summary>
+        public static void ConnecterAuMatch(bool hote, string ip, int port)
+        {
+            _serveur = new TcpListener(IPAddress.Parse(getLocalIp()), hote ? ClientServices.PortMatchHost : ClientServices.PortMatchInvite);
+            _serveur.Start();
+            if (!hote)
+                _autreConnexion = _serveur.AcceptSocket();
+            for (DateTime fin = DateTime.Now.AddSeconds(10); ; Thread.Sleep(100))
+            {
+                try
+                {
+                    _clientMatch = new TcpClient();
+                    _clientMatch.Connect(IPAddress.Parse(ip), port);
+                    break;
+                }
+                catch (SocketException)
+                {
+                    if (DateTime.Now > fin)
+                        throw;
+                }
+            }
+            if (hote)
+                _autreConnexion = _serveur.AcceptSocket();
+        }
+
 
         public static void Serialize(NetworkStream strm, Classes.Serialisation p)
         {

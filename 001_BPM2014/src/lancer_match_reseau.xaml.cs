@@ -35,15 +35,9 @@ namespace BPM2014
             {
                 if (_isHost)
                 {
-                    // on commence par se connecter à l'endpoint de l'autre joueur (donc l'invite)
-                    ThreadClientMatch._clientMatch = new TcpClient();
-                    ThreadClientMatch._clientMatch.Connect(IPAddress.Parse(_p.IP_autre), _p.Port_autre);
-
-                    // puis on se met en écoute sur le port hostMatch 
-
-                    ThreadClientMatch._serveur = new TcpListener(IPAddress.Parse(ThreadClientMatch.getLocalIp()), ClientServices.PortMatchHost);
-                    ThreadClientMatch._serveur.Start();
-                    ThreadClientMatch._autreConnexion = ThreadClientMatch._serveur.AcceptSocket();
+                    // on se met en écoute sur le port hostMatch, puis on se connecte à l'endpoint de
+                    // l'autre joueur (donc l'invite), qui se connecte à son tour
+                    ThreadClientMatch.ConnecterAuMatch(true, _p.IP_autre, _p.Port_autre);
 
                     // puisque qu'on est l'host du match on va attendre les systèmes de l'autre pour les envoyer vers l'host 
                     ThreadClientMatch._stop = false;
@@ -88,16 +82,10 @@ namespace BPM2014
                 {
                     // l'autre est l'host il est donc en écoute sur son portMatchHost
                     // on commence sur mettre en écoute sur son hostMatch ( nos systemes vont atterir là symboliquement)
-                    ThreadClientMatch._serveur = new TcpListener(IPAddress.Parse(ThreadClientMatch.getLocalIp()), ClientServices.PortMatchInvite);
-                    ThreadClientMatch._serveur.Start();
-                    ThreadClientMatch._autreConnexion = ThreadClientMatch._serveur.AcceptSocket();
-
-
                     // ensuite on se connecte au portHostMatch du joueur
                     ThreadClientMatch._stop = false;
                     ThreadClientMatch.type = "invite";
-                    ThreadClientMatch._clientMatch = new TcpClient();
-                    ThreadClientMatch._clientMatch.Connect(IPAddress.Parse(_p.IP_autre), _p.Port_autre);
+                    ThreadClientMatch.ConnecterAuMatch(false, _p.IP_autre, _p.Port_autre);
 
 
                     ThreadClientMatch._EcouteMatchThread2 = new Thread(ThreadClientMatch.routineEcouteMatch);

@@ -6,7 +6,9 @@
 // with the same messages (Classes.Serialisation*).
 using System;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Data.SqlServerCe;
 using Classes;
 using ServeurJeu;
@@ -165,6 +167,60 @@ namespace BPM2014.Tests
             Assert.Empty(RefreshAlice()._parties);
             ClientServices.envoyerMessage(new SerialisationPartie(vue));
             Assert.IsType<SerialisationReponse>(ClientServices.recevoirMessage());
+        }
+
+        // lancer_match_reseau.Depart's connection, the host through the program (ThreadClientMatch), the guest
+        // by hand. The guest first: it listens, accepts the host and connects back at once. The host first:
+        // refused by the guest, it tries again while already listening, so that the guest's link to it may
+        // even come before the guest listens. Each side then holds the other's link.
+        [Fact]
+        public void LeMatchSeConnecteQuelQueSoitLePremier()
+        {
+            int portHote = ClientServices.PortMatchHost;
+            string ip = ThreadClientMatch.getLocalIp();
+            try
+            {
+                foreach (bool hotePremier in new[] { false, true })
+                {
+                    ClientServices.PortMatchHost = PortLibre(ip);
+                    int portInvite = PortLibre(ip);
+                    TcpListener invite = new TcpListener(IPAddress.Parse(ip), portInvite);
+                    TcpClient versHote = null;
+                    if (!hotePremier) invite.Start();
+                    Task hote = Task.Run(() => ThreadClientMatch.ConnecterAuMatch(true, ip, portInvite));
+                    if (hotePremier)
+                    {
+                        Assert.True(Attendre(() => { try { versHote = new TcpClient(ip, ClientServices.PortMatchHost); return true; } catch (SocketException) { return false; } }));
+                        invite.Start();
+                    }
+                    Task<Socket> accepte = invite.AcceptSocketAsync();
+                    Assert.True(accepte.Wait(10000));
+                    using (Socket s = accepte.Result)
+                    using (versHote = versHote ?? new TcpClient(ip, ClientServices.PortMatchHost))
+                    {
+                        Assert.True(hote.Wait(10000));
+                        Assert.Equal(versHote.Client.LocalEndPoint, ThreadClientMatch._autreConnexion.RemoteEndPoint);
+                        Assert.Equal(s.RemoteEndPoint, ThreadClientMatch._clientMatch.Client.LocalEndPoint);
+                    }
+                    invite.Stop();
+                    ThreadClientMatch._serveur.Stop();
+                    ThreadClientMatch._autreConnexion.Close();
+                    ThreadClientMatch._clientMatch.Close();
+                }
+            }
+            finally
+            {
+                ClientServices.PortMatchHost = portHote;
+            }
+        }
+
+        private static int PortLibre(string ip)
+        {
+            TcpListener l = new TcpListener(IPAddress.Parse(ip), 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
 
         [Fact]
