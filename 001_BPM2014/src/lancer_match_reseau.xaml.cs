@@ -64,7 +64,7 @@ namespace BPM2014
 
                     }
 
-                    SqlCeConnection connev = new SqlCeConnection(WELVIVO.Connexion_Bdd.ProvisoireDocument("Partie_001"));
+                    SqlCeConnection connev = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString);
                     connev.Open();
 
                     RemplirSystemes(connev);
@@ -139,7 +139,7 @@ namespace BPM2014
 
                     try
                     {
-                        SqlCeConnection connev2 = new SqlCeConnection(WELVIVO.Connexion_Bdd.ProvisoireDocumentSysteme("Partie_001"));
+                        SqlCeConnection connev2 = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionSysteme);
                         connev2.Open();
                         SqlCeCommand cmd2 = new SqlCeCommand("SELECT COUNT(*) FROM Infos_scenarios WHERE id_systeme=@id", connev2);
                         cmd2.Parameters.AddWithValue("@id", Convert.ToInt32(data["id"]));
