@@ -92,40 +92,79 @@ namespace BPM2014.Tests
         }
 
         // Job 63: the host builds the match of the online game (its two teams as they travel with it, here
-        // the template's first two) and sends it as ThreadClientMatch sends it, here on loopback; the guest
-        // reads it as routineEcouteMatch does. Mono has no WPF: the formatter reads every method signature
-        // of the types it writes, and two engine types name Color and Brush, so they resolve to empty types.
+        // the template's first two) with the plays of the game in play, as lancer_match_reseau.Depart reads
+        // them from Connexion_Bdd (here a save named Partie_test), and sends it; the guest reads it.
         [Fact]
         public void MatchEnReseau_LeMatchDeLHoteArriveChezLInvite()
         {
-            ResolveEventHandler wpf = (o, a) => !a.Name.StartsWith("PresentationCore,") ? null : _wpf ?? (_wpf = PresentationCoreVide(a.Name));
-            AppDomain.CurrentDomain.AssemblyResolve += wpf;
-            Classes.Partie p = new Classes.Partie(null, Classes.TypePartie.Carriere_coach);
-            p.EquipeHost = new Classes.EquipeMatch(0, "Team A", "Team A", "team_a", "TA", 1, "Team A City", 0, -16777011, -32944);
-            p.EquipeInvite = new Classes.EquipeMatch(0, "Team B", "Team B", "team_b", "TB", 1, "Team B City", 0, -16777011, -32944);
-            p.JoueursHost = JoueursEnLigne(1);
-            p.JoueursInvite = JoueursEnLigne(2);
-            MatchJoue m = MatchEnDirect.Creer(p, MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
+            MatchJoue m = MatchEnLigne(out Classes.Partie p);
             Assert.Equal(6, m.Systemes.Count);
             Assert.Equal(p.JoueursInvite.Select(j => j.joueur_nom), m.Equipes[1].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
             Jouer(m, () => m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
 
-            TcpListener invite = new TcpListener(IPAddress.Loopback, 0);
-            invite.Start();
-            using (ThreadClientMatch._clientMatch = new TcpClient("127.0.0.1", ((IPEndPoint)invite.LocalEndpoint).Port))
-            using (Socket s = invite.AcceptSocket())
+            MatchJoue recu = Envoyer(m);
+            Assert.Equal(m.Score.GetPointsHome(), recu.Score.GetPointsHome());
+            Assert.Equal(m.Score.GetPointsAway(), recu.Score.GetPointsAway());
+            for (int e = 0; e < 2; e++)
+                Assert.Equal(m.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom), recu.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
+        }
+
+        // Job 63, the guest's moves: once the game is on, the guest, on its screen (Match_UC, rank 1), plans
+        // its sixth player in for its first (effectifmatch's Changement) and asks for a time-out, and sends
+        // its match; the host goes on from the match it receives (routineEcouteMatch, MajDonneesReseau): by
+        // the time-out, the substitute is on.
+        [Fact]
+        public void MatchEnReseau_LeChangementEtLeTempsMortDeLInviteArriventChezLHote()
+        {
+            MatchJoue m = MatchEnLigne(out _);
+            Jouer(m, () => m.Score.TempsEcoule > 0);
+            m.Score.UserId = 1;
+            int sortant = m.Equipes[1].Joueurs[0].ObjetJoueur.EtatCivil.IdJoueur, entrant = m.Equipes[1].Joueurs[5].ObjetJoueur.EtatCivil.IdJoueur;
+            m.Score.Changement[1][0] = 6;
+            m.Score.TempsMortDemande = 1;
+
+            MatchJoue hote = Envoyer(m);
+            hote.Score.UserId = 0;
+            Jouer(hote, () => hote.Score.TempsmortAway < 2);
+            Assert.Equal(1, hote.Score.TempsmortAway);
+            List<int> terrain = hote.Equipes[1].Joueurs.Take(5).Select(j => j.ObjetJoueur.EtatCivil.IdJoueur).ToList();
+            Assert.Contains(entrant, terrain);
+            Assert.DoesNotContain(sortant, terrain);
+        }
+
+        // The host's match (MatchEnDirect.Creer, as Depart calls it) of a game whose teams are the
+        // template's first two.
+        MatchJoue MatchEnLigne(out Classes.Partie p)
+        {
+            p = new Classes.Partie(null, Classes.TypePartie.Carriere_coach);
+            p.EquipeHost = new Classes.EquipeMatch(0, "Team A", "Team A", "team_a", "TA", 1, "Team A City", 0, -16777011, -32944);
+            p.EquipeInvite = new Classes.EquipeMatch(0, "Team B", "Team B", "team_b", "TB", 1, "Team B City", 0, -16777011, -32944);
+            p.JoueursHost = JoueursEnLigne(1);
+            p.JoueursInvite = JoueursEnLigne(2);
+            return MatchEnDirect.Creer(p, MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
+        }
+
+        // The match sent as ThreadClientMatch sends it, here on loopback, and read as routineEcouteMatch
+        // reads it. Mono has no WPF: the formatter reads every method signature of the types it writes,
+        // and two engine types name Color and Brush, so they resolve to empty types.
+        static MatchJoue Envoyer(MatchJoue m)
+        {
+            ResolveEventHandler wpf = (o, a) => !a.Name.StartsWith("PresentationCore,") ? null : _wpf ?? (_wpf = PresentationCoreVide(a.Name));
+            AppDomain.CurrentDomain.AssemblyResolve += wpf;
+            TcpListener autre = new TcpListener(IPAddress.Loopback, 0);
+            autre.Start();
+            MatchJoue recu;
+            using (ThreadClientMatch._clientMatch = new TcpClient("127.0.0.1", ((IPEndPoint)autre.LocalEndpoint).Port))
+            using (Socket s = autre.AcceptSocket())
             {
                 s.ReceiveTimeout = 10000;
                 Task envoi = Task.Run(() => ThreadClientMatch.envoyerMessage(new SerialisationInfoMatch(m)));
-                MatchJoue recu = ((SerialisationInfoMatch)Classes.Serialisation.Receive(new NetworkStream(s))).m;
+                recu = ((SerialisationInfoMatch)Classes.Serialisation.Receive(new NetworkStream(s))).m;
                 envoi.Wait();
-                Assert.Equal(m.Score.GetPointsHome(), recu.Score.GetPointsHome());
-                Assert.Equal(m.Score.GetPointsAway(), recu.Score.GetPointsAway());
-                for (int e = 0; e < 2; e++)
-                    Assert.Equal(m.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom), recu.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
             }
-            invite.Stop();
+            autre.Stop();
             AppDomain.CurrentDomain.AssemblyResolve -= wpf;
+            return recu;
         }
 
         // A team's players as the online game carries them (onglet_creation_partie): JoueurMatch, the

@@ -16,7 +16,9 @@ namespace BPM2014
     /// Le match en direct : héberge les panneaux de Modules/matchs/IHM, fait avancer le MatchJoue
     /// au rythme de Timer1 (la vitesse est réglée par VitesseMatch), gère les temps morts, les
     /// changements et la fin du match, enregistrée comme un match simulé. checkBox1 est cochée
-    /// quand l'utilisateur quitte le match (frmSaisiesBoutons.RetourMatch).
+    /// quand l'utilisateur quitte le match (frmSaisiesBoutons.RetourMatch). En réseau, l'hôte fait
+    /// avancer le match et l'envoie ; l'invité envoie le sien quand il y prévoit un changement ou
+    /// demande un temps mort, et l'hôte repart de celui-ci (ThreadClientMatch.routineEcouteMatch).
     /// </summary>
     public partial class Match_UC : UserControl
     {
@@ -59,6 +61,8 @@ namespace BPM2014
         /// <summary>Prochain commentaire à afficher.</summary>
         private int _commentaire = 0;
         private bool _termine = false;
+        /// <summary>Les changements prévus de l'invité tels que l'hôte les connaît (dernier match reçu ou envoyé).</summary>
+        private string _changementsConnus;
 
         /// <summary>
         /// Le match du jour de l'utilisateur, monté à partir de ce que le prématch a enregistré.
@@ -133,6 +137,12 @@ namespace BPM2014
             // Les tactiques et la fatigue suivent les lignes de l'effectif : l'effectif d'abord.
             Effectif[0] = new EffectifMatch(0, m, this);
             Effectif[1] = new EffectifMatch(1, m, this);
+            if (m.reseau && _rang != 0)
+            {
+                // après le clic traité par l'effectif (son gestionnaire vient du XAML, avant celui-ci)
+                _changementsConnus = ChangementsPrevus;
+                Effectif[_rang].dataGrid1.SelectionChanged += Effectif_SelectionChanged;
+            }
             tab_effectif.Content = Effectif[_rang];
             tab_effectif_adverse.Content = Effectif[1 - _rang];
             Fatigue = new FatigueMatch(_rang, m);
@@ -287,8 +297,31 @@ namespace BPM2014
             }
         }
 
+        private string ChangementsPrevus
+        {
+            get { return string.Join(",", _match.Score.Changement[_rang]); }
+        }
+
         /// <summary>
-        /// L'invité reçoit le match de l'hôte (ThreadClientMatch) : l'écran passe au match reçu.
+        /// L'invité a prévu ou annulé un changement dans son effectif : il envoie son match à l'hôte.
+        /// </summary>
+        private void Effectif_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (ChangementsPrevus != _changementsConnus)
+            {
+                EnvoyerMatchInvite();
+            }
+        }
+
+        private void EnvoyerMatchInvite()
+        {
+            _changementsConnus = ChangementsPrevus;
+            ThreadClientMatch.envoyerMessage(new SerialisationInfoMatch(_match));
+        }
+
+        /// <summary>
+        /// Un joueur reçoit le match de l'autre (ThreadClientMatch) : l'invité celui que l'hôte fait
+        /// avancer, l'hôte celui où l'invité a joué ses coups, dont il repart. L'écran passe au match reçu.
         /// </summary>
         public static void MajDonneesReseau(bool recu)
         {
@@ -301,10 +334,15 @@ namespace BPM2014
                 {
                     lock (_match)
                     {
+                        // le match reprend à la vitesse choisie par ce joueur, ou reste en pause
+                        int vitesse = ecran.Vitesse.GetVitesseActuelle();
                         _match.reseau = true;
                         _match.Score.UserId = ecran._rang;
                         ecran.CreerPanneaux();
-                        ecran.Vitesse.ActiverVitesse(ecran.SauvegardeSystemeVitesse);
+                        if (vitesse > 0)
+                            ecran.Vitesse.ActiverVitesse(vitesse);
+                        else
+                            ecran.Vitesse.ActiverPause();
                     }
                 }
                 catch (Exception e)
@@ -327,6 +365,10 @@ namespace BPM2014
             if (restants > 0 && m.Score.TempsMortDemande < 0 && !m.Score.IsMatchTermine)
             {
                 m.Score.TempsMortDemande = _rang;
+                if (m.reseau && _rang != 0)
+                {
+                    EnvoyerMatchInvite();
+                }
             }
         }
 

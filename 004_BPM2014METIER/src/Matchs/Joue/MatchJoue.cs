@@ -91,6 +91,15 @@ namespace BPM2014_METIER.Matchs.Joue
         public List<BPM2014_METIER.Matchs.Evenements.Event> ListeDesEvenements { get; set; }
         [field: NonSerialized]
         public Random Aleatoire { get; set; }
+        /// <summary>
+        /// The Random stays home when the match travels (SerialisationInfoMatch): the match received
+        /// gets a new one, so that the host can go on from the match the guest sends.
+        /// </summary>
+        [System.Runtime.Serialization.OnDeserialized]
+        private void ApresReception(System.Runtime.Serialization.StreamingContext contexte)
+        {
+            Aleatoire = new Random();
+        }
         public List<Bruitage> ListeDesBruitages { get; set; }
         public Coefficients CoefficientsPourBorner { get; set; }
         #region Constructeur
