@@ -1409,31 +1409,38 @@ CREATE TABLE STA_tactiques (
     defenseur5_y INT
 );
 
--- Seed data: the template game, the smallest world a new game accepts: two countries; in France one men's
--- league of eight clubs of twelve players with its youth league (one youth team of five per club) and
--- one national cup; in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two
--- conferences). It has three parts:
+-- Seed data: the template game, the smallest world a new game accepts: in France one men's league of eight
+-- clubs of twelve players with its youth league (one youth team of five per club) and one national cup;
+-- in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two conferences); in
+-- nineteen other countries the first divisions that the European cups' qualification reads (four or six
+-- clubs of twelve players each, 80 in all: with France's 8, the 88 clubs of the three cups' first season);
+-- and the Euroleague, the Eurocup and the Eurochallenge with that season's clubs. It has three parts:
 -- 1. the world, written row by row: the game's date and settings, the countries, and for each league its
 --    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts
---    (the NBA's and the NCAA's leagues, rules, divisions and conferences only);
--- 2. the clubs of the leagues made in bulk (the NBA and the NCAA): one row a club in club_genere, from
---    which its DYN_equipe row, its coach, its players (from the rank and position profiles) with their
---    contracts, and its league's division or conference rows are made;
+--    (the NBA's, the NCAA's and the European leagues' leagues, rules, divisions and conferences only); the
+--    European cups;
+-- 2. the clubs of the leagues made in bulk (the NBA, the NCAA and the European leagues): one row a club in
+--    club_genere, from which its DYN_equipe row, its coach, its players (from the rank and position
+--    profiles) with their contracts, its league's division or conference rows and its first European cup
+--    are made;
 -- 3. made at the end from parts 1 and 2, for every league and club: the youth leagues' rules, the youth
 --    teams and their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets,
 --    standings.
 -- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next free id_equipe below 326:
--- 326-355 are the NBA's, NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's), its coach (DYN_coach, the
--- next id_coach), its players (DYN_joueur, the next joueur_id; at least ten, whose names part 3 gives the
--- youth players) and one running contract for each (DYN_contrat, accepte 0, the next id); or, for a
--- league of many clubs, a club_genere row in part 2 (whose players and contracts take the ids after part
--- 1's). Its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 3 does the rest.
+-- 9-88 are the European leagues', 326-355 the NBA's, NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's),
+-- its coach (DYN_coach, the next id_coach), its players (DYN_joueur, the next joueur_id; at least ten, whose
+-- names part 3 gives the youth players) and one running contract for each (DYN_contrat, accepte 0, the next
+-- id); or, for a league of many clubs, a club_genere row in part 2 (whose players and contracts take the
+-- ids after part 1's). Its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 3 does
+-- the rest.
 -- To add a league: its DYN_championnat row (id below 150, type 0, abreviation_logo with a blank
 -- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row, its clubs and, if its clubs have youth
--- teams, its youth league (type = the league's id). A new country: its DYN_pays row, whose abreviation has
--- PAYS_, NATION_ and NATION_..._1 texts in BPM.resx and a blank flag images/pays/<abreviation>.png (also the
--- logo of its cup), and its cup (one sta_coupe row, its rounds in STA_calendrier_coupe numbered from 1,
--- with team counts its clubs fill).
+-- teams, its youth league (type = the league's id). The ids that the European cups' qualification names
+-- (2, 5, 10, 11, 12, 16, 18, 19, 20, 21, 24, 25, 36, 40, 41, 45, 46, 54, 56) are first divisions whose
+-- play-offs end after New Year (their final standings). A new country: its DYN_pays row, whose abreviation
+-- has PAYS_, NATION_ and NATION_..._1 texts in BPM.resx and a blank flag images/pays/<abreviation>.png
+-- (also the logo of its cup), and, if it plays one, its cup (one sta_coupe row, its rounds in
+-- STA_calendrier_coupe numbered from 1, with team counts its clubs fill).
 -- Part 1 gives the identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF);
 -- parts 2 and 3 are written in SQLite's SQL, which the build runs.
 
@@ -1472,20 +1479,42 @@ INSERT INTO DYN_systemes VALUES (4, 'Meneur_mi_distance_zone_3_2', 0, '', 84, 3,
 INSERT INTO DYN_systemes VALUES (5, 'Meneur_mi_distance_zone_1_3_1', 0, '', 84, 4, 1, 0, 0);
 INSERT INTO DYN_systemes VALUES (6, 'Meneur_mi_distance_zone_press', 0, '', 84, 5, 1, 0, 0);
 
--- DYN_pays: the league's country (France, whose cup's name is the text COUPE_1), and the USA (id 2,
--- Pays_CONSTANTES.NATIONALITE_USA, which plays no national cup); the name is the text PAYS_<abreviation>
+-- DYN_pays: the league's country (France, whose cup's name is the text COUPE_1), the USA (id 2,
+-- Pays_CONSTANTES.NATIONALITE_USA, which plays no national cup), and the nineteen countries of the first
+-- divisions that the European cups' qualification reads (3-21, no national cup); the name is the text
+-- PAYS_<abreviation>
 -- (id, nom_pays, nom_habitants, abreviation)
 INSERT INTO DYN_pays VALUES (1, 'France', 'Francais', 'FRA');
 INSERT INTO DYN_pays VALUES (2, 'Etats-Unis', 'Americains', 'USA');
+INSERT INTO DYN_pays VALUES (3, 'Espagne', 'Espagnols', 'ESP');
+INSERT INTO DYN_pays VALUES (4, 'Allemagne', 'Allemands', 'ALL');
+INSERT INTO DYN_pays VALUES (5, 'Lituanie', 'Lituaniens', 'LUT');
+INSERT INTO DYN_pays VALUES (6, 'Grece', 'Grecs', 'GRE');
+INSERT INTO DYN_pays VALUES (7, 'Israel', 'Israeliens', 'ISR');
+INSERT INTO DYN_pays VALUES (8, 'Belgique', 'Belges', 'BEL');
+INSERT INTO DYN_pays VALUES (9, 'Montenegro', 'Montenegrins', 'MON');
+INSERT INTO DYN_pays VALUES (10, 'Croatie', 'Croates', 'CRO');
+INSERT INTO DYN_pays VALUES (11, 'Italie', 'Italiens', 'ITA');
+INSERT INTO DYN_pays VALUES (12, 'Russie', 'Russes', 'RUS');
+INSERT INTO DYN_pays VALUES (13, 'Serbie', 'Serbes', 'SER');
+INSERT INTO DYN_pays VALUES (14, 'Turquie', 'Turcs', 'TUR');
+INSERT INTO DYN_pays VALUES (15, 'Pologne', 'Polonais', 'POL');
+INSERT INTO DYN_pays VALUES (16, 'Slovenie', 'Slovenes', 'SLO');
+INSERT INTO DYN_pays VALUES (17, 'Ukraine', 'Ukrainiens', 'UKR');
+INSERT INTO DYN_pays VALUES (18, 'Lettonie', 'Lettons', 'LET');
+INSERT INTO DYN_pays VALUES (19, 'Hollande', 'Hollandais', 'HOL');
+INSERT INTO DYN_pays VALUES (20, 'Republique Tcheque', 'Tcheques', 'CZE');
+INSERT INTO DYN_pays VALUES (21, 'Bosnie', 'Bosniens', 'BOS');
 
 -- ---------------------------------------------------------------------------------------------------
--- France: league 1, its youth league 2, cup 1
+-- France: league 1, its youth league 3, cup 1
 
 -- DYN_championnat: one first-division men's league (id 1 is none of the special ids 42, 44, 47, 49, 50,
--- 71), and its youth league (type = the league's id, whose clubs' youth teams play it)
+-- 71, nor one that the European cups' qualification reads), and its youth league (type = the league's
+-- id, whose clubs' youth teams play it)
 -- (id, championnat_pays, nom_ligue, abreviation_championnat, nom_championnat, division, creation, president, abreviation_logo, sous_ligue, joue, reputation, sexe, type, fake_name)
 INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championnat de France', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 10, 0, 0, 'Ligue Valmorienne');
-INSERT INTO DYN_championnat VALUES (2, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
+INSERT INTO DYN_championnat VALUES (3, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
 
 -- DYN_regles: a double round robin (match_nb = rounds) starting the first Saturday of October, no playoffs,
 -- no promotion or relegation (its youth league's are made from it in part 3)
@@ -1755,8 +1784,80 @@ INSERT INTO STA_NCAA_conferences VALUES (1, 1, 'Conference Est', 1, 0);
 INSERT INTO STA_NCAA_conferences VALUES (2, 1, 'Conference Ouest', 1, 0);
 
 -- ---------------------------------------------------------------------------------------------------
--- Part 2: the clubs of the leagues made in bulk (the NBA and the NCAA), from one row each in club_genere,
--- a table of this script only.
+-- Europe: the first divisions that the European cups' qualification reads (Eurocup_DOMAINE.GetQualifiesSREurocup
+-- and Eurochallenge_DOMAINE.GetQualifiesSREurochallenge take next season's clubs from their final standings),
+-- under the ids it names, one a country (3-21), whose clubs part 2 makes; no youth league, no national cup.
+-- With France's league and its youth league they are the 15 first divisions or more for which a new game
+-- keeps the three cups (NouvellePartie_SVC); the cups themselves: the Euroleague (47), the Eurocup (49),
+-- the Eurochallenge (50)
+
+-- DYN_championnat: the nineteen leagues
+INSERT INTO DYN_championnat VALUES (2, 3, 'Liga Meridiana', 'LME', 'Championnat d''Espagne', 1, 1957, 'Ramon Ibarreta', 'lme', 0, 1, 9, 0, 0, 'Liga Meridiana');
+INSERT INTO DYN_championnat VALUES (5, 4, 'Korbliga Rheinmark', 'KRM', 'Championnat d''Allemagne', 1, 1966, 'Dieter Waldhauser', 'krm', 0, 1, 7, 0, 0, 'Korbliga Rheinmark');
+INSERT INTO DYN_championnat VALUES (10, 5, 'Lyga Baltara', 'LYB', 'Championnat de Lituanie', 1, 1993, 'Rimas Dauksevicius', 'lyb', 0, 1, 7, 0, 0, 'Lyga Baltara');
+INSERT INTO DYN_championnat VALUES (11, 6, 'Ethniki Kallisti', 'EKA', 'Championnat de Grece', 1, 1963, 'Stavros Mikropoulos', 'eka', 0, 1, 8, 0, 0, 'Ethniki Kallisti');
+INSERT INTO DYN_championnat VALUES (12, 7, 'Ligat Sharona', 'LSH', 'Championnat d''Israel', 1, 1954, 'Eitan Barzilai', 'lsh', 0, 1, 7, 0, 0, 'Ligat Sharona');
+INSERT INTO DYN_championnat VALUES (16, 8, 'Ligue Brabanconne', 'LBR', 'Championnat de Belgique', 1, 1947, 'Luc Verhaegen', 'lbr', 0, 1, 6, 0, 0, 'Ligue Brabanconne');
+INSERT INTO DYN_championnat VALUES (18, 9, 'Liga Lovcenska', 'LLO', 'Championnat du Montenegro', 1, 2006, 'Vuk Radonjic', 'llo', 0, 1, 5, 0, 0, 'Liga Lovcenska');
+INSERT INTO DYN_championnat VALUES (19, 10, 'Liga Jadranka', 'LJA', 'Championnat de Croatie', 1, 1991, 'Ante Kovacevic', 'lja', 0, 1, 6, 0, 0, 'Liga Jadranka');
+INSERT INTO DYN_championnat VALUES (20, 11, 'Lega Tirrena', 'LTI', 'Championnat d''Italie', 1, 1920, 'Ettore Valdambrini', 'lti', 0, 1, 8, 0, 0, 'Lega Tirrena');
+INSERT INTO DYN_championnat VALUES (21, 12, 'Liga Volzhskaya', 'LVO', 'Championnat de Russie', 1, 1992, 'Oleg Vyshinets', 'lvo', 0, 1, 8, 0, 0, 'Liga Volzhskaya');
+INSERT INTO DYN_championnat VALUES (24, 13, 'Liga Moravska', 'LMO', 'Championnat de Serbie', 1, 2006, 'Dusan Petrovacki', 'lmo', 0, 1, 7, 0, 0, 'Liga Moravska');
+INSERT INTO DYN_championnat VALUES (25, 14, 'Lig Yesilova', 'LYE', 'Championnat de Turquie', 1, 1966, 'Kemal Ozdemiroglu', 'lye', 0, 1, 8, 0, 0, 'Lig Yesilova');
+INSERT INTO DYN_championnat VALUES (36, 15, 'Liga Wislanska', 'LWI', 'Championnat de Pologne', 1, 1947, 'Tadeusz Wronkowski', 'lwi', 0, 1, 5, 0, 0, 'Liga Wislanska');
+INSERT INTO DYN_championnat VALUES (40, 16, 'Liga Savinjska', 'LSA', 'Championnat de Slovenie', 1, 1991, 'Matjaz Kranjcevic', 'lsa', 0, 1, 6, 0, 0, 'Liga Savinjska');
+INSERT INTO DYN_championnat VALUES (41, 17, 'Liga Dniprovska', 'LDN', 'Championnat d''Ukraine', 1, 1992, 'Bohdan Levchyshyn', 'ldn', 0, 1, 5, 0, 0, 'Liga Dniprovska');
+INSERT INTO DYN_championnat VALUES (45, 18, 'Liga Daugava', 'LDA', 'Championnat de Lettonie', 1, 1992, 'Janis Ozolins', 'lda', 0, 1, 5, 0, 0, 'Liga Daugava');
+INSERT INTO DYN_championnat VALUES (46, 19, 'Polderliga', 'PDL', 'Championnat de Hollande', 1, 1960, 'Pieter van Dijkstra', 'pdl', 0, 1, 4, 0, 0, 'Polderliga');
+INSERT INTO DYN_championnat VALUES (54, 20, 'Liga Vltavska', 'LVL', 'Championnat de Republique Tcheque', 1, 1993, 'Jiri Novotarek', 'lvl', 0, 1, 5, 0, 0, 'Liga Vltavska');
+INSERT INTO DYN_championnat VALUES (56, 21, 'Liga Neretva', 'LNE', 'Championnat de Bosnie', 1, 1993, 'Emir Hadzibegovic', 'lne', 0, 1, 5, 0, 0, 'Liga Neretva');
+
+-- DYN_regles: a double round robin from mid-November, then a final of the first two (best of three), so
+-- that the season ends in the new year: the play-offs' end files the final standings under the season's
+-- first year (ChampionnatRegulier_DOMAINE.Playoffs), where the qualification reads them; no promotion or
+-- relegation
+INSERT INTO DYN_regles VALUES (2, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (5, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (10, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (11, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (12, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (16, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (18, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (19, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (20, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (21, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (24, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (25, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (36, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (40, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (41, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (45, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (46, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (54, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (56, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+
+-- DYN_championnat: the three cups, of no country (their pages show no flag); they play by the rules that
+-- Championnat makes for a league without a DYN_regles row (no foreign or American quota); their clubs are
+-- those of DYN_qualifie_coupe_europe for the season (Championnat.RemplirListeEquipe)
+INSERT INTO DYN_championnat VALUES (47, 0, 'Euroleague', 'EL', 'Euroleague', 1, 2000, 'Jordi Vallmajor', 'euroleague', 0, 1, 10, 0, 0, 'Euroleague');
+INSERT INTO DYN_championnat VALUES (49, 0, 'Eurocup', 'EC', 'Eurocup', 1, 2002, 'Henrik Sondergaard', 'eurocup', 0, 1, 8, 0, 0, 'Eurocup');
+INSERT INTO DYN_championnat VALUES (50, 0, 'Eurochallenge', 'ECH', 'Eurochallenge', 1, 2003, 'Paolo Ferrandini', 'eurochallenge', 0, 1, 6, 0, 0, 'Eurochallenge');
+
+-- DYN_qualifie_coupe_europe: the first season's clubs of the cups (annee: the season's first year); the eight
+-- clubs of France's league play the Euroleague (part 2 gives the cups the other leagues' clubs)
+-- (coupe_id, id_equipe, prelim, annee)
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 1, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 2, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 3, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 4, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 5, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 6, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 7, 0, 2013);
+INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 8, 0, 2013);
+
+-- ---------------------------------------------------------------------------------------------------
+-- Part 2: the clubs of the leagues made in bulk (the NBA, the NCAA and the European first divisions), from
+-- one row each in club_genere, a table of this script only.
 
 -- club_genere: the club (id_equipe, its league), its names, city and logo (images/logos/Clubs/<abrev_logo>.png
 -- and .jpg), founding year, level (niveau: its players' ratings centre on it, and its value, fans and fame
@@ -1765,7 +1866,9 @@ INSERT INTO STA_NCAA_conferences VALUES (2, 1, 'Conference Ouest', 1, 0);
 -- and conference (STA_NCAA_conferences); and its number of players (joueurs, at most 12: the NCAA's
 -- universities have none here, Ncaa_DOMAINE.GenererJoueursNCAA fills each with 15 young players when the
 -- new game is made). The NBA's clubs are exactly NBA_CONSTANTES.IDT_EQUIPES (326-355), which the trades and
--- the draft name; the NCAA's follow them
+-- the draft name; the NCAA's follow them. The European leagues' clubs (9-88, after France's) come in each
+-- league from the best to the weakest: four a league, six in leagues 2 and 20, which the cups' qualification
+-- gives the most places; the first season's cups take them by that order (below)
 CREATE TEMP TABLE club_genere (id_equipe INT, championnat_id INT, nom_equipe TEXT, nom_court_equipe TEXT, ville TEXT, abrev_logo TEXT,
     creation INT, niveau INT, budget BIGINT, division INT, conference INT, joueurs INT);
 INSERT INTO club_genere VALUES (326, 44, 'Boston Mariners', 'Boston', 'Boston', 'bos', 1946, 14, 105000000, 1, 0, 12);
@@ -1806,6 +1909,86 @@ INSERT INTO club_genere VALUES (360, 71, 'Eastbrook University', 'Eastbrook', 'E
 INSERT INTO club_genere VALUES (361, 71, 'Fallowfield College', 'Fallowfield', 'Fallowfield', 'fal', 1895, 6, 3000000, 1, 2, 0);
 INSERT INTO club_genere VALUES (362, 71, 'Glenhaven State', 'Glenhaven', 'Glenhaven', 'glh', 1910, 6, 3000000, 1, 2, 0);
 INSERT INTO club_genere VALUES (363, 71, 'Harrowgate University', 'Harrowgate', 'Harrowgate', 'hrg', 1877, 6, 3000000, 1, 2, 0);
+INSERT INTO club_genere VALUES (9, 2, 'Club Baloncesto Almeral', 'Almeral', 'Almeral', 'alm', 1931, 12, 6500000, 0, 0, 12);
+INSERT INTO club_genere VALUES (10, 2, 'Basket Vallesca', 'Vallesca', 'Vallesca', 'vls', 1946, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (11, 2, 'CB Sierranueva', 'Sierranueva', 'Sierranueva', 'srn', 1952, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (12, 2, 'Olimpico Tarrasol', 'Tarrasol', 'Tarrasol', 'tar', 1960, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (13, 2, 'CB Monteluz', 'Monteluz', 'Monteluz', 'mtz', 1968, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (14, 2, 'Union Riosecano', 'Riosecano', 'Riosecano', 'rsc', 1975, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (15, 5, 'BG Falkenried', 'Falkenried', 'Falkenried', 'fkr', 1949, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (16, 5, 'Basket Hohenwald', 'Hohenwald', 'Hohenwald', 'hhw', 1955, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (17, 5, 'BC Steinbruck', 'Steinbruck', 'Steinbruck', 'stb', 1963, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (18, 5, 'SV Ostermark', 'Ostermark', 'Ostermark', 'osm', 1971, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (19, 10, 'BK Vilkarys', 'Vilkarys', 'Vilkarys', 'vlk', 1944, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (20, 10, 'Nemunava Basket', 'Nemunava', 'Nemunava', 'nmv', 1961, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (21, 10, 'BK Saulija', 'Saulija', 'Saulija', 'slj', 1978, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (22, 10, 'Gintarai Basket', 'Gintarai', 'Gintarai', 'gnt', 1992, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (23, 11, 'Athlitikos Kalyra', 'Kalyra', 'Kalyra', 'kly', 1926, 12, 6500000, 0, 0, 12);
+INSERT INTO club_genere VALUES (24, 11, 'Thermiakos BC', 'Thermi', 'Thermi', 'thm', 1938, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (25, 11, 'AO Lefkonas', 'Lefkonas', 'Lefkonas', 'lfk', 1951, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (26, 11, 'Dionysos Pyrgiou', 'Pyrgi', 'Pyrgi', 'pyr', 1967, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (27, 12, 'Hapoel Ramatim', 'Ramatim', 'Ramatim', 'rmt', 1932, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (28, 12, 'Maccabi Givat Shalev', 'Givat Shalev', 'Givat Shalev', 'gvs', 1947, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (29, 12, 'Bnei Tamarim', 'Tamarim', 'Tamarim', 'tmr', 1959, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (30, 12, 'Elitzur Kfar Yanai', 'Kfar Yanai', 'Kfar Yanai', 'kfy', 1970, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (31, 16, 'Royal Basket Hainerelle', 'Hainerelle', 'Hainerelle', 'hnr', 1929, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (32, 16, 'BC Meerhoven', 'Meerhoven', 'Meerhoven', 'mrh', 1948, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (33, 16, 'Union Lisselaar', 'Lisselaar', 'Lisselaar', 'lsl', 1957, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (34, 16, 'Basket Ardemont', 'Ardemont', 'Ardemont', 'ard', 1966, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (35, 18, 'KK Lovcenac', 'Lovcenac', 'Lovcenac', 'lvc', 1949, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (36, 18, 'KK Tarovac', 'Tarovac', 'Tarovac', 'trv', 1958, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (37, 18, 'KK Zetska', 'Zetska', 'Zetska', 'zet', 1969, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (38, 18, 'KK Durmitorac', 'Durmitorac', 'Durmitorac', 'drm', 1980, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (39, 19, 'KK Dalmatinac', 'Dalmatinac', 'Dalmatinac', 'dlm', 1946, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (40, 19, 'KK Zrinjevac', 'Zrinjevac', 'Zrinjevac', 'zrn', 1953, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (41, 19, 'KK Velebitas', 'Velebitas', 'Velebitas', 'vlb', 1962, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (42, 19, 'KK Kvarnerac', 'Kvarnerac', 'Kvarnerac', 'kvr', 1974, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (43, 20, 'Pallacanestro Valdorna', 'Valdorna', 'Valdorna', 'vdo', 1927, 12, 6500000, 0, 0, 12);
+INSERT INTO club_genere VALUES (44, 20, 'Virtus Castelfiore', 'Castelfiore', 'Castelfiore', 'csf', 1934, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (45, 20, 'Basket Montesole', 'Montesole', 'Montesole', 'msl', 1945, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (46, 20, 'Olimpia Lagorosa', 'Lagorosa', 'Lagorosa', 'lgr', 1953, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (47, 20, 'Libertas Pietrafonte', 'Pietrafonte', 'Pietrafonte', 'ptf', 1961, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (48, 20, 'Aurora Belcolle', 'Belcolle', 'Belcolle', 'bcl', 1972, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (49, 21, 'BK Severograd', 'Severograd', 'Severograd', 'svg', 1936, 12, 6500000, 0, 0, 12);
+INSERT INTO club_genere VALUES (50, 21, 'Dinamo Krasnoreche', 'Krasnoreche', 'Krasnoreche', 'krc', 1948, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (51, 21, 'Lokomotiv Zarechensk', 'Zarechensk', 'Zarechensk', 'zrc', 1957, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (52, 21, 'Avtodor Volzhanka', 'Volzhanka', 'Volzhanka', 'vlz', 1966, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (53, 24, 'KK Moravac', 'Moravac', 'Moravac', 'mrv', 1945, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (54, 24, 'KK Sumadinac', 'Sumadinac', 'Sumadinac', 'smd', 1951, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (55, 24, 'KK Dunavac', 'Dunavac', 'Dunavac', 'dnv', 1960, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (56, 24, 'KK Tamisar', 'Tamisar', 'Tamisar', 'tms', 1973, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (57, 25, 'Yesilkent Spor', 'Yesilkent', 'Yesilkent', 'ysk', 1933, 12, 6500000, 0, 0, 12);
+INSERT INTO club_genere VALUES (58, 25, 'Akdere Basket', 'Akdere', 'Akdere', 'akd', 1950, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (59, 25, 'Gokyaka SK', 'Gokyaka', 'Gokyaka', 'gky', 1962, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (60, 25, 'Beyazkale Spor', 'Beyazkale', 'Beyazkale', 'byk', 1977, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (61, 36, 'KS Jaskolin', 'Jaskolin', 'Jaskolin', 'jsk', 1946, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (62, 36, 'Orly Debnica', 'Debnica', 'Debnica', 'dbn', 1955, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (63, 36, 'MKS Lesnowo', 'Lesnowo', 'Lesnowo', 'lsn', 1964, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (64, 36, 'Wislanie Borowiec', 'Borowiec', 'Borowiec', 'brw', 1976, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (65, 40, 'KK Savinjcan', 'Savinjcan', 'Savinjcan', 'svn', 1947, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (66, 40, 'KK Triglavan', 'Triglavan', 'Triglavan', 'trg', 1956, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (67, 40, 'KK Krasovec', 'Krasovec', 'Krasovec', 'krs', 1965, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (68, 40, 'KK Socanka', 'Socanka', 'Socanka', 'soc', 1979, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (69, 41, 'BK Dniprovets', 'Dniprovets', 'Dniprovets', 'dnp', 1958, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (70, 41, 'BK Stepove', 'Stepove', 'Stepove', 'stp', 1964, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (71, 41, 'BK Karpatiia', 'Karpatiia', 'Karpatiia', 'krp', 1971, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (72, 41, 'BK Zolotyi Lan', 'Zolotyi Lan', 'Zolotyi Lan', 'zln', 1985, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (73, 45, 'BK Daugavnieki', 'Daugavnieki', 'Daugavnieki', 'dgv', 1948, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (74, 45, 'BK Gaujaslejas', 'Gaujaslejas', 'Gaujaslejas', 'gjs', 1959, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (75, 45, 'BK Vidzemnieki', 'Vidzemnieki', 'Vidzemnieki', 'vdz', 1967, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (76, 45, 'BK Kurzemes Vilki', 'Kurzeme', 'Kurzeme', 'krz', 1983, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (77, 46, 'BV Dijkhaven', 'Dijkhaven', 'Dijkhaven', 'djk', 1952, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (78, 46, 'Windmolen Basketbal', 'Windmolen', 'Windmolen', 'wnd', 1961, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (79, 46, 'BC Veenstrand', 'Veenstrand', 'Veenstrand', 'vnt', 1970, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (80, 46, 'Tulpen Amstelveld', 'Amstelveld', 'Amstelveld', 'ams', 1984, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (81, 54, 'BK Vltavan', 'Vltavan', 'Vltavan', 'vlt', 1929, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (82, 54, 'Sokol Brezina', 'Brezina', 'Brezina', 'brz', 1937, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (83, 54, 'BK Krkonosan', 'Krkonosan', 'Krkonosan', 'kkn', 1955, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (84, 54, 'Slavoj Horany', 'Horany', 'Horany', 'hor', 1968, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (85, 56, 'KK Neretvanac', 'Neretvanac', 'Neretvanac', 'nrt', 1946, 11, 5600000, 0, 0, 12);
+INSERT INTO club_genere VALUES (86, 56, 'KK Unac', 'Unac', 'Unac', 'una', 1954, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (87, 56, 'KK Vrbasac', 'Vrbasac', 'Vrbasac', 'vrb', 1963, 10, 4800000, 0, 0, 12);
+INSERT INTO club_genere VALUES (88, 56, 'KK Drinjanin', 'Drinjanin', 'Drinjanin', 'drn', 1975, 9, 4000000, 0, 0, 12);
 
 -- nom_genere, prenom_genere: the names that presidents, coaches and players take, by their rank
 CREATE TEMP TABLE nom_genere (i INT, nom TEXT);
@@ -1816,22 +1999,27 @@ CREATE TEMP TABLE prenom_genere (i INT, prenom TEXT);
 INSERT INTO prenom_genere VALUES (0, 'Darnell'), (1, 'Marcus'), (2, 'Tyrell'), (3, 'Andre'), (4, 'Devin'), (5, 'Jamal'), (6, 'Cody'), (7, 'Trent'),
     (8, 'Malik'), (9, 'Brandon'), (10, 'Corey'), (11, 'Dwayne'), (12, 'Terrence'), (13, 'Xavier'), (14, 'Reggie'), (15, 'Quentin');
 
--- DYN_equipe: the clubs (type 0, American); value, fans and fame follow the level; each club's rivals
--- are the next and the previous club of its division or group; masse_salariale is set in part 3
+-- club_genere.pays: each club's country, its league's
+ALTER TABLE club_genere ADD COLUMN pays INT;
+UPDATE club_genere SET pays = (SELECT championnat_pays FROM DYN_championnat WHERE id = championnat_id);
+
+-- DYN_equipe: the clubs (type 0, of their league's country); value, fans and fame follow the level; each
+-- club's rivals are the next and the previous club of its division or group (or league); masse_salariale
+-- is set in part 3
 INSERT INTO DYN_equipe
 SELECT championnat_id, id_equipe, nom_equipe, nom_court_equipe, creation, budget,
        (SELECT prenom FROM prenom_genere WHERE i = id_equipe * 3 % 16) || ' ' || (SELECT nom FROM nom_genere WHERE i = id_equipe * 7 % 24), 0,
-       abrev_logo, UPPER(abrev_logo), 20 + 5 * niveau, 2, ville, id_equipe % 5, 1,
+       abrev_logo, UPPER(abrev_logo), 20 + 5 * niveau, pays, ville, id_equipe % 5, 1,
        CASE id_equipe % 6 WHEN 0 THEN -16776961 WHEN 1 THEN -65536 WHEN 2 THEN -16744448 WHEN 3 THEN -8388480 WHEN 4 THEN -23296 ELSE -16777216 END, -1,
        COALESCE(LEAD(id_equipe) OVER g, FIRST_VALUE(id_equipe) OVER g), COALESCE(LAG(id_equipe) OVER g, LAST_VALUE(id_equipe) OVER g),
        '', 1000 * niveau, niveau, 50, niveau / 2, 2000, 0, 0
 FROM club_genere
 WINDOW g AS (PARTITION BY championnat_id, conference, division ORDER BY id_equipe ROWS BETWEEN UNBOUNDED PRECEDING AND UNBOUNDED FOLLOWING);
 
--- DYN_coach: one coach per club, numbered after the last one
+-- DYN_coach: one coach per club, of its country, numbered after the last one
 INSERT INTO DYN_coach
 SELECT (SELECT nom FROM nom_genere WHERE i = (id_equipe * 11 + 3) % 24), (SELECT prenom FROM prenom_genere WHERE i = (id_equipe * 5 + 1) % 16),
-       1 + id_equipe % 28, 1 + id_equipe % 12, 1955 + id_equipe % 15, 2012 - 1955 - id_equipe % 15, 2, id_equipe, id_equipe % 5,
+       1 + id_equipe % 28, 1 + id_equipe % 12, 1955 + id_equipe % 15, 2012 - 1955 - id_equipe % 15, pays, id_equipe, id_equipe % 5,
        6 + id_equipe % 10, 8 + id_equipe * 3 % 9, 6 + id_equipe * 7 % 11, 7 + id_equipe * 5 % 10, 8 + id_equipe % 9, 6 + id_equipe * 3 % 11, 0,
        (SELECT MAX(id_coach) FROM DYN_coach) + ROW_NUMBER() OVER (ORDER BY id_equipe), 0
 FROM club_genere;
@@ -1839,8 +2027,8 @@ FROM club_genere;
 -- DYN_joueur: the clubs' players, one per row of profil_rang up to the club's count: rank 1-5 the
 -- starters (point guard to centre), then the bench, each at the club's level plus the rank's; a rating is
 -- that level, plus its position's offset (profil_poste) and a spread of -2 to +2 that follows the player's
--- number n, kept within 1-20. They are American, 19 to 34 years old, with their years in the NBA since
--- 21; moyenne is the mean of the 26 ratings that Joueur.CalculerMoyenneJoueur counts. The columns come in
+-- number n, kept within 1-20. They are of their club's country, 19 to 34 years old, the Americans with
+-- their years in the NBA since 21; moyenne is the mean of the 26 ratings that Joueur.CalculerMoyenneJoueur counts. The columns come in
 -- the table's order, joueur_id NULL for the next id
 CREATE TEMP TABLE profil_rang (rang INT, poste INT, niveau INT, salaire INT, statut INT);
 INSERT INTO profil_rang VALUES (1, 1, 2, 800000, 0), (2, 2, 2, 550000, 0), (3, 3, 1, 350000, 1), (4, 4, 1, 350000, 1), (5, 5, 1, 350000, 1), (6, 1, 0, 150000, 3),
@@ -1854,7 +2042,7 @@ INSERT INTO profil_poste VALUES (1, 100, 40, 0, 0, 0, 185, 84, 2, 1, 2, -5, 1, 2
     (5, 0, 0, 0, 60, 100, 211, 115, -7, 0, -3, 4, -4, -3, 4, 4, -6, -4, -4, 4, 4, -4, 0, 4);
 INSERT INTO DYN_joueur
 SELECT NULL, (SELECT nom FROM nom_genere WHERE i = n * 5 % 24), (SELECT prenom FROM prenom_genere WHERE i = n * 7 % 16),
-       1 + n * 11 % 28, m, a, 2013 - a - (m * 100 + 1 + n * 11 % 28 > 701), 2, aptitude_meneur, aptitude_arriere, aptitude_ailier, aptitude_interieur, aptitude_pivot,
+       1 + n * 11 % 28, m, a, 2013 - a - (m * 100 + 1 + n * 11 % 28 > 701), pays, aptitude_meneur, aptitude_arriere, aptitude_ailier, aptitude_interieur, aptitude_pivot,
        CASE n % 5 WHEN 0 THEN 0 ELSE 100 END, CASE n % 5 WHEN 0 THEN 100 ELSE 0 END, taille + n % 5 - 2,
        MAX(1, MIN(20, l + a3 + (n + 1) % 5 - 2)), MAX(1, MIN(20, l + a2 + (n + 2) % 5 - 2)), MAX(1, MIN(20, l + lf + (n + 3) % 5 - 2)),
        MAX(1, MIN(20, l + di + (n + 4) % 5 - 2)), MAX(1, MIN(20, l + de + n % 5 - 2)), MAX(1, MIN(20, l + it + n * 2 % 5 - 2)),
@@ -1866,8 +2054,8 @@ SELECT NULL, (SELECT nom FROM nom_genere WHERE i = n * 5 % 24), (SELECT prenom F
        id_equipe, 2013 - a - 18 + n % 3, MIN(20, l + (n + 2) % 5 - 2), MIN(20, l + (n + 3) % 5 - 2), MIN(20, l + (n + 4) % 5 - 2),
        MIN(20, l + n % 5 - 2), MIN(20, l + n * 2 % 5 - 2),
        n % 3, n * 7 % 21, n % 3, (n + 1) % 3, 0, 0, 0, 0, 0, ville,
-       poids + n % 7 - 3, l - 8, MAX(1, l - 10), 1 + n * 3 % 20, 0.0, 0.0, 0.0, MAX(0, 2013 - a - 21), 0, 0, 10 * (n % 7)
-FROM (SELECT c.id_equipe, c.ville, c.niveau + r.niveau AS l, p.*, ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) AS n,
+       poids + n % 7 - 3, l - 8, MAX(1, l - 10), 1 + n * 3 % 20, 0.0, 0.0, 0.0, CASE pays WHEN 2 THEN MAX(0, 2013 - a - 21) ELSE 0 END, 0, 0, 10 * (n % 7)
+FROM (SELECT c.id_equipe, c.ville, c.pays, c.niveau + r.niveau AS l, p.*, ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) AS n,
              1 + ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) * 5 % 12 AS m, 1979 + ROW_NUMBER() OVER (ORDER BY c.id_equipe, r.rang) * 7 % 15 AS a
       FROM club_genere c JOIN profil_rang r ON r.rang <= c.joueurs JOIN profil_poste p ON p.poste = r.poste)
 ORDER BY n;
@@ -1878,14 +2066,14 @@ UPDATE DYN_joueur SET moyenne = ROUND((attribut_experience + attribut_cache_regu
 WHERE team_id IN (SELECT id_equipe FROM club_genere);
 UPDATE DYN_joueur SET joueur_valeur = CAST(1500 * moyenne * moyenne AS INT) WHERE team_id IN (SELECT id_equipe FROM club_genere);
 
--- DYN_contrat: one running contract a player, at his rank's monthly salary, from July 2012 or 2013 to the
--- end of June 2014, 2015 or 2016
+-- DYN_contrat: one running contract a player, at his rank's monthly salary (a fiftieth of it outside the
+-- USA, where the clubs pay as France's do), from July 2012 or 2013 to the end of June 2014, 2015 or 2016
 INSERT INTO DYN_contrat (id_joueur, id_equipe, duree, debut_jour, debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement,
     statut, responsabilite, promesse, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe,
     clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle)
 SELECT j.joueur_id, j.team_id, 12 * (j.joueur_id % 3 + 1 + j.joueur_id % 2), 1, 7, 2013 - j.joueur_id % 2, 30, 6, 2014 + j.joueur_id % 3,
-       r.salaire + 10000 * (j.joueur_id % 5), 0, 0, r.statut, 1, 0, 0, 1, 6, 2013 - j.joueur_id % 2, 0, 0, 0, 0, 0, 0, 0
-FROM (SELECT joueur_id, team_id, ROW_NUMBER() OVER (PARTITION BY team_id ORDER BY joueur_id) AS rang FROM DYN_joueur
+       (r.salaire + 10000 * (j.joueur_id % 5)) / CASE j.nationalite WHEN 2 THEN 1 ELSE 50 END, 0, 0, r.statut, 1, 0, 0, 1, 6, 2013 - j.joueur_id % 2, 0, 0, 0, 0, 0, 0, 0
+FROM (SELECT joueur_id, team_id, nationalite, ROW_NUMBER() OVER (PARTITION BY team_id ORDER BY joueur_id) AS rang FROM DYN_joueur
       WHERE team_id IN (SELECT id_equipe FROM club_genere)) j JOIN profil_rang r ON r.rang = j.rang
 ORDER BY j.joueur_id;
 
@@ -1903,6 +2091,15 @@ FROM STA_equipe_division WHERE idl = 44;
 -- (id, division, conference, poule, nom, id_equipe)
 INSERT INTO STA_NCAA_Universites
 SELECT ROW_NUMBER() OVER (ORDER BY id_equipe), 1, conference, division, nom_equipe, id_equipe FROM club_genere WHERE championnat_id = 71;
+
+-- DYN_qualifie_coupe_europe: the first season's cups (with France's clubs in the Euroleague, part 1): the
+-- best club of each league of the Eurocup's list plays the Euroleague, its next two the Eurocup, the others
+-- the Eurochallenge, as do all the clubs of the three leagues that only the Eurochallenge's list names (18,
+-- 36, 46): 24, 32 and 32 clubs, none in two cups
+-- (coupe_id, id_equipe, prelim, annee)
+INSERT INTO DYN_qualifie_coupe_europe
+SELECT CASE WHEN championnat_id IN (18, 36, 46) OR rang > 3 THEN 50 WHEN rang = 1 THEN 47 ELSE 49 END, id_equipe, 0, 2013
+FROM (SELECT id_equipe, championnat_id, ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe) AS rang FROM club_genere WHERE pays <> 2);
 
 DROP TABLE club_genere;
 DROP TABLE nom_genere;

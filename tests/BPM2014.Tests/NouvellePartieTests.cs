@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using BPM2014.Comparaisons;
@@ -82,7 +83,11 @@ namespace BPM2014.Tests
                         arbre.Add(p.NomPays + (File.Exists(Pays_SVC.GetDrapeauLink(p.Abrev)) ? " (drapeau) " : " ") + ch.id);
                 }
             }
-            Assert.Equal(new[] { "Etats-unis (drapeau) 44", "Etats-unis (drapeau) 71", "France (drapeau) 1" }, arbre);
+            Assert.Equal(new[] { "Allemagne (drapeau) 5", "Belgique (drapeau) 16", "Bosnie (drapeau) 56", "Croatie (drapeau) 19",
+                "Espagne (drapeau) 2", "Etats-unis (drapeau) 44", "Etats-unis (drapeau) 71", "France (drapeau) 1", "Grèce (drapeau) 11",
+                "Hollande (drapeau) 46", "Israël (drapeau) 12", "Italie (drapeau) 20", "Lettonie (drapeau) 45", "Lituanie (drapeau) 10",
+                "Monténégro (drapeau) 18", "Pologne (drapeau) 36", "République Tchèque (drapeau) 54", "Russie (drapeau) 21", "Serbie (drapeau) 24",
+                "Slovénie (drapeau) 40", "Turquie (drapeau) 25", "Ukraine (drapeau) 41" }, arbre);
 
             Directory.CreateDirectory(Connexion_Bdd.DossierSauvegarde);
             File.Copy(Path.GetFullPath("database") + @"\BM_Database.sdf", Connexion_Bdd.DossierSauvegarde + _nom + ".sdf");
@@ -103,7 +108,7 @@ namespace BPM2014.Tests
 
                 // The game's entry keeps the countries sorted by name.
                 Programme.GetType("BPM2014.MemoireService").GetMethod("ChargerPays").Invoke(null, new object[] { c });
-                Assert.Equal(new[] { "Etats-unis", "France" }, Pays_Memoire.ListePays.ConvertAll(p => p.NomPays));
+                Assert.Equal(arbre.ConvertAll(l => l.Substring(0, l.IndexOf(" ("))).Distinct(), Pays_Memoire.ListePays.ConvertAll(p => p.NomPays));
             }
         }
     }
