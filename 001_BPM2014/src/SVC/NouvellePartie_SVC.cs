@@ -266,6 +266,9 @@ namespace BPM2014.SVC
                     // whose type points at a removed team.
                     commande = new SqlCeCommand("DELETE FROM DYN_equipe WHERE type>0 AND type NOT IN (SELECT id_equipe FROM DYN_equipe)",c);
                     commande.ExecuteNonQuery();
+                    // The European cups' qualified teams whose league was removed go too.
+                    commande = new SqlCeCommand("DELETE FROM DYN_qualifie_coupe_europe WHERE id_equipe NOT IN (SELECT id_equipe FROM DYN_equipe)", c);
+                    commande.ExecuteNonQuery();
 
                     // With delete_players, remaining players and coaches whose team is gone are
                     // deleted, along with their contracts. Otherwise they are set to team 0 and
