@@ -1233,11 +1233,14 @@ namespace BPM2014.DOMAINES.Championnats
                         q = (q + 1) % champions_concernes.Count;
                         stop++;
                         // After 40 visits without filling the quota, the search moves one season
-                        // further back. The loop only ends once enough eligible teams are found.
+                        // further back. Once no season that far back has final standings, no team
+                        // can come and the places left stay empty.
                         if (stop == 40)
                         {
                             annee_debut_championnat--;
                             stop = 0;
+                            if (!Eurocup_DOMAINE.ExisteClassementFinal(connev, annee_debut_championnat))
+                                break;
                         }
                     }
                 }

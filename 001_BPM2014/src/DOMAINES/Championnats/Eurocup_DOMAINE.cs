@@ -1049,11 +1049,14 @@ namespace BPM2014.DOMAINES.Championnats
                         index = index % ids.Count;
                         nbt++;
                         // After 40 visits without filling the places, it looks one season further
-                        // back. If no old standings give enough clubs, this loop keeps going.
+                        // back. Once no season that far back has final standings, no club can come
+                        // and the places left stay empty.
                         if (nbt == 40)
                         {
                             anneedeb--;
                             nbt = 0;
+                            if (!ExisteClassementFinal(connev, anneedeb))
+                                break;
                         }
                     }
                 }
@@ -1063,6 +1066,18 @@ namespace BPM2014.DOMAINES.Championnats
         }
 
     
+        /// <summary>
+        /// True when some league has final standings for the season that started in annee.
+        /// </summary>
+        public static bool ExisteClassementFinal(SqlCeConnection connev, int annee)
+        {
+            SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_classement_final WHERE annee_debut_championnat=@annee", connev);
+            cmd.Parameters.AddWithValue("@annee", annee);
+            bool existe = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+            cmd.Dispose();
+            return existe;
+        }
+
 
         /// <summary>
         /// Clubs that played in the Euroleague preliminary round (tour 0) this season and are not
