@@ -49,6 +49,14 @@ namespace BPM2014.Tests
             return groupes;
         }
 
+        // The first season's final standings of the European leagues named, as their play-offs file them: each
+        // league's clubs from the last to the first (the Euroleague's club, its first, last).
+        void ClassementsFinals(string ligues)
+        {
+            new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) SELECT championnat_id, id_equipe, "
+                + "ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe DESC), 2013 FROM DYN_equipe WHERE type=0 AND championnat_id IN (" + ligues + ")", _c).ExecuteNonQuery();
+        }
+
         [Fact]
         public void La_premiere_saison_tire_les_poules_des_coupes_parmi_les_qualifies_de_la_partie()
         {
@@ -66,6 +74,53 @@ namespace BPM2014.Tests
             Assert.Equal(Enumerable.Range(1, 8).Select(g => g + ",4"), Groupes("DYN_classement_eurocup_saison_reguliere", 2013));
             Assert.Equal(Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=49 AND annee=2013 ORDER BY id_equipe"),
                 Equipes("SELECT idt FROM DYN_classement_eurocup_saison_reguliere WHERE annee=2013 ORDER BY idt"));
+        }
+
+        [Fact]
+        public void La_fin_de_saison_qualifie_les_coupes_suivantes_par_les_classements_finals()
+        {
+            // The first season's end: every European league's final standings.
+            ClassementsFinals("SELECT id FROM DYN_championnat WHERE championnat_pays>2");
+
+            // 2 July 2014, before the cups' draws: the Euroleague keeps its clubs, the past season's rows go; the
+            // Eurocup takes the 25 places of its list in its leagues' order, league 11's best two, league 10's
+            // best, league 16's... (its 7 others are for the losers of a Euroleague preliminary round, which 24
+            // clubs don't play); then the Eurochallenge its 32 in its own order, the Eurocup's clubs aside:
+            // league 11's best two are gone, league 25's next two, league 19's...
+            List<int> euroleague = Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=47 AND annee=2013 ORDER BY id_equipe");
+            Partie_Memoire.DateActuelle = new DateTime(2014, 7, 2, 1, 0, 0);
+            Evenements_SVC.QualifierCoupesEurope(_c);
+
+            Assert.Equal(euroleague, Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=47 AND annee=2014 ORDER BY id_equipe"));
+            Assert.Empty(Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE annee<2014"));
+            Assert.Equal(euroleague, Championnats_SVC.RechercherChampionnatParId(47).ListEquipes.OrderBy(t => t));
+            List<int> eurocup = Championnats_SVC.RechercherChampionnatParId(49).ListEquipes.ToList();
+            List<int> eurochallenge = Championnats_SVC.RechercherChampionnatParId(50).ListEquipes.ToList();
+            Assert.Equal(new[] { 26, 25, 22, 34 }, eurocup.Take(4));
+            Assert.Equal(25, eurocup.Count);
+            Assert.Equal(new[] { 59, 58, 41, 40 }, eurochallenge.Take(4));
+            Assert.Equal(32, eurochallenge.Count);
+            Assert.Equal(24 + 25 + 32, euroleague.Concat(eurocup).Concat(eurochallenge).Distinct().Count());
+
+            // The second season's draws take those clubs.
+            Championnats_SVC.CreerCalendrier(47);
+            Championnats_SVC.CreerCalendrier(49);
+            Assert.Equal(euroleague, Equipes("SELECT idt FROM DYN_classement_euroleague_saison_reguliere WHERE annee=2014 ORDER BY idt"));
+            Assert.Equal(eurocup.OrderBy(t => t), Equipes("SELECT idt FROM DYN_classement_eurocup_saison_reguliere WHERE annee=2014 ORDER BY idt"));
+        }
+
+        [Fact]
+        public void Des_classements_qui_ne_remplissent_pas_les_coupes_les_laissent_incompletes()
+        {
+            // Only six leagues of four filed final standings (a new game left the others out): their 18 clubs
+            // outside the Euroleague go to the Eurocup, none is left for the Eurochallenge, and no earlier
+            // season has standings to fill the places left.
+            ClassementsFinals("11, 10, 16, 25, 45, 24");
+            Partie_Memoire.DateActuelle = new DateTime(2014, 7, 2, 1, 0, 0);
+            Evenements_SVC.QualifierCoupesEurope(_c);
+
+            Assert.Equal(18, Championnats_SVC.RechercherChampionnatParId(49).ListEquipes.Count);
+            Assert.Empty(Championnats_SVC.RechercherChampionnatParId(50).ListEquipes);
         }
     }
 }

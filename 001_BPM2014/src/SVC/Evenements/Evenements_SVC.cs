@@ -125,8 +125,8 @@ namespace BPM2014.SVC
         /// <summary>
         /// Evénement 'calendrier' : remet à zéro le classement de chaque championnat pro (et de
         /// ses espoirs) et crée les calendriers de la saison de chacun (avec celui de ses espoirs),
-        /// des coupes d'Europe présentes et des coupes nationales, puis reporte l'événement à
-        /// l'année suivante.
+        /// des coupes d'Europe présentes (après leurs qualifiés) et des coupes nationales, puis
+        /// reporte l'événement à l'année suivante.
         /// </summary>
         public static void creer_calendrier(SqlCeConnection connev)
         {
@@ -146,6 +146,7 @@ namespace BPM2014.SVC
                         CreerClassement(connev, c.IdChampionnatEspoir, true);
                     Championnats_SVC.CreerCalendrier(c.id);
                 }
+                QualifierCoupesEurope(connev);
                 foreach (int id in new int[] { 47, 49, 50 })
                 {
                     if (Championnats_SVC.RechercherChampionnatParId(id, false) != null)
@@ -164,6 +165,43 @@ namespace BPM2014.SVC
                 if (fermer)
                     connev.Close();
             }
+        }
+
+        /// <summary>
+        /// Qualifiés des coupes d'Europe de la saison qui commence, s'ils ne sont pas encore écrits
+        /// (ceux de la première saison viennent de la partie). L'Euroleague garde ses équipes,
+        /// moins les perdantes de son tour préliminaire, que l'Eurocup a prises ; les lignes des
+        /// saisons passées partent (finances, staff et réunion comptent celles d'une équipe : une,
+        /// elle joue une coupe). Puis l'Eurocup et l'Eurochallenge prennent les leurs dans les
+        /// classements finals de la saison finie, sans les équipes des autres coupes (listes en
+        /// mémoire, vidées pour la nouvelle saison).
+        /// </summary>
+        public static void QualifierCoupesEurope(SqlCeConnection connev)
+        {
+            int annee = Partie_Memoire.DateActuelle.Year;
+            Championnat euroleague = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, false);
+            if (euroleague == null || Scalaire(connev, "SELECT COUNT(*) FROM DYN_qualifie_coupe_europe WHERE annee=@idt", annee) > 0)
+                return;
+            SqlCeCommand cmd = new SqlCeCommand("INSERT INTO DYN_qualifie_coupe_europe (coupe_id, id_equipe, prelim, annee) SELECT coupe_id, id_equipe, 0, @annee FROM DYN_qualifie_coupe_europe " +
+                "WHERE coupe_id=@euroleague AND annee=@avant AND id_equipe NOT IN (SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=@eurocup AND annee=@avant)", connev);
+            cmd.Parameters.AddWithValue("@annee", annee);
+            cmd.Parameters.AddWithValue("@avant", annee - 1);
+            cmd.Parameters.AddWithValue("@euroleague", euroleague.id);
+            cmd.Parameters.AddWithValue("@eurocup", CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
+            cmd.ExecuteNonQuery();
+            cmd.Dispose();
+            cmd = new SqlCeCommand("DELETE FROM DYN_qualifie_coupe_europe WHERE annee<@annee", connev);
+            cmd.Parameters.AddWithValue("@annee", annee);
+            cmd.ExecuteNonQuery();
+            cmd.Dispose();
+            euroleague.RemplirListeEquipe(connev, annee);
+            foreach (int id in new int[] { CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE })
+            {
+                if (Championnats_SVC.RechercherChampionnatParId(id, false) != null)
+                    Championnats_SVC.RechercherChampionnatParId(id, false).ClearListeEquipe();
+            }
+            DOMAINES.Championnats.Eurocup_DOMAINE.GetQualifiesSREurocup(connev, null);
+            DOMAINES.Championnats.Eurochallenge_DOMAINE.GetQualifiesSREurochallenge(connev, null);
         }
 
         #endregion
