@@ -265,7 +265,7 @@ namespace BPM2014
                 IDataReader rd = cmd.ExecuteReader();
                 while(rd.Read())
                 {
-                    Championnats_Memoire.InitEuroLeagueInfos(new Championnat(rd, connev, Partie_Memoire.DateActuelle.Year));
+                    Championnats_Memoire.InitEuroLeagueInfos(new Championnat(rd, connev, Calculs.GetAnneeDebut()));
                 }
                 rd.Dispose();
             }
@@ -286,7 +286,7 @@ namespace BPM2014
                 IDataReader rd = cmd.ExecuteReader();
                 while (rd.Read())
                 {
-                    Championnats_Memoire.InitEuroCupInfos(new Championnat(rd, connev, Partie_Memoire.DateActuelle.Year));
+                    Championnats_Memoire.InitEuroCupInfos(new Championnat(rd, connev, Calculs.GetAnneeDebut()));
                 }
                 rd.Dispose();
             }
@@ -307,7 +307,7 @@ namespace BPM2014
                 IDataReader rd = cmd.ExecuteReader();
                 while (rd.Read())
                 {
-                    Championnats_Memoire.InitEuroChallengeInfos(new Championnat(rd, connev, Partie_Memoire.DateActuelle.Year));
+                    Championnats_Memoire.InitEuroChallengeInfos(new Championnat(rd, connev, Calculs.GetAnneeDebut()));
                 }
                 rd.Dispose();
             }

@@ -77,6 +77,15 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void Une_partie_chargee_en_hiver_garde_les_clubs_des_coupes_de_la_saison()
+        {
+            // A game entered on 15 January 2014 is in the season 2013: its cups' clubs are the 2013 qualified.
+            Partie_Memoire.DateActuelle = new DateTime(2014, 1, 15, 1, 0, 0);
+            Programme.GetMethod("ChargerChampionnats").Invoke(null, new object[] { _c });
+            Assert.Equal(new[] { 24, 32, 32 }, new[] { 47, 49, 50 }.Select(id => Championnats_SVC.RechercherChampionnatParId(id).ListEquipes.Count));
+        }
+
+        [Fact]
         public void La_fin_de_saison_qualifie_les_coupes_suivantes_par_les_classements_finals()
         {
             // The first season's end: every European league's final standings.

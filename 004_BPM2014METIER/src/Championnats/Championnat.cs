@@ -164,8 +164,10 @@ namespace BPM2014_METIER.Championnats
                 if (id == 47 || id == 49 || id == 50)//coupe d'Europe
                 {
                     int annee = date_actuelle_year;
-                    // Any value under 7 steps the year back by one, so 2014 stays 2014 while 6
-                    // becomes 5; this only changes values that are not full years.
+                    // The qualified clubs are filed under the season's first year, which the callers
+                    // pass (MemoireService: Calculs.GetAnneeDebut, so that a game in January to June
+                    // reads the season's clubs, not the next one's). Any value under 7 steps the year
+                    // back by one; that only changes values that are not full years.
                     if (date_actuelle_year < 7)
                     {
                         annee--;
