@@ -1215,7 +1215,7 @@ namespace BPM2014.DOMAINES.Championnats
                                     {
                                         if (cpt < nombre_qualifies_maximum)
                                         {
-                                            int annee_bon = annee_debut_championnat + 1;
+                                            int annee_bon = Memoire.Partie.Partie_Memoire.DateActuelle.Year;
                                             BPM2014.DAO.Calendriers.Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(id_champ, id_eq, annee_bon);
                                             c_eurochallenge.ListEquipes.Add(id_eq);
                                             AfficherNotes_SVC.UpdateQualificationEurope(id_eq, id_eurochallenge);

@@ -1033,7 +1033,7 @@ namespace BPM2014.DOMAINES.Championnats
                                     int nbq = nbqualifs;
                                     if (nbq < missingq)
                                     {
-                                        int annfin = anneedeb + 1;
+                                        int annfin = Memoire.Partie.Partie_Memoire.DateActuelle.Year;
                                         Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, equipeid, annfin);
                                         curChamp.ListEquipes.Add(equipeid);
                                         AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
