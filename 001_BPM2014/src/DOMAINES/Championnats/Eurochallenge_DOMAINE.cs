@@ -509,10 +509,9 @@ namespace BPM2014.DOMAINES.Championnats
                             BPM2014.SVC.Evenements_SVC.AjouterEvenement(0, date_prochains_dimanche.Day, date_prochains_dimanche.Month, date_prochains_dimanche.Year, new FinSaisonReguliereEurochallenge(), id_champ, 0, 0, 0, 0, 0, 0, 0, 0);
 
                             // Progress value 0 is the regular season. DoClassementEurochallenge
-                            // reads this value to choose which group table to rank.
-                            IDbCommand command2 = new SqlCeCommand("INSERT INTO avancement_championnat (id_championnat, avancement) VALUES(" + id_champ + "," + 0 + ")", connev);
-                            command2.ExecuteNonQuery();
-                            command2.Dispose();
+                            // reads this value to choose which group table to rank: the cup's one
+                            // row (made the first season) goes back to it.
+                            Phases_DOMAINE.ChangerAvancement(connev, id_champ, 0);
                         } // fin if tour
 
                     } // fin boucle tour max

@@ -445,9 +445,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 dmf = dmf.AddDays(5);
                                 Evenements_SVC.AjouterEvenement(0, dmf.Day, dmf.Month, dmf.Year, new FinSaisonReguliereEurocup(), championId);
 
-                                SqlCeCommand cmdfin = new SqlCeCommand("INSERT INTO avancement_championnat (id_championnat, avancement) VALUES(" + championId + "," + (int)(FinMatchsEurocup.SAISON_REGULIERE) + ")", connev);
-                                cmdfin.ExecuteNonQuery();
-                                cmdfin.Dispose();
+                                Phases_DOMAINE.ChangerAvancement(connev, championId, (int)(FinMatchsEurocup.SAISON_REGULIERE));
                             }
 
                             
