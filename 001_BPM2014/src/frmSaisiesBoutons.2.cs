@@ -412,17 +412,7 @@ namespace BPM2014
         public void afficher_composition_back(object sender, RoutedEventArgs e) { Rejouer(afficher_composition); }
         public void afficher_coupe_back(object sender, RoutedEventArgs e) { Rejouer(afficher_coupe); }
         // Comme afficher_stat_ligue_back : la page est refaite pour la ligue gardée avec elle (checkBox11_CheckedChanged)
-        public void afficher_derniere_journee_back(object sender, RoutedEventArgs e)
-        {
-            ChangerFond("statistiques");
-            ActuelFonction = "afficher_derniere_journee";
-            ActuelNom = "SOUS_MENU_LAST";
-            LibererMemoire();
-            grid_centre.Children.Clear();
-            Show_DerniereJournee = new dernierejournee(ComplementActuel());
-            grid_centre.Children.Add(Show_DerniereJournee);
-            Show_DerniereJournee.checkBox1.Checked += new RoutedEventHandler(checkBox11_CheckedChanged);
-        }
+        public void afficher_derniere_journee_back(object sender, RoutedEventArgs e) { MontrerDerniereJournee(ComplementActuel()); }
         public void afficher_entrainement_bis(object sender, RoutedEventArgs e) { Rejouer(afficher_entrainement); }
         public void afficher_equipe_detail_liste_back(object sender, RoutedEventArgs e) { Equipei = ComplementActuel(); Rejouer(afficher_equipe_detail_liste); }
         public void afficher_equipe_detail_liste_j_back(object sender, RoutedEventArgs e) { Equipei = ComplementActuel(); Rejouer(afficher_equipe_detail_liste_j); }

@@ -424,19 +424,25 @@ namespace BPM2014
             // league id is saved for going back.
             if(LigueJoueur>0)
             {
-                ChangerFond("statistiques");
-                ActuelFonction = "afficher_derniere_journee";
-                ActuelNom = "SOUS_MENU_LAST";
-                LibererMemoire();
-                grid_centre.Children.Clear();
-                Show_DerniereJournee = new dernierejournee(LigueJoueur);
-                grid_centre.Children.Add(Show_DerniereJournee);
-                Show_DerniereJournee.checkBox1.Checked += new RoutedEventHandler(checkBox11_CheckedChanged);
+                MontrerDerniereJournee(LigueJoueur);
                 ActuelArriere++;
                 MAJArrierre();
                 ArrayArriere[ActuelArriere] = "afficher_derniere_journee_back";
                 ComplementArriere[ActuelArriere] = LigueJoueur;
             }
+        }
+
+        // La page de la dernière journée de la ligue idl, sans l'historique (afficher_derniere_journee_back la refait)
+        private void MontrerDerniereJournee(int idl)
+        {
+            ChangerFond("statistiques");
+            ActuelFonction = "afficher_derniere_journee";
+            ActuelNom = "SOUS_MENU_LAST";
+            LibererMemoire();
+            grid_centre.Children.Clear();
+            Show_DerniereJournee = new dernierejournee(idl);
+            grid_centre.Children.Add(Show_DerniereJournee);
+            Show_DerniereJournee.checkBox1.Checked += new RoutedEventHandler(checkBox11_CheckedChanged);
         }
 
         //ENTRAINEMENT
