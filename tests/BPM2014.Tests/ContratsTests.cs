@@ -24,12 +24,6 @@ namespace BPM2014.Tests
             Contrats_SVC.initialiserListeMemoireContrat(_c);
         }
 
-        // MemoireService and VirerJoueur are internal to the program.
-        private static void Appeler(string classe, string methode, params object[] arguments)
-        {
-            typeof(Contrats_SVC).Assembly.GetType("BPM2014." + classe).GetMethod(methode).Invoke(null, arguments);
-        }
-
         private object Valeur(string sql, int id)
         {
             return Cmd(sql, id).ExecuteScalar();

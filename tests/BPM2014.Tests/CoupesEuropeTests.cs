@@ -9,8 +9,6 @@
 // date_annee: it is followed through the code.
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014.SVC;
 using BPM2014.SVC.Championnats;
@@ -21,40 +19,30 @@ namespace BPM2014.Tests
 {
     public class CoupesEuropeTests : PartieTest
     {
-        static readonly Type Programme = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
-
         public CoupesEuropeTests()
         {
             Partie_Memoire.DateActuelle = new DateTime(2013, 7, 2, 1, 0, 0);
             foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe", "ChargerEvenements" })
-                Programme.GetMethod(charger).Invoke(null, new object[] { _c });
+                Appeler("MemoireService", charger, _c);
         }
 
         List<int> Equipes(string sql)
         {
-            List<int> equipes = new List<int>();
-            using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader())
-                while (r.Read())
-                    equipes.Add(Convert.ToInt32(r[0]));
-            return equipes;
+            return Lignes(sql).ConvertAll(int.Parse);
         }
 
         // The groups of a cup's regular season, as its draw writes their standings: "groupe,clubs".
         List<string> Groupes(string table, int annee)
         {
-            List<string> groupes = new List<string>();
-            using (IDataReader r = new SqlCeCommand("SELECT groupe, COUNT(*) FROM " + table + " WHERE annee=" + annee + " GROUP BY groupe ORDER BY groupe", _c).ExecuteReader())
-                while (r.Read())
-                    groupes.Add(r[0] + "," + r[1]);
-            return groupes;
+            return Lignes("SELECT groupe, COUNT(*) FROM " + table + " WHERE annee=" + annee + " GROUP BY groupe ORDER BY groupe");
         }
 
         // The first season's final standings of the European leagues named, as their play-offs file them: each
         // league's clubs from the last to the first (the Euroleague's club, its first, last).
         void ClassementsFinals(string ligues)
         {
-            new SqlCeCommand("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) SELECT championnat_id, id_equipe, "
-                + "ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe DESC), 2013 FROM DYN_equipe WHERE type=0 AND championnat_id IN (" + ligues + ")", _c).ExecuteNonQuery();
+            Executer("INSERT INTO DYN_classement_final (id_champ, id_equipe, position, annee_debut_championnat) SELECT championnat_id, id_equipe, "
+                + "ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe DESC), 2013 FROM DYN_equipe WHERE type=0 AND championnat_id IN (" + ligues + ")");
         }
 
         [Fact]
@@ -81,7 +69,7 @@ namespace BPM2014.Tests
         {
             // A game entered on 15 January 2014 is in the season 2013: its cups' clubs are the 2013 qualified.
             Partie_Memoire.DateActuelle = new DateTime(2014, 1, 15, 1, 0, 0);
-            Programme.GetMethod("ChargerChampionnats").Invoke(null, new object[] { _c });
+            Appeler("MemoireService", "ChargerChampionnats", _c);
             Assert.Equal(new[] { 24, 32, 32 }, new[] { 47, 49, 50 }.Select(id => Championnats_SVC.RechercherChampionnatParId(id).ListEquipes.Count));
         }
 

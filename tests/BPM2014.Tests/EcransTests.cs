@@ -4,11 +4,9 @@
 // offer refused from the inbox.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Serialization;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
@@ -60,26 +58,6 @@ namespace BPM2014.Tests
             Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 8, 1, 1, 0, 0);
         }
 
-        // The inbox and memory services are internal to the program: reached as the window reaches them.
-        static void Appeler(string type, string methode, params object[] args)
-        {
-            typeof(ListeSuivi).Assembly.GetType(type).GetMethod(methode, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
-
-        List<string> Lignes(string sql)
-        {
-            List<string> l = new List<string>();
-            IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader();
-            while (r.Read())
-            {
-                string s = "";
-                for (int i = 0; i < r.FieldCount; i++) s += (i > 0 ? "," : "") + r[i];
-                l.Add(s);
-            }
-            r.Dispose();
-            return l;
-        }
-
         [Fact]
         public void UnJoueurRetireDeLaListeDeSuiviNEnFaitPlusPartie()
         {
@@ -110,12 +88,12 @@ namespace BPM2014.Tests
             // written here). The answer's deadline event is removed through EF, followed in the code.
             new SqlCeCommand("INSERT INTO DYN_transfert (accepte, idj, idt_emet, idt_recep, montant) VALUES (0, 3, 2, 1, 100000)", _c).ExecuteNonQuery();
             int id = Convert.ToInt32(new SqlCeCommand("SELECT MAX(id) FROM DYN_transfert", _c).ExecuteScalar());
-            Appeler("BPM2014.MemoireService", "ChargerEvenements", _c);
+            Appeler("MemoireService", "ChargerEvenements", _c);
             Cmd("INSERT INTO DYN_messages (auteur, sujet, date, lu, info_comple, info2, info3, type) VALUES ('TITRE_DIRIGEANT', 'MESSAGE_OFFRE_TRANSFERT_TITRE', '2013-08-01', 0, @id, 3, 2, 52)", id).ExecuteNonQuery();
 
             // The answer link carries the mail's info_comple.
             int idMessage = Convert.ToInt32(Lignes("SELECT info_comple FROM DYN_messages WHERE type=52")[0]);
-            Appeler("BPM2014.TransfertsService", "RefuserTransfertUser", _c, idMessage);
+            Appeler("TransfertsService", "RefuserTransfertUser", _c, idMessage);
 
             Assert.Empty(Lignes("SELECT id FROM DYN_transfert"));
             Assert.Empty(Lignes("SELECT id FROM DYN_messages WHERE type=52"));

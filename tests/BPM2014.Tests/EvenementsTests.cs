@@ -23,19 +23,11 @@ namespace BPM2014.Tests
 {
     public class EvenementsTests : PartieTest
     {
-        // The game's memory caches (MemoireService is internal to the program).
-        static readonly Type Memoire = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
-
         public EvenementsTests()
         {
             Partie_Memoire.DateActuelle = new DateTime(2013, 7, 2);
             Partie_Memoire.Equipe_id = 1;
-            Memoire.GetMethod("ChargerEvenements").Invoke(null, new object[] { _c });
-        }
-
-        void Executer(string sql)
-        {
-            new SqlCeCommand(sql, _c).ExecuteNonQuery();
+            Appeler("MemoireService", "ChargerEvenements", _c);
         }
 
         [Fact]
@@ -45,7 +37,7 @@ namespace BPM2014.Tests
             int observation = Convert.ToInt32(new SqlCeCommand("SELECT MAX(id) FROM DYN_observer", _c).ExecuteScalar());
             Evenements_SVC.AjouterEvenement(0, 5, 7, 2013, new Metier.Evenements.FinRapportObservation(), observation, 20);
 
-            Memoire.GetMethod("ChargerEvenements").Invoke(null, new object[] { _c });
+            Appeler("MemoireService", "ChargerEvenements", _c);
             List<Evenement> jour = Evenement.rechercherEvenementsParDate(5, 7, 2013);
             foreach (Evenement ev in jour)
                 Evenements_SVC.GererJourSuivant(_c, ev);

@@ -32,19 +32,12 @@ namespace BPM2014.Tests
 {
     public class PartieModeleTests : PartieTest
     {
-        static readonly Type Programme = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
-
-        static void Appeler(Type classe, string methode, params object[] arguments)
-        {
-            classe.GetMethod(methode).Invoke(null, arguments);
-        }
-
         public PartieModeleTests()
         {
             Partie_Memoire.DateActuelle = new DateTime(2013, 7, 1, 1, 0, 0);
             Partie_Memoire.Equipe_id = 1;
             foreach (string charger in new[] { "ChargerChampionnats", "ChargerPays", "ChargerEquipe", "ChargerCoachs", "ChargerEvenements" })
-                Appeler(Programme, charger, _c);
+                Appeler("MemoireService", charger, _c);
             Joueurs_Memoire.ListeJoueurs = new List<Joueur>();
             Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
             foreach (Equipe equipe in Equipes_Memoire.ListeEquipe.Skip(1).ToList())
@@ -55,7 +48,7 @@ namespace BPM2014.Tests
                     Joueurs_SVC.InstancierJoueur(j);
                     Joueurs_Memoire.ListeJoueurs.Add(j);
                     Joueurs_Memoire.CorrespondanceIdJoueurs.Add(j.EtatCivil.IdJoueur, Joueurs_Memoire.ListeJoueurs.Count - 1);
-                    Appeler(Programme, "AjouterJoueurDansEquipe", j.EtatCivil.IdEquipe, j.EtatCivil.IdJoueur);
+                    Appeler("MemoireService", "AjouterJoueurDansEquipe", j.EtatCivil.IdEquipe, j.EtatCivil.IdJoueur);
                 }
             }
             Contrats_SVC.initialiserListeMemoireContrat(_c);
@@ -117,7 +110,7 @@ namespace BPM2014.Tests
             Contrats_SVC.Persist(new ContratJoueur(idj, club.IdEquipe, 24, 1, 7, 2013, 30, 6, 2015, salaire, 0, 0, 1, 1, 0, 2, 1, 7, 2013, 0, 0, 0, 0, 0, 0, 0), _c);
 
             // The player's answer (event choisir_contrat): he signs.
-            Appeler(typeof(Evenements_SVC).Assembly.GetType("BPM2014.GestionContrats"), "Choisir_contrat", _c, idj, 0);
+            Appeler("GestionContrats", "Choisir_contrat", _c, idj, 0);
             Assert.Equal(club.IdEquipe, Convert.ToInt32(Cmd("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj).ExecuteScalar()));
             Assert.Equal(salaire, Convert.ToInt32(Cmd("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj).ExecuteScalar()));
         }

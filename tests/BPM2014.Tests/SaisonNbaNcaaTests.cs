@@ -6,9 +6,7 @@
 // read back is what the seasons' making writes by raw SQL: standings, progress and the next events.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
-using System.Data.SqlServerCe;
 using BPM2014.SVC;
 using BPM2014.SVC.Championnats;
 using CONSTANTES.Championnats;
@@ -19,7 +17,6 @@ namespace BPM2014.Tests
 {
     public class SaisonNbaNcaaTests : PartieTest, IDisposable
     {
-        static readonly Type Programme = typeof(Evenements_SVC).Assembly.GetType("BPM2014.MemoireService");
         readonly string _courant = Environment.CurrentDirectory;
 
         public SaisonNbaNcaaTests()
@@ -28,27 +25,13 @@ namespace BPM2014.Tests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Partie_Memoire.Equipe_id = 1;
             foreach (string charger in new[] { "ChargerChampionnats", "ChargerPays", "ChargerEquipe", "ChargerCoachs", "ChargerEvenements" })
-                Programme.GetMethod(charger).Invoke(null, new object[] { _c });
+                Appeler("MemoireService", charger, _c);
         }
 
         public new void Dispose()
         {
             Environment.CurrentDirectory = _courant;
             base.Dispose();
-        }
-
-        void Executer(string sql)
-        {
-            new SqlCeCommand(sql, _c).ExecuteNonQuery();
-        }
-
-        List<string> Lignes(string sql)
-        {
-            List<string> lignes = new List<string>();
-            using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader())
-                while (r.Read())
-                    lignes.Add(string.Join(",", Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r[i]))));
-            return lignes;
         }
 
         // The events of a day, as the day loop finds them in memory.

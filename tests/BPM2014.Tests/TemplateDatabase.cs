@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
 using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
@@ -77,6 +78,27 @@ namespace BPM2014.Tests
             SqlCeCommand cmd = new SqlCeCommand(sql, _c);
             cmd.Parameters.AddWithValue("@id", id);
             return cmd;
+        }
+
+        protected void Executer(string sql)
+        {
+            new SqlCeCommand(sql, _c).ExecuteNonQuery();
+        }
+
+        // A query's rows, each its values joined by commas.
+        protected List<string> Lignes(string sql)
+        {
+            List<string> lignes = new List<string>();
+            using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader())
+                while (r.Read())
+                    lignes.Add(string.Join(",", Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r[i]))));
+            return lignes;
+        }
+
+        // A static method of a class internal to the program (MemoireService, GestionContrats...).
+        protected static void Appeler(string classe, string methode, params object[] arguments)
+        {
+            typeof(BPM2014.SVC.Evenements_SVC).Assembly.GetType("BPM2014." + classe).GetMethod(methode).Invoke(null, arguments);
         }
 
         // A team as the program keeps it in memory: its DYN_equipe row, its coach (DYN_coach), and its
