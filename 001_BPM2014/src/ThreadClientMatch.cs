@@ -109,6 +109,7 @@ namespace BPM2014
                 }
                 catch (SocketException)
                 {
+                    _clientMatch.Close();
                     if (DateTime.Now > fin)
                         throw;
                 }
