@@ -182,7 +182,7 @@ namespace BPM2014.SVC
             Championnat euroleague = Championnats_SVC.RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, false);
             if (euroleague == null || Scalaire(connev, "SELECT COUNT(*) FROM DYN_qualifie_coupe_europe WHERE annee=@idt", annee) > 0)
                 return;
-            SqlCeCommand cmd = new SqlCeCommand("INSERT INTO DYN_qualifie_coupe_europe (coupe_id, id_equipe, prelim, annee) SELECT coupe_id, id_equipe, 0, @annee FROM DYN_qualifie_coupe_europe " +
+            SqlCeCommand cmd = new SqlCeCommand("UPDATE DYN_qualifie_coupe_europe SET prelim=0, annee=@annee " +
                 "WHERE coupe_id=@euroleague AND annee=@avant AND id_equipe NOT IN (SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=@eurocup AND annee=@avant)", connev);
             cmd.Parameters.AddWithValue("@annee", annee);
             cmd.Parameters.AddWithValue("@avant", annee - 1);
