@@ -763,11 +763,8 @@ namespace BPM2014.SVC
                 {
                     if (e == null || e.IdEquipe == 0)
                         continue;
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT id_champ FROM DYN_classement WHERE id_equipe=@idt", connev);
-                    cmd.Parameters.AddWithValue("@idt", e.IdEquipe);
-                    object joue = cmd.ExecuteScalar();
-                    cmd.Dispose();
-                    int place = PlaceSaison(connev, e.IdEquipe, joue == null ? e.ChampionnatId : Convert.ToInt32(joue));
+                    int joue = (int)Scalaire(connev, "SELECT id_champ FROM DYN_classement WHERE id_equipe=@idt", e.IdEquipe);
+                    int place = PlaceSaison(connev, e.IdEquipe, joue > 0 ? joue : e.ChampionnatId);
                     if (place > 0)
                         Equipes.Satisfaction_SVC.modifierSatisfactionFinSaison(e.IdEquipe, place, 0, false);
                 }
