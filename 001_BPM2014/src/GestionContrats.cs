@@ -446,8 +446,8 @@ namespace BPM2014
                 var_masse_salariale = 1;
             // With 10 or more players and a small bonus this count is zero or below. The
             // division is a whole-number one: a count of zero throws (DivideByZeroException), so
-            // Choisir_contrat's catch logs it and no new offer is sent; below zero the share is
-            // negative.
+            // the caller's catch (Choisir_contrat's, or TransfertsService.AccepterTransfert's) logs
+            // it and no new offer is sent; below zero the share is negative.
             int nbjoueurs = 10-me.Listej.Count + var_masse_salariale;
             double msjoueur = Math.Round(Convert.ToDouble(ms / nbjoueurs), 0);
 
