@@ -351,6 +351,11 @@ namespace BPM2014.SVC
                         commande.ExecuteNonQuery();
                         commande.Dispose();
                     }
+                    // A removed cup's qualified teams go with it: the finance, staff and board pages
+                    // take a team with a row there for one that plays a European cup.
+                    commande = new SqlCeCommand("DELETE FROM DYN_qualifie_coupe_europe WHERE coupe_id NOT IN (SELECT id FROM DYN_championnat)", c);
+                    commande.ExecuteNonQuery();
+                    commande.Dispose();
                     #endregion
 
                     // Picks are generated only when league 44 was left unchecked, that is, when it
