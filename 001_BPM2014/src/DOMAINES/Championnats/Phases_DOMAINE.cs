@@ -8,7 +8,9 @@ namespace BPM2014.DOMAINES.Championnats
 {
     /// <summary>
     /// Ce que les saisons en phases de l'Euroleague et de la NCAA font de la même façon : matchs de
-    /// poules, jour de match, phase en cours (avancement_championnat) et classement final.
+    /// poules, jour de match, phase en cours (avancement_championnat) et classement final. La
+    /// phase en cours sert aussi aux calendriers des championnats, de la NBA, de l'Eurocup et de
+    /// l'Eurochallenge : une ligne par compétition, remise à sa première phase chaque saison.
     /// </summary>
     internal static class Phases_DOMAINE
     {
