@@ -42,23 +42,19 @@ namespace BPM2014
             ressource_design.InitialiserBouton(button_nouveau, Langue.GetStringFromResources("NEWSYS_CREER"));
             ressource_design.InitialiserBouton(button_valider, Langue.GetStringFromResources("NEWSYS_VALIDER"));
 
-            foreach (string f in new string[] { "2-3", "1-5", "3-2", "5-1" })
-                comboBox_formation.Items.Add(f);
+            // The match's two formations (FormationDepart 0 and 1), named as the tactics screen names them.
+            foreach (string f in new string[] { "TACTIQUE_FORMATION_MODERNE", "TACTIQUE_FORMATION_1" + (MemoireService.getSexePartie() == 1 ? "_1" : "") })
+                comboBox_formation.Items.Add(Langue.GetStringFromResources(f));
             foreach (string d in DefensesSysteme.Textes)
                 comboBox_defense.Items.Add(Langue.GetStringFromResources(d));
             foreach (string p in new string[] { "ABREV_MENEUR", "ABREV_ARRIERE", "ABREV_AILIER", "ABREV_INTERIEUR", "ABREV_PIVOT" })
                 comboBox_joueur.Items.Add(Langue.GetStringFromResources(p));
             // The actions offered, by index; each label is the element's own text.
-            foreach (Fondamental f in NouvellesActions())
+            foreach (Fondamental f in ActionsSysteme.Nouvelles(null))
                 comboBox_action.Items.Add(f.ToString());
 
             RemplirListeSystemes();
             Nouveau();
-        }
-
-        private static Fondamental[] NouvellesActions()
-        {
-            return new Fondamental[] { new DeplacementOffensifSansBallon(), new DeplacementOffensifAvecBallon(), new AttendreSansBallon(), new AttendreAvecBallon(), new FaireEcran(), new Tir(), new Penetration() };
         }
 
         private void RemplirListeSystemes()
@@ -135,10 +131,7 @@ namespace BPM2014
             // Positions are the top-left corner of the player's image (22 units wide).
             Position position = new Position(p.X - 11, p.Y - 11);
             if (!Position.IsPositionSurLeTerrain(position)) return;
-            ObjectifARealiser objectif = new ObjectifARealiser();
-            objectif.PositionAAtteindre = position;
-            objectif.ElementDESystemeAAccomplir = NouvellesActions()[comboBox_action.SelectedIndex];
-            _systeme.AjouterObjectifToJoueur(JoueurChoisi, objectif);
+            _systeme.AjouterObjectifToJoueur(JoueurChoisi, ActionsSysteme.Objectif(comboBox_action.SelectedIndex, position));
             Dessiner();
         }
 
@@ -214,7 +207,7 @@ namespace BPM2014
                     _systeme = (Systeme)new XmlSerializer(typeof(Systeme)).Deserialize(r);
                 }
                 textBox_nom.Text = _systeme.Nom;
-                comboBox_formation.SelectedIndex = Math.Max(0, Math.Min(3, _systeme.FormationDepart));
+                comboBox_formation.SelectedIndex = Math.Max(0, Math.Min(1, _systeme.FormationDepart));
                 comboBox_defense.SelectedIndex = DefensesSysteme.Ligne(_systeme.TypeDeDefense);
                 Dessiner();
             }
@@ -222,6 +215,26 @@ namespace BPM2014
             {
                 Monitoring.Exception("Probleme pour charger le systeme " + nom, ex);
             }
+        }
+    }
+
+    /// <summary>
+    /// Les actions de la liste de l'éditeur de systèmes, dans son ordre, et l'objectif qu'un clic sur
+    /// le terrain donne au joueur choisi : un déplacement va au point cliqué, à vitesse normale, comme
+    /// ceux des systèmes livrés (le match lit sa cible et sa vitesse, la durée du système en vient).
+    /// </summary>
+    public static class ActionsSysteme
+    {
+        public static Fondamental[] Nouvelles(Position cible)
+        {
+            return new Fondamental[] { new DeplacementOffensifSansBallon { PositionAAtteindre = cible, VitesseDeDeplacement = Systemes_CONSTANTES.VITESSE_DEPLACEMENT_NORMALE },
+                new DeplacementOffensifAvecBallon { PositionAAtteindre = cible, VitesseDeDeplacement = Systemes_CONSTANTES.VITESSE_DEPLACEMENT_NORMALE },
+                new AttendreSansBallon(), new AttendreAvecBallon(), new FaireEcran(), new Tir(), new Penetration() };
+        }
+
+        public static ObjectifARealiser Objectif(int action, Position position)
+        {
+            return new ObjectifARealiser { PositionAAtteindre = position, ElementDESystemeAAccomplir = Nouvelles(position)[action] };
         }
     }
 

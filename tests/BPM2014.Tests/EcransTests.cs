@@ -1,61 +1,63 @@
-// Jobs of 001's screens that run outside WPF: a play made as the plays editor (new_systeme) makes it,
-// filed under a defence of its list, saved to its file and read back as the editor opens it; then, on
-// a copy of the template game, the shortlist's removal, the NBA draft picks of a new season and an
-// offer refused from the inbox.
+// Jobs of 001's screens that run outside WPF, on a copy of the template game: a play drawn in the plays
+// editor (new_systeme) on each of the match's formations, listed in the match's plays menu and played
+// in a quarter; the shortlist's removal, the NBA draft picks of a new season and an offer refused from
+// the inbox.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
+using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
-using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 using Xunit;
 
 namespace BPM2014.Tests
 {
-    public class EcransTests
+    public class EcransPartieTests : PartieTest
     {
+        public EcransPartieTests()
+        {
+            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 8, 1, 1, 0, 0);
+        }
+
         [Fact]
-        public void UnSystemeEnregistreSeRelitCommeLEditeurLeCree()
+        public void UnSystemeDeLEditeurEstAuMenuDuMatchEtSeJoue()
         {
             string dossier = Path.Combine(Path.GetTempPath(), "bpm2014-sys-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dossier, "tactiques", "systemes"));
+            string systemes = Directory.CreateDirectory(Path.Combine(dossier, "tactiques", "systemes")).FullName;
             string courant = Environment.CurrentDirectory;
             try
             {
                 Environment.CurrentDirectory = dossier;
-                // Filed under the editor's "2-3" line, as the editor maps its defence list.
-                int ligne = Array.IndexOf(DefensesSysteme.Textes, "NEWSYS_ZONE_23");
-                Systeme s = new Systeme { Nom = "Pick", FormationDepart = 2, TypeDeDefense = DefensesSysteme.Defenses[ligne] };
-                for (int j = 1; j <= 5; j++)
-                    s.AjouterObjectifToJoueur(j, new ObjectifARealiser { PositionAAtteindre = new Position(40 * j, 100), ElementDESystemeAAccomplir = new DeplacementOffensifSansBallon() });
-                s.AjouterObjectifToJoueur(4, new ObjectifARealiser { PositionAAtteindre = new Position(200, 30), ElementDESystemeAAccomplir = new Penetration() });
-                s.SaveToXML();
+                // A play on each formation of the editor's list, drawn by its canvas's clicks (ActionsSysteme)
+                // and saved as button_valider_Click (WPF) saves it, its DYN_systemes row (EF) written here:
+                // the point guard waits with the ball, dribbles 70 and shoots; the others wait, then cut 40.
+                for (int f = 0; f <= 1; f++)
+                {
+                    Systeme s = new Systeme { Nom = "Pick" + f, FormationDepart = f, TypeDeDefense = DefensesSysteme.Defenses[0] };
+                    for (int j = 1; j <= 5; j++)
+                        foreach (int[] clic in j == 1 ? new[] { new[] { 3, 150, 130 }, new[] { 1, 80, 130 }, new[] { 5, 80, 130 } } : new[] { new[] { 2, 30 * j, 60 }, new[] { 0, 30 * j, 100 } })
+                            s.AjouterObjectifToJoueur(j, ActionsSysteme.Objectif(clic[0], new Position(clic[1], clic[2])));
+                    s.SaveToXML();
+                    Executer("INSERT INTO DYN_systemes VALUES (" + (7 + f) + ", 'Pick" + f + "', " + f + ", '', 27, 0, 1, 0, 0)");
+                }
 
-                Systeme lu;
-                using (StreamReader r = new StreamReader(Path.Combine("tactiques", "systemes", "Pick.xml")))
-                    lu = (Systeme)new XmlSerializer(typeof(Systeme)).Deserialize(r);
-                Assert.Equal(new object[] { "Pick", 2, CONSTANTES.Systemes.Defenses_CONSTANTES.DEFENSE_ZONE_2_3, 4, 2 }, new object[] { lu.Nom, lu.FormationDepart, lu.TypeDeDefense, lu.JoueurQuiTire, lu.TypeDeFinDuSysteme });
-                Assert.Equal(ligne, DefensesSysteme.Ligne(lu.TypeDeDefense));
-                Assert.Equal(2, lu.ListeSequencesSysteme.ObjectifsJoueurs[4].Count);
-                Assert.IsType<Penetration>(lu.GetLastObjectif(4).ElementDESystemeAAccomplir);
-                Assert.Equal(200, lu.GetLastObjectif(4).PositionAAtteindre.X);
+                MatchJoue m = Match(systemes);
+                // The dribble takes 26 ticks at normal speed, the shot one. The match's plays menu lists
+                // each under its formation, defence line 0, 2-point finish, point guard.
+                Assert.Equal(new[] { 27, 27 }, m.Systemes.Select(s => s.GetDureeSystemeBase()));
+                for (int f = 0; f <= 1; f++)
+                    Assert.Equal(new[] { "Pick" + f }, m.ChercherTousLesSystemesSelonLeJoueurFormationFinEtDefense(1, 1, f, 0).Select(s => s.Nom));
+
+                Jouer(m, () => m.Score.GetQuartTempsActuel() > 1, 100000);
+                Assert.True(m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
             }
             finally
             {
                 Environment.CurrentDirectory = courant;
                 Directory.Delete(dossier, true);
             }
-        }
-    }
-
-    public class EcransPartieTests : PartieTest
-    {
-        public EcransPartieTests()
-        {
-            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 8, 1, 1, 0, 0);
         }
 
         [Fact]

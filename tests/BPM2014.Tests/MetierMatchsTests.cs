@@ -1,15 +1,7 @@
 // Part 004's live-match rules on a copy of the template game: the match between two of its teams
 // built by the program's own MatchEnDirect.Creer with the shipped plays, then the clocks, an injury on
 // court and the free throws of a foul.
-using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using BPM2014.Modules.matchs;
-using BPM2014_METIER.Calendrier;
-using BPM2014_METIER.Coachs;
-using BPM2014_METIER.Equipes;
-using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.ActionsPrecedentes;
 using BPM2014_METIER.Matchs.Joue;
@@ -19,18 +11,6 @@ namespace BPM2014.Tests
 {
     public class MetierMatchsTests : PartieTest
     {
-        // The user's team at home, ten-minute quarters, five fouls a player.
-        MatchJoue Match()
-        {
-            Equipe[] equipes = new Equipe[2];
-            Coach[] coachs = new Coach[2];
-            List<Joueur>[] joueurs = new List<Joueur>[2];
-            for (int e = 0; e < 2; e++)
-                equipes[e] = LireEquipe(e + 1, new DateTime(2013, 7, 1), out coachs[e], out joueurs[e]);
-            return MatchEnDirect.Creer(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), equipes, coachs, joueurs, 0, 10, 5,
-                MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
-        }
-
         [Theory]
         [InlineData(4, 0)]
         [InlineData(5, 2)]

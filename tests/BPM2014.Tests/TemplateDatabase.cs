@@ -9,6 +9,8 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
+using BPM2014.Modules.matchs;
+using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
@@ -158,6 +160,19 @@ namespace BPM2014.Tests
                     equipe.Listej.Add(j.EtatCivil.IdJoueur);
                 }
             }
+        }
+
+        // The match between the template's first two teams as MatchEnDirect.Creer builds it: the user's team at
+        // home, ten-minute quarters, five fouls a player, the plays of a folder (the shipped ones by default).
+        protected MatchJoue Match(string systemes = null)
+        {
+            Equipe[] equipes = new Equipe[2];
+            Coach[] coachs = new Coach[2];
+            List<Joueur>[] joueurs = new List<Joueur>[2];
+            for (int e = 0; e < 2; e++)
+                equipes[e] = LireEquipe(e + 1, new DateTime(2013, 7, 1), out coachs[e], out joueurs[e]);
+            return MatchEnDirect.Creer(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), equipes, coachs, joueurs, 0, 10, 5,
+                MatchEnDirect.ChargerSystemes(_c, systemes ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes")));
         }
 
         // The host's loop (Match_UC). When one of the user's players on court is sent off or injured,
