@@ -79,9 +79,20 @@ namespace BPM2014.Tests
         [Fact]
         public void SemaineDEntrainement_ChangeLesJoueursDeLEquipeCommeLeDitLePlan()
         {
-            // Wednesday: an hour of very intense speed work; Thursday: an hour of light 3-point work.
+            // Wednesday: an hour of very intense speed work; Thursday: an hour of light 3-point work; saved
+            // and read back by the training screen's statements, built as its WPF handlers build them (the
+            // slot's number directly followed by "AND"); its other statements run on Friday's slot 5.
+            Func<int, int, string> creneau = (heure, jour) => " WHERE equipe_id=1 AND heure=" + heure + "AND quand_jour=" + jour + " AND quand_mois=7 AND quand_annee=2013";
+            string seance = "heure=5AND date_jour=5 AND date_mois=7 AND date_annee=2013", joueur = " FROM DYN_equipe_session WHERE joueur_id=3 AND " + seance;
             Executer("INSERT INTO DYN_equipe_train (equipe_id, type, quand_jour, quand_mois, quand_annee, autre, heure, autre2) VALUES (1, 0, 3, 7, 2013, 0, 1, 2)");
             Executer("INSERT INTO DYN_equipe_train (equipe_id, type, quand_jour, quand_mois, quand_annee, autre, heure, autre2) VALUES (1, 2, 4, 7, 2013, 6, 2, 0)");
+            foreach (string sql in new[] { "SELECT COUNT(*) AS Nbr FROM DYN_equipe_train" + creneau(1, 3), "UPDATE DYN_equipe_train SET type=0,autre2=2, autre=0" + creneau(1, 3),
+                "UPDATE DYN_equipe_train SET type=2,autre2=0, autre=6" + creneau(2, 4), "UPDATE DYN_equipe_train SET type=3,autre2=0, autre=1" + creneau(5, 5),
+                "UPDATE DYN_equipe_train SET type=3, autre=1" + creneau(5, 5), "SELECT autre FROM DYN_equipe_train" + creneau(5, 5) + " ORDER BY autre DESC",
+                "DELETE FROM DYN_equipe_train" + creneau(5, 5), "SELECT * FROM DYN_equipe_session WHERE " + seance,
+                "SELECT COUNT(*) AS Nbr" + joueur, "SELECT type" + joueur, "SELECT intensite" + joueur })
+                Executer(sql);
+            Assert.Equal(new[] { "1,0,3,7,2013,0,1,2" }, Lignes("SELECT * FROM DYN_equipe_train" + creneau(1, 3)));
             Func<string, double[]> notes = sql => { var l = new List<double>(); using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader()) while (r.Read()) l.Add(r.GetDouble(0)); return l.ToArray(); };
             double[] vitesse = notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id");
             double[] troisPts = notes("SELECT attribut_3_points FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id");
