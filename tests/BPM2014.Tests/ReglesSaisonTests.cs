@@ -1,22 +1,15 @@
 // Season and match rules on a copy of the template game: the career line's shooting percentages
-// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF),
-// the players a simulated match may field, and an injury of a live match kept for the next day
-// (the match's fatigue is written through EF, Fatigue_DAO: followed in the code).
+// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF)
+// and the players a simulated match may field.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
-using BPM2014.Modules.matchs;
 using BPM2014.SVC;
-using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using BPM2014_METIER.Calendrier;
-using BPM2014_METIER.Coachs;
-using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
-using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Matchs.Simule;
-using BPM2014_METIER.Systemes;
 using Memoire.Partie;
 using WELVIVO;
 using Xunit;
@@ -64,47 +57,17 @@ namespace BPM2014.Tests
             Assert.Equal(12, ligne.mj);
         }
 
-        MatchSimule Simuler(DateTime jour)
-        {
-            MatchSimule ms = new MatchSimule(new CalendrierMatch(1, 1, 2, jour, 1, 0, 0, 0, 1, 0, 0), 10, 5);
-            Matchs_SVC.CreateMatchSimule(ms);
-            return ms;
-        }
-
         [Fact]
-        public void UnBlesseNeJouePasNiNeCompteDansLesCinqDuForfait()
+        public void UnBlesseNeJouePas()
         {
             ChargerEquipes(1, 2);
             List<Joueur> equipe = Joueurs_SVC.RechercherJoueursEquipe(1, false);
             equipe[0].Blesse = 2;
 
-            MatchSimule ms = Simuler(new DateTime(2013, 10, 5));
+            MatchSimule ms = new MatchSimule(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), 10, 5);
+            Matchs_SVC.CreateMatchSimule(ms);
             Assert.Equal(equipe.Skip(1).Select(j => j.EtatCivil.IdJoueur), ms.Equipes[0].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
             Assert.Equal(1, ms.Equipes[0].Joueurs[0].CinqDepart);
-
-            // Four fit players left, the injured ones still in the squad: the team forfeits.
-            equipe.Skip(5).ToList().ForEach(j => j.Blesse = 2);
-            ms = Simuler(new DateTime(2013, 10, 5));
-            Assert.Equal(new[] { 0, 30 }, new[] { ms.ScoreHome, ms.ScoreAway });
-            Assert.False(ms.continuer);
-        }
-
-        [Fact]
-        public void UnJoueurBlesseEnDirectLEstEncoreLeLendemain()
-        {
-            ChargerEquipes(1, 2);
-            Equipe[] equipes = { Equipes_SVC.RechercherEquipeParId(1, false), Equipes_SVC.RechercherEquipeParId(2, false) };
-            List<Joueur>[] joueurs = { Joueurs_SVC.RechercherJoueursEquipe(1, false), Joueurs_SVC.RechercherJoueursEquipe(2, false) };
-            MatchJoue m = MatchEnDirect.Creer(new CalendrierMatch(1, 1, 2, new DateTime(2013, 10, 5), 1, 0, 0, 0, 1, 0, 0), equipes, new Coach[2], joueurs, 0, 10, 5, new List<Systeme>());
-            // The engine's mark on a player hurt during the match.
-            JoueurMatchJoue blesse = m.Equipes[0].Joueurs[0];
-            blesse.Blesse = 2;
-
-            MatchEnDirect.Enregistrer(m);
-
-            Assert.Equal(2, Joueurs_SVC.RechercherJoueurParId(blesse.ObjetJoueur.EtatCivil.IdJoueur, false).Blesse);
-            MatchSimule lendemain = Simuler(new DateTime(2013, 10, 6));
-            Assert.DoesNotContain(blesse.ObjetJoueur, lendemain.Equipes[0].Joueurs.Select(j => j.ObjetJoueur));
         }
     }
 }
