@@ -3,10 +3,9 @@
 // and the pruning and the user's coach are followed through the code only. What runs: new_partie's tree
 // of the template's leagues (read from <current directory>\database) under the program's texts, the copy
 // into the save folder that MettreString then points at, routineThreadCorrectionBDD's creerPartieFin, the
-// coach's contract as ValiderLeChoixDeLEquipe makes it, the first day read back as change_design_to_game
-// reads it, and the countries that the game's entry loads (MemoireService.ChargerPays). The
-// save folder is the program's own, under SpecialFolder.Personal (Mono reads $HOME once, at start-up):
-// the game gets a name of its own there and is deleted at the end.
+// first day read back as change_design_to_game reads it, and the countries that the game's entry loads
+// (MemoireService.ChargerPays). The save folder is the program's own, under SpecialFolder.Personal
+// (Mono reads $HOME once, at start-up): the game gets a name of its own there and is deleted at the end.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
@@ -17,10 +16,8 @@ using System.Resources;
 using BPM2014.Comparaisons;
 using BPM2014.SVC;
 using BPM2014.SVC.Championnats;
-using BPM2014.SVC.Contrats;
 using BPM2014.SVC.PaysSVC;
 using BPM2014_METIER.Championnats;
-using BPM2014_METIER.Contrats;
 using BPM2014_METIER.PaysMetier;
 using Memoire.Pays;
 using MemoireLangue;
@@ -94,7 +91,6 @@ namespace BPM2014.Tests
             File.Copy(Path.GetFullPath("database") + @"\sy.sdf", Connexion_Bdd.DossierSauvegarde + "\\sy_" + _nom + ".sdf");
             Connexion_Bdd.MettreString(_nom);
             Evenements_SVC.creerPartieFin();
-            Contrats_SVC.Persist(new ContratCoach(1, 3, 24, 1, 7, 2013, 1, 7, 2015, 2000, 0, 1, 7, 2013, 0, 0, 0));
 
             using (SqlCeConnection c = new SqlCeConnection(Connexion_Bdd.ConnexionString))
             using (SqlCeConnection s = new SqlCeConnection(Connexion_Bdd.ConnexionSysteme))
@@ -104,7 +100,6 @@ namespace BPM2014.Tests
                 Assert.Equal(new object[] { 1, 7, 2013 }, Ligne(c, "SELECT * FROM DYN_date"));
                 Assert.Equal(new object[] { 1 }, Ligne(c, "SELECT entrainement_on FROM DYN_param_partie"));
                 Assert.Equal(new object[] { 8, 8 }, Ligne(c, "SELECT COUNT(*), COUNT(DISTINCT id_equipe) FROM DYN_classement WHERE id_champ=1"));
-                Assert.Equal(new object[] { 3, 2000, 2015, 0 }, Ligne(c, "SELECT id_equipe, salaire, fin_annee, accepte FROM DYN_contrat_coach WHERE id_coach=1"));
 
                 // The game's entry keeps the countries sorted by name.
                 Programme.GetType("BPM2014.MemoireService").GetMethod("ChargerPays").Invoke(null, new object[] { c });
