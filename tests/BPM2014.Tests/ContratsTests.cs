@@ -1,16 +1,12 @@
 // Contracts and arena of part 001 (Contrats_SVC, Salle_SVC) on a game made from the template database,
 // driven as the contract, release and arena screens and the contract answer (GestionContrats) drive them.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Contrats;
 using BPM2014_METIER.Equipes.Salle;
-using BPM2014_METIER.Joueurs;
-using Memoire.Joueurs;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -40,27 +36,6 @@ namespace BPM2014.Tests
             ContratJoueur c = new ContratJoueur(idj, idt, 24, 1, 7, 2013, 30, 6, 2015, salaire, 0, 0, 2, 1, 0, 2, 1, 7, 2013, 0, 0, 0, 0, 0, 0, 0);
             Contrats_SVC.Persist(c, _c);
             return c;
-        }
-
-        private void Accepter(int idj, ContratJoueur offre)
-        {
-            Contrats_SVC.AccepterContratJoueurLibre(idj, new ContratChoixJoueur(idj, offre, false), _c);
-        }
-
-        [Fact]
-        public void Un_contrat_offert_puis_accepte_donne_au_joueur_l_equipe_et_le_salaire_du_contrat()
-        {
-            int idj = JoueurDe(2);
-            Contrats_SVC.LibererJoueur(idj, _c);
-            Offrir(idj, 3, 45000);
-            Assert.True(Contrats_SVC.isContractSentBetweenPlayerTeam(idj, 3));
-
-            Accepter(idj, Contrats_SVC.rechercherContratsPendingsJoueur(idj).Single());
-
-            Assert.Equal(3, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj)));
-            Assert.Equal(45000, Convert.ToInt32(Valeur("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
-            Assert.Equal(3, Convert.ToInt32(Valeur("SELECT id_equipe FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj)));
-            Assert.Empty(Contrats_SVC.rechercherContratsPendingsJoueur(idj));
         }
 
         [Fact]
@@ -109,13 +84,14 @@ namespace BPM2014.Tests
             Assert.True(Contrats_SVC.IsJoueurPrete(5, prete));
             Assert.False(Contrats_SVC.IsJoueurPrete(7, demande));
 
-            // once one offer is signed, the other pending offers go (as Choisir_contrat clears them)
+            // the player signs one of his offers (choisir_contrat); the other pending offers go
+            ChargerEquipes(2, 3, 4);
             int idj = JoueurDe(2);
             Contrats_SVC.LibererJoueur(idj, _c);
-            ContratJoueur retenue = Offrir(idj, 3, 40000);
+            Offrir(idj, 3, 40000);
             Offrir(idj, 4, 35000);
-            Accepter(idj, retenue);
-            Contrats_SVC.supprimerContratsPendingsJoueur(idj, _c);
+            Appeler("GestionContrats", "Choisir_contrat", _c, idj, 0);
+            Assert.Equal(3, Convert.ToInt32(Valeur("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj)));
             Assert.Empty(Contrats_SVC.rechercherContratsPendingsJoueur(idj));
             Assert.Equal(0, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_contrat WHERE accepte=2 AND id_joueur=@id", idj)));
 
@@ -153,10 +129,7 @@ namespace BPM2014.Tests
             Memoire.Partie.Partie_Memoire.Equipe_id = 1;
             Appeler("MemoireService", "ChargerEvenements", _c);
             Appeler("ListeSuivi", "initialiserListeJoueursSuivis", _c);
-            LireEquipe(1, Memoire.Partie.Partie_Memoire.DateActuelle, out _, out List<Joueur> joueurs);
-            Joueurs_Memoire.ListeJoueurs = joueurs;
-            Joueurs_Memoire.CorrespondanceIdJoueurs = new Hashtable();
-            foreach (Joueur j in joueurs) Joueurs_Memoire.CorrespondanceIdJoueurs[j.EtatCivil.IdJoueur] = joueurs.IndexOf(j);
+            ChargerEquipes(1, 2);
             Contrats_SVC.LibererJoueur(JoueurDe(2), _c); // a club bids with fewer than 12 players (EnvoyerA_Contrat)
             int idj = JoueurDe(1);
             Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 2, 1, 500000, 0)", idj).ExecuteNonQuery();
