@@ -46,7 +46,7 @@ namespace BPM2014
                 ListeMessage message = (ListeMessage)vue.CurrentItem;
                 if (message == null) return;
 
-                int[] infos = new int[10];
+                int[] infos = null;
                 int type = 0;
                 SqlCeConnection connection = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                 connection.Open();
@@ -57,9 +57,7 @@ namespace BPM2014
                 if (trouve)
                 {
                     type = Convert.ToInt32(lecteur["type"]);
-                    int.TryParse(Convert.ToString(lecteur["info_comple"]), out infos[1]);
-                    for (int i = 2; i <= 9; i++)
-                        infos[i] = (lecteur["info" + i] == DBNull.Value) ? 0 : Convert.ToInt32(lecteur["info" + i]);
+                    infos = SVC.Messagerie_SVC.InfosMessage(lecteur);
                     show_messagerie.label_de.Text = Convert.ToString(lecteur["auteur"]);
                     show_messagerie.label_sujet.Text = Convert.ToString(lecteur["sujet"]);
                     show_messagerie.label_le.Text = (lecteur["date"] == DBNull.Value) ? "" : Convert.ToDateTime(lecteur["date"]).ToString("d", CultureInfo.CurrentCulture);

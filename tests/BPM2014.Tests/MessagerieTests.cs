@@ -1,9 +1,9 @@
-// The inbox reader (frmSaisiesBoutons.dataGrid1_SelectionChanged) on a copy of the template game: the
-// messages are stored as their writers store them (through EF, which doesn't run under Mono, so the rows
-// are written here), read back as the reader reads a row, and linked through its field map.
+// The inbox on a copy of the template game: messages sent as their senders send them
+// (Messagerie_SVC.envoyerEmail), then their row read and linked as the reader
+// (frmSaisiesBoutons.dataGrid1_SelectionChanged) reads and links it.
 using System;
-using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using BPM2014.SVC;
 using Xunit;
 
@@ -20,40 +20,25 @@ namespace BPM2014.Tests
             // 15 (prematch, a forfeit won): the losing team; 84 (Satisfaction_SVC, the fans on a
             // signing): the bad-news variant, then the player; 98 (Nba_DOMAINE, a draft pick): the
             // player, his team, the pick and the league.
-            Ecrire(15, idt.ToString(), 0, 0, 0, 0);
-            Ecrire(84, "1", idj, 0, 0, 0);
-            Ecrire(98, "", idj, idt, 9, idl);
+            DateTime date = new DateTime(2013, 8, 1);
+            Messagerie_SVC.envoyerEmail(date, "TITRE_LIGUE", "MESSAGE_FORFAIT_0", 15, idt);
+            Messagerie_SVC.envoyerEmail(date, "MESSAGE_AUTEUR_82", "MESSAGE_SUJET_84_1", 84, 1, idj);
+            Messagerie_SVC.envoyerEmail(date, "TITRE_DIRIGEANT", "TITRE_MESSAGE_98", 98, "", idj, idt, 9, idl);
 
             Assert.Equal(new[] { 0, idt, 0, 0 }, Liens(15));
             Assert.Equal(new[] { idj, 0, 0, 0 }, Liens(84));
             Assert.Equal(new[] { idj, idt, idl, 0 }, Liens(98));
         }
 
-        void Ecrire(int type, string infoComple, params int[] info2a5)
-        {
-            var cmd = Cmd("INSERT INTO DYN_messages (auteur, sujet, date, lu, type, info_comple, info2, info3, info4, info5, info6, info7, info8, info9) " +
-                "VALUES ('TITRE_DIRIGEANT', 'TITRE_LIGUE', '2013-08-01', 0, @id, @c, @i2, @i3, @i4, @i5, 0, 0, 0, 0)", type);
-            cmd.Parameters.AddWithValue("@c", infoComple);
-            for (int i = 0; i < 4; i++)
-                cmd.Parameters.AddWithValue("@i" + (i + 2), info2a5[i]);
-            cmd.ExecuteNonQuery();
-        }
-
-        // The player, team, league and match ids the reader links, from the row as it reads it.
+        // The player, team, league and match ids the reader links (AfficherTexteMessage).
         int[] Liens(int type)
         {
-            int[] infos = new int[10];
             using (IDataReader lecteur = Cmd("SELECT * FROM DYN_messages WHERE type=@id", type).ExecuteReader())
             {
                 lecteur.Read();
-                int.TryParse(Convert.ToString(lecteur["info_comple"]), out infos[1]);
-                for (int i = 2; i <= 9; i++)
-                    infos[i] = (lecteur["info" + i] == DBNull.Value) ? 0 : Convert.ToInt32(lecteur["info" + i]);
+                int[] infos = Messagerie_SVC.InfosMessage(lecteur);
+                return Messagerie_SVC.ChampsMessage(type).Select(champ => infos[champ]).ToArray();
             }
-            List<int> liens = new List<int>();
-            foreach (int champ in Messagerie_SVC.ChampsMessage(type))
-                liens.Add(infos[champ]);
-            return liens.ToArray();
         }
     }
 }

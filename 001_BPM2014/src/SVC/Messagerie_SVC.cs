@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows;
 using BPM2014.DAO;
 using WELVIVO;
@@ -57,6 +58,19 @@ namespace BPM2014.SVC
                     if (type >= 55 && type <= 73) return new int[] { 1, 0, 2, 0 };
                     return new int[] { 1, 2, 0, 0 };
             }
+        }
+
+        /// <summary>
+        /// A message's fields as the inbox reader reads its row: 1 = info_comple as a number (0 when
+        /// it is not one), 2..9 = info2..info9 (0 when empty); 0 stays 0, ChampsMessage's "none".
+        /// </summary>
+        public static int[] InfosMessage(IDataRecord lecteur)
+        {
+            int[] infos = new int[10];
+            int.TryParse(Convert.ToString(lecteur["info_comple"]), out infos[1]);
+            for (int i = 2; i <= 9; i++)
+                infos[i] = (lecteur["info" + i] == DBNull.Value) ? 0 : Convert.ToInt32(lecteur["info" + i]);
+            return infos;
         }
 
         /// <summary>
