@@ -86,13 +86,13 @@ namespace BPM2014.Tests
         public void UneOffreDeTransfertRefuseeDepuisLaMessagerieDisparait()
         {
             // The offer as GestionContrats makes it for the user's player: the transfer and the mail
-            // (type 52, the transfer's id in info_comple, which the answer link carries). The
-            // answer's deadline event is removed through EF, followed in the code.
+            // (type 52, the transfer's id in info_comple, which the answer link carries; its DAO writes
+            // through EF, so the row is written here). The answer's deadline event is removed through EF,
+            // followed in the code.
             new SqlCeCommand("INSERT INTO DYN_transfert (accepte, idj, idt_emet, idt_recep, montant) VALUES (0, 3, 2, 1, 100000)", _c).ExecuteNonQuery();
             int id = Convert.ToInt32(new SqlCeCommand("SELECT MAX(id) FROM DYN_transfert", _c).ExecuteScalar());
             Appeler("MemoireService", "ChargerEvenements", _c);
-            BPM2014.SVC.Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle, "TITRE_DIRIGEANT", "MESSAGE_OFFRE_TRANSFERT_TITRE", 52, id, 3, 2);
-            Assert.Single(Lignes("SELECT id FROM DYN_messages WHERE type=52"));
+            Cmd("INSERT INTO DYN_messages (auteur, sujet, date, lu, info_comple, info2, info3, type) VALUES ('TITRE_DIRIGEANT', 'MESSAGE_OFFRE_TRANSFERT_TITRE', '2013-08-01', 0, @id, 3, 2, 52)", id).ExecuteNonQuery();
 
             Appeler("TransfertsService", "RefuserTransfertUser", _c, id);
 

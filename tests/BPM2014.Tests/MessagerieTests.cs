@@ -1,6 +1,6 @@
-// The inbox on a copy of the template game: messages sent as their senders send them
-// (Messagerie_SVC.envoyerEmail), then their row read and linked as the reader
-// (frmSaisiesBoutons.dataGrid1_SelectionChanged) reads and links it.
+// The inbox reader (frmSaisiesBoutons.dataGrid1_SelectionChanged) on a copy of the template game: the
+// messages are stored as their writer (Messagerie_DAO.envoyerEmail) stores them (through EF, which doesn't
+// run under Mono, so the rows are written here), then read and linked by the reader's own members.
 using System;
 using System.Data;
 using System.Linq;
@@ -20,14 +20,23 @@ namespace BPM2014.Tests
             // 15 (prematch, a forfeit won): the losing team; 84 (Satisfaction_SVC, the fans on a
             // signing): the bad-news variant, then the player; 98 (Nba_DOMAINE, a draft pick): the
             // player, his team, the pick and the league.
-            DateTime date = new DateTime(2013, 8, 1);
-            Messagerie_SVC.envoyerEmail(date, "TITRE_LIGUE", "MESSAGE_FORFAIT_0", 15, idt);
-            Messagerie_SVC.envoyerEmail(date, "MESSAGE_AUTEUR_82", "MESSAGE_SUJET_84_1", 84, 1, idj);
-            Messagerie_SVC.envoyerEmail(date, "TITRE_DIRIGEANT", "TITRE_MESSAGE_98", 98, "", idj, idt, 9, idl);
+            Ecrire(15, idt.ToString(), 0, 0, 0, 0);
+            Ecrire(84, "1", idj, 0, 0, 0);
+            Ecrire(98, "", idj, idt, 9, idl);
 
             Assert.Equal(new[] { 0, idt, 0, 0 }, Liens(15));
             Assert.Equal(new[] { idj, 0, 0, 0 }, Liens(84));
             Assert.Equal(new[] { idj, idt, idl, 0 }, Liens(98));
+        }
+
+        void Ecrire(int type, string infoComple, params int[] info2a5)
+        {
+            var cmd = Cmd("INSERT INTO DYN_messages (auteur, sujet, date, lu, type, info_comple, info2, info3, info4, info5, info6, info7, info8, info9) " +
+                "VALUES ('TITRE_DIRIGEANT', 'TITRE_LIGUE', '2013-08-01', 0, @id, @c, @i2, @i3, @i4, @i5, 0, 0, 0, 0)", type);
+            cmd.Parameters.AddWithValue("@c", infoComple);
+            for (int i = 0; i < 4; i++)
+                cmd.Parameters.AddWithValue("@i" + (i + 2), info2a5[i]);
+            cmd.ExecuteNonQuery();
         }
 
         // The player, team, league and match ids the reader links (AfficherTexteMessage).

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Data.SqlServerCe;
 using BPM2014_METIER;
 using Transverse.Helper;
 using System.Reflection;
@@ -26,28 +25,35 @@ namespace BPM2014.DAO
         public void envoyerEmail(DateTime date, string auteur, string sujet,
             int type, string info_comple, int info2, int info3, int info4, int info5, int info6, int info7, int info8, int info9)
         {
-            // Any failure, including a failed insert, is logged and swallowed, so the caller never
+            // Any failure, including a failed save, is logged and swallowed, so the caller never
             // learns the message was not stored.
             try
             {
-                // A connection of its own per call, so the message is stored at once.
-                using (SqlCeConnection connexion = new SqlCeConnection(Connexion_Bdd.ConnexionString))
+                // context bdd
+                using (BM_databaseEntities entityContext = new BM_databaseEntities())
                 {
-                    connexion.Open();
                     // Every field is copied as given; unused info slots are stored exactly as the
-                    // caller passes them. A new message is unread (lu 0).
-                    SqlCeCommand cmd = new SqlCeCommand("INSERT INTO DYN_messages (auteur, sujet, date, lu, type, info_comple, info2, info3, info4, info5, info6, info7, info8, info9) " +
-                        "VALUES (@auteur, @sujet, @date, 0, @type, @info_comple, @info2, @info3, @info4, @info5, @info6, @info7, @info8, @info9)", connexion);
-                    cmd.Parameters.AddWithValue("@auteur", auteur);
-                    cmd.Parameters.AddWithValue("@sujet", sujet);
-                    cmd.Parameters.AddWithValue("@date", date);
-                    cmd.Parameters.AddWithValue("@type", type);
-                    cmd.Parameters.AddWithValue("@info_comple", info_comple);
-                    int[] infos = { info2, info3, info4, info5, info6, info7, info8, info9 };
-                    for (int i = 0; i < infos.Length; i++)
-                        cmd.Parameters.AddWithValue("@info" + (i + 2), infos[i]);
-                    cmd.ExecuteNonQuery();
-                    cmd.Dispose();
+                    // caller passes them.
+                    DYN_messages mail = new DYN_messages()
+                    {
+                        auteur = auteur,
+                        sujet = sujet,
+                        date = date,
+                        type = type,
+                        info_comple = info_comple,
+                        info2 = info2,
+                        info3 = info3,
+                        info4 = info4,
+                        info5 = info5,
+                        info6 = info6,
+                        info7 = info7,
+                        info8 = info8,
+                        info9 = info9
+                    };
+
+                    // A fresh context per call, so SaveChanges here commits only this one message.
+                    entityContext.DYN_messages.AddObject(mail);
+                    entityContext.SaveChanges();
                 }
             }
             catch (Exception e)
