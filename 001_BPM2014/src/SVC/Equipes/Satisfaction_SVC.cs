@@ -354,8 +354,7 @@ namespace BPM2014.SVC.Equipes
         }
 
         /// <summary>
-        /// Runs only when the starting place (Initial: last season's place, or the board's proposal
-        /// once the start-of-season meeting revised the objective) differs from the objective (Obj).
+        /// Runs only when the objective was revised during the season (Initial differs from Obj).
         /// Positions count from 1 as best, so a smaller number is a better finish.
         /// </summary>
         public static void modifierSatisfactionFinSaison(int idEquipe, int positionChampionnatFinale, int positionEuropeFinale, bool save_changes)

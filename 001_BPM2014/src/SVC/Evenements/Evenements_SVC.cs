@@ -240,9 +240,6 @@ namespace BPM2014.SVC
         /// Objectifs de championnat de chaque équipe pro : la place que lui donne son budget dans
         /// son championnat (1 + le nombre d'équipes plus riches). Plus objectivite_managers dépasse
         /// 1, plus les dirigeants peuvent viser haut (jusqu'à objectivite_managers - 1 places).
-        /// La place de départ est, comme à la réunion de début de saison, celle de la saison passée
-        /// dans ce championnat ; une équipe qui n'y a pas de place (montée, descendue) part de
-        /// l'objectif.
         /// </summary>
         public static void DefinirObjectifs(SqlCeConnection connev, int objectivite_managers)
         {
@@ -258,9 +255,8 @@ namespace BPM2014.SVC
                         int place = 1 + Equipes.Equipes_SVC.RechercherCountMeilleurBudget(c.id, e.IdEquipe);
                         if (objectivite_managers > 1)
                             place = Math.Max(1, place - rnd.Next(0, objectivite_managers));
-                        int depart = PlaceSaison(connev, e.IdEquipe, c.id);
                         Equipes.Objectifs_SVC.SupprimerObjectifs(e.IdEquipe, connev);
-                        BPM2014_METIER.Equipes.Objectif o = new BPM2014_METIER.Equipes.Objectif(e, place, 1, depart > 0 ? depart : place, 1);
+                        BPM2014_METIER.Equipes.Objectif o = new BPM2014_METIER.Equipes.Objectif(e, place, 1, place, 1);
                         o.Persist(connev);
                         e.Objectifs = o;
                     }
