@@ -816,7 +816,7 @@ namespace BPM2014.SVC
         {
             List<DYN_stat_archives> saisons = new List<DYN_stat_archives>();
             SqlCeCommand cmd = new SqlCeCommand("SELECT s.id_joueur, s.id_equipe, COUNT(*) AS mj, AVG(CAST(s.points AS FLOAT)) AS pts, SUM(s.tir_reussi) AS deuxpts, SUM(s.tir_tente) AS deuxpts_tentes, " +
-                "SUM(s.trois_pts_reussi) AS troispts, SUM(s.trois_pts_tente) AS troispts_tentes, SUM(s.lf_reussi) AS lf, SUM(s.lf_tente) AS lf_tentes, AVG(CAST(s.rebond_def + s.rebond_off AS FLOAT)) AS reb, " +
+                "SUM(s.trois_pts_reussi) AS troispts, SUM(s.trois_pts_tente) AS troispts_tentes, SUM(s.lf_reussi) AS lf, SUM(s.lf_tente) AS lf_tentes, AVG(CAST(s.rebond_def AS FLOAT)) AS reb, " +
                 "AVG(CAST(s.interception AS FLOAT)) AS inter, AVG(CAST(s.balle_perdue AS FLOAT)) AS bp, AVG(CAST(s.minute AS FLOAT)) AS mn, AVG(CAST(s.evaluation AS FLOAT)) AS eval, " +
                 "AVG(CAST(s.faute AS FLOAT)) AS faute, AVG(CAST(s.rebond_off AS FLOAT)) AS reboff, AVG(CAST(s.faute_provoquee AS FLOAT)) AS fautep, AVG(CAST(s.contre AS FLOAT)) AS contre, " +
                 "AVG(CAST(s.passe_decisive AS FLOAT)) AS passe FROM DYN_stat s, DYN_calendrier c WHERE s.match_id=c.match_id AND c.archives=0 AND c.date>=@debut GROUP BY s.id_joueur, s.id_equipe", connev);
