@@ -126,13 +126,15 @@ namespace BPM2014
         /// <summary>
         /// The created club starts with no player (its players were released); this fills its
         /// squad with generated players, as a youth squad is completed, up to 15. Nothing is in
-        /// memory yet at a new career, so the leagues, countries, clubs and players the generator
-        /// reads are loaded first.
+        /// memory yet at a new career, so the game's date (the one entering the game will read back
+        /// from DYN_date: 1 July of the start year, at 01:00), and the leagues, countries, clubs and
+        /// players the generator reads are set first.
         /// </summary>
         public static void GenererJoueursDefauts(int equipeid)
         {
             try
             {
+                Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(frmSaisiesBoutons.AnneeDebut, 7, 1, 1, 0, 0);
                 SqlCeConnection conn = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                 conn.Open();
                 SqlCeCommand cmd = new SqlCeCommand("SELECT championnat_id FROM DYN_equipe WHERE id_equipe=@idequipe", conn);
