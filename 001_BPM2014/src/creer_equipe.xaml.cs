@@ -60,7 +60,7 @@ namespace BPM2014
             {
                 SqlCeConnection conn = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                 conn.Open();
-                IDbCommand cmd = new SqlCeCommand("SELECT id, nom_championnat FROM DYN_championnat WHERE id IN (SELECT championnat_id FROM DYN_equipe) ORDER BY nom_championnat ASC", conn);
+                IDbCommand cmd = new SqlCeCommand("SELECT id, nom_championnat FROM DYN_championnat WHERE type=0 AND id IN (SELECT championnat_id FROM DYN_equipe) ORDER BY nom_championnat ASC", conn);
                 IDataReader r = cmd.ExecuteReader();
                 while (r.Read())
                 {
