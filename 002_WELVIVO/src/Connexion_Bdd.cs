@@ -43,6 +43,7 @@ namespace WELVIVO {
                 // Stored before the builder runs, so getEntityconnection uses this name even if
                 // building the connection below fails.
                 _nomPartie = nomPartie;
+                _entrees++;
                 EntityConnectionStringBuilder entityBuilder = new EntityConnectionStringBuilder();
                 entityBuilder.Metadata = "res://*/BM_database.csdl|res://*/BM_database.ssdl|res://*/BM_database.msl";
                 entityBuilder.Provider = "System.Data.SqlServerCe.4.0";
@@ -56,23 +57,25 @@ namespace WELVIVO {
 
         /// <summary>
         /// One connection per thread, built lazily from _nomPartie at first use, and built again
-        /// once _nomPartie has changed (another game loaded or created), so that the thread then
-        /// reads and writes the new game's file.
+        /// after each game entry (a game loaded or created, even under the same name), so that the
+        /// thread then reads and writes the entered game's file on a new context.
         /// </summary>
         [ThreadStaticAttribute]
         protected static EntityConnection current;
         /// <summary>
-        /// The game whose file current was built for.
+        /// Game entries so far (SetEntityConnectionString, through MettreString), and the one
+        /// current was built for.
         /// </summary>
+        protected static int _entrees;
         [ThreadStaticAttribute]
-        protected static string currentNomPartie;
+        protected static int currentEntree;
         /// <summary>
         /// Independent of ConnexionBddEntity; only the game name is shared. If _nomPartie is still
         /// empty the file name becomes .sdf in the save folder.
         /// </summary>
         public static EntityConnection getEntityconnection()
         {
-            if (current == null || currentNomPartie != _nomPartie)
+            if (current == null || currentEntree != _entrees)
             {
                 EntityConnectionStringBuilder entityBuilder = new EntityConnectionStringBuilder();
                 entityBuilder.Metadata = "res://*/BM_database.csdl|res://*/BM_database.ssdl|res://*/BM_database.msl";
@@ -81,7 +84,9 @@ namespace WELVIVO {
                     + System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\Renvolor Studios\\Basketball Pro Management 2014\\"
                     + _nomPartie + ".sdf;Password=YOUR_DB_PASSWORD;Persist Security Info=True";
                 current = new EntityConnection(entityBuilder.ToString());
-                currentNomPartie = _nomPartie;
+                currentEntree = _entrees;
+                // The thread's context was built on the old connection: it goes with it.
+                currentEntite = null;
             }
             return (current);
         }
@@ -120,12 +125,12 @@ namespace WELVIVO {
         /// <summary>
         /// Lazily creates one context per thread on that thread's connection; every call on the
         /// same thread returns the same context and its tracked entities until reset, or until
-        /// the connection is built again for another game, which gives a new context on it.
+        /// the connection is built again at a game entry, which gives a new context on it.
         /// </summary>
         public static BM_databaseEntities getCurrentEntityContext()
         {
             EntityConnection connexion = getEntityconnection();
-            if (currentEntite == null || currentEntite.Connection != connexion)
+            if (currentEntite == null)
             {
                 currentEntite = new BM_databaseEntities(connexion);
             }

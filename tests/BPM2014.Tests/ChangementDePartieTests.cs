@@ -1,22 +1,26 @@
-// Back to the menu, then another game: the EF connection of the window's thread (through which every
-// BM_databaseEntities of that thread reads and writes) follows the game MettreString points at.
-using System.Data.EntityClient;
+// Each game entry (MettreString), another save or the same again, gives the window's thread a new EF
+// connection to it and drops its context for a new one (no EF model loads under Mono: one is put there).
+using System.Runtime.Serialization;
 using WELVIVO;
 using Xunit;
 
 namespace BPM2014.Tests
 {
-    public class ChangementDePartieTests
+    public class ChangementDePartieTests : Connexion_Bdd
     {
         [Fact]
-        public void LaConnexionEntityDuThreadSuitLaPartieChargee()
+        public void ChaqueEntreeDonneAuThreadUneConnexionEtUnContexteNeufs()
         {
-            Connexion_Bdd.MettreString("Premiere");
-            Assert.Contains(@"\Premiere.sdf;", Connexion_Bdd.getEntityconnection().ConnectionString);
-            Connexion_Bdd.MettreString("Seconde");
-            EntityConnection seconde = Connexion_Bdd.getEntityconnection();
+            MettreString("Premiere");
+            Assert.Contains(@"\Premiere.sdf;", getEntityconnection().ConnectionString);
+            MettreString("Seconde");
+            var seconde = getEntityconnection();
             Assert.Contains(@"\Seconde.sdf;", seconde.ConnectionString);
-            Assert.Same(seconde, Connexion_Bdd.getEntityconnection());
+            currentEntite = (BM_databaseEntities)FormatterServices.GetUninitializedObject(typeof(BM_databaseEntities));
+            Assert.Same(currentEntite, getCurrentEntityContext());
+            MettreString("Seconde");
+            Assert.NotSame(seconde, getEntityconnection());
+            Assert.Null(currentEntite);
         }
     }
 }
