@@ -48,6 +48,8 @@ namespace BPM2014.Tests
             DYN_stat_archives saison = Evenements_SVC.MoyennesSaison(_c, new DateTime(2013, 7, 1)).Single();
             Assert.Equal(new double?[] { 40, 40, null }, new[] { saison.deuxpts, saison.troispts, saison.LF });
             Assert.Equal(2, saison.mj);
+            // 2 defensive and 1 offensive rebounds a game: the career grid shows Reb + RebOff, 3.0.
+            Assert.Equal(new double?[] { 2, 1 }, new[] { saison.Reb, saison.RebOff });
 
             // Added to the line of his 10 earlier games at the club: a season without free throws
             // leaves that percentage as it was.
