@@ -49,8 +49,12 @@ namespace BPM2014
                         if (Match_UC._match!=null){
                             lock (Match_UC._match)
                             {
+                                // l'invité prend le match de l'hôte ; l'hôte y prend les coups de l'invité
                                 SerialisationInfoMatch info = (SerialisationInfoMatch)s;
-                                Match_UC._match = info.m;
+                                if (isHost)
+                                    BPM2014.Modules.matchs.MatchEnDirect.AppliquerCoupsInvite(Match_UC._match, info.m);
+                                else
+                                    Match_UC._match = info.m;
                                 Match_UC.MajDonneesReseau(true);
                             }
                         }

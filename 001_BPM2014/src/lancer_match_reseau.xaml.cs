@@ -33,6 +33,7 @@ namespace BPM2014
         {
             try
             {
+                ThreadClientMatch.isHost = _isHost;
                 if (_isHost)
                 {
                     // on se met en écoute sur le port hostMatch, puis on se connecte à l'endpoint de

@@ -93,43 +93,37 @@ namespace BPM2014.Tests
 
         // Job 63: the host builds the match of the online game (its two teams as they travel with it, here
         // the template's first two) with the plays of the game in play, as lancer_match_reseau.Depart reads
-        // them from Connexion_Bdd (here a save named Partie_test), and sends it; the guest reads it.
+        // them from Connexion_Bdd (here a save named Partie_test), and sends it; the guest reads it, plans its
+        // sixth player in for its first (effectifmatch's Changement), asks for a time-out (Match_UC) and sends
+        // it back while the host (reseau, as Match_UC sets it) has played on: the host keeps its clock and
+        // score, takes the guest's moves (routineEcouteMatch), and its computer leaves the guest's team alone.
         [Fact]
-        public void MatchEnReseau_LeMatchDeLHoteArriveChezLInvite()
+        public void MatchEnReseau_LeMatchDeLHoteArriveChezLInviteEtSesCoupsChezLHote()
         {
             MatchJoue m = MatchEnLigne(out Classes.Partie p);
+            m.reseau = true;
             Assert.Equal(6, m.Systemes.Count);
             Assert.Equal(p.JoueursInvite.Select(j => j.joueur_nom), m.Equipes[1].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
             Jouer(m, () => m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
+            Func<MatchJoue, string> etat = x => x.Score.TempsEcoule + " " + x.Score.GetPointsHome() + "-" + x.Score.GetPointsAway()
+                + string.Join(",", x.Equipes.SelectMany(e => e.Joueurs).Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
 
-            MatchJoue recu = Envoyer(m);
-            Assert.Equal(m.Score.GetPointsHome(), recu.Score.GetPointsHome());
-            Assert.Equal(m.Score.GetPointsAway(), recu.Score.GetPointsAway());
-            for (int e = 0; e < 2; e++)
-                Assert.Equal(m.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom), recu.Equipes[e].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
-        }
+            MatchJoue invite = Envoyer(m);
+            Assert.Equal(etat(m), etat(invite));
+            List<int> ids = invite.Equipes[1].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur).ToList();
+            invite.Score.Changement[1][0] = 6;
+            invite.Score.TempsMortDemande = 1;
 
-        // Job 63, the guest's moves: once the game is on, the guest, on its screen (Match_UC, rank 1), plans
-        // its sixth player in for its first (effectifmatch's Changement) and asks for a time-out, and sends
-        // its match; the host goes on from the match it receives (routineEcouteMatch, MajDonneesReseau): by
-        // the time-out, the substitute is on.
-        [Fact]
-        public void MatchEnReseau_LeChangementEtLeTempsMortDeLInviteArriventChezLHote()
-        {
-            MatchJoue m = MatchEnLigne(out _);
-            Jouer(m, () => m.Score.TempsEcoule > 0);
-            m.Score.UserId = 1;
-            int sortant = m.Equipes[1].Joueurs[0].ObjetJoueur.EtatCivil.IdJoueur, entrant = m.Equipes[1].Joueurs[5].ObjetJoueur.EtatCivil.IdJoueur;
-            m.Score.Changement[1][0] = 6;
-            m.Score.TempsMortDemande = 1;
-
-            MatchJoue hote = Envoyer(m);
-            hote.Score.UserId = 0;
-            Jouer(hote, () => hote.Score.TempsmortAway < 2);
-            Assert.Equal(1, hote.Score.TempsmortAway);
-            List<int> terrain = hote.Equipes[1].Joueurs.Take(5).Select(j => j.ObjetJoueur.EtatCivil.IdJoueur).ToList();
-            Assert.Contains(entrant, terrain);
-            Assert.DoesNotContain(sortant, terrain);
+            Jouer(m, () => m.Score.TempsEcoule > invite.Score.TempsEcoule + 20000);
+            string hote = etat(m);
+            MatchEnDirect.AppliquerCoupsInvite(m, Envoyer(invite));
+            Assert.Equal(hote, etat(m));
+            Jouer(m, () => m.Score.TempsmortAway < 2);
+            List<int> terrain = m.Equipes[1].Joueurs.Take(5).Select(j => j.ObjetJoueur.EtatCivil.IdJoueur).ToList();
+            Assert.Contains(ids[5], terrain);
+            Assert.DoesNotContain(ids[0], terrain);
+            Jouer(m, () => m.Score.GetQuartTempsActuel() > 2);
+            Assert.Equal(terrain, m.Equipes[1].Joueurs.Take(5).Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
         }
 
         // The host's match (MatchEnDirect.Creer, as Depart calls it) of a game whose teams are the

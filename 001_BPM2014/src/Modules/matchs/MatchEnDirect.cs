@@ -235,6 +235,41 @@ namespace BPM2014.Modules.matchs
         }
 
         /// <summary>
+        /// Chez l'hôte, qui garde son match (horloge, score, ses propres coups), ce que l'écran de
+        /// l'invité a changé à son équipe (rang 1) dans le match qu'il envoie : ses changements
+        /// prévus, sa demande de temps mort, sa tactique et celle de chaque joueur. Les joueurs sont
+        /// retrouvés par leur id, l'hôte ayant pu faire des changements depuis la copie de l'invité.
+        /// </summary>
+        public static void AppliquerCoupsInvite(MatchJoue m, MatchJoue recu)
+        {
+            EquipeMatchJoue equipe = m.Equipes[1], envoyee = recu.Equipes[1];
+            if (recu.Score.TempsMortDemande == 1 && m.Score.TempsMortDemande < 0 && recu.Score.TempsmortAway == m.Score.TempsmortAway)
+                m.Score.TempsMortDemande = 1;
+            equipe.DureePossession = envoyee.DureePossession;
+            equipe.Type_formation = envoyee.Type_formation;
+            equipe.DistanceTirs = envoyee.DistanceTirs;
+            equipe.TypeDefense = envoyee.TypeDefense;
+            Array.Clear(m.Score.Changement[1], 0, 5);
+            for (int i = 0; i < envoyee.NbJoueur; i++)
+            {
+                JoueurMatchJoue j = envoyee.Joueurs[i];
+                int rang = equipe.RechercherRangJoueurAPartirDeLId(j.ObjetJoueur.EtatCivil.IdJoueur);
+                JoueurMatchJoue joueur = equipe.Joueurs[rang];
+                joueur.TroisPtsAutorisation = j.TroisPtsAutorisation;
+                joueur.DeuxptsAutorisation = j.DeuxptsAutorisation;
+                joueur.PenetrationAutorisation = j.PenetrationAutorisation;
+                joueur.TirInterieurAutorisation = j.TirInterieurAutorisation;
+                joueur.AgressiviteDefensive = j.AgressiviteDefensive;
+                // un joueur que l'hôte a changé de rang depuis garde le poste défendu qu'il lui a donné
+                if (rang == i)
+                    joueur.DefenseurPoste = j.DefenseurPoste;
+                int entrant = i < 5 ? recu.Score.Changement[1][i] - 1 : -1;
+                if (entrant >= 0 && rang < 5)
+                    m.Score.Changement[1][rang] = equipe.RechercherRangJoueurAPartirDeLId(envoyee.RechercherIdJoueurAPartirDuRang(entrant)) + 1;
+            }
+        }
+
+        /// <summary>
         /// Le match terminé tel que Matchs_SVC l'enregistre : score, statistiques de chaque joueur,
         /// évaluations (le vainqueur compté comme tel) et homme du match, comme un match simulé.
         /// </summary>

@@ -18,11 +18,11 @@ namespace BPM2014
     /// changements et la fin du match, enregistrée comme un match simulé. checkBox1 est cochée
     /// quand l'utilisateur quitte le match (frmSaisiesBoutons.RetourMatch). En réseau, l'hôte fait
     /// avancer le match et l'envoie ; l'invité envoie le sien quand il y prévoit un changement ou
-    /// demande un temps mort, et l'hôte repart de celui-ci (ThreadClientMatch.routineEcouteMatch).
+    /// demande un temps mort, et l'hôte y prend ses coups (ThreadClientMatch.routineEcouteMatch).
     /// </summary>
     public partial class Match_UC : UserControl
     {
-        /// <summary>Le match en cours (lu par les panneaux, remplacé par ThreadClientMatch en réseau).</summary>
+        /// <summary>Le match en cours (lu par les panneaux, remplacé par ThreadClientMatch chez l'invité).</summary>
         public static MatchJoue _match;
 
         /// <summary>L'écran du match en cours, que MajDonneesReseau rafraîchit.</summary>
@@ -321,7 +321,8 @@ namespace BPM2014
 
         /// <summary>
         /// Un joueur reçoit le match de l'autre (ThreadClientMatch) : l'invité celui que l'hôte fait
-        /// avancer, l'hôte celui où l'invité a joué ses coups, dont il repart. L'écran passe au match reçu.
+        /// avancer, auquel l'écran passe ; l'hôte celui où l'invité a joué ses coups, qu'il a pris
+        /// dans le sien.
         /// </summary>
         public static void MajDonneesReseau(bool recu)
         {

@@ -25,6 +25,10 @@ namespace BPM2014_METIER.Matchs.Joue
     [Serializable()]
     public class MatchJoue : Match
     {
+        /// <summary>
+        /// A network match, played on the host: the team that is not the user's is the guest's,
+        /// which its own player runs, so the computer makes none of its decisions.
+        /// </summary>
         public bool reseau = false;
 
 
@@ -1854,10 +1858,12 @@ namespace BPM2014_METIER.Matchs.Joue
         /// Substitutions for the computer-controlled team, in order of priority: first ejected and
         /// injured players, then foul trouble, then poor recent play, then time on court, then
         /// tiredness. nb_remp carries the running count, so later rules make fewer changes once
-        /// earlier ones have made some.
+        /// earlier ones have made some. None in a network match (reseau).
         /// </summary>
         public void FaireLesChangementsDeLIA()
         {
+            if (reseau)
+                return;
             try
             {
                 int autre_rang = Match.GetEquipeAutre(this.Score.UserId);
@@ -2489,10 +2495,12 @@ namespace BPM2014_METIER.Matchs.Joue
         /// <summary>
         /// The order matters. ChangerAgressiviteIA returns the base aggressiveness, which
         /// ChangerAgressiviteQuandTropFautes then uses. The defence is changed before
-        /// PasserToutTerrainIA reads it.
+        /// PasserToutTerrainIA reads it. None in a network match (reseau).
         /// </summary>
         private void FaireLesTactiquesDeLIA()
         {
+            if (reseau)
+                return;
             try
             {
                 int rang_equipe = Match.GetEquipeAutre(Score.UserId);
