@@ -95,10 +95,21 @@ namespace BPM2014
         /// serveur, qui répond à l'invité avant de prévenir l'hôte. Chacun écoute d'abord sur son port
         /// de match ; l'invité accepte l'hôte puis se connecte à lui, l'hôte se connecte à l'invité
         /// puis l'accepte. L'hôte peut arriver avant que l'invité écoute : il réessaie tant que
-        /// l'invité refuse, 10 secondes au plus.
+        /// l'invité refuse, 10 secondes au plus. La connexion d'un match précédent est d'abord
+        /// fermée : son écoute, restée dans Receive, s'arrête.
         /// </summary>
         public static void ConnecterAuMatch(bool hote, string ip, int port)
         {
+            _stop = true;
+            if (_serveur != null)
+            {
+                _serveur.Stop();
+                _autreConnexion?.Close();
+                _clientMatch?.Close();
+                _EcouteMatchThread?.Join();
+                _EcouteMatchThread2?.Join();
+            }
+            _infosMatch = null;
             _serveur = new TcpListener(IPAddress.Parse(getLocalIp()), hote ? ClientServices.PortMatchHost : ClientServices.PortMatchInvite);
             _serveur.Start();
             if (!hote)

@@ -84,9 +84,9 @@ namespace BPM2014
                     // l'autre est l'host il est donc en écoute sur son portMatchHost
                     // on commence sur mettre en écoute sur son hostMatch ( nos systemes vont atterir là symboliquement)
                     // ensuite on se connecte au portHostMatch du joueur
-                    ThreadClientMatch._stop = false;
                     ThreadClientMatch.type = "invite";
                     ThreadClientMatch.ConnecterAuMatch(false, _p.IP_autre, _p.Port_autre);
+                    ThreadClientMatch._stop = false;
 
 
                     ThreadClientMatch._EcouteMatchThread2 = new Thread(ThreadClientMatch.routineEcouteMatch);

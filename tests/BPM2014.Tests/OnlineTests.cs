@@ -172,7 +172,8 @@ namespace BPM2014.Tests
         // lancer_match_reseau.Depart's connection, the host through the program (ThreadClientMatch), the guest
         // by hand. The guest first: it listens, accepts the host and connects back at once. The host first:
         // refused by the guest, it tries again while already listening, so that the guest's link to it may
-        // even come before the guest listens. Each side then holds the other's link.
+        // even come before the guest listens. Each side then holds the other's link. The second match, on
+        // the same port, closes the first one's links itself.
         [Fact]
         public void LeMatchSeConnecteQuelQueSoitLePremier()
         {
@@ -180,9 +181,9 @@ namespace BPM2014.Tests
             string ip = ThreadClientMatch.getLocalIp();
             try
             {
-                foreach (bool hotePremier in new[] { false, true })
+                ClientServices.PortMatchHost = PortLibre(ip);
+                foreach (bool hotePremier in new[] { true, false })
                 {
-                    ClientServices.PortMatchHost = PortLibre(ip);
                     int portInvite = PortLibre(ip);
                     TcpListener invite = new TcpListener(IPAddress.Parse(ip), portInvite);
                     TcpClient versHote = null;
@@ -203,9 +204,6 @@ namespace BPM2014.Tests
                         Assert.Equal(s.RemoteEndPoint, ThreadClientMatch._clientMatch.Client.LocalEndPoint);
                     }
                     invite.Stop();
-                    ThreadClientMatch._serveur.Stop();
-                    ThreadClientMatch._autreConnexion.Close();
-                    ThreadClientMatch._clientMatch.Close();
                 }
             }
             finally
