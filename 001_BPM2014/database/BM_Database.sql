@@ -1410,37 +1410,42 @@ CREATE TABLE STA_tactiques (
 );
 
 -- Seed data: the template game, the smallest world a new game accepts: in France one men's league of eight
--- clubs of twelve players with its youth league (one youth team of five per club) and one national cup;
+-- clubs of twelve players with its youth league (one youth team of five per club), below it a second
+-- division of two clubs of twelve players, and one national cup;
 -- in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two conferences); in
 -- nineteen other countries the first divisions that the European cups' qualification reads (four or six
 -- clubs of twelve players each, 80 in all: with France's 8, the 88 clubs of the three cups' first season);
 -- and the Euroleague, the Eurocup and the Eurochallenge with that season's clubs. It has three parts:
 -- 1. the world, written row by row: the game's date and settings, the countries, and for each league its
 --    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts
---    (the NBA's, the NCAA's and the European leagues' leagues, rules, divisions and conferences only); the
---    European cups;
--- 2. the clubs of the leagues made in bulk (the NBA, the NCAA and the European leagues): one row a club in
---    club_genere, from which its DYN_equipe row, its coach, its players (from the rank and position
---    profiles) with their contracts, its league's division or conference rows and its first European cup
---    are made;
+--    (the NBA's, the NCAA's, the European leagues' and France's second division's leagues, rules, divisions
+--    and conferences only); the European cups;
+-- 2. the clubs of the leagues made in bulk (the NBA, the NCAA, the European leagues and France's second
+--    division): one row a club in club_genere, from which its DYN_equipe row, its coach, its players (from
+--    the rank and position profiles) with their contracts, its league's division or conference rows and its
+--    first European cup are made;
 -- 3. made at the end from parts 1 and 2, for every league and club: the youth leagues' rules, the youth
 --    teams and their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets,
 --    standings.
 -- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next free id_equipe below 326:
--- 9-88 are the European leagues', 326-355 the NBA's, NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's),
--- its coach (DYN_coach, the next id_coach), its players (DYN_joueur, the next joueur_id; at least ten, whose
--- names part 3 gives the youth players) and one running contract for each (DYN_contrat, accepte 0, the next
--- id); or, for a league of many clubs, a club_genere row in part 2 (whose players and contracts take the
--- ids after part 1's). Its logo ships blank as images/logos/Clubs/<abrev_logo>.png and .jpg. Part 3 does
--- the rest.
--- To add a league: its DYN_championnat row (id below 150, type 0, abreviation_logo with a blank
--- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row, its clubs and, if its clubs have youth
--- teams, its youth league (type = the league's id). The ids that the European cups' qualification names
--- (2, 5, 10, 11, 12, 16, 18, 19, 20, 21, 24, 25, 36, 40, 41, 45, 46, 54, 56) are first divisions whose
--- play-offs end after New Year (their final standings). A new country: its DYN_pays row, whose abreviation
--- has PAYS_, NATION_ and NATION_..._1 texts in BPM.resx and a blank flag images/pays/<abreviation>.png
--- (also the logo of its cup), and, if it plays one, its cup (one sta_coupe row, its rounds in
--- STA_calendrier_coupe numbered from 1, with team counts its clubs fill).
+-- 9-88 are the European leagues', 89-90 France's second division's, 326-355 the NBA's,
+-- NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's), its coach (DYN_coach, the next id_coach), its players
+-- (DYN_joueur, the next joueur_id; at least ten, whose names part 3 gives the youth players) and one running
+-- contract for each (DYN_contrat, accepte 0, the next id); or, for a league of many clubs, a club_genere row
+-- in part 2 (whose players and contracts take the ids after part 1's). Its logo ships blank as
+-- images/logos/Clubs/<abrev_logo>.png and .jpg. Part 3 does the rest.
+-- To add a league: its DYN_championnat row (id below 150, type 0, division 1 for its country's first
+-- division, one more for each division below it, abreviation_logo with a blank
+-- images/logos/Ligues/<abreviation_logo>.png), its DYN_regles row (the promu_nb first of a division go up and
+-- the relegue_nb last of the one above go down, Evenements_SVC.MonteeDescente), its clubs and, if its clubs
+-- have youth teams, its youth league (type = the league's id, division 0: it is none of the professional
+-- divisions, of which NouvellePartie_SVC counts the first ones for the European cups). Play-offs that end after
+-- New Year file a league's final standings under the season's first year, where the cups' qualification, the
+-- promotions and the coaches' end of season read them; the ids that the cups' qualification names (2, 5, 10,
+-- 11, 12, 16, 18, 19, 20, 21, 24, 25, 36, 40, 41, 45, 46, 54, 56) are first divisions. A new country: its
+-- DYN_pays row, whose abreviation has PAYS_, NATION_ and NATION_..._1 texts in BPM.resx and a blank flag
+-- images/pays/<abreviation>.png (also the logo of its cup), and, if it plays one, its cup (one sta_coupe row,
+-- its rounds in STA_calendrier_coupe numbered from 1, with team counts its clubs fill).
 -- Part 1 gives the identity keys explicitly (SQL CE would take them inside SET IDENTITY_INSERT ON/OFF);
 -- parts 2 and 3 are written in SQLite's SQL, which the build runs.
 
@@ -1507,19 +1512,25 @@ INSERT INTO DYN_pays VALUES (20, 'Republique Tcheque', 'Tcheques', 'CZE');
 INSERT INTO DYN_pays VALUES (21, 'Bosnie', 'Bosniens', 'BOS');
 
 -- ---------------------------------------------------------------------------------------------------
--- France: league 1, its youth league 3, cup 1
+-- France: league 1, its youth league 3, the second division 4 (whose clubs part 2 makes), cup 1
 
 -- DYN_championnat: one first-division men's league (id 1 is none of the special ids 42, 44, 47, 49, 50,
--- 71, nor one that the European cups' qualification reads), and its youth league (type = the league's
--- id, whose clubs' youth teams play it)
+-- 71, nor one that the European cups' qualification reads), its youth league (type = the league's id,
+-- whose clubs' youth teams play it; division 0, no professional division) and the second division below it
 -- (id, championnat_pays, nom_ligue, abreviation_championnat, nom_championnat, division, creation, president, abreviation_logo, sous_ligue, joue, reputation, sexe, type, fake_name)
 INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championnat de France', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 10, 0, 0, 'Ligue Valmorienne');
-INSERT INTO DYN_championnat VALUES (3, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
+INSERT INTO DYN_championnat VALUES (4, 1, 'Ligue Valmorienne 2', 'LVB2', 'Championnat de France 2', 2, 1952, 'Armand Ferrol', 'lvb', 0, 1, 6, 0, 0, 'Ligue Valmorienne 2');
+INSERT INTO DYN_championnat VALUES (3, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 0, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
 
--- DYN_regles: a double round robin (match_nb = rounds) starting the first Saturday of October, no playoffs,
--- no promotion or relegation (its youth league's are made from it in part 3)
+-- DYN_regles: a double round robin (match_nb = rounds) on Saturdays, whose matchdays from 20 December to
+-- 2 January wait until after them (ChampionnatRegulier_DOMAINE.CreerCalendrierChampionnat), then a final
+-- of the first two (best of three) that ends after New Year, so that the final standings are filed under
+-- the season's first year (ChampionnatRegulier_DOMAINE.Playoffs); the first division from October, its last
+-- going down, its youth league's rules made from it in part 3; the second division from mid-December, its
+-- first going up
 -- (ligue_id, quart_temps, faute_max, usa_max, etranger_max, playoff_nb_equipe, promu_nb, relegue_nb, match_nb, sous_ligue, playoff_match, playoff_finale, playoff_finale_lieu, type_promu1, type_promu2, type_promu3, ecart_match, debut_championnat)
-INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 0, 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
+INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 2, 0, 1, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
+INSERT INTO DYN_regles VALUES (4, 10, 5, 2, 3, 2, 1, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-12-14 00:00:00');
 
 -- sta_coupe: the country's cup; Coupe_SVC joins this one row with each of its rounds
 -- (id_coupe, nb_equipe, prime_finale, nb_match, nom_coupe, lieu_finale, final_nb_match, pays_id)
@@ -1787,8 +1798,8 @@ INSERT INTO STA_NCAA_conferences VALUES (2, 1, 'Conference Ouest', 1, 0);
 -- Europe: the first divisions that the European cups' qualification reads (Eurocup_DOMAINE.GetQualifiesSREurocup
 -- and Eurochallenge_DOMAINE.GetQualifiesSREurochallenge take next season's clubs from their final standings),
 -- under the ids it names, one a country (3-21), whose clubs part 2 makes; no youth league, no national cup.
--- With France's league and its youth league they are the 15 first divisions or more for which a new game
--- keeps the three cups (NouvellePartie_SVC); the cups themselves: the Euroleague (47), the Eurocup (49),
+-- With France's first division they are 20, of the 15 first divisions or more for which a new game keeps
+-- the three cups (NouvellePartie_SVC); the cups themselves: the Euroleague (47), the Eurocup (49),
 -- the Eurochallenge (50)
 
 -- DYN_championnat: the nineteen leagues
@@ -1868,7 +1879,9 @@ INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 8, 0, 2013);
 -- new game is made). The NBA's clubs are exactly NBA_CONSTANTES.IDT_EQUIPES (326-355), which the trades and
 -- the draft name; the NCAA's follow them. The European leagues' clubs (9-88, after France's) come in each
 -- league from the best to the weakest: four a league, six in leagues 2 and 20, which the cups' qualification
--- gives the most places; the first season's cups take them by that order (below)
+-- gives the most places; the first season's cups take them by that order (below). France's second
+-- division's (89-90) follow them, under the first division's clubs (their value keeps them out of the
+-- national cup, which takes the country's eight most valued clubs)
 CREATE TEMP TABLE club_genere (id_equipe INT, championnat_id INT, nom_equipe TEXT, nom_court_equipe TEXT, ville TEXT, abrev_logo TEXT,
     creation INT, niveau INT, budget BIGINT, division INT, conference INT, joueurs INT);
 INSERT INTO club_genere VALUES (326, 44, 'Boston Mariners', 'Boston', 'Boston', 'bos', 1946, 14, 105000000, 1, 0, 12);
@@ -1989,6 +2002,8 @@ INSERT INTO club_genere VALUES (85, 56, 'KK Neretvanac', 'Neretvanac', 'Neretvan
 INSERT INTO club_genere VALUES (86, 56, 'KK Unac', 'Unac', 'Unac', 'una', 1954, 10, 4800000, 0, 0, 12);
 INSERT INTO club_genere VALUES (87, 56, 'KK Vrbasac', 'Vrbasac', 'Vrbasac', 'vrb', 1963, 10, 4800000, 0, 0, 12);
 INSERT INTO club_genere VALUES (88, 56, 'KK Drinjanin', 'Drinjanin', 'Drinjanin', 'drn', 1975, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (89, 4, 'Etoile de Chaumerac', 'Chaumerac', 'Chaumerac', 'chm', 1962, 6, 2000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (90, 4, 'Avenir Belgarde', 'Belgarde', 'Belgarde', 'blg', 1970, 5, 1700000, 0, 0, 12);
 
 -- nom_genere, prenom_genere: the names that presidents, coaches and players take, by their rank
 CREATE TEMP TABLE nom_genere (i INT, nom TEXT);
@@ -2092,14 +2107,14 @@ FROM STA_equipe_division WHERE idl = 44;
 INSERT INTO STA_NCAA_Universites
 SELECT ROW_NUMBER() OVER (ORDER BY id_equipe), 1, conference, division, nom_equipe, id_equipe FROM club_genere WHERE championnat_id = 71;
 
--- DYN_qualifie_coupe_europe: the first season's cups (with France's clubs in the Euroleague, part 1): the
--- best club of each league of the Eurocup's list plays the Euroleague, its next two the Eurocup, the others
--- the Eurochallenge, as do all the clubs of the three leagues that only the Eurochallenge's list names (18,
--- 36, 46): 24, 32 and 32 clubs, none in two cups
+-- DYN_qualifie_coupe_europe: the first season's cups (with France's first division's clubs in the
+-- Euroleague, part 1): the best club of each European league of the Eurocup's list plays the Euroleague, its
+-- next two the Eurocup, the others the Eurochallenge, as do all the clubs of the three leagues that only the
+-- Eurochallenge's list names (18, 36, 46): 24, 32 and 32 clubs, none in two cups
 -- (coupe_id, id_equipe, prelim, annee)
 INSERT INTO DYN_qualifie_coupe_europe
 SELECT CASE WHEN championnat_id IN (18, 36, 46) OR rang > 3 THEN 50 WHEN rang = 1 THEN 47 ELSE 49 END, id_equipe, 0, 2013
-FROM (SELECT id_equipe, championnat_id, ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe) AS rang FROM club_genere WHERE pays <> 2);
+FROM (SELECT id_equipe, championnat_id, ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe) AS rang FROM club_genere WHERE pays > 2);
 
 DROP TABLE club_genere;
 DROP TABLE nom_genere;
@@ -2110,9 +2125,10 @@ DROP TABLE profil_poste;
 -- ---------------------------------------------------------------------------------------------------
 -- Part 3: made from the rows above, for every league and club.
 
--- DYN_regles: a youth league plays by its league's rules (its matches are drawn with the league's)
+-- DYN_regles: a youth league plays by its league's rules (its matches are drawn with the league's), but
+-- sends no one up or down (Evenements_SVC.MonteeDescente moves professional clubs only)
 INSERT INTO DYN_regles
-SELECT y.id, r.quart_temps, r.faute_max, r.usa_max, r.etranger_max, r.playoff_nb_equipe, r.promu_nb, r.relegue_nb, r.match_nb, r.sous_ligue,
+SELECT y.id, r.quart_temps, r.faute_max, r.usa_max, r.etranger_max, r.playoff_nb_equipe, 0, 0, r.match_nb, r.sous_ligue,
        r.playoff_match, r.playoff_finale, r.playoff_finale_lieu, r.type_promu1, r.type_promu2, r.type_promu3, r.ecart_match, r.debut_championnat
 FROM DYN_championnat y JOIN DYN_regles r ON r.ligue_id = y.type WHERE y.type > 0;
 

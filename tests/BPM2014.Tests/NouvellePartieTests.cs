@@ -81,7 +81,7 @@ namespace BPM2014.Tests
                 }
             }
             Assert.Equal(new[] { "Allemagne (drapeau) 5", "Belgique (drapeau) 16", "Bosnie (drapeau) 56", "Croatie (drapeau) 19",
-                "Espagne (drapeau) 2", "Etats-unis (drapeau) 44", "Etats-unis (drapeau) 71", "France (drapeau) 1", "Grèce (drapeau) 11",
+                "Espagne (drapeau) 2", "Etats-unis (drapeau) 44", "Etats-unis (drapeau) 71", "France (drapeau) 1", "France (drapeau) 4", "Grèce (drapeau) 11",
                 "Hollande (drapeau) 46", "Israël (drapeau) 12", "Italie (drapeau) 20", "Lettonie (drapeau) 45", "Lituanie (drapeau) 10",
                 "Monténégro (drapeau) 18", "Pologne (drapeau) 36", "République Tchèque (drapeau) 54", "Russie (drapeau) 21", "Serbie (drapeau) 24",
                 "Slovénie (drapeau) 40", "Turquie (drapeau) 25", "Ukraine (drapeau) 41" }, arbre);
