@@ -1,7 +1,7 @@
 // Part 001's time and matches on a copy of the template game: a scheduled event stored and run by
-// its name, a day's match simulated, and a week of training as its plan says. The calendar, the
-// saving of results and standings, and the day loop itself go through EF or the main window, which
-// don't run under Mono (see the note).
+// its name, a day's match simulated, a week of training as its plan says, and a coach judged at the
+// season's end. The calendar, the saving of results and standings, and the day loop itself go through
+// EF or the main window, which don't run under Mono (see the note).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,6 +9,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014.SVC;
+using BPM2014.SVC.Equipes;
 using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Equipes;
@@ -103,6 +104,21 @@ namespace BPM2014.Tests
             Assert.Equal(vitesse.Select(v => Math.Min(20, v + 0.3)), notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id"), new Proche());
             Assert.Equal(troisPts.Select(v => Math.Min(20, v + 0.1)), notes("SELECT attribut_3_points FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id"), new Proche());
             Assert.Equal(autres, notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=2 ORDER BY joueur_id"));
+        }
+
+        [Fact]
+        public void FinDeSaison_UnRelegueEstJugeSurSaPlaceDansLeChampionnatQuIlAJoue()
+        {
+            // Club 8 ended last of the first division (its play-offs, which write the main window's statics,
+            // are followed in the code), its board wanting the second place; on 27 June it goes down first.
+            Executer("INSERT INTO DYN_classement_final VALUES (1, 8, 8, 2013)");
+            Executer("INSERT INTO DYN_objectifs VALUES (8, 2, 1, 2, 1, NULL)");
+            Executer("INSERT INTO DYN_satisfaction VALUES (NULL, 8, 50, 50)");
+            Partie_Memoire.DateActuelle = new DateTime(2014, 6, 27);
+            ChargerEquipes(8);
+            Equipes_SVC.ModifierDivisionEquipe(8, 4, _c);
+            Satisfaction_SVC.evenementFinSaisonRenouvellementCoachs(_c);
+            Assert.Equal(0, Convert.ToInt32(Cmd("SELECT equipe_id FROM DYN_coach WHERE id_coach=@id", 9).ExecuteScalar()));
         }
 
         class Proche : IEqualityComparer<double>

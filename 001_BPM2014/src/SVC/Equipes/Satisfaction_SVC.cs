@@ -635,12 +635,19 @@ namespace BPM2014.SVC.Equipes
                         }
                         else
                         {
-                            int classement_final = Classement_SVC.getClassementFinalFromIdt(listE[i].IdEquipe, listE[i].ChampionnatId, connev);
+                            // The league played is the one of the team's standings row: the promotions
+                            // and relegations of the same day, just before, have already changed its own.
+                            SqlCeCommand joue = new SqlCeCommand("SELECT id_champ FROM DYN_classement WHERE id_equipe=@idt", connev);
+                            joue.Parameters.AddWithValue("@idt", listE[i].IdEquipe);
+                            object idc = joue.ExecuteScalar();
+                            joue.Dispose();
+                            int classement_final = Classement_SVC.getClassementFinalFromIdt(listE[i].IdEquipe, idc == null ? listE[i].ChampionnatId : Convert.ToInt32(idc), connev);
                             int objectif = listE[i].Objectifs.Obj_championnat;
-                            // Final rank minus objective rank. Zero or more takes the renewal
-                            // branch. Each step below zero needs more satisfaction or luck to keep
-                            // the coach.
-                            int objectif_respecte = classement_final - objectif;
+                            // Objective rank minus final rank (1 is the best), as
+                            // modifierSatisfactionFinSaison compares them. Zero or more takes the
+                            // renewal branch. Each step below zero needs more satisfaction or luck to
+                            // keep the coach.
+                            int objectif_respecte = objectif - classement_final;
                             if (objectif_respecte >= 0)
                             {
                                 BPM2014_METIER.Contrats.ContratCoach _mcc = Contrats.Contrats_SVC.RechercherContratCoachEnCours(_mco.id_coach);
