@@ -172,14 +172,11 @@ namespace BPM2014.SVC.Joueurs
 
             lesEquipes = Equipes_SVC.RechercherToutesLesEquipesNonPros();
 
-            // The index advances by two per pass, so teams at positions 0, 2, 4 and so on are
-            // processed.
-            for (int i = 0; i < lesEquipes.Count; i++, i++)
+            for (int i = 0; i < lesEquipes.Count; i++)
             {
                 CreerEspoirs(connev, lesEquipes[i].IdEquipe, lesEquipes[i].ChampionnatId,0,lesEquipes[i].Sexe, r);
 
-                // Because i is always even here, i % 15 == 0 only at multiples of 30 (0, 30, 60…).
-                // That gives one progress tick per 30 list positions.
+                // One progress tick per 15 teams (at 0, 15, 30…).
                 if (i % 15 == 0)
                     partie_avancement.AvancementPlus1Delegate();
             }
