@@ -342,9 +342,9 @@ namespace BPM2014.DOMAINES.Championnats
                                 int h16 = 0;
                                 if (xx == 0)
                                 {
-                                    // Home/away for the fixed team alternates with the week number
-                                    // only; it does not depend on tour.
-                                    if ((nbwk) % 2 == 0)
+                                    // Home/away for the fixed team alternates with the week number,
+                                    // and tour flips it, as for the other pairs.
+                                    if ((nbwk + tour - 1) % 2 == 0)
                                     {
                                         h1 = homee1;
                                         h2 = home1;
@@ -687,7 +687,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 int h8 = 0;
                                 if (xx == 0)
                                 {
-                                    if ((nbwk6) % 2 == 0)
+                                    if ((nbwk6 + tour6 - 1) % 2 == 0)
                                     {
                                         h1 = homee1;
                                         h2 = home1;

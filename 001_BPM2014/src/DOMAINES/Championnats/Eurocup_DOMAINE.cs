@@ -153,7 +153,7 @@ namespace BPM2014.DOMAINES.Championnats
                     }
                     
                     // aa is the leg. Leg 2 replays leg 1 with home and away reversed, through the
-                    // parity test on (i + aa - 1) and on bb.
+                    // parity test on (i + aa - 1) and on (bb + aa - 1).
                     if (m_par_journee > 0)
                         for (int aa = 1; aa <= nbjournees; aa++)
                         {
@@ -275,12 +275,12 @@ namespace BPM2014.DOMAINES.Championnats
                                     int tf1 = 0; int tf2 = 0;
                                     int tg1 = 0; int tg2 = 0;
                                     int th1 = 0; int th2 = 0;
-                                    // Home side for the fixed club alternates by round number. For
-                                    // the other pairings it alternates by (i + aa - 1), so
-                                    // changing leg flips every one of those pairings.
+                                    // Home side for the fixed club alternates by (bb + aa - 1), for
+                                    // the other pairings by (i + aa - 1), so changing leg flips
+                                    // every pairing.
                                     if (i == 0)
                                     {
-                                        if (bb % 2 != 0)
+                                        if ((bb + aa - 1) % 2 != 0)
                                         {
                                             ta1 = id1;
                                             ta2 = id1b;
@@ -606,7 +606,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 int td1 = 0; int td2 = 0;
                                 if (i == 0)
                                 {
-                                    if (bb % 2 != 0)
+                                    if ((bb + aa - 1) % 2 != 0)
                                     {
                                         ta1 = id1;
                                         ta2 = id1b;
