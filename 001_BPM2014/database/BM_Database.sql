@@ -1414,7 +1414,9 @@ CREATE TABLE STA_tactiques (
 -- division of two clubs of twelve players, and one national cup;
 -- in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two conferences); in
 -- nineteen other countries the first divisions that the European cups' qualification reads (four or six
--- clubs of twelve players each, 80 in all: with France's 8, the 88 clubs of the three cups' first season);
+-- clubs of twelve players each, 88 in all: 80 of them, with France's 8, make the 88 clubs of the three cups'
+-- first season; from the second the cups take up to 88 from these leagues, the Euroleague's 24 and its
+-- preliminary round's 7 entrants, the Eurocup's other 25 and the Eurochallenge's 32);
 -- and the Euroleague, the Eurocup and the Eurochallenge with that season's clubs. It has three parts:
 -- 1. the world, written row by row: the game's date and settings, the countries, and for each league its
 --    rules, its youth league, its country's cup, and its clubs with their coaches, players and contracts
@@ -1428,7 +1430,7 @@ CREATE TABLE STA_tactiques (
 --    teams and their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets,
 --    standings.
 -- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next free id_equipe below 326:
--- 9-88 are the European leagues', 89-90 France's second division's, 326-355 the NBA's,
+-- 9-88 and 91-98 are the European leagues', 89-90 France's second division's, 326-355 the NBA's,
 -- NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's), its coach (DYN_coach, the next id_coach), its players
 -- (DYN_joueur, the next joueur_id; at least ten, whose names part 3 gives the youth players) and one running
 -- contract for each (DYN_contrat, accepte 0, the next id); or, for a league of many clubs, a club_genere row
@@ -1881,7 +1883,9 @@ INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 8, 0, 2013);
 -- league from the best to the weakest: four a league, six in leagues 2 and 20, which the cups' qualification
 -- gives the most places; the first season's cups take them by that order (below). France's second
 -- division's (89-90) follow them, under the first division's clubs (their value keeps them out of the
--- national cup, which takes the country's eight most valued clubs)
+-- national cup, which takes the country's eight most valued clubs); then two more, the weakest, in each of
+-- leagues 5, 11, 21 and 25, whose places in the cups' lists outnumber their clubs outside the Euroleague
+-- (91-98, out of the first season's cups)
 CREATE TEMP TABLE club_genere (id_equipe INT, championnat_id INT, nom_equipe TEXT, nom_court_equipe TEXT, ville TEXT, abrev_logo TEXT,
     creation INT, niveau INT, budget BIGINT, division INT, conference INT, joueurs INT);
 INSERT INTO club_genere VALUES (326, 44, 'Boston Mariners', 'Boston', 'Boston', 'bos', 1946, 14, 105000000, 1, 0, 12);
@@ -2004,6 +2008,14 @@ INSERT INTO club_genere VALUES (87, 56, 'KK Vrbasac', 'Vrbasac', 'Vrbasac', 'vrb
 INSERT INTO club_genere VALUES (88, 56, 'KK Drinjanin', 'Drinjanin', 'Drinjanin', 'drn', 1975, 9, 4000000, 0, 0, 12);
 INSERT INTO club_genere VALUES (89, 4, 'Etoile de Chaumerac', 'Chaumerac', 'Chaumerac', 'chm', 1962, 6, 2000000, 0, 0, 12);
 INSERT INTO club_genere VALUES (90, 4, 'Avenir Belgarde', 'Belgarde', 'Belgarde', 'blg', 1970, 5, 1700000, 0, 0, 12);
+INSERT INTO club_genere VALUES (91, 5, 'TSV Lindenau', 'Lindenau', 'Lindenau', 'lnd', 1978, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (92, 5, 'BC Wettersheim', 'Wettersheim', 'Wettersheim', 'wts', 1986, 8, 3400000, 0, 0, 12);
+INSERT INTO club_genere VALUES (93, 11, 'Ermis Argyriou', 'Argyrio', 'Argyrio', 'arg', 1972, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (94, 11, 'AS Kalamidi', 'Kalamidi', 'Kalamidi', 'klm', 1981, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (95, 21, 'BK Sosnogorye', 'Sosnogorye', 'Sosnogorye', 'sng', 1969, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (96, 21, 'BK Kamyshino', 'Kamyshino', 'Kamyshino', 'kmy', 1979, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (97, 25, 'Karatepe SK', 'Karatepe', 'Karatepe', 'krt', 1980, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (98, 25, 'Denizyaka Spor', 'Denizyaka', 'Denizyaka', 'dnz', 1985, 9, 4000000, 0, 0, 12);
 
 -- nom_genere, prenom_genere: the names that presidents, coaches and players take, by their rank
 CREATE TEMP TABLE nom_genere (i INT, nom TEXT);
@@ -2110,11 +2122,11 @@ SELECT ROW_NUMBER() OVER (ORDER BY id_equipe), 1, conference, division, nom_equi
 -- DYN_qualifie_coupe_europe: the first season's cups (with France's first division's clubs in the
 -- Euroleague, part 1): the best club of each European league of the Eurocup's list plays the Euroleague, its
 -- next two the Eurocup, the others the Eurochallenge, as do all the clubs of the three leagues that only the
--- Eurochallenge's list names (18, 36, 46): 24, 32 and 32 clubs, none in two cups
+-- Eurochallenge's list names (18, 36, 46): 24, 32 and 32 clubs, none in two cups; 91-98 play none
 -- (coupe_id, id_equipe, prelim, annee)
 INSERT INTO DYN_qualifie_coupe_europe
 SELECT CASE WHEN championnat_id IN (18, 36, 46) OR rang > 3 THEN 50 WHEN rang = 1 THEN 47 ELSE 49 END, id_equipe, 0, 2013
-FROM (SELECT id_equipe, championnat_id, ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe) AS rang FROM club_genere WHERE pays > 2);
+FROM (SELECT id_equipe, championnat_id, ROW_NUMBER() OVER (PARTITION BY championnat_id ORDER BY id_equipe) AS rang FROM club_genere WHERE pays > 2 AND id_equipe < 91);
 
 DROP TABLE club_genere;
 DROP TABLE nom_genere;

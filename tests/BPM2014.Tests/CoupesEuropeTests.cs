@@ -2,10 +2,10 @@
 // Mono: the game's memory is loaded as the game's entry loads it (MemoireService, internal to the program,
 // by reflection), then the cups are made as the 'calendrier' event of 2 July makes them
 // (Evenements_SVC.creer_calendrier, whose list of leagues reads the main window's LigueJoueur, so its steps
-// are called here as it calls them). The cups' matches and the Eurocup's and the Eurochallenge's qualified
-// clubs are written through EF (Calendrier_DAO), which doesn't run under Mono: what is read back is what
-// is written by raw SQL (the groups' standings, the Euroleague's qualified clubs) and the cups' lists in
-// memory, from which the draws take their clubs. The Eurochallenge's draw reads the main window's
+// are called here as it calls them). The cups' matches and newly qualified clubs are written through EF
+// (Calendrier_DAO), which doesn't run under Mono: what is read back is what is written by raw SQL (the
+// groups' standings, each match's group, the Euroleague's kept clubs) and the cups' lists in memory, from
+// which the draws take their clubs. The Eurochallenge's draw reads the main window's
 // date_annee: it is followed through the code.
 using System;
 using System.Collections.Generic;
@@ -52,9 +52,9 @@ namespace BPM2014.Tests
             Assert.Equal(new[] { 24, 32, 32 }, new[] { 47, 49, 50 }.Select(id => Championnats_SVC.RechercherChampionnatParId(id).ListEquipes.Count));
             Assert.Equal(88, Equipes("SELECT DISTINCT id_equipe FROM DYN_qualifie_coupe_europe WHERE annee=2013").Count);
 
-            // The Euroleague draws its 24 in four groups of six, the Eurocup its 32 in eight groups of four.
+            // The Euroleague draws its 24 in four groups of six, then the Eurocup its 32 in eight groups of four,
+            // each group's twelve matches (their clubs and home sides are written through EF).
             Championnats_SVC.CreerCalendrier(47);
-            Championnats_SVC.CreerCalendrier(49);
 
             Assert.Equal(Enumerable.Range(1, 4).Select(g => g + ",6"), Groupes("DYN_classement_euroleague_saison_reguliere", 2013));
             Assert.Equal(Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=47 AND annee=2013 ORDER BY id_equipe"),
@@ -62,6 +62,7 @@ namespace BPM2014.Tests
             Assert.Equal(Enumerable.Range(1, 8).Select(g => g + ",4"), Groupes("DYN_classement_eurocup_saison_reguliere", 2013));
             Assert.Equal(Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=49 AND annee=2013 ORDER BY id_equipe"),
                 Equipes("SELECT idt FROM DYN_classement_eurocup_saison_reguliere WHERE annee=2013 ORDER BY idt"));
+            Assert.Equal(Enumerable.Range(1, 8).Select(g => g + ",12"), Groupes("DYN_eurocup_saison_reguliere", 2013));
         }
 
         [Fact]
@@ -79,44 +80,45 @@ namespace BPM2014.Tests
             // The first season's end: every European league's final standings.
             ClassementsFinals("SELECT id FROM DYN_championnat WHERE championnat_pays>2");
 
-            // 2 July 2014, before the cups' draws: the Euroleague keeps its clubs, the past season's rows go; the
-            // Eurocup takes the 25 places of its list in its leagues' order, league 11's best two, league 10's
-            // best, league 16's... (its 7 others are for the losers of a Euroleague preliminary round, which 24
-            // clubs don't play); then the Eurochallenge its 32 in its own order, the Eurocup's clubs aside:
-            // league 11's best two are gone, league 25's next two, league 19's...
+            // 2 July 2014, before the cups' draws: the Euroleague keeps its clubs, the past season's rows go, and
+            // it takes 7 more, the best of the Eurocup's list in its leagues' order and places (league 11's best
+            // two, league 10's best, league 16's...) out of the cups; then the Eurocup its 25 places (its 7
+            // others are the Euroleague preliminary round's losers) in the same order, league 10's next two,
+            // league 16's next...; then the Eurochallenge its 32 in its own order, the other cups' clubs aside.
             List<int> euroleague = Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=47 AND annee=2013 ORDER BY id_equipe");
             Partie_Memoire.DateActuelle = new DateTime(2014, 7, 2, 1, 0, 0);
             Evenements_SVC.QualifierCoupesEurope(_c);
 
             Assert.Equal(euroleague, Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE coupe_id=47 AND annee=2014 ORDER BY id_equipe"));
             Assert.Empty(Equipes("SELECT id_equipe FROM DYN_qualifie_coupe_europe WHERE annee<2014"));
-            Assert.Equal(euroleague, Championnats_SVC.RechercherChampionnatParId(47).ListEquipes.OrderBy(t => t));
-            List<int> eurocup = Championnats_SVC.RechercherChampionnatParId(49).ListEquipes.ToList();
-            List<int> eurochallenge = Championnats_SVC.RechercherChampionnatParId(50).ListEquipes.ToList();
-            Assert.Equal(new[] { 26, 25, 22, 34 }, eurocup.Take(4));
-            Assert.Equal(25, eurocup.Count);
-            Assert.Equal(new[] { 59, 58, 41, 40 }, eurochallenge.Take(4));
-            Assert.Equal(32, eurochallenge.Count);
-            Assert.Equal(24 + 25 + 32, euroleague.Concat(eurocup).Concat(eurochallenge).Distinct().Count());
+            List<int>[] coupes = new[] { 47, 49, 50 }.Select(id => Championnats_SVC.RechercherChampionnatParId(id).ListEquipes.ToList()).ToArray();
+            Assert.Equal(euroleague, coupes[0].Take(24).OrderBy(t => t));
+            Assert.Equal(new[] { 94, 93, 22, 34, 98, 76, 56 }, coupes[0].Skip(24));
+            Assert.Equal(new[] { 21, 20, 33, 97 }, coupes[1].Take(4));
+            Assert.Equal(25, coupes[1].Count);
+            Assert.Equal(new[] { 60, 59, 58, 40 }, coupes[2].Take(4));
+            Assert.Equal(32, coupes[2].Count);
+            Assert.Equal(31 + 25 + 32, coupes.SelectMany(t => t).Distinct().Count());
 
-            // The second season's draws take those clubs.
+            // The second season's draws: the Euroleague's preliminary round, 8 of its clubs in three rounds whose 7
+            // losers leave it for the Eurocup, which is drawn with its regular season once the round is over (the
+            // round's results go through EF: followed through the code); the first season's test draws 32.
             Championnats_SVC.CreerCalendrier(47);
-            Championnats_SVC.CreerCalendrier(49);
-            Assert.Equal(euroleague, Equipes("SELECT idt FROM DYN_classement_euroleague_saison_reguliere WHERE annee=2014 ORDER BY idt"));
-            Assert.Equal(eurocup.OrderBy(t => t), Equipes("SELECT idt FROM DYN_classement_eurocup_saison_reguliere WHERE annee=2014 ORDER BY idt"));
+            Assert.Equal(new[] { "0,4", "1,2", "2,1" }, Lignes("SELECT tour, COUNT(*) FROM DYN_euroleague_preliminaire WHERE annee=2014 GROUP BY tour"));
+            Assert.Empty(Lignes("SELECT idt FROM DYN_classement_euroleague_saison_reguliere UNION SELECT idt FROM DYN_classement_eurocup_saison_reguliere"));
         }
 
         [Fact]
         public void Des_classements_qui_ne_remplissent_pas_les_coupes_les_laissent_incompletes()
         {
-            // Only six leagues of four filed final standings (a new game left the others out): their 18 clubs
-            // outside the Euroleague go to the Eurocup, none is left for the Eurochallenge, and no earlier
-            // season has standings to fill the places left.
-            ClassementsFinals("11, 10, 16, 25, 45, 24");
+            // Only six leagues of four filed final standings (a new game left the others out): of their 18 clubs
+            // outside the Euroleague, 7 join it and 11 go to the Eurocup, none is left for the Eurochallenge, and
+            // no earlier season has standings to fill the places left.
+            ClassementsFinals("10, 16, 45, 24, 19, 41");
             Partie_Memoire.DateActuelle = new DateTime(2014, 7, 2, 1, 0, 0);
             Evenements_SVC.QualifierCoupesEurope(_c);
 
-            Assert.Equal(18, Championnats_SVC.RechercherChampionnatParId(49).ListEquipes.Count);
+            Assert.Equal(11, Championnats_SVC.RechercherChampionnatParId(49).ListEquipes.Count);
             Assert.Empty(Championnats_SVC.RechercherChampionnatParId(50).ListEquipes);
         }
     }

@@ -41,10 +41,11 @@ namespace BPM2014.DOMAINES.Championnats
         private static System.Threading.Mutex mut = new System.Threading.Mutex();
 
         /// <summary>
-        /// Builds the group stage. It adds the clubs coming out of the Euroleague preliminary
-        /// round, draws eight groups, writes an empty standings row per club, and schedules a
-        /// double round robin. It then queues the end-of-stage event and records the
-        /// SAISON_REGULIERE progress row. Nothing runs when the cup is not found.
+        /// Builds the group stage, with the Euroleague's regular season, so once its preliminary
+        /// round is over. It adds the clubs coming out of that round, draws eight groups, writes an
+        /// empty standings row per club, and schedules a double round robin. It then queues the
+        /// end-of-stage event and records the SAISON_REGULIERE progress row. Nothing runs when the
+        /// cup is not found.
         /// </summary>
         public static void CreerCalendrierEurocupSr()
         {
@@ -903,18 +904,17 @@ namespace BPM2014.DOMAINES.Championnats
         }
 
         /// <summary>
-        /// Fills the cup from last season's final league tables. Each competition in ids gives its
-        /// top multidiv clubs, with a total cap of 32 (missingq). A club is skipped if its id is
-        /// not positive, the club is not found, it is already in this cup or the Euroleague, or it
-        /// is in equipes.
+        /// Fills the cup champID (this one unless told) from last season's final league tables. Each
+        /// competition in ids gives its top multidiv clubs, with a total cap of missingq. A club is
+        /// skipped if its id is not positive, the club is not found, it is already in that cup or
+        /// the Euroleague, or it is in equipes.
         /// </summary>
-        public static void GetQualifiesSREurocup(SqlCeConnection connev, List<int> equipes)
+        public static void GetQualifiesSREurocup(SqlCeConnection connev, List<int> equipes, int champID = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, int missingq = 32)
         {
             try
             {
                 
                 int nbqualifs = 0;
-                int champID = CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP;
                 // Takes the final standings of the season that started the year before the current
                 // date.
                 var anneedeb = Memoire.Partie.Partie_Memoire.DateActuelle.Year - 1;
@@ -961,9 +961,6 @@ namespace BPM2014.DOMAINES.Championnats
                     ids.Add(56);
                     multidiv.Add(1);
 
-                    // nbqualifs starts at 0, so the cap is 32 qualified clubs from this method.
-                    int missingq = 32 - nbqualifs;
-
                     int nbr = 0;
                     for (int mti = 0; mti < ids.Count; mti++)
                     {
@@ -992,9 +989,9 @@ namespace BPM2014.DOMAINES.Championnats
                                         if (nbq < missingq)
                                         {
                                             int annfin = anneedeb + 1;
-                                            Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, equipeid, annfin);
+                                            Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(champID, equipeid, annfin);
                                             curChamp.ListEquipes.Add(equipeid);
-                                            AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
+                                            AfficherNotes_SVC.UpdateQualificationEurope(equipeid, champID);
                                             ++nbqualifs;
                                         }
                                     }
@@ -1011,9 +1008,9 @@ namespace BPM2014.DOMAINES.Championnats
                     int index = 0;
                     int nbt = 0;
                     // Back-fill: cycles through the competitions and widens each one's reach by
-                    // one position per visit until the owed places are filled. multidiv is changed
-                    // in place, so the reach keeps growing.
-                    while (nbr > nbqualifs)
+                    // one position per visit until the owed places (missingq at most) are filled.
+                    // multidiv is changed in place, so the reach keeps growing.
+                    while (Math.Min(nbr, missingq) > nbqualifs)
                     {
                         
                         
@@ -1032,9 +1029,9 @@ namespace BPM2014.DOMAINES.Championnats
                                     if (nbq < missingq)
                                     {
                                         int annfin = Memoire.Partie.Partie_Memoire.DateActuelle.Year;
-                                        Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, equipeid, annfin);
+                                        Calendrier_DAO.ajouterEquipeQualifieeCoupeEurope(champID, equipeid, annfin);
                                         curChamp.ListEquipes.Add(equipeid);
-                                        AfficherNotes_SVC.UpdateQualificationEurope(equipeid, CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP);
+                                        AfficherNotes_SVC.UpdateQualificationEurope(equipeid, champID);
                                         ++nbqualifs;
                                     }
                                 }

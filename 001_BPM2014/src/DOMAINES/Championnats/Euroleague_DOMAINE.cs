@@ -47,7 +47,7 @@ namespace BPM2014.DOMAINES.Championnats
         /// d'abord le tour préliminaire (matchs secs, tours 0, 1... de DYN_euroleague_preliminaire)
         /// jusqu'à ce qu'assez d'équipes soient éliminées ; les perdants quittent l'Euroleague
         /// (l'Eurocup reprend les équipes du tour 0 qui n'y sont plus) et la saison régulière est
-        /// tirée à la fin du dernier tour. Sinon elle est tirée tout de suite.
+        /// tirée à la fin du dernier tour, l'Eurocup avec elle. Sinon elles sont tirées tout de suite.
         /// </summary>
         public static void CreerCalendrierEuroleague()
         {
@@ -104,7 +104,7 @@ namespace BPM2014.DOMAINES.Championnats
 
         /// <summary>
         /// Tire les poules de la saison régulière et crée leurs matchs, le jeudi à partir de la
-        /// mi-octobre.
+        /// mi-octobre ; puis l'Eurocup, qui a alors les perdants du tour préliminaire.
         /// </summary>
         private static void CreerCalendrierSaisonReguliere(SqlCeConnection connev, List<int> equipes)
         {
@@ -118,6 +118,7 @@ namespace BPM2014.DOMAINES.Championnats
             Phases_DOMAINE.ChangerAvancement(connev, id_euroleague, Euroleague_CONSTANTES.PHASE_SR);
             DateTime d = fin.AddDays(1);
             Evenements_SVC.AjouterEvenement(0, d.Day, d.Month, d.Year, new FinSaisonReguliereEuroleague());
+            Eurocup_DOMAINE.CreerCalendrierEurocupSr();
         }
 
         /// <summary>

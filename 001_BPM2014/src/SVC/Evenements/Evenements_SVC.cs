@@ -125,8 +125,8 @@ namespace BPM2014.SVC
         /// <summary>
         /// Evénement 'calendrier' : remet à zéro le classement de chaque championnat pro (et de
         /// ses espoirs) et crée les calendriers de la saison de chacun (avec celui de ses espoirs),
-        /// des coupes d'Europe présentes (après leurs qualifiés) et des coupes nationales, puis
-        /// reporte l'événement à l'année suivante.
+        /// des coupes d'Europe présentes (après leurs qualifiés ; l'Eurocup avec la saison régulière
+        /// de l'Euroleague) et des coupes nationales, puis reporte l'événement à l'année suivante.
         /// </summary>
         public static void creer_calendrier(SqlCeConnection connev)
         {
@@ -147,7 +147,7 @@ namespace BPM2014.SVC
                     Championnats_SVC.CreerCalendrier(c.id);
                 }
                 QualifierCoupesEurope(connev);
-                foreach (int id in new int[] { 47, 49, 50 })
+                foreach (int id in new int[] { 47, 50 })
                 {
                     if (Championnats_SVC.RechercherChampionnatParId(id, false) != null)
                         Championnats_SVC.CreerCalendrier(id);
@@ -172,7 +172,10 @@ namespace BPM2014.SVC
         /// (ceux de la première saison viennent de la partie). L'Euroleague garde ses équipes,
         /// moins les perdantes de son tour préliminaire, que l'Eurocup a prises ; les lignes des
         /// saisons passées partent (finances, staff et réunion comptent celles d'une équipe : une,
-        /// elle joue une coupe). Puis l'Eurocup et l'Eurochallenge prennent les leurs dans les
+        /// elle joue une coupe). Puis l'Euroleague prend 7 entrants, pour que son tour préliminaire
+        /// de 8 en envoie 7 à l'Eurocup : les mieux classés de la saison finie dans les championnats
+        /// que lit l'Eurocup, dans son ordre et selon ses places, qui ne sont dans aucune coupe.
+        /// Puis l'Eurocup (ses 25 autres) et l'Eurochallenge prennent les leurs dans les
         /// classements finals de la saison finie, sans les équipes des autres coupes (listes en
         /// mémoire, vidées pour la nouvelle saison).
         /// </summary>
@@ -200,6 +203,7 @@ namespace BPM2014.SVC
                 if (Championnats_SVC.RechercherChampionnatParId(id, false) != null)
                     Championnats_SVC.RechercherChampionnatParId(id, false).ClearListeEquipe();
             }
+            DOMAINES.Championnats.Eurocup_DOMAINE.GetQualifiesSREurocup(connev, null, euroleague.id, CONSTANTES.Championnats.Euroleague_CONSTANTES.NB_EQUIPE_PRELIM - 1);
             DOMAINES.Championnats.Eurocup_DOMAINE.GetQualifiesSREurocup(connev, null);
             DOMAINES.Championnats.Eurochallenge_DOMAINE.GetQualifiesSREurochallenge(connev, null);
         }
