@@ -1066,11 +1066,7 @@ namespace BPM2014.DOMAINES.Championnats
         /// </summary>
         public static bool ExisteClassementFinal(SqlCeConnection connev, int annee)
         {
-            SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_classement_final WHERE annee_debut_championnat=@annee", connev);
-            cmd.Parameters.AddWithValue("@annee", annee);
-            bool existe = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-            cmd.Dispose();
-            return existe;
+            return Evenements_SVC.Scalaire(connev, "SELECT COUNT(*) FROM DYN_classement_final WHERE annee_debut_championnat=@idt", annee) > 0;
         }
 
 

@@ -460,11 +460,7 @@ namespace BPM2014.SVC
 
         private static bool ObservationEnCours(SqlCeConnection connev, int id_observation)
         {
-            SqlCeCommand cmd = new SqlCeCommand("SELECT COUNT(*) FROM DYN_observer WHERE id=@id AND fin=0", connev);
-            cmd.Parameters.AddWithValue("@id", id_observation);
-            bool enCours = Convert.ToInt32(cmd.ExecuteScalar()) > 0;
-            cmd.Dispose();
-            return enCours;
+            return Scalaire(connev, "SELECT COUNT(*) FROM DYN_observer WHERE id=@idt AND fin=0", id_observation) > 0;
         }
 
         /// <summary>
@@ -568,7 +564,7 @@ namespace BPM2014.SVC
             }
         }
 
-        private static double Scalaire(SqlCeConnection connev, string sql, int idt)
+        internal static double Scalaire(SqlCeConnection connev, string sql, int idt)
         {
             SqlCeCommand cmd = new SqlCeCommand(sql, connev);
             cmd.Parameters.AddWithValue("@idt", idt);
