@@ -10,6 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using BPM2014.SVC;
 using BPM2014.SVC.Championnats;
 using Memoire.Partie;
@@ -106,6 +107,14 @@ namespace BPM2014.Tests
             Championnats_SVC.CreerCalendrier(47);
             Assert.Equal(new[] { "0,4", "1,2", "2,1" }, Lignes("SELECT tour, COUNT(*) FROM DYN_euroleague_preliminaire WHERE annee=2014 GROUP BY tour"));
             Assert.Empty(Lignes("SELECT idt FROM DYN_classement_euroleague_saison_reguliere UNION SELECT idt FROM DYN_classement_eurocup_saison_reguliere"));
+
+            // A preliminary match's end, as FinMatchEuroleague hands it on once it has read the match through EF (the
+            // rest reads it again through EF: followed through the code): the loser, a kept club, is out of the
+            // reloaded Euroleague (its entrants' rows are written through EF).
+            typeof(BPM2014.DOMAINES.Championnats.Euroleague_DOMAINE).GetMethod("FinMatchPreliminaire", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { Equipes("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=0")[0], euroleague[1], euroleague[0] });
+            Appeler("MemoireService", "ChargerChampionnats", _c);
+            Assert.Equal(euroleague.Skip(1), Championnats_SVC.RechercherChampionnatParId(47).ListEquipes.OrderBy(t => t));
         }
 
         [Fact]

@@ -391,7 +391,8 @@ namespace BPM2014.DOMAINES.Championnats
         }
 
         /// <summary>
-        /// Le perdant quitte l'Euroleague ; le vainqueur va au tour suivant, ou, au dernier tour, la
+        /// Le perdant quitte l'Euroleague, en mémoire et dans DYN_qualifie_coupe_europe (d'où une
+        /// partie rechargée la refait) ; le vainqueur va au tour suivant, ou, au dernier tour, la
         /// saison régulière est tirée une fois tous les matchs de ce tour joués.
         /// </summary>
         private static void FinMatchPreliminaire(int matchid, int gagnant, int perdant)
@@ -404,11 +405,17 @@ namespace BPM2014.DOMAINES.Championnats
                     connev.Open();
                     Championnat champ = Championnats_SVC.RechercherChampionnatParId(id_euroleague);
                     champ.ListEquipes.Remove(perdant);
+                    SqlCeCommand cmd = new SqlCeCommand("DELETE FROM DYN_qualifie_coupe_europe WHERE coupe_id=@idl AND id_equipe=@idt AND annee=@annee", connev);
+                    cmd.Parameters.AddWithValue("@idl", id_euroleague);
+                    cmd.Parameters.AddWithValue("@idt", perdant);
+                    cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
+                    cmd.ExecuteNonQuery();
+                    cmd.Dispose();
 
                     DYN_euroleague_preliminaire prelim = Euroleague_Calendrier_DAO.RechercherMatchPrelim(matchid);
                     int tour = prelim.tour.Value, serie = prelim.serie_nb.Value;
 
-                    SqlCeCommand cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=@tour AND serie_nb=@serie AND annee=@annee", connev);
+                    cmd = new SqlCeCommand("SELECT id_match FROM DYN_euroleague_preliminaire WHERE tour=@tour AND serie_nb=@serie AND annee=@annee", connev);
                     cmd.Parameters.AddWithValue("@tour", tour + 1);
                     cmd.Parameters.AddWithValue("@serie", (serie + 1) / 2);
                     cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
