@@ -1411,7 +1411,7 @@ CREATE TABLE STA_tactiques (
 
 -- Seed data: the template game, the smallest world a new game accepts: in France one men's league of eight
 -- clubs of twelve players with its youth league (one youth team of five per club), below it a second
--- division of two clubs of twelve players, and one national cup;
+-- division of four clubs of twelve players, and one national cup;
 -- in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two conferences); in
 -- nineteen other countries the first divisions that the European cups' qualification reads (four or six
 -- clubs of twelve players each, 88 in all: 80 of them, with France's 8, make the 88 clubs of the three cups'
@@ -1430,7 +1430,7 @@ CREATE TABLE STA_tactiques (
 --    teams and their players, the clubs' arenas, staff, academies, formations, payroll ceilings, budgets,
 --    standings.
 -- To add a club: its DYN_equipe row (type 0, championnat_id its league, the next free id_equipe below 326:
--- 9-88 and 91-98 are the European leagues', 89-90 France's second division's, 326-355 the NBA's,
+-- 9-88 and 91-98 are the European leagues', 89-90 and 99-100 France's second division's, 326-355 the NBA's,
 -- NBA_CONSTANTES.IDT_EQUIPES, and 356-363 the NCAA's), its coach (DYN_coach, the next id_coach), its players
 -- (DYN_joueur, the next joueur_id; at least ten, whose names part 3 gives the youth players) and one running
 -- contract for each (DYN_contrat, accepte 0, the next id); or, for a league of many clubs, a club_genere row
@@ -1525,14 +1525,14 @@ INSERT INTO DYN_championnat VALUES (4, 1, 'Ligue Valmorienne 2', 'LVB2', 'Champi
 INSERT INTO DYN_championnat VALUES (3, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 0, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
 
 -- DYN_regles: a double round robin (match_nb = rounds) on Saturdays, whose matchdays from 20 December to
--- 2 January wait until after them (ChampionnatRegulier_DOMAINE.CreerCalendrierChampionnat), then a final
--- of the first two (best of three) that ends after New Year, so that the final standings are filed under
--- the season's first year (ChampionnatRegulier_DOMAINE.Playoffs); the first division from October, its last
--- going down, its youth league's rules made from it in part 3; the second division from mid-December, its
--- first going up
+-- 2 January wait until after them (ChampionnatRegulier_DOMAINE.CreerCalendrierChampionnat), then play-offs
+-- of the first four (semi-finals and final, best of three; the league screen draws brackets of 8 or 4) that
+-- end after New Year, so that the final standings are filed under the season's first year
+-- (ChampionnatRegulier_DOMAINE.Playoffs); the first division from October, its last going down, its youth
+-- league's rules made from it in part 3; the second division from mid-December, its first going up
 -- (ligue_id, quart_temps, faute_max, usa_max, etranger_max, playoff_nb_equipe, promu_nb, relegue_nb, match_nb, sous_ligue, playoff_match, playoff_finale, playoff_finale_lieu, type_promu1, type_promu2, type_promu3, ecart_match, debut_championnat)
-INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 2, 0, 1, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
-INSERT INTO DYN_regles VALUES (4, 10, 5, 2, 3, 2, 1, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-12-14 00:00:00');
+INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 4, 0, 1, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
+INSERT INTO DYN_regles VALUES (4, 10, 5, 2, 3, 4, 1, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-12-14 00:00:00');
 
 -- sta_coupe: the country's cup; Coupe_SVC joins this one row with each of its rounds
 -- (id_coupe, nb_equipe, prime_finale, nb_match, nom_coupe, lieu_finale, final_nb_match, pays_id)
@@ -1825,29 +1825,29 @@ INSERT INTO DYN_championnat VALUES (46, 19, 'Polderliga', 'PDL', 'Championnat de
 INSERT INTO DYN_championnat VALUES (54, 20, 'Liga Vltavska', 'LVL', 'Championnat de Republique Tcheque', 1, 1993, 'Jiri Novotarek', 'lvl', 0, 1, 5, 0, 0, 'Liga Vltavska');
 INSERT INTO DYN_championnat VALUES (56, 21, 'Liga Neretva', 'LNE', 'Championnat de Bosnie', 1, 1993, 'Emir Hadzibegovic', 'lne', 0, 1, 5, 0, 0, 'Liga Neretva');
 
--- DYN_regles: a double round robin from mid-November, then a final of the first two (best of three), so
--- that the season ends in the new year: the play-offs' end files the final standings under the season's
--- first year (ChampionnatRegulier_DOMAINE.Playoffs), where the qualification reads them; no promotion or
--- relegation
-INSERT INTO DYN_regles VALUES (2, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (5, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (10, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (11, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (12, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (16, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (18, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (19, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (20, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (21, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (24, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (25, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (36, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (40, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (41, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (45, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (46, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (54, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
-INSERT INTO DYN_regles VALUES (56, 10, 5, 2, 3, 2, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+-- DYN_regles: a double round robin from mid-November, then play-offs of the first four (semi-finals and
+-- final, best of three), so that the season ends in the new year: the play-offs' end files the final
+-- standings under the season's first year (ChampionnatRegulier_DOMAINE.Playoffs), where the qualification
+-- reads them; no promotion or relegation
+INSERT INTO DYN_regles VALUES (2, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (5, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (10, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (11, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (12, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (16, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (18, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (19, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (20, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (21, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (24, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (25, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (36, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (40, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (41, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (45, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (46, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (54, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
+INSERT INTO DYN_regles VALUES (56, 10, 5, 2, 3, 4, 0, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-11-16 00:00:00');
 
 -- DYN_championnat: the three cups, of no country (their pages show no flag); they play by the rules that
 -- Championnat makes for a league without a DYN_regles row (no foreign or American quota); their clubs are
@@ -1885,7 +1885,8 @@ INSERT INTO DYN_qualifie_coupe_europe VALUES (47, 8, 0, 2013);
 -- division's (89-90) follow them, under the first division's clubs (their value keeps them out of the
 -- national cup, which takes the country's eight most valued clubs); then two more, the weakest, in each of
 -- leagues 5, 11, 21 and 25, whose places in the cups' lists outnumber their clubs outside the Euroleague
--- (91-98, out of the first season's cups)
+-- (91-98, out of the first season's cups); then the second division's two others (99-100), so that its
+-- play-offs take four
 CREATE TEMP TABLE club_genere (id_equipe INT, championnat_id INT, nom_equipe TEXT, nom_court_equipe TEXT, ville TEXT, abrev_logo TEXT,
     creation INT, niveau INT, budget BIGINT, division INT, conference INT, joueurs INT);
 INSERT INTO club_genere VALUES (326, 44, 'Boston Mariners', 'Boston', 'Boston', 'bos', 1946, 14, 105000000, 1, 0, 12);
@@ -2016,6 +2017,8 @@ INSERT INTO club_genere VALUES (95, 21, 'BK Sosnogorye', 'Sosnogorye', 'Sosnogor
 INSERT INTO club_genere VALUES (96, 21, 'BK Kamyshino', 'Kamyshino', 'Kamyshino', 'kmy', 1979, 9, 4000000, 0, 0, 12);
 INSERT INTO club_genere VALUES (97, 25, 'Karatepe SK', 'Karatepe', 'Karatepe', 'krt', 1980, 9, 4000000, 0, 0, 12);
 INSERT INTO club_genere VALUES (98, 25, 'Denizyaka Spor', 'Denizyaka', 'Denizyaka', 'dnz', 1985, 9, 4000000, 0, 0, 12);
+INSERT INTO club_genere VALUES (99, 4, 'Stade Lauzerac', 'Lauzerac', 'Lauzerac', 'lzr', 1974, 5, 1500000, 0, 0, 12);
+INSERT INTO club_genere VALUES (100, 4, 'Union Sorvillers', 'Sorvillers', 'Sorvillers', 'sor', 1981, 4, 1300000, 0, 0, 12);
 
 -- nom_genere, prenom_genere: the names that presidents, coaches and players take, by their rank
 CREATE TEMP TABLE nom_genere (i INT, nom TEXT);

@@ -1,6 +1,6 @@
 // Season and match rules on a copy of the template game: the career line's shooting percentages
-// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF)
-// and the players a simulated match may field.
+// (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF),
+// the players a simulated match may field and the leagues' play-offs of four.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
@@ -8,8 +8,10 @@ using System.Linq;
 using BPM2014.SVC;
 using BPM2014.SVC.Joueurs;
 using BPM2014_METIER.Calendrier;
+using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs.Simule;
+using Memoire.Championnats;
 using Memoire.Partie;
 using WELVIVO;
 using Xunit;
@@ -70,6 +72,19 @@ namespace BPM2014.Tests
             Matchs_SVC.CreateMatchSimule(ms);
             Assert.Equal(equipe.Skip(1).Select(j => j.EtatCivil.IdJoueur), ms.Equipes[0].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
             Assert.Equal(1, ms.Equipes[0].Joueurs[0].CinqDepart);
+        }
+
+        [Fact]
+        public void Les_championnats_de_France_et_d_Europe_jouent_des_playoffs_a_quatre()
+        {
+            // The league screen draws its play-off bracket (calendrier_ligue_normal.RemplirPlayoffs: of 8 or 4
+            // clubs) from the league's rules as the game's entry loads them: France's two divisions, its first's
+            // youth league and the nineteen European leagues play off their first four, of four clubs or more.
+            foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe" })
+                Appeler("MemoireService", charger, _c);
+            List<Championnat> ligues = Championnats_Memoire.LChamp.Where(c => c != null && c.championnats_pays > 0 && c.championnats_pays != 2).ToList();
+            Assert.Equal(22, ligues.Count);
+            Assert.All(ligues, c => Assert.True(c.regles.playoff_nb_equipe == 4 && c.ListEquipes.Count >= 4, c.id + ""));
         }
     }
 }

@@ -567,7 +567,9 @@ namespace BPM2014.DOMAINES.Championnats
                     {
                         //Sinon tour suivant on obtient la conf vainqueur du tour - 1
                         tour++;
-                        double a = tour * 2;
+                        // f is the number of teams left: halved by each round played, so another
+                        // round follows while more than one is left (4 teams: a final after the semis).
+                        double a = Math.Pow(2, tour - 1);
                         double e = nbequipe;
                         double f = e / a;
 
