@@ -1411,7 +1411,7 @@ CREATE TABLE STA_tactiques (
 
 -- Seed data: the template game, the smallest world a new game accepts: in France one men's league of eight
 -- clubs of twelve players with its youth league (one youth team of five per club), below it a second
--- division of four clubs of twelve players, and one national cup;
+-- division of four clubs of twelve players with its own youth league, and one national cup;
 -- in the USA the NBA (30 clubs of twelve players) and the NCAA (8 universities in two conferences); in
 -- nineteen other countries the first divisions that the European cups' qualification reads (four or six
 -- clubs of twelve players each, 88 in all: 80 of them, with France's 8, make the 88 clubs of the three cups'
@@ -1514,22 +1514,26 @@ INSERT INTO DYN_pays VALUES (20, 'Republique Tcheque', 'Tcheques', 'CZE');
 INSERT INTO DYN_pays VALUES (21, 'Bosnie', 'Bosniens', 'BOS');
 
 -- ---------------------------------------------------------------------------------------------------
--- France: league 1, its youth league 3, the second division 4 (whose clubs part 2 makes), cup 1
+-- France: league 1, its youth league 3, the second division 4 (whose clubs part 2 makes) and its youth
+-- league 6, cup 1
 
 -- DYN_championnat: one first-division men's league (id 1 is none of the special ids 42, 44, 47, 49, 50,
 -- 71, nor one that the European cups' qualification reads), its youth league (type = the league's id,
--- whose clubs' youth teams play it; division 0, no professional division) and the second division below it
+-- whose clubs' youth teams play it; division 0, no professional division) and the second division below it,
+-- with its own (Evenements_SVC.MonteeDescente moves a promoted or relegated club's youth team between them)
 -- (id, championnat_pays, nom_ligue, abreviation_championnat, nom_championnat, division, creation, president, abreviation_logo, sous_ligue, joue, reputation, sexe, type, fake_name)
 INSERT INTO DYN_championnat VALUES (1, 1, 'Ligue Valmorienne', 'LVB', 'Championnat de France', 1, 1952, 'Armand Ferrol', 'lvb', 0, 1, 10, 0, 0, 'Ligue Valmorienne');
 INSERT INTO DYN_championnat VALUES (4, 1, 'Ligue Valmorienne 2', 'LVB2', 'Championnat de France 2', 2, 1952, 'Armand Ferrol', 'lvb', 0, 1, 6, 0, 0, 'Ligue Valmorienne 2');
 INSERT INTO DYN_championnat VALUES (3, 1, 'Ligue Valmorienne Espoirs', 'LVBE', 'Championnat de France Espoirs', 0, 1952, 'Armand Ferrol', 'lvb', 0, 1, 5, 0, 1, 'Ligue Valmorienne Espoirs');
+INSERT INTO DYN_championnat VALUES (6, 1, 'Ligue Valmorienne 2 Espoirs', 'LVB2E', 'Championnat de France 2 Espoirs', 0, 1952, 'Armand Ferrol', 'lvb', 0, 1, 3, 0, 4, 'Ligue Valmorienne 2 Espoirs');
 
 -- DYN_regles: a double round robin (match_nb = rounds) on Saturdays, whose matchdays from 20 December to
 -- 2 January wait until after them (ChampionnatRegulier_DOMAINE.CreerCalendrierChampionnat), then play-offs
 -- of the first four (semi-finals and final, best of three; the league screen draws brackets of 8 or 4) that
 -- end after New Year, so that the final standings are filed under the season's first year
 -- (ChampionnatRegulier_DOMAINE.Playoffs); the first division from October, its last going down, its youth
--- league's rules made from it in part 3; the second division from mid-December, its first going up
+-- league's rules made from it in part 3; the second division from mid-December, its first going up, its
+-- youth league's rules made from it
 -- (ligue_id, quart_temps, faute_max, usa_max, etranger_max, playoff_nb_equipe, promu_nb, relegue_nb, match_nb, sous_ligue, playoff_match, playoff_finale, playoff_finale_lieu, type_promu1, type_promu2, type_promu3, ecart_match, debut_championnat)
 INSERT INTO DYN_regles VALUES (1, 10, 5, 2, 3, 4, 0, 1, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-10-05 00:00:00');
 INSERT INTO DYN_regles VALUES (4, 10, 5, 2, 3, 4, 1, 0, 2, 0, 3, 3, 0, 0, 0, 0, 7, '2013-12-14 00:00:00');
@@ -2141,7 +2145,8 @@ DROP TABLE profil_poste;
 -- Part 3: made from the rows above, for every league and club.
 
 -- DYN_regles: a youth league plays by its league's rules (its matches are drawn with the league's), but
--- sends no one up or down (Evenements_SVC.MonteeDescente moves professional clubs only)
+-- sends no one up or down (Evenements_SVC.MonteeDescente moves professional clubs, and their youth teams
+-- with them)
 INSERT INTO DYN_regles
 SELECT y.id, r.quart_temps, r.faute_max, r.usa_max, r.etranger_max, r.playoff_nb_equipe, 0, 0, r.match_nb, r.sous_ligue,
        r.playoff_match, r.playoff_finale, r.playoff_finale_lieu, r.type_promu1, r.type_promu2, r.type_promu3, r.ecart_match, r.debut_championnat

@@ -1,11 +1,14 @@
 // Season and match rules on a copy of the template game: the career line's shooting percentages
 // (Evenements_SVC.AjouterStatsMoyennes, whose career line itself is read and written through EF),
-// the players a simulated match may field and the leagues' play-offs of four.
+// the players a simulated match may field, the leagues' play-offs of four and the youth teams of the
+// clubs that go up or down.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
+using System.Reflection;
 using BPM2014.SVC;
+using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Joueurs;
 using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Championnats;
@@ -78,13 +81,30 @@ namespace BPM2014.Tests
         public void Les_championnats_de_France_et_d_Europe_jouent_des_playoffs_a_quatre()
         {
             // The league screen draws its play-off bracket (calendrier_ligue_normal.RemplirPlayoffs: of 8 or 4
-            // clubs) from the league's rules as the game's entry loads them: France's two divisions, its first's
-            // youth league and the nineteen European leagues play off their first four, of four clubs or more.
+            // clubs) from the league's rules as the game's entry loads them: France's two divisions, their
+            // youth leagues and the nineteen European leagues play off their first four, of four clubs or more.
             foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe" })
                 Appeler("MemoireService", charger, _c);
             List<Championnat> ligues = Championnats_Memoire.LChamp.Where(c => c != null && c.championnats_pays > 0 && c.championnats_pays != 2).ToList();
-            Assert.Equal(22, ligues.Count);
+            Assert.Equal(23, ligues.Count);
             Assert.All(ligues, c => Assert.True(c.regles.playoff_nb_equipe == 4 && c.ListEquipes.Count >= 4, c.id + ""));
+        }
+
+        [Fact]
+        public void Le_promu_et_le_relegue_emmenent_leurs_espoirs()
+        {
+            // 27 June: Evenements_SVC.MonteeDescente (which sets the main window's LigueJoueur, so it is followed
+            // through the code) moves league 1's last (8) down and league 4's first (89) up as it moves each club.
+            foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe" })
+                Appeler("MemoireService", charger, _c);
+            MethodInfo changer = typeof(Evenements_SVC).GetMethod("ChangerDeChampionnat", BindingFlags.NonPublic | BindingFlags.Static);
+            changer.Invoke(null, new object[] { _c, 8, Championnats_SVC.RechercherChampionnatParId(4) });
+            changer.Invoke(null, new object[] { _c, 89, Championnats_SVC.RechercherChampionnatParId(1) });
+
+            // Each club of either division has its youth team in that division's youth league, whose calendar
+            // makes each youth match from the clubs' own (ChampionnatRegulier_DOMAINE.CreerCalendrierChampionnat).
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 89 }.Select(t => "1," + t + ",3").Concat(new[] { 8, 90, 99, 100 }.Select(t => "4," + t + ",6")),
+                Lignes("SELECT e.championnat_id, e.id_equipe, y.championnat_id FROM DYN_equipe e JOIN DYN_equipe y ON y.type=e.id_equipe WHERE e.championnat_id IN (1, 4) ORDER BY 1, 2"));
         }
     }
 }

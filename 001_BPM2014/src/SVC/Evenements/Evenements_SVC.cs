@@ -672,8 +672,9 @@ namespace BPM2014.SVC
         /// <summary>
         /// 27 juin : montées et descentes entre les divisions pros de chaque pays. Les relegue_nb
         /// derniers de la saison régulière d'une division descendent dans la suivante, dont les
-        /// promu_nb premiers du classement final montent ; les joueurs dont le contrat le prévoit
-        /// sont libérés par l'équipe reléguée. Ni la NBA ni la NCAA ne montent ou ne descendent.
+        /// promu_nb premiers du classement final montent, chacun avec son équipe espoir ; les
+        /// joueurs dont le contrat le prévoit sont libérés par l'équipe reléguée. Ni la NBA ni la
+        /// NCAA ne montent ou ne descendent.
         /// </summary>
         public static void MonteeDescente(SqlCeConnection connev)
         {
@@ -692,23 +693,39 @@ namespace BPM2014.SVC
                     List<int> promus = classementBas.Take(bas.regles.promu_nb).ToList();
                     foreach (int idt in relegues)
                     {
-                        Equipes.Equipes_SVC.ModifierDivisionEquipe(idt, bas.id, connev);
+                        ChangerDeChampionnat(connev, idt, bas);
                         Joueurs.Joueurs_SVC.LibererJoueursApresRelegation(idt);
                     }
                     foreach (int idt in promus)
-                        Equipes.Equipes_SVC.ModifierDivisionEquipe(idt, haut.id, connev);
+                        ChangerDeChampionnat(connev, idt, haut);
                     if (relegues.Contains(Partie_Memoire.Equipe_id))
                         frmSaisiesBoutons.LigueJoueur = bas.id;
                     else if (promus.Contains(Partie_Memoire.Equipe_id))
                         frmSaisiesBoutons.LigueJoueur = haut.id;
                 }
                 foreach (Championnat c in pros)
+                {
                     c.RemplirListeEquipe(connev, Partie_Memoire.DateActuelle.Year);
+                    if (c.IdChampionnatEspoir > 0)
+                        Championnats_SVC.RechercherChampionnatParId(c.IdChampionnatEspoir, false).RemplirListeEquipe(connev, Partie_Memoire.DateActuelle.Year);
+                }
             }
             catch (Exception e)
             {
                 Monitoring.Exception(e, nomClasse + " > MonteeDescente");
             }
+        }
+
+        /// <summary>
+        /// L'équipe passe dans le championnat, et son équipe espoir dans le championnat espoir de
+        /// celui-ci (dont le calendrier fait chaque match espoir de celui des deux équipes pros).
+        /// </summary>
+        private static void ChangerDeChampionnat(SqlCeConnection connev, int idt, Championnat c)
+        {
+            Equipes.Equipes_SVC.ModifierDivisionEquipe(idt, c.id, connev);
+            int espoir = Equipes.Equipes_SVC.RechercherEquipeEspoirIdAssociee(idt, false);
+            if (espoir > 0 && c.IdChampionnatEspoir > 0)
+                Equipes.Equipes_SVC.ModifierDivisionEquipe(espoir, c.IdChampionnatEspoir, connev);
         }
 
         /// <summary>
