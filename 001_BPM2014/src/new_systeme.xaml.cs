@@ -221,7 +221,8 @@ namespace BPM2014
     /// <summary>
     /// Les actions de la liste de l'éditeur de systèmes, dans son ordre, et l'objectif qu'un clic sur
     /// le terrain donne au joueur choisi : un déplacement va au point cliqué, à vitesse normale, comme
-    /// ceux des systèmes livrés (le match lit sa cible et sa vitesse, la durée du système en vient).
+    /// ceux des systèmes livrés (le match lit sa cible et sa vitesse, la durée du système en vient) ;
+    /// une attente ou un écran dure comme les leurs : 1 000 ms avec le ballon, 5 000 ms sans.
     /// </summary>
     public static class ActionsSysteme
     {
@@ -229,7 +230,7 @@ namespace BPM2014
         {
             return new Fondamental[] { new DeplacementOffensifSansBallon { PositionAAtteindre = cible, VitesseDeDeplacement = Systemes_CONSTANTES.VITESSE_DEPLACEMENT_NORMALE },
                 new DeplacementOffensifAvecBallon { PositionAAtteindre = cible, VitesseDeDeplacement = Systemes_CONSTANTES.VITESSE_DEPLACEMENT_NORMALE },
-                new AttendreSansBallon(), new AttendreAvecBallon(), new FaireEcran(), new Tir(), new Penetration() };
+                new AttendreSansBallon { DureeAttenteEnMs = 5000 }, new AttendreAvecBallon { DureeAttenteEnMs = 1000 }, new FaireEcran { DureeAttenteEnMs = 5000 }, new Tir(), new Penetration() };
         }
 
         public static ObjectifARealiser Objectif(int action, Position position)

@@ -10,6 +10,7 @@ using System.Linq;
 using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Systemes;
 using BPM2014_METIER.Systemes.ElementsSystemes;
+using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -44,13 +45,22 @@ namespace BPM2014.Tests
                 }
 
                 MatchJoue m = Match(systemes);
-                // The dribble takes 26 ticks at normal speed, the shot one. The match's plays menu lists
-                // each under its formation, defence line 0, 2-point finish, point guard.
-                Assert.Equal(new[] { 27, 27 }, m.Systemes.Select(s => s.GetDureeSystemeBase()));
+                // The waits take 17 and 84 ticks (1 and 5 s), the dribble 26 at normal speed, the shot one. The
+                // match's plays menu lists each under its formation, defence line 0, 2-point finish, point guard.
+                Assert.Equal(new[] { 99, 99 }, m.Systemes.Select(s => s.GetDureeSystemeBase()));
                 for (int f = 0; f <= 1; f++)
                     Assert.Equal(new[] { "Pick" + f }, m.ChercherTousLesSystemesSelonLeJoueurFormationFinEtDefense(1, 1, f, 0).Select(s => s.Nom));
 
-                Jouer(m, () => m.Score.GetQuartTempsActuel() > 1, 100000);
+                // Each drawn wait with the ball that ends in the quarter has held its player its 17 ticks.
+                List<int> attentes = new List<int>();
+                Jouer(m, () =>
+                {
+                    foreach (JoueurMatchJoue j in m.Equipes.SelectMany(e => e.Joueurs))
+                        if (j.GetDerniereActionRealisee().ElementSysteme is AttendreAvecBallon a && a.DureeAttenteEnMs == 1000)
+                            attentes.Add(a.AttenteEffectueeEnMs);
+                    return m.Score.GetQuartTempsActuel() > 1;
+                }, 100000);
+                Assert.Equal(new[] { 1020 }, attentes.Distinct());
                 Assert.True(m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
             }
             finally
