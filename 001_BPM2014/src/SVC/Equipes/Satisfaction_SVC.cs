@@ -637,11 +637,8 @@ namespace BPM2014.SVC.Equipes
                         {
                             // The league played is the one of the team's standings row: the promotions
                             // and relegations of the same day, just before, have already changed its own.
-                            SqlCeCommand joue = new SqlCeCommand("SELECT id_champ FROM DYN_classement WHERE id_equipe=@idt", connev);
-                            joue.Parameters.AddWithValue("@idt", listE[i].IdEquipe);
-                            object idc = joue.ExecuteScalar();
-                            joue.Dispose();
-                            int classement_final = Classement_SVC.getClassementFinalFromIdt(listE[i].IdEquipe, idc == null ? listE[i].ChampionnatId : Convert.ToInt32(idc), connev);
+                            int joue = (int)Evenements_SVC.Scalaire(connev, "SELECT id_champ FROM DYN_classement WHERE id_equipe=@idt", listE[i].IdEquipe);
+                            int classement_final = Classement_SVC.getClassementFinalFromIdt(listE[i].IdEquipe, joue > 0 ? joue : listE[i].ChampionnatId, connev);
                             int objectif = listE[i].Objectifs.Obj_championnat;
                             // Objective rank minus final rank (1 is the best), as
                             // modifierSatisfactionFinSaison compares them. Zero or more takes the
