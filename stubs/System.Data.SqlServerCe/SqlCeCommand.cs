@@ -96,12 +96,12 @@ namespace System.Data.SqlServerCe
         private static readonly Regex NewId = new Regex(@"NEWID\s*\(\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex InsertColumns = new Regex(@"^(\s*INSERT\s+INTO\s+\w+\s*\()([^)]*)\)", RegexOptions.IgnoreCase);
         private static readonly Regex Qualifier = new Regex(@"\w+\.(?=\w)");
-        private static readonly Regex NumberKeyword = new Regex(@"'(?:[^']|'')*'|(?<![\w.])\d+(?:\.\d+)?(?=(?:AND|OR|ORDER|GROUP|WHERE|FROM|AS)\b)", RegexOptions.IgnoreCase);
+        private static readonly Regex NumberKeyword = new Regex(@"'(?:[^']|'')*'|(?<![\w.])\d+(?:\.\d+)?(?=AND\b)", RegexOptions.IgnoreCase);
 
         // The T-SQL of SQL Server Compact that the program's SQL uses and SQLite lacks:
         // SELECT @@IDENTITY, SET IDENTITY_INSERT t ON/OFF (explicit keys just work in SQLite),
         // CONVERT(decimal, x), ORDER BY NEWID(), table-qualified names in an INSERT column list, and
-        // a number followed directly by a keyword ("heure=1AND", read by SQL CE as "1 AND"; string
+        // a number followed directly by AND ("heure=1AND", read by SQL CE as "1 AND"; string
         // literals are left as they are).
         internal static string Translate(string sql)
         {
