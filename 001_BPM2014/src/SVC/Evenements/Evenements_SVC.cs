@@ -250,7 +250,9 @@ namespace BPM2014.SVC
             try
             {
                 Random rnd = new Random();
-                foreach (Championnat c in Championnats_SVC.GetAllChampPro(false))
+                // Every pro league, as GetAllChampPro(false) lists them, without its reading of the main
+                // window's LigueJoueur (a WPF window's static, which only a list of playable leagues needs).
+                foreach (Championnat c in Championnats_SVC.GetAllChamp(false).FindAll(l => l.IsChampionnatPro))
                 {
                     foreach (BPM2014_METIER.Equipes.Equipe e in Equipes.Equipes_SVC.RechercherEquipeParChampionnat(c.id, false))
                     {
