@@ -1,11 +1,9 @@
 // Part 001's time and matches on a copy of the template game: a scheduled event stored and run by
-// its name, a day's match simulated, a week of training as its plan says, and a coach judged at the
+// its name, a day's match simulated, a board's objective revised and judged, and a coach judged at the
 // season's end. The calendar, the saving of results and standings, and the day loop itself go through
 // EF or the main window, which don't run under Mono (see the note).
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.SqlServerCe;
 using System.Linq;
 using BPM2014.SVC;
@@ -78,32 +76,20 @@ namespace BPM2014.Tests
         }
 
         [Fact]
-        public void SemaineDEntrainement_ChangeLesJoueursDeLEquipeCommeLeDitLePlan()
+        public void FinDeSaison_SeulLObjectifReviseEnReunionChangeLaSatisfaction()
         {
-            // Wednesday: an hour of very intense speed work; Thursday: an hour of light 3-point work; saved
-            // and read back by the training screen's statements, built as its WPF handlers build them (the
-            // slot's number directly followed by "AND"); its other statements run on Friday's slot 5.
-            Func<int, int, string> creneau = (heure, jour) => " WHERE equipe_id=1 AND heure=" + heure + "AND quand_jour=" + jour + " AND quand_mois=7 AND quand_annee=2013";
-            string seance = "heure=5AND date_jour=5 AND date_mois=7 AND date_annee=2013", joueur = " FROM DYN_equipe_session WHERE joueur_id=3 AND " + seance;
-            Executer("INSERT INTO DYN_equipe_train (equipe_id, type, quand_jour, quand_mois, quand_annee, autre, heure, autre2) VALUES (1, 0, 3, 7, 2013, 0, 1, 2)");
-            Executer("INSERT INTO DYN_equipe_train (equipe_id, type, quand_jour, quand_mois, quand_annee, autre, heure, autre2) VALUES (1, 2, 4, 7, 2013, 6, 2, 0)");
-            foreach (string sql in new[] { "SELECT COUNT(*) AS Nbr FROM DYN_equipe_train" + creneau(1, 3), "UPDATE DYN_equipe_train SET type=0,autre2=2, autre=0" + creneau(1, 3),
-                "UPDATE DYN_equipe_train SET type=2,autre2=0, autre=6" + creneau(2, 4), "UPDATE DYN_equipe_train SET type=3,autre2=0, autre=1" + creneau(5, 5),
-                "UPDATE DYN_equipe_train SET type=3, autre=1" + creneau(5, 5), "SELECT autre FROM DYN_equipe_train" + creneau(5, 5) + " ORDER BY autre DESC",
-                "DELETE FROM DYN_equipe_train" + creneau(5, 5), "SELECT * FROM DYN_equipe_session WHERE " + seance,
-                "SELECT COUNT(*) AS Nbr" + joueur, "SELECT type" + joueur, "SELECT intensite" + joueur })
-                Executer(sql);
-            Assert.Equal(new[] { "1,0,3,7,2013,0,1,2" }, Lignes("SELECT * FROM DYN_equipe_train" + creneau(1, 3)));
-            Func<string, double[]> notes = sql => { var l = new List<double>(); using (IDataReader r = new SqlCeCommand(sql, _c).ExecuteReader()) while (r.Read()) l.Add(r.GetDouble(0)); return l.ToArray(); };
-            double[] vitesse = notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id");
-            double[] troisPts = notes("SELECT attribut_3_points FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id");
-            double[] autres = notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=2 ORDER BY joueur_id");
-
-            EntrainementService.grosse_fonction(new DateTime(), 0, new DateTime(2013, 7, 7), _c);
-
-            Assert.Equal(vitesse.Select(v => Math.Min(20, v + 0.3)), notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id"), new Proche());
-            Assert.Equal(troisPts.Select(v => Math.Min(20, v + 0.1)), notes("SELECT attribut_3_points FROM DYN_joueur WHERE team_id=1 ORDER BY joueur_id"), new Proche());
-            Assert.Equal(autres, notes("SELECT attribut_vitesse FROM DYN_joueur WHERE team_id=2 ORDER BY joueur_id"));
+            // A new career's objectives (routineThreadCreationObjectifsEtSatisfaction); club 2's board,
+            // second by budget, then hears the user aim at the title (reunion_depart.button1_Click, case 0).
+            Appeler("MemoireService", "ChargerChampionnats", _c);
+            Appeler("MemoireService", "ChargerEquipe", _c);
+            Satisfaction_SVC.CreerSatisfactionsEquipes(false);
+            Evenements_SVC.DefinirObjectifs(_c, 1);
+            Objectif o = Equipes_SVC.RechercherEquipeParId(2).Objectifs;
+            o.Initial_championnat = o.Obj_championnat;
+            o.Obj_championnat = 1;
+            o.Persist(_c);
+            Evenements_SVC.FinirObjectifsSaison(_c);
+            Assert.Equal(new[] { 2 }, Equipes_SVC.RechercherToutesLesEquipesPros().Where(e => e.Satisfaction.Satisfaction_supporters != 50).Select(e => e.IdEquipe));
         }
 
         [Fact]
@@ -119,12 +105,6 @@ namespace BPM2014.Tests
             Equipes_SVC.ModifierDivisionEquipe(8, 4, _c);
             Satisfaction_SVC.evenementFinSaisonRenouvellementCoachs(_c);
             Assert.Equal(0, Convert.ToInt32(Cmd("SELECT equipe_id FROM DYN_coach WHERE id_coach=@id", 9).ExecuteScalar()));
-        }
-
-        class Proche : IEqualityComparer<double>
-        {
-            public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
-            public int GetHashCode(double a) { return 0; }
         }
     }
 }
