@@ -131,6 +131,7 @@ namespace BPM2014
             }
             if (hote)
                 _autreConnexion = _serveur.AcceptSocket();
+            _serveur.Stop(); // l'écoute du match n'accepte que l'autre joueur
         }
 
 

@@ -169,46 +169,44 @@ namespace BPM2014.Tests
             Assert.IsType<SerialisationReponse>(ClientServices.recevoirMessage());
         }
 
-        // lancer_match_reseau.Depart's connection, the host through the program (ThreadClientMatch), the guest
-        // by hand. The guest first: it listens, accepts the host and connects back at once. The host first:
-        // refused by the guest, it tries again while already listening, so that the guest's link to it may
-        // even come before the guest listens. Each side then holds the other's link. The second match, on
-        // the same port, closes the first one's links itself.
+        // lancer_match_reseau.Depart's connection, one side through the program (ThreadClientMatch), the other by
+        // hand, which tries the program's port first (refused), again once the program has started, and listens
+        // only once its link is in. The program as the host tries again while refused; then twice as the guest,
+        // on the same ports, the host first: the first match's listener must be gone. Each side then holds the
+        // other's link.
         [Fact]
         public void LeMatchSeConnecteQuelQueSoitLePremier()
         {
-            int portHote = ClientServices.PortMatchHost;
+            int portHote = ClientServices.PortMatchHost, portInvite = ClientServices.PortMatchInvite;
             string ip = ThreadClientMatch.getLocalIp();
+            int port = PortLibre(ip);
+            TcpListener autre = new TcpListener(IPAddress.Parse(ip), port);
             try
             {
                 ClientServices.PortMatchHost = PortLibre(ip);
-                foreach (bool hotePremier in new[] { true, false })
+                ClientServices.PortMatchInvite = PortLibre(ip);
+                foreach (bool hote in new[] { true, false, false })
                 {
-                    int portInvite = PortLibre(ip);
-                    TcpListener invite = new TcpListener(IPAddress.Parse(ip), portInvite);
-                    TcpClient versHote = null;
-                    if (!hotePremier) invite.Start();
-                    Task hote = Task.Run(() => ThreadClientMatch.ConnecterAuMatch(true, ip, portInvite));
-                    if (hotePremier)
-                    {
-                        Assert.True(Attendre(() => { try { versHote = new TcpClient(ip, ClientServices.PortMatchHost); return true; } catch (SocketException) { return false; } }));
-                        invite.Start();
-                    }
-                    Task<Socket> accepte = invite.AcceptSocketAsync();
-                    Assert.True(accepte.Wait(10000));
+                    TcpClient lien = null;
+                    Func<bool> connecter = () => { try { lien = new TcpClient(ip, hote ? ClientServices.PortMatchHost : ClientServices.PortMatchInvite); return true; } catch (SocketException) { return false; } };
+                    Assert.False(connecter());
+                    Task programme = Task.Run(() => ThreadClientMatch.ConnecterAuMatch(hote, ip, port));
+                    Assert.True(Attendre(connecter));
+                    autre.Start();
+                    Task<Socket> accepte = autre.AcceptSocketAsync();
+                    Assert.True(accepte.Wait(10000) && programme.Wait(10000));
                     using (Socket s = accepte.Result)
-                    using (versHote = versHote ?? new TcpClient(ip, ClientServices.PortMatchHost))
+                    using (lien)
                     {
-                        Assert.True(hote.Wait(10000));
-                        Assert.Equal(versHote.Client.LocalEndPoint, ThreadClientMatch._autreConnexion.RemoteEndPoint);
+                        Assert.Equal(lien.Client.LocalEndPoint, ThreadClientMatch._autreConnexion.RemoteEndPoint);
                         Assert.Equal(s.RemoteEndPoint, ThreadClientMatch._clientMatch.Client.LocalEndPoint);
                     }
-                    invite.Stop();
                 }
             }
             finally
             {
                 ClientServices.PortMatchHost = portHote;
+                ClientServices.PortMatchInvite = portInvite;
             }
         }
 
