@@ -44,7 +44,7 @@ namespace BPM2014
                     while ((!_stop) && ((s = Classes.Serialisation.Receive(clientStream)) == null))
                     {
                     }
-                    if (s is SerialisationInfoMatch)
+                    if (s is SerialisationInfoMatch && !_stop) // pas d'un match déjà quitté
                     {
                         if (Match_UC._match!=null){
                             lock (Match_UC._match)
