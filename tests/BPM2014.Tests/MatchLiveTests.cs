@@ -68,7 +68,6 @@ namespace BPM2014.Tests
 
             // Match_UC's loop, the user's team being the second (rank 1 above).
             Jouer(m, () => m.Score.IsMatchTermine, 200000);
-            Assert.True(m.Score.IsMatchTermine);
 
             MatchSimule ms = MatchEnDirect.Resultat(m);
 
@@ -94,14 +93,16 @@ namespace BPM2014.Tests
         // Job 63: the host builds the match of the online game (its two teams as they travel with it, here
         // the template's first two) with the plays of the game in play, as lancer_match_reseau.Depart reads
         // them from Connexion_Bdd (here a save named Partie_test), and sends it; the guest reads it, plans its
-        // sixth player in for its first (effectifmatch's Changement), asks for a time-out (Match_UC) and sends
-        // it back while the host (reseau, as Match_UC sets it) has played on: the host keeps its clock and
-        // score, takes the guest's moves (routineEcouteMatch), and its computer leaves the guest's team alone.
+        // sixth player in for its first (effectifmatch's Changement), sets a full-court defence, asks for a
+        // time-out (Match_UC) and sends it back while the host (reseau, as Match_UC sets it) has played on: the
+        // host keeps its clock and score, takes the guest's moves (routineEcouteMatch), and its computer leaves
+        // the guest's team alone. No one fouls out: the host would wait for the guest's substitute.
         [Fact]
         public void MatchEnReseau_LeMatchDeLHoteArriveChezLInviteEtSesCoupsChezLHote()
         {
             MatchJoue m = MatchEnLigne(out Classes.Partie p);
             m.reseau = true;
+            m.Score.FauteMax = 99;
             Assert.Equal(6, m.Systemes.Count);
             Assert.Equal(p.JoueursInvite.Select(j => j.joueur_nom), m.Equipes[1].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.Joueur_nom));
             Jouer(m, () => m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
@@ -113,17 +114,20 @@ namespace BPM2014.Tests
             List<int> ids = invite.Equipes[1].Joueurs.Select(j => j.ObjetJoueur.EtatCivil.IdJoueur).ToList();
             invite.Score.Changement[1][0] = 6;
             invite.Score.TempsMortDemande = 1;
+            invite.Equipes[1].TypeDefense = 1;
 
             Jouer(m, () => m.Score.TempsEcoule > invite.Score.TempsEcoule + 20000);
             string hote = etat(m);
             MatchEnDirect.AppliquerCoupsInvite(m, Envoyer(invite));
             Assert.Equal(hote, etat(m));
             Jouer(m, () => m.Score.TempsmortAway < 2);
+            Assert.Equal(1, m.Score.TempsmortAway);
             List<int> terrain = m.Equipes[1].Joueurs.Take(5).Select(j => j.ObjetJoueur.EtatCivil.IdJoueur).ToList();
             Assert.Contains(ids[5], terrain);
             Assert.DoesNotContain(ids[0], terrain);
             Jouer(m, () => m.Score.GetQuartTempsActuel() > 2);
             Assert.Equal(terrain, m.Equipes[1].Joueurs.Take(5).Select(j => j.ObjetJoueur.EtatCivil.IdJoueur));
+            Assert.Equal(1, m.Equipes[1].TypeDefense);
         }
 
         // The host's match (MatchEnDirect.Creer, as Depart calls it) of a game whose teams are the

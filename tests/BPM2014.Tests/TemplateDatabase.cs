@@ -176,7 +176,8 @@ namespace BPM2014.Tests
         }
 
         // The host's loop (Match_UC). When one of the user's players on court is sent off or injured,
-        // the match waits; the user then sends in a bench player and the host makes the changes.
+        // the match waits; the user then sends in a bench player and the host makes the changes. Fails if
+        // jusqua is not reached within max steps.
         protected static void Jouer(MatchJoue m, Func<bool> jusqua, int max = 20000)
         {
             for (int i = 0; i < max && !jusqua(); i++)
@@ -194,6 +195,7 @@ namespace BPM2014.Tests
                 }
                 m.GererChangements();
             }
+            Xunit.Assert.True(jusqua());
         }
     }
 }
