@@ -78,25 +78,18 @@ namespace BPM2014.Tests
         }
 
         [Fact]
-        public void Les_championnats_de_France_et_d_Europe_jouent_des_playoffs_a_quatre()
+        public void Le_promu_et_le_relegue_emmenent_leurs_espoirs()
         {
-            // The league screen draws its play-off bracket (calendrier_ligue_normal.RemplirPlayoffs: of 8 or 4
-            // clubs) from the league's rules as the game's entry loads them: France's two divisions, their
-            // youth leagues and the nineteen European leagues play off their first four, of four clubs or more.
             foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe" })
                 Appeler("MemoireService", charger, _c);
+            // The league screen draws a play-off bracket of 8 or 4 (calendrier_ligue_normal.RemplirPlayoffs):
+            // France's leagues and the nineteen European ones play off their first four, of four clubs or more.
             List<Championnat> ligues = Championnats_Memoire.LChamp.Where(c => c != null && c.championnats_pays > 0 && c.championnats_pays != 2).ToList();
             Assert.Equal(23, ligues.Count);
             Assert.All(ligues, c => Assert.True(c.regles.playoff_nb_equipe == 4 && c.ListEquipes.Count >= 4, c.id + ""));
-        }
 
-        [Fact]
-        public void Le_promu_et_le_relegue_emmenent_leurs_espoirs()
-        {
             // 27 June: Evenements_SVC.MonteeDescente (which sets the main window's LigueJoueur, so it is followed
             // through the code) moves league 1's last (8) down and league 4's first (89) up as it moves each club.
-            foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe" })
-                Appeler("MemoireService", charger, _c);
             MethodInfo changer = typeof(Evenements_SVC).GetMethod("ChangerDeChampionnat", BindingFlags.NonPublic | BindingFlags.Static);
             changer.Invoke(null, new object[] { _c, 8, Championnats_SVC.RechercherChampionnatParId(4) });
             changer.Invoke(null, new object[] { _c, 89, Championnats_SVC.RechercherChampionnatParId(1) });
