@@ -1,12 +1,6 @@
-// The Euroleague, the Eurocup and the Eurochallenge on a game from the template, as far as they run under
-// Mono: the game's memory is loaded as the game's entry loads it (MemoireService, internal to the program,
-// by reflection), then the cups are made as the 'calendrier' event of 2 July makes them
-// (Evenements_SVC.creer_calendrier, whose list of leagues reads the main window's LigueJoueur, so its steps
-// are called here as it calls them). The cups' matches and newly qualified clubs are written through EF
-// (Calendrier_DAO), which doesn't run under Mono: what is read back is what is written by raw SQL (the
-// groups' standings, each match's group, the Euroleague's kept clubs) and the cups' lists in memory, from
-// which the draws take their clubs. The Eurochallenge's draw reads the main window's
-// date_annee: it is followed through the code.
+// The three European cups on a game from the template, loaded as the game's entry loads it, made as the
+// 'calendrier' event of 2 July makes them (creer_calendrier's steps, as it calls them). Their matches and
+// new entrants go through EF: what is read back is written by raw SQL, and the cups' lists in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;

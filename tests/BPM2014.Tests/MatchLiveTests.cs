@@ -1,7 +1,6 @@
-// The live match as Match_UC builds it (MatchEnDirect) on a copy of the template game: the day's
-// line-ups as the pre-match screen saves them, the shipped plays and tactic, played through MatchJoue
-// to its end, and the result handed to Matchs_SVC's saving. (Matchs_SVC writes through EF, which
-// does not run under Mono: the rows themselves are not read back here.)
+// The live match as Match_UC builds it (MatchEnDirect) on a copy of the template game: the saved
+// line-ups, the shipped plays and tactic, played to its end, and the result handed to Matchs_SVC's
+// saving (through EF: its rows are not read back).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -90,13 +89,10 @@ namespace BPM2014.Tests
             Assert.Equal(homme.ObjetJoueur.EtatCivil.IdJoueur, ms.HommeDuMatch);
         }
 
-        // Job 63: the host builds the match of the online game (its two teams as they travel with it, here
-        // the template's first two) with the plays of the game in play, as lancer_match_reseau.Depart reads
-        // them from Connexion_Bdd (here a save named Partie_test), and sends it; the guest reads it, plans its
-        // sixth player in for its first (effectifmatch's Changement), sets a full-court defence, asks for a
-        // time-out (Match_UC) and sends it back while the host (reseau, as Match_UC sets it) has played on: the
-        // host keeps its clock and score, takes the guest's moves (routineEcouteMatch), and its computer leaves
-        // the guest's team alone. No one fouls out: the host would wait for the guest's substitute.
+        // Job 63: the host's match (lancer_match_reseau.Depart) reaches the guest, who plans a substitution,
+        // sets a defence, asks for a time-out and sends it back while the host played on: the host keeps its
+        // clock and score, takes the guest's moves, and its computer leaves the guest's team alone. No one
+        // fouls out: the host would wait for the guest's substitute.
         [Fact]
         public void MatchEnReseau_LeMatchDeLHoteArriveChezLInviteEtSesCoupsChezLHote()
         {

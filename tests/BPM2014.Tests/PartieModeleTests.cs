@@ -1,8 +1,5 @@
-// The template game's clubs once a career is entered: frmSaisiesBoutons loads the leagues, countries,
-// teams, coaches, events and players into memory (MemoireService, internal to the program, is called by
-// reflection); the players are read from their rows, as Joueurs_DAO hands them over through EF (which
-// doesn't run under Mono), then placed as ChargerJoueurs places them. On that game: the images the
-// screens look for, the youth page of the user's club, and an offer within its payroll ceiling.
+// The template game's clubs once a career is entered (MemoireService by reflection; the players read from
+// their rows as Joueurs_DAO hands them through EF): the screens' images, the youth page, an offer.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,9 +1,6 @@
-// The NBA's and the NCAA's seasons on a game from the template, as far as they run under Mono: the game's
-// memory is loaded as the game's entry loads it (MemoireService, internal to the program, by reflection),
-// then the season turn's events run as the day loop runs them. Their matches are written through EF
-// (Calendrier_DAO.PersisterUnMatch), which doesn't run under Mono, so the regular seasons' games (the
-// NBA's from Database\USA.xml), the play-offs and March Madness are followed through the code; what is
-// read back is what the seasons' making writes by raw SQL: standings, progress and the next events.
+// The NBA's and the NCAA's seasons on a game from the template, loaded as the game's entry loads it, the
+// season turn's events run as the day loop runs them. Their matches go through EF: what is read back is
+// what raw SQL writes (standings, progress, the next events).
 using System;
 using System.Collections.Generic;
 using System.Linq;
