@@ -17,8 +17,9 @@ namespace BPM2014
     /// au rythme de Timer1 (la vitesse est réglée par VitesseMatch), gère les temps morts, les
     /// changements et la fin du match, enregistrée comme un match simulé. checkBox1 est cochée
     /// quand l'utilisateur quitte le match (frmSaisiesBoutons.RetourMatch). En réseau, l'hôte fait
-    /// avancer le match et l'envoie ; l'invité envoie le sien quand il y prévoit un changement ou
-    /// demande un temps mort, et l'hôte y prend ses coups (ThreadClientMatch.routineEcouteMatch).
+    /// avancer le match et l'envoie ; l'invité envoie le sien quand il y prévoit un changement,
+    /// change une tactique ou demande un temps mort, et l'hôte y prend ses coups
+    /// (ThreadClientMatch.routineEcouteMatch).
     /// </summary>
     public partial class Match_UC : UserControl
     {
@@ -61,7 +62,7 @@ namespace BPM2014
         /// <summary>Prochain commentaire à afficher.</summary>
         private int _commentaire = 0;
         private bool _termine = false;
-        /// <summary>Les changements prévus de l'invité tels que l'hôte les connaît (dernier match reçu ou envoyé).</summary>
+        /// <summary>Les changements prévus et tactiques de l'invité tels que l'hôte les connaît (dernier match reçu ou envoyé).</summary>
         private string _changementsConnus;
 
         /// <summary>
@@ -110,6 +111,11 @@ namespace BPM2014
             _ecran = this;
             button_temps_mort.Content = Langue.GetStringFromResources("TEMPS_MORT");
             CreerPanneaux();
+            // chez l'invité, une tactique changée dans un onglet, au clic ou à la touche relâchés
+            // (après le changement ; un curseur tiré envoie une fois, pas à chaque valeur)
+            if (m.reseau && _rang != 0)
+                foreach (RoutedEvent r in new[] { MouseUpEvent, KeyUpEvent })
+                    tabControl_gauche.AddHandler(r, new RoutedEventHandler(Effectif_SelectionChanged), true);
             Timer1.Tick += new EventHandler(Timer1_Tick);
             Vitesse.ActiverVitesse1();
         }
@@ -297,15 +303,22 @@ namespace BPM2014
             }
         }
 
+        /// <summary>Ce que l'hôte prend de l'équipe de l'invité (MatchEnDirect.AppliquerCoupsInvite).</summary>
         private string ChangementsPrevus
         {
-            get { return string.Join(",", _match.Score.Changement[_rang]); }
+            get
+            {
+                EquipeMatchJoue e = _match.Equipes[_rang];
+                return string.Join(",", _match.Score.Changement[_rang]) + ";" + e.DureePossession + "," + e.Type_formation + "," + e.DistanceTirs + "," + e.TypeDefense + ";"
+                    + string.Join(";", Array.ConvertAll(e.Joueurs, j => "" + j.TroisPtsAutorisation + j.DeuxptsAutorisation + j.PenetrationAutorisation + j.TirInterieurAutorisation + j.AgressiviteDefensive + "," + j.DefenseurPoste));
+            }
         }
 
         /// <summary>
-        /// L'invité a prévu ou annulé un changement dans son effectif : il envoie son match à l'hôte.
+        /// L'invité a prévu ou annulé un changement dans son effectif, ou changé une tactique : il
+        /// envoie son match à l'hôte.
         /// </summary>
-        private void Effectif_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void Effectif_SelectionChanged(object sender, RoutedEventArgs e)
         {
             if (ChangementsPrevus != _changementsConnus)
             {
