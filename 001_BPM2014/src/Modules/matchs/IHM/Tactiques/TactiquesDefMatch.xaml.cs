@@ -169,7 +169,7 @@ namespace BPM2014.Modules.matchs.IHM.Tactiques
         {
             try
             {
-                if (comboBox_defense.SelectedIndex >= 0)
+                if (comboBox_defense.SelectedIndex >= 0 && _M.Equipes[_M.Score.UserId].TypeDefense != comboBox_defense.SelectedIndex)
                 {
                     // The elapsed time is recorded only when the type really changes, so
                     // reselecting the same defence keeps the earlier timestamp.
