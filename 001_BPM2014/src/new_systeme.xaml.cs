@@ -222,7 +222,8 @@ namespace BPM2014
     /// Les actions de la liste de l'éditeur de systèmes, dans son ordre, et l'objectif qu'un clic sur
     /// le terrain donne au joueur choisi : un déplacement va au point cliqué, à vitesse normale, comme
     /// ceux des systèmes livrés (le match lit sa cible et sa vitesse, la durée du système en vient) ;
-    /// une attente ou un écran dure comme les leurs : 1 000 ms avec le ballon, 5 000 ms sans.
+    /// une attente, avec ou sans le ballon, ou un écran dure 1 000 ms, pour que l'action dessinée après
+    /// vienne avant le tir du système ; une attente plus longue se dessine en plusieurs.
     /// </summary>
     public static class ActionsSysteme
     {
@@ -230,7 +231,7 @@ namespace BPM2014
         {
             return new Fondamental[] { new DeplacementOffensifSansBallon { PositionAAtteindre = cible, VitesseDeDeplacement = Systemes_CONSTANTES.VITESSE_DEPLACEMENT_NORMALE },
                 new DeplacementOffensifAvecBallon { PositionAAtteindre = cible, VitesseDeDeplacement = Systemes_CONSTANTES.VITESSE_DEPLACEMENT_NORMALE },
-                new AttendreSansBallon { DureeAttenteEnMs = 5000 }, new AttendreAvecBallon { DureeAttenteEnMs = 1000 }, new FaireEcran { DureeAttenteEnMs = 5000 }, new Tir(), new Penetration() };
+                new AttendreSansBallon { DureeAttenteEnMs = 1000 }, new AttendreAvecBallon { DureeAttenteEnMs = 1000 }, new FaireEcran { DureeAttenteEnMs = 1000 }, new Tir(), new Penetration() };
         }
 
         public static ObjectifARealiser Objectif(int action, Position position)

@@ -1,7 +1,6 @@
 // Jobs of 001's screens that run outside WPF, on a copy of the template game: a play drawn in the plays
-// editor (new_systeme) on each of the match's formations, listed in the match's plays menu and played
-// in a quarter; the shortlist's removal, the NBA draft picks of a new season and an offer refused from
-// the inbox.
+// editor (new_systeme) on each formation, in the match's plays menu and played; the shortlist's removal,
+// the NBA draft picks of a new season and an offer refused from the inbox.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
@@ -31,36 +30,41 @@ namespace BPM2014.Tests
             try
             {
                 Environment.CurrentDirectory = dossier;
-                // A play on each formation of the editor's list, drawn by its canvas's clicks (ActionsSysteme)
-                // and saved as button_valider_Click (WPF) saves it, its DYN_systemes row (EF) written here:
-                // the point guard waits with the ball, dribbles 70 and shoots; the others wait, then cut 40.
+                // A play on each formation, drawn by the editor's clicks (ActionsSysteme), saved as button_valider_Click
+                // (WPF) saves it, its DYN_systemes row (EF) written here: the point guard waits with the ball, dribbles
+                // 70 and shoots; the second screens, the others wait, then each cuts 40.
                 for (int f = 0; f <= 1; f++)
                 {
                     Systeme s = new Systeme { Nom = "Pick" + f, FormationDepart = f, TypeDeDefense = DefensesSysteme.Defenses[0] };
                     for (int j = 1; j <= 5; j++)
-                        foreach (int[] clic in j == 1 ? new[] { new[] { 3, 150, 130 }, new[] { 1, 80, 130 }, new[] { 5, 80, 130 } } : new[] { new[] { 2, 30 * j, 60 }, new[] { 0, 30 * j, 100 } })
+                        foreach (int[] clic in j == 1 ? new[] { new[] { 3, 150, 130 }, new[] { 1, 80, 130 }, new[] { 5, 80, 130 } } : new[] { new[] { j == 2 ? 4 : 2, 30 * j, 60 }, new[] { 0, 30 * j, 100 } })
                             s.AjouterObjectifToJoueur(j, ActionsSysteme.Objectif(clic[0], new Position(clic[1], clic[2])));
                     s.SaveToXML();
                     Executer("INSERT INTO DYN_systemes VALUES (" + (7 + f) + ", 'Pick" + f + "', " + f + ", '', 27, 0, 1, 0, 0)");
                 }
 
                 MatchJoue m = Match(systemes);
-                // The waits take 17 and 84 ticks (1 and 5 s), the dribble 26 at normal speed, the shot one. The
-                // match's plays menu lists each under its formation, defence line 0, 2-point finish, point guard.
-                Assert.Equal(new[] { 99, 99 }, m.Systemes.Select(s => s.GetDureeSystemeBase()));
+                // The match's plays menu lists each under its formation, defence line 0, 2-point finish, point guard.
                 for (int f = 0; f <= 1; f++)
                     Assert.Equal(new[] { "Pick" + f }, m.ChercherTousLesSystemesSelonLeJoueurFormationFinEtDefense(1, 1, f, 0).Select(s => s.Nom));
 
-                // Each drawn wait with the ball that ends in the quarter has held its player its 17 ticks.
-                List<int> attentes = new List<int>();
+                // At each drawn shot (after the point guard's non-strict wait), the first three's last wait or screen
+                // lasted 17 ticks (1,020 ms) and the next action has started; a cut reached its target.
+                string Nom(Fondamental f) => f.GetType().Name + f.GetType().GetProperty("AttenteEffectueeEnMs")?.GetValue(f) + " ";
+                string Fin(JoueurMatchJoue p) => Nom(p.GetAvantDerniereActionRealisee().ElementSysteme) + Nom(p.GetDerniereActionRealisee().ElementSysteme)
+                    + Nom(p.GetObjectifARealiserEnCours().ElementDESystemeAAccomplir);
+                bool atteint = false;
                 Jouer(m, () =>
                 {
-                    foreach (JoueurMatchJoue j in m.Equipes.SelectMany(e => e.Joueurs))
-                        if (j.GetDerniereActionRealisee().ElementSysteme is AttendreAvecBallon a && a.DureeAttenteEnMs == 1000)
-                            attentes.Add(a.AttenteEffectueeEnMs);
-                    return m.Score.GetQuartTempsActuel() > 1;
+                    JoueurMatchJoue[] j = m.Equipes[m.GetRangEquipeQuiALaBalle()].Joueurs;
+                    if (j[0].GetObjectifARealiserEnCours().ElementDESystemeAAccomplir is Tir && j[0].GetAvantDerniereActionRealisee().ElementSysteme is AttendreAvecBallon a && !a.IsAttenteStricte)
+                    {
+                        Assert.Matches("^AttendreAvecBallon1020 .*FaireEcran1020 Deplacement.*AttendreSansBallon1020 Deplacement", Fin(j[0]) + Fin(j[1]) + Fin(j[2]));
+                        atteint |= j[2].RechercherCountObjectifs() == 0;
+                    }
+                    return m.Score.GetQuartTempsActuel() > 2;
                 }, 100000);
-                Assert.Equal(new[] { 1020 }, attentes.Distinct());
+                Assert.True(atteint);
                 Assert.True(m.Score.GetPointsHome() > 0 && m.Score.GetPointsAway() > 0);
             }
             finally
