@@ -78,7 +78,7 @@ namespace BPM2014.Tests
         }
 
         [Fact]
-        public void Le_promu_et_le_relegue_emmenent_leurs_espoirs()
+        public void EnFranceLesPlayoffsSeJouentAQuatreEtLePromuEtLeRelegueEmmenentLeursEspoirs()
         {
             foreach (string charger in new[] { "ChargerChampionnats", "ChargerEquipe" })
                 Appeler("MemoireService", charger, _c);
