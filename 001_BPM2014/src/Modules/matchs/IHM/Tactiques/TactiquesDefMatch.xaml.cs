@@ -171,12 +171,9 @@ namespace BPM2014.Modules.matchs.IHM.Tactiques
             {
                 if (comboBox_defense.SelectedIndex >= 0 && _M.Equipes[_M.Score.UserId].TypeDefense != comboBox_defense.SelectedIndex)
                 {
-                    // The elapsed time is recorded only when the type really changes, so
-                    // reselecting the same defence keeps the earlier timestamp.
-                    if (_M.Equipes[_M.Score.UserId].TypeDefense != comboBox_defense.SelectedIndex)
-                    {
-                        _M.Equipes[_M.Score.UserId].DernierChangementDefense = _M.Score.TempsEcoule;
-                    }
+                    // Only when the type really changes, so reselecting the same defence (or the
+                    // tab built again) keeps the earlier timestamp and the posts chosen.
+                    _M.Equipes[_M.Score.UserId].DernierChangementDefense = _M.Score.TempsEcoule;
                     _M.Equipes[_M.Score.UserId].TypeDefense = comboBox_defense.SelectedIndex;
                     // Every defence type gives the first four rows of the Effectif control
                     // defender positions 1 to 4; the fifth row is left unchanged, and this needs
