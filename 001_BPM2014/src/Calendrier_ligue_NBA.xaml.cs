@@ -190,6 +190,7 @@ namespace BPM2014
                         try
                         {
                             image_hom[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipeHome.abrev_logo));
+                            image_hom[i].MouseDown -= _cl._clicImageEquipe;
                             image_hom[i].MouseDown += _cl._clicImageEquipe;
                             image_hom[i].Tag = equipeHome.IdEquipe;
                             image_hom[i].Visibility = Utils.GetVisibilityFromBool(true);
@@ -200,6 +201,7 @@ namespace BPM2014
                         }
                         try
                         {
+                            image_away[i].MouseDown -= _cl._clicImageEquipe;
                             image_away[i].MouseDown += _cl._clicImageEquipe;
                             image_away[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipeAway.abrev_logo));
                             image_away[i].Tag = equipeAway.IdEquipe;
