@@ -23,6 +23,7 @@ namespace BPM2014
             _coach = Coachs_SVC.RechercherCoachParId(id_coach);
             // Calcul reads _equipe, _coach and _contrat, so it must run after all three are
             // loaded.
+            CreateCoeffTemporel();
             Calcul();
         }
         private void CreateCoeffTemporel()

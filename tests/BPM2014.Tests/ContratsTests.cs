@@ -111,6 +111,18 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void Un_coach_estime_une_offre_de_sa_valeur_selon_la_date()
+        {
+            // as GestionContrats: on 1 July (start of the summer) a coach asks more than in September
+            Appeler("MemoireService", "ChargerCoachs", _c);
+            ContratCoach offre = new ContratCoach(2, 1, 24, 1, 7, 2013, 30, 6, 2015, 0, 2, 1, 7, 2013, 0, 0, 0);
+            offre.salaire = Convert.ToInt32(BPM2014.SVC.Coachs.Coachs_SVC.RechercherCoachParId(2).Valeur);
+            double juillet = new ContratChoixCoach(2, offre).calcul;
+            Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 9, 1);
+            Assert.True(new ContratChoixCoach(2, offre).calcul > juillet);
+        }
+
+        [Fact]
         public void Un_joueur_prete_garde_son_contrat_de_pret_quand_son_club_le_libere()
         {
             // as PretService.DebutPret: the borrower's contract runs until the loan's end, then the player leaves his club
