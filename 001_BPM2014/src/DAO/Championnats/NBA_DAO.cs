@@ -130,7 +130,15 @@ namespace BPM2014.DAO.Championnats
                 dbContext.DYN_draft_pick.AddObject(dp);
                 if (save_changes)
                 {
-                    dbContext.SaveChanges();
+                    try
+                    {
+                        dbContext.SaveChanges();
+                    }
+                    catch
+                    {
+                        dbContext.Detach(dp);
+                        throw;
+                    }
                 }
 
             }
@@ -579,7 +587,7 @@ namespace BPM2014.DAO.Championnats
                                 // new item.
                                 if (dtj.id > 0 && trade.ListeJoueurs.Where(i => (i.Id > 0) && (i.Id == dtj.id)).Count() == 0)
                                 {
-                                    tableTrade.DYN_trade_joueur.Remove(dtj);
+                                    dbContext.DeleteObject(dtj);
                                 }
                             }
 
