@@ -88,7 +88,7 @@ namespace BPM2014.DAO
                         // abandoned and only logged.
                         DateTime evt_date = new DateTime((int)evt.date_annee, (int)evt.date_mois, (int)evt.date_jour, 0, 0, 0);
 
-                        if (evt_date < dateTime)
+                        if (evt_date < dateTime.Date)
                         {
                             bm.DYN_evenement.DeleteObject(evt);
                         }
