@@ -149,7 +149,7 @@ namespace BPM2014.DOMAINES.Championnats
                     date_mercredi = date_mercredi.AddDays(7);
 
                 //Créer l'évenement post qualificatifem eurochallenge
-                BPM2014.SVC.Evenements_SVC.AjouterEvenement(0, date_evenement_qualifies.Day, date_evenement_qualifies.Month, date_evenement_qualifies.Year, new Pronostic(), id_champ, 0, 0, 0, 0, 0, 0, 0, 0);
+                BPM2014.SVC.Evenements_SVC.AjouterEvenement(0, date_evenement_qualifies.Day, date_evenement_qualifies.Month, frmSaisiesBoutons.date_annee, new Pronostic(), id_champ, 0, 0, 0, 0, 0, 0, 0, 0);
 
 
                 List<int> eq = champ_eurochallenge.ListEquipes;
