@@ -4,6 +4,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
+using BPM2014.DOMAINES.Interviews;
 using BPM2014.SVC;
 using Xunit;
 
@@ -27,6 +29,18 @@ namespace BPM2014.Tests
             Assert.Equal(new[] { 0, idt, 0, 0 }, Liens(15));
             Assert.Equal(new[] { idj, 0, 0, 0 }, Liens(84));
             Assert.Equal(new[] { idj, idt, idl, 0 }, Liens(98));
+        }
+
+        [Fact]
+        public void LeTitreDUnArticleDeMatchPeutEtreChacunDeSesTitres()
+        {
+            // Journal_DOMAINE draws the headline of a close match among its 2 titles (NB_TITRE_TYPE_ARTICLE).
+            var titres = Enumerable.Range(0, 40).Select(i =>
+            {
+                Thread.Sleep(2); // each draw makes a Random seeded from the clock
+                return InterviewUtils_DOMAINE.recupererRandomLibelleIdentifiant("PRESSE_TITRE_MATCH_PETIT_ECART", 2).Item2;
+            }).Distinct().OrderBy(t => t);
+            Assert.Equal(new[] { "PRESSE_TITRE_MATCH_PETIT_ECART0", "PRESSE_TITRE_MATCH_PETIT_ECART1" }, titres);
         }
 
         void Ecrire(int type, string infoComple, params int[] info2a5)

@@ -45,13 +45,13 @@ namespace BPM2014.DOMAINES.Interviews
                 string nomContexte = MethodInfo.GetCurrentMethod().ToString();
                 Monitoring.Info("Debut fonction", nomContexte);
 
-                // The upper bound of Random.Next is exclusive, so this draws from 0 to nb-2 and
-                // the last text, index nb-1, is never chosen; with nb = 3 only 0 and 1 come out.
-                // nb = 1 gives 0, and nb below 1 throws and returns null.
+                // The upper bound of Random.Next is exclusive, so this draws from 0 to nb-1 and
+                // every text can be chosen; with nb = 3, 0, 1 and 2 come out.
+                // nb = 0 or 1 gives 0, and nb below 0 throws and returns null.
                 Random rand = new Random();
                 // Random is seeded from the clock, so calls in quick succession can draw the same
                 // value.
-                int index = rand.Next(0, nb - 1);
+                int index = rand.Next(0, nb);
                 // The chosen key is returned as well as the text, so only the key needs to be
                 // stored and the text can be rebuilt in any language.
                 string varVariableTexte = prefixe + index + sexe;
