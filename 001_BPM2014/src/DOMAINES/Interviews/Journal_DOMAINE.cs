@@ -121,15 +121,15 @@ namespace BPM2014.DOMAINES.Interviews
                         int ecart = 0;
                         try
                         {
-                            // A missing score throws on .Value and aborts the whole journal, not
-                            // just this article.
+                            // A missing score throws on .Value and skips only this article, not
+                            // the whole journal.
                             ecart = Math.Abs(match.DYN_resultat.away_score.Value - match.DYN_resultat.home_score.Value);
                         }
                         catch (Exception exc)
                         {
                             Monitoring.Exception(string.Format("Les valeurs des scores du match n'ont pas été remplis pour le match avec pour id : {0}{1}Message d'erreur : {2}"
                             ,match.match_id, System.Environment.NewLine ,exc.Message), exc);
-                            return false;
+                            continue;
                         }
                         string titre = string.Empty;
                         // Score gap decides the headline family and importance, for example 88-80
