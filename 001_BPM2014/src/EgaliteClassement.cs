@@ -218,7 +218,7 @@ namespace BPM2014
                 {
                     if (Difference[j] > diff1)
                     {
-                        DecalerRangs(rangdebut, j);
+                        DecalerRangsDifference(i - egalite + 1, j - 1, j);
                         rangdebut = j;
                     }
 
@@ -231,6 +231,30 @@ namespace BPM2014
             {
                 Transverse.Helper.Monitoring.Exception("Erreur dans le trie en fonction du ratio", e);
             }
+        }
+
+        /// <summary>
+        /// Moves the team at slot rang2 up to the earliest slot of the run, not before debut,
+        /// that still holds a lower ratio. ListeId, Victoire and Difference move together.
+        /// </summary>
+        private void DecalerRangsDifference(int debut, int rang1, int rang2)
+        {
+            int idtemp = ListeId[rang2];
+            int victotemp = Victoire[rang2];
+            double difftemp = Difference[rang2];
+            while (rang1 > debut && difftemp > Difference[rang1 - 1])
+            {
+                rang1--;
+            }
+            for (int v = rang2; v > rang1; v--)
+            {
+                ListeId[v] = ListeId[v - 1];
+                Victoire[v] = Victoire[v - 1];
+                Difference[v] = Difference[v - 1];
+            }
+            ListeId[rang1] = idtemp;
+            Victoire[rang1] = victotemp;
+            Difference[rang1] = difftemp;
         }
 
         /// <summary>
@@ -327,7 +351,7 @@ namespace BPM2014
                 test1 = 1;
                 while (j < limite)
                 {
-                    if (VictoireDiv[i] == victoiredebut)
+                    if (VictoireDiv[j] == victoiredebut)
                     {
                         test1++;
                         test2++;
@@ -476,7 +500,7 @@ namespace BPM2014
                 test1 = 1;
                 while (j < limite)
                 {
-                    if (ConferenceVic[i] == victoiredebut)
+                    if (ConferenceVic[j] == victoiredebut)
                     {
                         test1++;
                         test2++;
@@ -709,8 +733,9 @@ namespace BPM2014
                         DecalerRangs(rangdebut, i);
 
 
-                        rangdebut = i;
                     }
+
+                    rangdebut = i;
 
 
 
@@ -810,7 +835,7 @@ namespace BPM2014
                 int idetape = 0;
                 while (i > 0 && idetape == 0)
                 {
-                    if (VictoireDiv[rang2] > VictoireDiv[i])
+                    if (VictoireDiv[rang2] > VictoireDiv[i] && Victoire[rang2] == Victoire[i])
                     {
                         rang1 = i;
                     }
@@ -855,7 +880,7 @@ namespace BPM2014
                 int idetape = 0;
                 while (i > 0 && idetape == 0)
                 {
-                    if (ConferenceVic[rang2] > ConferenceVic[i])
+                    if (ConferenceVic[rang2] > ConferenceVic[i] && Victoire[rang2] == Victoire[i] && (VictoireDiv == null || VictoireDiv.Length != ConferenceVic.Length || VictoireDiv[rang2] == VictoireDiv[i]))
                     {
                         rang1 = i;
                     }
@@ -931,7 +956,7 @@ namespace BPM2014
                     // A team with zero defense gets a ratio of 0.
                     if (defense != 0)
                     {
-                        rap = attaque / defense;
+                        rap = (double)attaque / defense;
                     }
                     rapport[res] = rap;
 
@@ -940,8 +965,8 @@ namespace BPM2014
 
                 if (rapport[1] > rapport[0])
                 {
-                    retour[0] = id1;
-                    retour[1] = id2;
+                    retour[0] = id2;
+                    retour[1] = id1;
                     return retour ;
 
                 }
