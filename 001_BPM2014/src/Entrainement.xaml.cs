@@ -162,6 +162,7 @@ namespace BPM2014 {
                     // Fallback when the championship or its rules cannot be read.
                     d2 = new DateTime(d1.Year, 8, 10);
 				}
+				Retard = 0;
 				while (i <= 6) {
                     // Retard is static and accumulates across the loop. Each skipped day shifts
                     // every later entry, so the seven entries are always consecutive non-skipped
@@ -290,7 +291,7 @@ namespace BPM2014 {
         {
             int indexj = 0;
             
-            // indexj and Datet are derived from the current date plus Retard. RemplirGrid and
+            // indexj is derived from the current date plus Retard. Datet, RemplirGrid and
             // grid7_MouseDown read ListeDatetime instead.
             if (Retard > 0)
             {
@@ -304,7 +305,7 @@ namespace BPM2014 {
     
 			DateTime d = Memoire.Partie.Partie_Memoire.DateActuelle;
 			d = d.AddDays( indexj + Retard);
-			Datet = d;
+			Datet = comboBox1.SelectedIndex >= 0 ? ListeDatetime[comboBox1.SelectedIndex] : d;
 			try {
                 SqlCeConnection sqlConnection1 = new SqlCeConnection(Connexion_Bdd.ConnexionString);
 
@@ -1274,18 +1275,18 @@ namespace BPM2014 {
 								IDbCommand cmd3 = new SqlCeCommand("UPDATE DYN_equipe_train SET type=3, autre=" + num8 + " WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + j + "AND quand_jour=" + ListeDatetime[i].Day + " AND quand_mois=" + ListeDatetime[i].Month + " AND quand_annee=" + ListeDatetime[i].Year, sqlConnection1);
 								cmd3.ExecuteNonQuery();
 								cmd3.Dispose();
-								// Skips the model entry with id 1 and reads the first real
+								// Skips the model entry with id 1 and reads every real
 								// individual entry.
 								xpath = "/Jours/Jour[@id='" + num + "']/Heures/Heure[@id='" + j + "']/Individuels/Individuel[@id!='1']";
 								xPathNodeIterator = xPathNavigator.Select(xPathNavigator.Compile(xpath));
-								if (xPathNodeIterator.Count != 0) {
-									xPathNodeIterator.MoveNext();
-									xPathNodeIterator.Current.MoveToFirstChild();
-									num5 = Convert.ToInt32(xPathNodeIterator.Current.Value);
-									xPathNodeIterator.Current.MoveToNext();
-									num6 = Convert.ToInt32(xPathNodeIterator.Current.Value);
-									xPathNodeIterator.Current.MoveToNext();
-									num7 = Convert.ToInt32(xPathNodeIterator.Current.Value);
+								while (xPathNodeIterator.MoveNext()) {
+									XPathNavigator individuel = xPathNodeIterator.Current.Clone();
+									individuel.MoveToFirstChild();
+									num5 = Convert.ToInt32(individuel.Value);
+									individuel.MoveToNext();
+									num6 = Convert.ToInt32(individuel.Value);
+									individuel.MoveToNext();
+									num7 = Convert.ToInt32(individuel.Value);
 									IDbCommand cmd4 = new SqlCeCommand(string.Concat(new object[]
 									{
 										"INSERT INTO DYN_equipe_session (session_id, joueur_id, type, intensite, date_annee, date_mois, date_jour, heure) VALUES(",
