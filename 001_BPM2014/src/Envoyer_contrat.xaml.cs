@@ -591,6 +591,9 @@ namespace BPM2014
                              List<ContratJoueur> list = Contrats_SVC.rechercherContratsPendingsJoueurEquipe(this.Idj, Partie.Partie_Memoire.Equipe_id);
 
                             list[0].duree = duree;
+                            list[0].fin_jour = fin_jour;
+                            list[0].fin_mois = fin_mois;
+                            list[0].fin_annee = fin_annee;
                             list[0].salaire = salaire;
 
                             list[0].emission_jour = em_jour;
