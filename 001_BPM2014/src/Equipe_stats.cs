@@ -124,9 +124,9 @@ namespace BPM2014
             {
                 Monitoring.Exception("Erreur Create équipe ", ex);
             }
-            // Runs outside the try, so if the team lookup failed and _equipe is null this line
-            // throws out of the constructor.
-            Coach Coach_sql = Coachs_SVC.RechercherCoachParId(_equipe.CoachId);
+            // Runs outside the try; if the team lookup failed and _equipe is null, the default
+            // coach below is used.
+            Coach Coach_sql = _equipe != null ? Coachs_SVC.RechercherCoachParId(_equipe.CoachId) : null;
             if (Coach_sql != null)
             {
                 try
