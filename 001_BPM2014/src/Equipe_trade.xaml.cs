@@ -155,7 +155,8 @@ namespace BPM2014
                             contact.Margin = new Thickness(0, h, 0, 0);
                             contact.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;
                             contact.VerticalAlignment = System.Windows.VerticalAlignment.Top;
-                            contact.Width = this.ConteneurJoueurs.ActualWidth-25;
+                            if (this.ConteneurJoueurs.ActualWidth > 0)
+                                contact.Width = this.ConteneurJoueurs.ActualWidth-25;
                             ConteneurJoueurs.Children.Add(contact);
                             h += 125;
                         }
