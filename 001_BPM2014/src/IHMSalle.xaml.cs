@@ -1410,9 +1410,8 @@ namespace BPM2014
             //Ecrans
             if (salle.getNbEcran() < int.Parse(numericUpDown_Ecran.Text))
             {
-                // The screen count is multiplied by 100000 before the subtraction, so the result
-                // is not count × price. Example: going from 2 screens to 3 gives 3 − 200000.
-                prixTravaux += (int.Parse(numericUpDown_Ecran.Text) - Convert.ToInt32((salle.getNbEcran() * 100000)));
+                // Each added screen costs 100000. Example: going from 2 screens to 3 gives 100000.
+                prixTravaux += Convert.ToInt32((int.Parse(numericUpDown_Ecran.Text) - salle.getNbEcran()) * 100000);
             }
 
             int indice1 = 0, indice2 = 0;
