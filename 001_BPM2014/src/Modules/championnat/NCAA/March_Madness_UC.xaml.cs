@@ -126,6 +126,7 @@ namespace BPM2014.Modules.championnat.NCAA
                 // to the final.
                 Tourmax = 6;
                 Remplir(conne);
+                conne.Close();
             }
             catch (Exception ex)
             {
@@ -233,9 +234,10 @@ namespace BPM2014.Modules.championnat.NCAA
                         try
                         {
                             image_hom[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(eheavant.abrev_logo));
-                            // The handler is added on every refill and never removed, so moving
-                            // back and forth between rounds stacks repeated handlers on the same
+                            // The handler is removed before being added on every refill, so moving
+                            // back and forth between rounds keeps a single handler on the same
                             // image.
+                            image_hom[i].MouseDown -= _clicImageEquipe;
                             image_hom[i].MouseDown += _clicImageEquipe;
                             image_hom[i].Tag = eheavant.IdEquipe;
                             image_hom[i].Visibility = Utils.GetVisibilityFromBool(true);
@@ -246,6 +248,7 @@ namespace BPM2014.Modules.championnat.NCAA
                             // Unlike the home side, the handler is attached before the logo
                             // lookup, so it stays attached even when the lookup fails and the
                             // image is hidden.
+                            image_away[i].MouseDown -= _clicImageEquipe;
                             image_away[i].MouseDown += _clicImageEquipe;
                             image_away[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(eaweavant.abrev_logo));
                             image_away[i].Tag = eaweavant.IdEquipe;
