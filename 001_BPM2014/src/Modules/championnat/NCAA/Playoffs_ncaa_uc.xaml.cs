@@ -213,6 +213,8 @@ namespace BPM2014.Modules.championnat.NCAA
                             // match statistics.
                             scores_quart[idx_quart][(int)dr["match"] - 1].Tag = m.match_id;
                             scores_quart[idx_quart + 1][(int)dr["match"] - 1].Tag = m.match_id;
+                            scores_quart[idx_quart][(int)dr["match"] - 1].MouseDown -= new MouseButtonEventHandler(playoffs_MouseDown);
+                            scores_quart[idx_quart + 1][(int)dr["match"] - 1].MouseDown -= new MouseButtonEventHandler(playoffs_MouseDown);
                             scores_quart[idx_quart][(int)dr["match"] - 1].MouseDown += new MouseButtonEventHandler(playoffs_MouseDown);
                             scores_quart[idx_quart + 1][(int)dr["match"] - 1].MouseDown += new MouseButtonEventHandler(playoffs_MouseDown);
                         }
@@ -281,6 +283,8 @@ namespace BPM2014.Modules.championnat.NCAA
                             }
                             scores_demie[idx_demie][(int)dr["match"] - 1].Tag = m.match_id;
                             scores_demie[idx_demie + 1][(int)dr["match"] - 1].Tag = m.match_id;
+                            scores_demie[idx_demie][(int)dr["match"] - 1].MouseDown -= new MouseButtonEventHandler(playoffs_MouseDown);
+                            scores_demie[idx_demie + 1][(int)dr["match"] - 1].MouseDown -= new MouseButtonEventHandler(playoffs_MouseDown);
                             scores_demie[idx_demie][(int)dr["match"] - 1].MouseDown += new MouseButtonEventHandler(playoffs_MouseDown);
                             scores_demie[idx_demie + 1][(int)dr["match"] - 1].MouseDown += new MouseButtonEventHandler(playoffs_MouseDown);
                         }
@@ -377,6 +381,8 @@ namespace BPM2014.Modules.championnat.NCAA
                             }
                             scores_finale[idx_finale][(int)dr["match"] - 1].Tag = m.match_id;
                             scores_finale[idx_finale + 1][(int)dr["match"] - 1].Tag = m.match_id;
+                            scores_finale[idx_finale][(int)dr["match"] - 1].MouseDown -= new MouseButtonEventHandler(playoffs_MouseDown);
+                            scores_finale[idx_finale + 1][(int)dr["match"] - 1].MouseDown -= new MouseButtonEventHandler(playoffs_MouseDown);
                             scores_finale[idx_finale][(int)dr["match"] - 1].MouseDown += new MouseButtonEventHandler(playoffs_MouseDown);
                             scores_finale[idx_finale + 1][(int)dr["match"] - 1].MouseDown += new MouseButtonEventHandler(playoffs_MouseDown);
                         }
@@ -433,6 +439,7 @@ namespace BPM2014.Modules.championnat.NCAA
         /// </summary>
         public void Cacher(int avancement)
         {
+            this.AfficherTours();
             if (avancement == 2)
             {
                 this.CacherFinale();
@@ -443,6 +450,26 @@ namespace BPM2014.Modules.championnat.NCAA
                 this.CacherFinale();
             }
             this.CacherScore();
+        }
+        private void AfficherTours()
+        {
+            textBlock_finale.Visibility = Utils.GetVisibilityFromBool(true);
+            for (int i = 0; i < equipes_demie.Length; i++)
+            {
+                equipes_demie[i].Visibility = Utils.GetVisibilityFromBool(true);
+                for (int j = 0; j < scores_demie[i].Length; j++)
+                {
+                    scores_demie[i][j].Visibility = Utils.GetVisibilityFromBool(true);
+                }
+            }
+            for (int i = 0; i < equipes_finale.Length; i++)
+            {
+                equipes_finale[i].Visibility = Utils.GetVisibilityFromBool(true);
+                for (int j = 0; j < scores_finale[i].Length; j++)
+                {
+                    scores_finale[i][j].Visibility = Utils.GetVisibilityFromBool(true);
+                }
+            }
         }
         /// <summary>
         /// The round heading and both logos are hidden along with the final's team and score slots.
