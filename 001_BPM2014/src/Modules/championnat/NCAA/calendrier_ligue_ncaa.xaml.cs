@@ -380,6 +380,7 @@ namespace BPM2014.Modules.championnat.NCAA
                         {
                             // ouvrir  l'image de l'equipe
                             image_hom[j].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(e.abrev_logo));
+                            image_hom[j].MouseDown -= this._cl._clicImageEquipe;
                             image_hom[j].MouseDown += this._cl._clicImageEquipe;
                             image_hom[j].Tag = e.IdEquipe;
                             image_hom[j].Visibility = Utils.GetVisibilityFromBool(true);
@@ -391,6 +392,7 @@ namespace BPM2014.Modules.championnat.NCAA
                         // equipe a l'exterieur
                         try
                         {
+                            image_away[j].MouseDown -= this._cl._clicImageEquipe;
                             image_away[j].MouseDown += this._cl._clicImageEquipe;
                             // ouvrir  l'image de l'equipe
                             image_away[j].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(e2.abrev_logo));
