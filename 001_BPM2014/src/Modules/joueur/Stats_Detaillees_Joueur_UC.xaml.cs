@@ -402,13 +402,22 @@ namespace BPM2014.Modules.joueur
 
                             //Pourcentages
                             if (stat.lf_tente > 0 && stat.lf_tente != null)
+                            {
                                 _pourcent1 += 100.0 * stat.lf_reussi.Value / stat.lf_tente.Value;
+                                pourc1++;
+                            }
 
                             if (stat.tir_tente > 0 && stat.tir_tente != null)
+                            {
                                 _pourcent2 += 100.0 * stat.tir_reussi.Value / stat.tir_tente.Value;
+                                pourc2++;
+                            }
 
                             if (stat.trois_pts_tente > 0 && stat.trois_pts_tente != null)
+                            {
                                 _pourcent3 += 100.0 * stat.trois_pts_reussi.Value / stat.trois_pts_tente.Value;
+                                pourc3++;
+                            }
 
                             //Victoire ou Defaite
                             int hometemp = _listeMatchs[i].equipeHome;
@@ -490,9 +499,9 @@ namespace BPM2014.Modules.joueur
                     // Shooting percentages are the mean of per-match percentages, not total made
                     // over total attempted. Example: 1/1 free throws then 1/4 gives (100 + 25) / 2
                     // = 62.5, while the pooled ratio would be 2/5 = 40.
-                    _pourcent1 /= _nb_match;
-                    _pourcent2 /= _nb_match;
-                    _pourcent3 /= _nb_match;
+                    _pourcent1 = pourc1 > 0 ? _pourcent1 / pourc1 : 0;
+                    _pourcent2 = pourc2 > 0 ? _pourcent2 / pourc2 : 0;
+                    _pourcent3 = pourc3 > 0 ? _pourcent3 / pourc3 : 0;
 
                     _points = Math.Round(_points, 2);
                     _evaluation = Math.Round(_evaluation, 2);
