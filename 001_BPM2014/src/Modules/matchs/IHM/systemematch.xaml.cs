@@ -466,7 +466,8 @@ namespace BPM2014.Modules.matchs.IHM
 
         /// <summary>
         /// Stops the preview and records the shown play as the next one. If the match clock was
-        /// running it is paused, then resumed at the speed saved when the menu item was clicked.
+        /// running it is paused; the match is then resumed at the speed saved when the menu item was
+        /// clicked, unless it was paused then.
         /// </summary>
         private void button3_Click(object sender, RoutedEventArgs e)
         {
@@ -476,9 +477,10 @@ namespace BPM2014.Modules.matchs.IHM
 
                 if (_visualisation != null)
                 {
-                    // matchenpause is true only when the match clock was running at this point,
-                    // despite its name.
-                    bool matchenpause = _match.Timer1.IsEnabled;
+                    // matchenpause is true when the match was running when the menu item was
+                    // clicked (the menu paused it), and is also set when the running clock is
+                    // paused here.
+                    bool matchenpause = _match.SauvegardeSystemeVitesse > 0;
                     if (_match.Timer1.IsEnabled)
                     {
                         _match.Vitesse.ActiverPause();
