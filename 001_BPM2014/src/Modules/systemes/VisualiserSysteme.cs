@@ -464,10 +464,9 @@ namespace BPM2014.Modules.systemes
                         }
                         else
                         {
-                            // Starts from the frame before the last one written, not from the last
-                            // one.
-                            X = XD[joueur][encoursD[joueur] - 1];
-                            Y = YD[joueur][encoursD[joueur] - 1];
+                            // Starts from the last frame written.
+                            X = XD[joueur][encoursD[joueur]];
+                            Y = YD[joueur][encoursD[joueur]];
 
                             if ((Y == Y_Obj_D && X == X_Obj_D))
                             {
