@@ -228,6 +228,7 @@ namespace BPM2014
                 else if (idl == 44)
                 {
                     //rien
+                    recompense = null;
                 }
                 else
                 {
