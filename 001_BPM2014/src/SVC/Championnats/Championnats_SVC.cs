@@ -52,9 +52,10 @@ namespace BPM2014.SVC.Championnats
                 }
 
                 reader.Dispose();
+                conn.Dispose();
 
-                // The reader is released, but the connection opened above stays open once this
-                // method returns.
+                // The reader and the connection opened above are released before this method
+                // returns.
                 return lchamp;
             }
             else
