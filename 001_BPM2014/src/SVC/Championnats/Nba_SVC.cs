@@ -286,9 +286,9 @@ namespace BPM2014.SVC.Championnats
             catch (Exception Exp)
             {
                 Transverse.Helper.Monitoring.Exception(Exp, "Trade_NBA > " + System.Reflection.MethodBase.GetCurrentMethod());
+                valide = false;
             }
-            // After an exception the trade keeps whatever value valide had, true if no mismatch
-            // was found first.
+            // After an exception the trade is marked invalid.
             _trade.isTradeValide = valide;
             return valide;
         }
