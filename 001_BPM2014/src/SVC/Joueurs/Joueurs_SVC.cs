@@ -257,10 +257,11 @@ namespace BPM2014.SVC.Joueurs
                     {
                         int indice = Convert.ToInt32(Joueurs_Memoire.CorrespondanceIdJoueurs[idj]);
                         // If the index no longer points to the same id, the mapping table is
-                        // rebuilt, but the player read just after still comes from the old index.
+                        // rebuilt and the index is read again from it.
                         if (Joueurs_Memoire.ListeJoueurs[indice].EtatCivil.IdJoueur != idj)
                         {
                             MemoireService.CreateHastable();
+                            indice = Convert.ToInt32(Joueurs_Memoire.CorrespondanceIdJoueurs[idj]);
                         }
                         retour = Joueurs_Memoire.ListeJoueurs[indice];
                     }
@@ -418,7 +419,7 @@ namespace BPM2014.SVC.Joueurs
 
             for (int i = 0; i < Joueurs_Memoire.ListeJoueurs.Count; i++)
             {
-                if (Joueurs_Memoire.ListeJoueurs[i].EtatCivil.IdEquipe > 0)
+                if (Joueurs_Memoire.ListeJoueurs[i] != null && Joueurs_Memoire.ListeJoueurs[i].EtatCivil.IdEquipe > 0)
                 {
                     int idc2 = Equipes_SVC.RechercherChampionnatIdFromEquipe(Joueurs_Memoire.ListeJoueurs[i].EtatCivil.IdEquipe, false);
                     idc = idc2;
@@ -835,10 +836,9 @@ namespace BPM2014.SVC.Joueurs
                                 //Mercato normal
                                 jou = RechercherJoueurParId(liste_joueurs2[idj2], false);
 
-                                // Statut is read before the null check; a player whose status is
-                                // not 0 leaves idj2 unchanged, so the loop retries the same player
-                                // until the limit is reached.
-                                if (jou.Statut == 0)
+                                // A missing player or one whose status is not 0 moves idj2 on to
+                                // the next player.
+                                if (jou != null && jou.Statut == 0)
                                 {
                                     // Si il existe 
                                     if (jou != null)
@@ -859,10 +859,18 @@ namespace BPM2014.SVC.Joueurs
                                         {
                                             //vérifier si le joueur peut jouer en NBA
                                             if (!(Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == 44
-                                                && (Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == 44 || (jou.EtatCivil.Nb_annee_nba <= 1 && !(jou.Aptitudes.Moyenne > 10) && q.Next(0, 4) != 1))))
+                                                && (jou.EtatCivil.Nb_annee_nba <= 1 && !(jou.Aptitudes.Moyenne > 10) && q.Next(0, 4) != 1)))
                                             {
                                                 idj = jou.EtatCivil.IdJoueur;
                                                 stop = true;
+                                            }
+                                            else
+                                            {
+                                                idj2++;
+                                                if (idj2 == liste_joueurs2.Count)
+                                                {
+                                                    idj2 = 0;
+                                                }
                                             }
                                         }
                                         else
@@ -881,6 +889,14 @@ namespace BPM2014.SVC.Joueurs
                                         {
                                             idj2 = 0;
                                         }
+                                    }
+                                }
+                                else
+                                {
+                                    idj2++;
+                                    if (idj2 == liste_joueurs2.Count)
+                                    {
+                                        idj2 = 0;
                                     }
                                 }
                             }
@@ -1194,10 +1210,18 @@ namespace BPM2014.SVC.Joueurs
                                     {
                                         //vérifier si le joueur peut jouer en NBA
                                         if (!(Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == 44
-                                            && (Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == 44 || (joueur_ia.EtatCivil.Nb_annee_nba <= 1 && !(joueur_ia.Aptitudes.Moyenne > 10) && q.Next(0, 4) != 1))))
+                                            && (joueur_ia.EtatCivil.Nb_annee_nba <= 1 && !(joueur_ia.Aptitudes.Moyenne > 10) && q.Next(0, 4) != 1)))
                                         {
                                             idj = joueur_ia.EtatCivil.IdJoueur;
                                             stop = true;
+                                        }
+                                        else
+                                        {
+                                            idj2++;
+                                            if (idj2 == liste_joueurs2.Count)
+                                            {
+                                                idj2 = 0;
+                                            }
                                         }
                                     }
                                     else
@@ -1766,6 +1790,8 @@ namespace BPM2014.SVC.Joueurs
         /// </summary>
         public static void ListerLesRetraites()
         {
+            //on génère un hasard
+            Random q = new Random((int)DateTime.Now.Ticks);
             for (int i = 0; i < Joueurs_Memoire.ListeJoueurs.Count; i++)
             {
                 if (Joueurs_Memoire.ListeJoueurs[i] != null && Joueurs_Memoire.ListeJoueurs[i].EtatCivil.Age > 30)
@@ -1774,8 +1800,6 @@ namespace BPM2014.SVC.Joueurs
                     double moyenne_joueur = Joueurs_Memoire.ListeJoueurs[i].Aptitudes.Moyenne;
                     //on recherche l'age du joueur
                     int age_joueur = Joueurs_Memoire.ListeJoueurs[i].EtatCivil.Age;
-                    //on génère un hasard
-                    Random q = new Random((int)DateTime.Now.Ticks);
                     //--> calcul risque de partir a la retraite
                     int risque_depart = Convert.ToInt32(moyenne_joueur) + (42 - age_joueur);
                     int hasardretarde = 7;
