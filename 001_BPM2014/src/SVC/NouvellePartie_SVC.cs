@@ -209,10 +209,10 @@ namespace BPM2014.SVC
                                 IDataReader dr = _vide_equipe2.ExecuteReader();
                                 while (dr.Read())
                                 {//Pour chaque équipe du championnat
-                                    // With delete_players set, the team's contracts are dropped
+                                    // Without delete_players, the team's contracts are dropped
                                     // and its players become free agents with team_id 0. Otherwise
                                     // the team's players and coaches are deleted outright.
-                                    if (delete_players)//Suppression des contrats, les joueurs deviennent libres
+                                    if (!delete_players)//Suppression des contrats, les joueurs deviennent libres
                                     {
                                         commande2 = new SqlCeCommand("DELETE FROM DYN_contrat WHERE id_equipe=" + Convert.ToInt32(dr["id_equipe"]) + "", c);
                                         commande2.ExecuteNonQuery();
