@@ -154,14 +154,20 @@ namespace BPM2014
             try
             {
                 _mutexEnvoiMessage.WaitOne();
-                //on vérifie que l'autre client est toujours présent!
-                if ((_clientMatch != null) && _clientMatch.Connected)
+                try
                 {
-                    NetworkStream clientStream = _clientMatch.GetStream();
-                    Serialize(clientStream, s);
-                    clientStream.Flush();
+                    //on vérifie que l'autre client est toujours présent!
+                    if ((_clientMatch != null) && _clientMatch.Connected)
+                    {
+                        NetworkStream clientStream = _clientMatch.GetStream();
+                        Serialize(clientStream, s);
+                        clientStream.Flush();
+                    }
                 }
-                _mutexEnvoiMessage.ReleaseMutex();
+                finally
+                {
+                    _mutexEnvoiMessage.ReleaseMutex();
+                }
             }
             catch (Exception ex)
             {
