@@ -154,9 +154,9 @@ namespace BPM2014
         public static Span GetXamlBoldOrange(string texte)
         {
             // The text is wrapped in a Span so the whole line parses as one XAML element;
-            // string.Format here only passes the concatenated string through, so any braces in the
+            // the text is concatenated as is, so any braces in the
             // text are left as they are.
-            string modifiedTexte = string.Format(@"<Span>" + texte + "</Span>");
+            string modifiedTexte = @"<Span>" + texte + "</Span>";
             // Only the exact upper-case BOLD tags are rewritten; each one becomes Bold wrapping an
             // orange Run, so a bold word is both heavy and orange.
             modifiedTexte = modifiedTexte.Replace("<BOLD>", "<Bold><Run Foreground=\"Orange\">");
