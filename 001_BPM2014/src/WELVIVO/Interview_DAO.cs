@@ -22,7 +22,19 @@ namespace WELVIVO
 
                 entityContext.DYN_interview.AddObject(interview);
 
-                entityContext.SaveChanges();
+                try
+                {
+                    entityContext.SaveChanges();
+                }
+                catch
+                {
+                    foreach (DYN_interview_question_reponse questionReponse in interview.DYN_interview_question_reponse.ToList())
+                    {
+                        entityContext.DYN_interview_question_reponse.Detach(questionReponse);
+                    }
+                    entityContext.DYN_interview.Detach(interview);
+                    throw;
+                }
 
                 Monitoring.Info("Fin fonction", ligne);
 
