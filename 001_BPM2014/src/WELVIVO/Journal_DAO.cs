@@ -22,6 +22,11 @@ namespace WELVIVO
             }
             catch
             {
+                foreach (DYN_presse_article article in journal.DYN_presse_article.ToList())
+                {
+                    entityContext.DYN_presse_article.Detach(article);
+                }
+                entityContext.DYN_presse_journal.Detach(journal);
                 return false;
             }
 
