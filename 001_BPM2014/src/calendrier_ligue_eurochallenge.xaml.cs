@@ -278,6 +278,7 @@ namespace BPM2014
                             image_hom[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_home.abrev_logo));
                             // The click handler reads the team id from Tag, so Tag must hold the
                             // id of the team whose logo is shown.
+                            image_hom[i].MouseDown -= new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_hom[i].MouseDown += new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_hom[i].Tag = equipe_home.IdEquipe;
                             image_hom[i].Visibility = Utils.GetVisibilityFromBool(true);
@@ -291,6 +292,7 @@ namespace BPM2014
                         // logo away
                         try
                         {
+                            image_away[i].MouseDown -= new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_away[i].MouseDown += new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_away[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_away.abrev_logo));
                             image_away[i].Tag = equipe_away.IdEquipe;
@@ -399,6 +401,7 @@ namespace BPM2014
                         try
                         {
                             image_hom_top16[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_home.abrev_logo));
+                            image_hom_top16[i].MouseDown -= new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_hom_top16[i].MouseDown += new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_hom_top16[i].Tag = equipe_home.IdEquipe;
                             image_hom_top16[i].Visibility = Utils.GetVisibilityFromBool(true);
@@ -412,6 +415,7 @@ namespace BPM2014
                         // logo away
                         try
                         {
+                            image_away_top16[i].MouseDown -= new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_away_top16[i].MouseDown += new MouseButtonEventHandler(_cl._clicImageEquipe);
                             image_away_top16[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_away.abrev_logo));
                             image_away_top16[i].Tag = equipe_away.IdEquipe;
