@@ -228,6 +228,7 @@ namespace BPM2014
                         try
                         {
                             image_hom[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipehome.abrev_logo));
+                            image_hom[i].MouseDown -= _cl._clicImageEquipe;
                             image_hom[i].MouseDown += _cl._clicImageEquipe;
                             image_hom[i].Tag = equipehome.IdEquipe;
                             image_hom[i].Visibility = Utils.GetVisibilityFromBool(true);
@@ -238,6 +239,7 @@ namespace BPM2014
                         }
                         try
                         {
+                            image_away[i].MouseDown -= _cl._clicImageEquipe;
                             image_away[i].MouseDown += _cl._clicImageEquipe;
                             image_away[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipeaway.abrev_logo));
                             image_away[i].Tag = equipeaway.IdEquipe;
@@ -334,6 +336,7 @@ namespace BPM2014
                         try
                         {
                             image_hom_top16[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipehome.abrev_logo));
+                            image_hom_top16[i].MouseDown -= _cl._clicImageEquipe;
                             image_hom_top16[i].MouseDown += _cl._clicImageEquipe;
                             image_hom_top16[i].Tag = equipehome.IdEquipe;
                             image_hom_top16[i].Visibility = Utils.GetVisibilityFromBool(true);
@@ -344,6 +347,7 @@ namespace BPM2014
                         }
                         try
                         {
+                            image_away_top16[i].MouseDown -= _cl._clicImageEquipe;
                             image_away_top16[i].MouseDown += _cl._clicImageEquipe;
                             image_away_top16[i].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipeaway.abrev_logo));
                             image_away_top16[i].Tag = equipeaway.IdEquipe;
