@@ -111,7 +111,7 @@ namespace BPM2014
                 jour = cal;
                 // A double round robin has each team meet every other team twice, so 20 teams give
                 // (20 - 1) * 2 = 38 matchdays.
-                jour_max = (nbr_equipe - 1) * 2;
+                jour_max = (nbr_equipe % 2 == 0 ? nbr_equipe - 1 : nbr_equipe) * 2;
                 // Once every match is in the past, the count above points one day beyond the
                 // season, so it is clamped to the last matchday.
                 if (jour > jour_max)
