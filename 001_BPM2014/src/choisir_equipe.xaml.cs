@@ -850,6 +850,9 @@ namespace BPM2014
         // Liste de bool sur les championnats cochés ou non, pour affichage en fonction du niveau des divisions / championnats
         List<Tuple<int, bool>> _listeCheckBoxUtilisable;
 
+        // Vrai si la validation de l'équipe a échoué sur le thread
+        volatile bool _echecChoixEquipe = false;
+
 
         /// <summary>
         /// Routine amenant à la validation du choix de l'équipe avec les attributs de classe liée
@@ -865,7 +868,7 @@ namespace BPM2014
             } catch  (Exception ex) 
             {
                 Transverse.Helper.Monitoring.Exception(ex, "choisir_equipe > " + MethodBase.GetCurrentMethod());
-                
+                _echecChoixEquipe = true;
             }
         }
 
@@ -978,6 +981,7 @@ namespace BPM2014
                         _prb.Maximum = 10000;
 
                         // On valide le choix de l'équipe = requêtes + maj
+                        _echecChoixEquipe = false;
                         _threadChoixEquipe = new Thread(routineChoixEquipe);
                         _threadChoixEquipe.Priority = ThreadPriority.AboveNormal;
                         _threadChoixEquipe.Name = "Thread validation partie";
@@ -996,9 +1000,12 @@ namespace BPM2014
                         _threadChoixEquipe = null;
 
                         frmSaisiesBoutons._This.EnableGridPrincipale(true);
-                        // The game screen opens after the thread ends even if routineChoixEquipe
-                        // logged an exception, because that method swallows its own errors.
-                        frmSaisiesBoutons._This.change_design_to_game(true);
+                        // The game screen opens after the thread ends only if routineChoixEquipe
+                        // did not log an exception.
+                        if (!_echecChoixEquipe)
+                        {
+                            frmSaisiesBoutons._This.change_design_to_game(true);
+                        }
                     }
                     catch (Exception ddd) { Transverse.Helper.Monitoring.Exception("Validation profil", ddd); }
 

@@ -125,6 +125,7 @@ namespace BPM2014.SVC
             catch (Exception ex)
             {
                 Helper.Monitoring.Exception(ex, "NouvellePartie_SVC > " + System.Reflection.MethodBase.GetCurrentMethod());
+                throw;
             }
             
         }
