@@ -140,14 +140,12 @@ namespace BPM2014
                 minute = (minute * nb_match + (int)r["minute"]) / (nb_match + 1);
                 cinq_majeur = (cinq_majeur * nb_match + (int)r["cinq_majeur"]) / (nb_match + 1);
                 match_id = 0;
-                // Uses the fields just updated above, so the match's MVP score is built from the
-                // new running averages of points and evaluation, not from this row's raw values.
-                // Moving this line above them would change every ranking by noteMVP.
-                noteMVP = (noteMVP * nb_match + (points * 0.55 + evaluation)) / (nb_match + 1);
-                // Same rule as noteMVP: the defense score is built from the freshly averaged
-                // interception, contre, rebond_def and evaluation, so it must stay after those
-                // lines and before nb_match++.
-                noteDefense = (noteDefense * nb_match + (interception * 1.2 + contre + 0.3 * rebond_def + 0.2 * evaluation)) / (nb_match + 1);
+                // The match's MVP score is built from this row's raw points and evaluation, then
+                // folded into the running mean.
+                noteMVP = (noteMVP * nb_match + ((int)r["points"] * 0.55 + (int)r["evaluation"])) / (nb_match + 1);
+                // Same rule as noteMVP: the defense score is built from this row's interception,
+                // contre, rebond_def and evaluation, and it must stay before nb_match++.
+                noteDefense = (noteDefense * nb_match + ((int)r["interception"] * 1.2 + (int)r["contre"] + 0.3 * (int)r["rebond_def"] + 0.2 * (int)r["evaluation"])) / (nb_match + 1);
                 
                 // Must stay last: every running average above divides by nb_match + 1 and weights
                 // the old value by nb_match, so incrementing earlier would skew all of them.

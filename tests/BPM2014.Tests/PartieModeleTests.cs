@@ -1,5 +1,6 @@
 // The template game's clubs once a career is entered (MemoireService by reflection; the players read from
-// their rows as Joueurs_DAO hands them through EF): the screens' images, the youth page, an offer.
+// their rows as Joueurs_DAO hands them through EF): the screens' images, the youth page, an offer,
+// an award's ranking.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.PaysSVC;
+using BPM2014_METIER.Calendrier;
 using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Coachs;
 using BPM2014_METIER.Contrats;
@@ -110,6 +112,18 @@ namespace BPM2014.Tests
             Appeler("GestionContrats", "Choisir_contrat", _c, idj, 0);
             Assert.Equal(club.IdEquipe, Convert.ToInt32(Cmd("SELECT team_id FROM DYN_joueur WHERE joueur_id=@id", idj).ExecuteScalar()));
             Assert.Equal(salaire, Convert.ToInt32(Cmd("SELECT salaire FROM DYN_contrat WHERE accepte=0 AND id_joueur=@id", idj).ExecuteScalar()));
+        }
+
+        [Fact]
+        public void Le_meilleur_defenseur_a_la_meilleure_note_moyenne_par_match()
+        {
+            // The month's awards (RecompensesJoueur) rank the players of its matches by TriStatistiquesBDD:
+            // player 1 blocks 10 then 0 shots (5 a match), player 2 0 then 12 (6 a match).
+            foreach (int[] l in new[] { new[] { 9001, 1, 10 }, new[] { 9001, 2, 0 }, new[] { 9002, 1, 0 }, new[] { 9002, 2, 12 } })
+                Executer("INSERT INTO DYN_stat (match_id, id_joueur, minute, points, tir_tente, tir_reussi, trois_pts_tente, trois_pts_reussi, lf_tente, lf_reussi, rebond_def, rebond_off, contre, passe_decisive, " +
+                    "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (" + l[0] + ", " + l[1] + ", 1800000, 0, 0, 0, 0, 0, 0, 0, 0, 0, " + l[2] + ", 0, 0, 0, 0, 0, 0, 1, 1, 0, 1)");
+            List<CalendrierMatch> matchs = new[] { 9001, 9002 }.Select(id => new CalendrierMatch(1, 1, 2, Partie_Memoire.DateActuelle, 1, 0, 0, 0, 1) { match_id = id }).ToList();
+            Assert.Equal(2, new TriStatistiquesBDD(matchs, _c).GetMeilleursDefenseurs(2)[0].id_joueur);
         }
     }
 }
