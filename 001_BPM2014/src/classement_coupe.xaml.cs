@@ -58,13 +58,14 @@ namespace BPM2014
 			nom_away = new TextBlock[] { textBlock13, textBlock14, textBlock15, textBlock16, textBlock17, textBlock18, textBlock19, textBlock20, textBlock21, textBlock22, textBlock23, textBlock306, textBlock307, textBlock308, textBlock309, textBlock400, textBlock401, textBlock402, textBlock403, textBlock404, textBlock405, textBlock406, textBlock407, textBlock408, textBlock409, textBlock500, textBlock501, textBlock502, textBlock503, textBlock504, textBlock505, textBlock506, textBlock507, textBlock508, textBlock509, textBlock600, textBlock601, textBlock602, textBlock603, textBlock604, textBlock605, textBlock606, textBlock607, textBlock608, textBlock609, textBlock700, textBlock701, textBlock702, textBlock703, textBlock704, textBlock705, textBlock706, textBlock707, textBlock708, textBlock709, textBlock800, textBlock801, textBlock802, textBlock803, textBlock804, textBlock805, textBlock806, textBlock807, textBlock808 };
 			score = new TextBlock[] { textBlock24, textBlock25, textBlock26, textBlock27, textBlock28, textBlock29, textBlock30, textBlock31, textBlock32, textBlock33, textBlock34, textBlock3006, textBlock3007, textBlock3008, textBlock3009, textBlock4000, textBlock4001, textBlock4002, textBlock4003, textBlock4004, textBlock4005, textBlock4006, textBlock4007, textBlock4008, textBlock4009, textBlock5000, textBlock5001, textBlock5002, textBlock5003, textBlock5004, textBlock5005, textBlock5006, textBlock5007, textBlock5008, textBlock5009, textBlock6000, textBlock6001, textBlock6002, textBlock6003, textBlock6004, textBlock6005, textBlock6006, textBlock6007, textBlock6008, textBlock6009, textBlock7000, textBlock7001, textBlock7002, textBlock7003, textBlock7004, textBlock7005, textBlock7006, textBlock7007, textBlock7008, textBlock7009, textBlock8000, textBlock8001, textBlock8002, textBlock8003, textBlock8004, textBlock8005, textBlock8006, textBlock8007, textBlock8008 };
 			
+			SqlCeConnection connev = null;
 			try
 			{
 				date_today = Memoire.Partie.Partie_Memoire.DateActuelle;
 				ressource_design.InitialiserBouton(button3, MemoireLangue.Langue.GetStringFromResources("PAYS"));
 				Calculs.RemplirContextPays(contextCoupe, new RoutedEventHandler(mi_Click), true);
 
-				SqlCeConnection connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+				connev = new SqlCeConnection(Connexion_Bdd.ConnexionString);
 				connev.Open();
 
 				// A pays of -1 means use the country of the player's own team. Any other value is
@@ -137,6 +138,11 @@ namespace BPM2014
 			catch (Exception message)
 			{
 				Monitoring.Exception("Probleme pour remplir le classement de la coupe,", message);
+			}
+			finally
+			{
+				if (connev != null)
+					connev.Dispose();
 			}
 		}
 
