@@ -695,7 +695,7 @@ namespace BPM2014
                     {
                         _color = Helper.Utils.BrushFromDrawingColor(CPromu);//Vert clair,Si second est promu
                     }
-                    else if (cpt == 0 && Promu >= 3 && type_promu3 == 0)
+                    else if (cpt == 2 && Promu >= 3 && type_promu3 == 0)
                     {
                         _color = Helper.Utils.BrushFromDrawingColor(CPromu);//Si deuxieme et derniere division est promu
                     }
