@@ -422,6 +422,15 @@ namespace BPM2014
                         cmd.CommandText = "SELECT id_joueur FROM DYN_composition WHERE poste=" + nbt + " AND id_equipe=" + Partie_Memoire.Equipe_id + " AND id=1";
                         Postea[nbt] = Convert.ToInt32(cmd.ExecuteScalar());// Transforme le resultat en int
                     }
+                    else
+                    {
+                        Postea[nbt] = 0;
+                        _images[nbt].Source = Utils.GetImageSourceFromString(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\images\\blanc.bmp");
+                        _images[nbt].Stretch = Stretch.Fill;
+                        _images[nbt].Cursor = Cursors.Arrow;
+                        _rectangles[nbt].Visibility = Visibility.Collapsed;
+                        _images[nbt].ToolTip = null;
+                    }
                     cmd.Dispose();
                     nbt++;
                 }
@@ -431,6 +440,7 @@ namespace BPM2014
                 // Bench players go into Postea from index 6 upward, in the order the reader
                 // returns them.
                 nbt = 6;
+                Array.Clear(Postea, 6, Postea.Length - 6);
                 SqlCeCommand cmd2 = new SqlCeCommand("SELECT COUNT(*) FROM DYN_composition WHERE poste=6 AND id_equipe=" + Partie_Memoire.Equipe_id + " AND id=1", connev);
                 if (Convert.ToInt32(cmd2.ExecuteScalar()) > 0)
                 {
