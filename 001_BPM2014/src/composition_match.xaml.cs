@@ -483,8 +483,8 @@ namespace BPM2014
             try
             {
 
-                // Slots for positions with no row are left as they were, so they are not reset to
-                // 0 when this method runs again, for example after the assistant.
+                // Slots for positions with no row are reset to 0 and their image blanked, so a
+                // reload after the assistant matches the saved lineup.
                 for (int i = 1; i < 6; i++)
                 {
                     IDbCommand maCommande = new SqlCeCommand("SELECT COUNT(*) FROM DYN_composition WHERE poste=@poste AND id_equipe=@equipe AND id=1", conne);
@@ -494,6 +494,15 @@ namespace BPM2014
                     {
                         maCommande.CommandText = "SELECT id_joueur FROM DYN_composition WHERE poste=@poste AND id_equipe=@equipe AND id=1";
                         Postea[i] = Convert.ToInt32(maCommande.ExecuteScalar());
+                    }
+                    else if (Postea[i] > 0)
+                    {
+                        Postea[i] = 0;
+                        _images[i].Source = Utils.GetImageSourceFromString(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\images\\blanc.bmp");
+                        _images[i].Stretch = Stretch.Fill;
+                        _images[i].Cursor = Cursors.Arrow;
+                        _rectangles[i].Visibility = Visibility.Collapsed;
+                        _images[i].ToolTip = null;
                     }
                     maCommande.Dispose();
                 }
@@ -528,6 +537,10 @@ namespace BPM2014
                     r.Dispose();
                 }
                 maCommande2.Dispose();
+                for (; j <= 12; j++)
+                {
+                    Postea[j] = 0;
+                }
 
                 VerifierComposition();
 
@@ -796,6 +809,13 @@ namespace BPM2014
                             }
                         }
 
+                        if (Postea[Convert.ToInt32(i.Tag)] > 0)
+                        {
+                            IDbCommand maCommande3 = new SqlCeCommand("UPDATE DYN_composition SET poste=7 WHERE id=1 AND id_joueur=@joueur", conne);
+                            AjouterParametre(maCommande3, "@joueur", Postea[Convert.ToInt32(i.Tag)]);
+                            maCommande3.ExecuteNonQuery();
+                            maCommande3.Dispose();
+                        }
                         Postea[Convert.ToInt32(i.Tag)] = n;
                         MettreJoueur(i);
 
