@@ -51,7 +51,8 @@ namespace BPM2014
             {
                 
                 reseau.MutexInfosConnectes.WaitOne();
-
+                try
+                {
                 if (reseau.infosConnectes != null)
                 {
                     textBlock_texte.Text = reseau.infosConnectes._connectes.Count + " joueurs connectés";
@@ -60,7 +61,11 @@ namespace BPM2014
                 {
                     textBlock_texte.Text = "";
                 }
-                reseau.MutexInfosConnectes.ReleaseMutex();
+                }
+                finally
+                {
+                    reseau.MutexInfosConnectes.ReleaseMutex();
+                }
             }
             catch (Exception ex)
             {
