@@ -783,26 +783,25 @@ namespace BPM2014
                     if (nb_erreur == 0)
                     {
                         // A row is inserted only when exactly one pending offer does not already
-                        // exist. The literal values are placeholders with accepte=0, and the two
+                        // exist. The literal values are placeholders with accepte=2, and the two
                         // UPDATEs below overwrite every field they set.
                         if (Convert.ToInt32(command_requete_1.ExecuteScalar()) != 1)
                         {
-                            var command_requete_2 = new SqlCeCommand("INSERT INTO DYN_contrat_espoir (id_joueur,id_equipe, duree, debut_jour,debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement, statut, responsabilite, promesse, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe, clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle) VALUES(@id_joueur, @id_equipe,12, 1,1,7,2010,1,7,2011,5000,0,0,4,6,0,1,1,7,2010,0,0,0,0,0,0)", connection);
+                            var command_requete_2 = new SqlCeCommand("INSERT INTO DYN_contrat_espoir (id_joueur,id_equipe, duree, debut_jour,debut_mois, debut_annee, fin_jour, fin_mois, fin_annee, salaire, voiture, logement, statut, responsabilite, promesse, accepte, emission_jour, emission_mois, emission_annee, prime, victoire_championnat, victoire_coupe, clause_liberatoire, liberation_non_qualification_europe, liberation_relegation, augmentation_annuelle) VALUES(@id_joueur, @id_equipe,12, 1,1,7,2010,1,7,2011,5000,0,0,4,6,2,1,1,7,2010,0,0,0,0,0,0)", connection);
                             command_requete_2.Parameters.AddWithValue("@id_joueur", Idj);
                             command_requete_2.Parameters.AddWithValue("@id_equipe", Partie_Memoire.Equipe_id);
                             command_requete_2.ExecuteNonQuery();
                             command_requete_2.Dispose();
                         }
 
-                        // Both UPDATEs filter only on player and team, not on accepte, so they
-                        // rewrite every contract row of this player with this team, whatever its
-                        // accepte value.
+                        // Both UPDATEs filter on player, team and accepte=2, so they rewrite only
+                        // the pending offer of this player with this team.
                         var command_requete_3 = new SqlCeCommand("UPDATE DYN_contrat_espoir SET salaire=@salaire, duree=@duree" +
                                        ", debut_jour=@debut_jour, debut_mois=@debut_mois, debut_annee=@debut_annee" +
                                        ", fin_jour=@fin_jour, fin_mois=@fin_mois, fin_annee=@fin_annee, emission_jour=@emission_jour" +
                                        ", emission_mois=@emission_mois, emission_annee=@emission_annee, statut=@statut" +
                                        ", responsabilite=@responsabilite, promesse=@promesse" +
-                                       " WHERE id_joueur=@id_joueur AND id_equipe=@id_equipe", connection);
+                                       " WHERE id_joueur=@id_joueur AND id_equipe=@id_equipe AND accepte=2", connection);
                         command_requete_3.Parameters.AddWithValue("@salaire", salaire_base);
                         command_requete_3.Parameters.AddWithValue("@duree", duree);
                         command_requete_3.Parameters.AddWithValue("@debut_jour", debut_jour);
@@ -826,7 +825,7 @@ namespace BPM2014
                                       ", victoire_coupe=@victoire_coupe, clause_liberatoire=@clause_liberatoire" +
                                       ", augmentation_annuelle=@augmentation_annuelle, voiture=@voiture, logement=@logement" +
                                       ", liberation_non_qualification_europe=@europe, liberation_relegation=@relegation" +
-                                      ", accepte=2 WHERE id_joueur=@id_joueur AND id_equipe=@id_equipe", connection);
+                                      ", accepte=2 WHERE id_joueur=@id_joueur AND id_equipe=@id_equipe AND accepte=2", connection);
                         command_requete_4.Parameters.AddWithValue("@victoire_championnat", Champ);
                         command_requete_4.Parameters.AddWithValue("@victoire_coupe", Coupe);
                         command_requete_4.Parameters.AddWithValue("@clause_liberatoire", Clause);
