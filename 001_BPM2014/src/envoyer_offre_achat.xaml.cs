@@ -137,7 +137,7 @@ namespace BPM2014
 				}
 				// Same rule as the displayed balance: the offer must not push budget minus payroll
 				// below zero.
-				if(_equipe.Budget - _equipe.MasseSalariale - salaire < 0 )
+				if(_equipe.Budget - _equipe.MasseSalariale - Calculs.ConversionDeviseBack(salaire) < 0 )
 				{
 					++interdit;
 				}
