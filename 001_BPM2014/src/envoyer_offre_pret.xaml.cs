@@ -136,7 +136,7 @@ namespace BPM2014
 							mycom.ExecuteNonQuery();
 							mycom.Dispose();
 							
-							// If @@IDENTITY fails, the highest id in DYN_pret is used instead.
+							// If @@IDENTITY fails, the highest id of this club's offer for this player is used instead.
 							mycom = new SqlCeCommand("SELECT @@IDENTITY AS TEMPNAME",cnn);
 							int id=0;
 							try
@@ -145,7 +145,9 @@ namespace BPM2014
 							}
 							catch
 							{
-								IDbCommand mycom2 = new SqlCeCommand("SELECT id FROM DYN_pret ORDER BY id DESC",cnn);
+								SqlCeCommand mycom2 = new SqlCeCommand("SELECT id FROM DYN_pret WHERE idt_emet=@idt_emet AND idj=@idj ORDER BY id DESC",cnn);
+								mycom2.Parameters.AddWithValue("@idt_emet", Partie_Memoire.Equipe_id);
+								mycom2.Parameters.AddWithValue("@idj", _joueur.EtatCivil.IdJoueur);
 								id = Convert.ToInt32(mycom2.ExecuteScalar());
 							}
 							
