@@ -744,6 +744,34 @@ namespace BPM2014
                     Coul = Color.FromArgb(255, 229, 122, 64);
                     _Data.Add(new ListeFinance(Convert.ToInt64(Calculs.Devise(Valeur)), Chaine, Transverse.Helper.Utils.BrushFromColor(Coul)));
                     count++;
+
+                    IDbCommand commandcs = new SqlCeCommand("SELECT * FROM DYN_staff WHERE id_equipe=" + Partie.Partie_Memoire.Equipe_id, connev);
+                    IDataReader readerin1 = commandcs.ExecuteReader();
+                    double chstaff = 0;
+                    while (readerin1.Read())
+                    {
+                        chstaff = Convert.ToInt32(readerin1["s_medecin"]) +
+                            Convert.ToInt32(readerin1["s_preparateur"]) +
+                            Convert.ToInt32(readerin1["s_entraineur"]) +
+                            Convert.ToInt32(readerin1["s_kine"]) +
+                            Convert.ToInt32(readerin1["s_scout1"]) +
+                            Convert.ToInt32(readerin1["s_scout2"]) +
+                            Convert.ToInt32(readerin1["s_scout3"]);
+                    }
+                    readerin1.Dispose();
+
+                    chstaff /= 12;
+                    chstaff = Math.Round(chstaff, 0);
+
+                    Int64 PrixStaff = Convert.ToInt64(chstaff);
+
+                    Chaine = Langue.GetStringFromResources("FINANCE_4") + " " + ChaineFait;
+                    Valeur = -PrixStaff;
+                    SommeDebut += Valeur;
+
+                    Coul = Color.FromArgb(255, 229, 122, 64);
+                    _Data.Add(new ListeFinance(Convert.ToInt64(Calculs.Devise(Valeur)), Chaine, Transverse.Helper.Utils.BrushFromColor(Coul)));
+                    count++;
                     
                     #endregion
                 }
