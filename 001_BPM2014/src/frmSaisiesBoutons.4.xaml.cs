@@ -611,7 +611,8 @@ namespace BPM2014
                 partie_avancement.InitAvancement2Delegate(0, 5000);
                 // The mutex is released and the end flag set so the note update thread can leave
                 // its loop. ReleaseMutex throws if this thread does not own the mutex.
-                MemoireService._mutexMajNotes.ReleaseMutex();
+                try { MemoireService._mutexMajNotes.ReleaseMutex(); }
+                catch { }
                 BPM2014.Modules.Services.ThreadMajNotes._isThreadFini = true;
                 while (MemoireService._majNotesJoueurs != null && MemoireService._majNotesJoueurs.IsAlive)
                 {
@@ -620,9 +621,11 @@ namespace BPM2014
                     System.Threading.Thread.Sleep(0);
                 }
               
-                // Unlike the closing path, there is no null check here. A null _majNotesJoueurs
-                // throws at this Join.
-                MemoireService._majNotesJoueurs.Join();
+                // As in the closing path, Join is skipped when _majNotesJoueurs is null.
+                if (MemoireService._majNotesJoueurs != null)
+                {
+                    MemoireService._majNotesJoueurs.Join();
+                }
 
                 PartieAvancement.CacherAvancement2();
                 this.Afficher_Menu_Principal();
