@@ -137,8 +137,8 @@ namespace BPM2014
                     nom_img = temp;
                     SqlCeParameter osqlparabrev_logo = new SqlCeParameter("@abrev_logo", SqlDbType.NVarChar);
                     osqlparabrev_logo.Value = nom_img;
-                    // Any database failure is logged and then swallowed, so the code below still
-                    // runs, including default player generation and the team choice view. The
+                    // Any database failure is logged, the form is re-enabled and the method
+                    // returns without generating players or opening the team choice view. The
                     // connection is not closed when an exception is thrown.
                     try
                     {
@@ -198,6 +198,8 @@ namespace BPM2014
                     catch (Exception e2)
                     {
                         Transverse.Helper.Monitoring.Exception("Update creation equipe mousedown,", e2);
+                        creer_team.IsEnabled = true;
+                        return;
                     }
 
                     // IsChecked is a nullable bool, so it is compared with true; a null or
@@ -772,13 +774,12 @@ namespace BPM2014
             LibererMemoire();
             grid_centre.Children.Clear();
             showTrade = new envoyer_trade(0);
-            // ComplementArriere is written at the current position before the pointer moves
-            // forward, so it clears the previous entry's complement, not the new one.
-            ComplementArriere[ActuelArriere] = 0;
             grid_centre.Children.Add(showTrade);
             ActuelArriere = ActuelArriere + 1;
             MAJArrierre();
             ArrayArriere[ActuelArriere] = "afficher_trade_back";
+            // ComplementArriere is written at the new position after the pointer moves forward.
+            ComplementArriere[ActuelArriere] = 0;
         }
 
         public void afficher_trade_joueur(object sender, RoutedEventArgs e)
