@@ -67,10 +67,9 @@ namespace BPM2014
                     // the single-team row.
                     if (trophee != null && trophee2 != null)
                     {
-                        // .Value throws InvalidOperationException when the trophy has no team id,
-                        // and the catch then drops the whole list.
-                        Equipe equipe = Equipes_SVC.RechercherEquipeParId(trophee.id_equipe.Value, false);
-                        Equipe equipe2 = Equipes_SVC.RechercherEquipeParId(trophee2.id_equipe.Value, false);
+                        // A trophy with no team id gives no team, so that year is skipped.
+                        Equipe equipe = trophee.id_equipe.HasValue ? Equipes_SVC.RechercherEquipeParId(trophee.id_equipe.Value, false) : null;
+                        Equipe equipe2 = trophee2.id_equipe.HasValue ? Equipes_SVC.RechercherEquipeParId(trophee2.id_equipe.Value, false) : null;
                         if (equipe != null && equipe2 != null)
                         {
                             HistoriqueChampionnat h = new HistoriqueChampionnat(this._ligue.cp.id,
@@ -86,7 +85,7 @@ namespace BPM2014
                     }
                     else if (trophee != null)
                     {
-                        Equipe equipe = Equipes_SVC.RechercherEquipeParId(trophee.id_equipe.Value, false);
+                        Equipe equipe = trophee.id_equipe.HasValue ? Equipes_SVC.RechercherEquipeParId(trophee.id_equipe.Value, false) : null;
                         if (equipe != null)
                         {
                             HistoriqueChampionnat h = new HistoriqueChampionnat(this._ligue.cp.id,
