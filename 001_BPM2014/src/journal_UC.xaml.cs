@@ -90,13 +90,17 @@ namespace BPM2014
             try
             {
                 datesJournalDisponible = BPM2014.SVC.Journal_SVC.recupererDatesJournal(idChampionnatEnCours);
-                // If the list is empty, the journal and dateJournalVoulue stay as they were. The
-                // list is still replaced by the empty one.
+                // If the list is empty, no journal is loaded and dateJournalVoulue stays as it
+                // was. The list is still replaced by the empty one.
                 if (datesJournalDisponible.Count() > 0)
                 {
                     // The first date in the service's order becomes the default edition.
                     dateJournalVoulue = datesJournalDisponible.FirstOrDefault();
                     journal = BPM2014.SVC.Journal_SVC.recupererJournal(idChampionnatEnCours, datesJournalDisponible.FirstOrDefault());
+                }
+                else
+                {
+                    journal = null;
                 }
             }
             catch(Exception ex)
@@ -373,7 +377,7 @@ namespace BPM2014
                 {
                     // The selected "dd/MM/yyyy" text is parsed back, and the requested date is
                     // that day at 01:00 rather than midnight.
-                    dateJournalVoulue = DateTime.Parse(CbxChoixDate.SelectedItem.ToString()).AddHours(1);
+                    dateJournalVoulue = DateTime.ParseExact(CbxChoixDate.SelectedItem.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).AddHours(1);
                     // The league comes from frmSaisiesBoutons.LigueIDLooked, which initJournal set
                     // from idChampionnatEnCours.
                     journal = BPM2014.SVC.Journal_SVC.recupererJournal(frmSaisiesBoutons.LigueIDLooked, dateJournalVoulue);
