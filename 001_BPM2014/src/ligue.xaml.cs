@@ -28,6 +28,7 @@ namespace BPM2014
     public partial class ligue : UserControl
     {
         private int IDC;
+        private GridLength _hauteurQuotas;
         public ObservableCollection<ListeEquipeLigue> _Data;
         public RoutedEventHandler _clicHyperlinkJoueur;
         public MouseButtonEventHandler _clicImageJoueur;
@@ -86,6 +87,7 @@ namespace BPM2014
 
             // MAJ must run after the labels and buttons are initialised, since it overwrites some
             // of them (quota label, row heights, visibility).
+            _hauteurQuotas = grid3.RowDefinitions[6].Height;
             MAJ();
             Calculs.RemplirContextChampionnats(context1, mi2_Click, 0, true, true);
               
@@ -195,6 +197,9 @@ namespace BPM2014
                 {
                     try
                     {
+                        label_quotas_valeurs.Visibility = Visibility.Visible;
+                        label_quotas.Visibility = Visibility.Visible;
+                        grid3.RowDefinitions[6].Height = _hauteurQuotas;
                         String Comp = "";
                         // Leagues with Sexe 1 use the resource key suffixed with "_1" for the
                         // quota text.
@@ -217,7 +222,7 @@ namespace BPM2014
                     catch
                     {
                         // Any failure reading rules hides the quota row instead of aborting MAJ.
-                        // Nothing here makes it visible again after a later league switch.
+                        // A later switch to an ordinary league makes it visible again.
                         label_quotas_valeurs.Visibility = Visibility.Hidden;
                         label_quotas.Visibility = Visibility.Hidden;
                         grid3.RowDefinitions[6].Height = new GridLength(0);
