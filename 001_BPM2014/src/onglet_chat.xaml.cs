@@ -165,14 +165,15 @@ namespace BPM2014 {
         }
 
         /// <summary>
-        /// conn and dg_connectes share the same order, so the selected row index is valid in conn.
+        /// The player is taken from the selected row itself, so it matches what dg_connectes displays.
         /// Adding a conversation refreshes the grids and selects the new last row, which opens it
         /// through dg_conversation_change.
         /// </summary>
         private void dg_connectes_MouseDoubleClick(object sender, MouseButtonEventArgs e) {
-            if (dg_connectes.SelectedIndex >= 0) {
-                if (!conv.Contains(conn[dg_connectes.SelectedIndex])) {
-                    conv.Add(conn[dg_connectes.SelectedIndex]);
+            Joueur sel = dg_connectes.SelectedItem as Joueur;
+            if (sel != null) {
+                if (!conv.Contains(sel)) {
+                    conv.Add(sel);
                     refreshConnecte();
                     dg_conversation.SelectedIndex = conv.Count - 1;
                 }
