@@ -354,6 +354,8 @@ namespace BPM2014
                 this.CorrespondanceIdChampionnat = new int[count];
 
                 IDbCommand commande4 = new SqlCeCommand("UPDATE DYN_championnat SET joue=0",connexion);
+                commande4.ExecuteNonQuery();
+                commande4.Dispose();
                 // Selecting a country writes to the database: every championship of that country
                 // gets joue=1.
                 commande4 = new SqlCeCommand("UPDATE DYN_championnat SET joue=1 WHERE championnat_pays=" + this.PaysId, connexion);
