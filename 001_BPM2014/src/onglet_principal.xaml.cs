@@ -83,6 +83,8 @@ namespace BPM2014
 
                     _Data = new ObservableCollection<Partie>();
                     reseau.MutexInfosConnectes.WaitOne();
+                    try
+                    {
                     for (ii = 0; ii < reseau.infosConnectes._parties.Count; ii++)
                     {
                         _Data.Add(new Partie(reseau.infosConnectes._parties[ii]));
@@ -91,7 +93,11 @@ namespace BPM2014
                             selectedIndex = ii;
                         }
                     }
-                    reseau.MutexInfosConnectes.ReleaseMutex();
+                    }
+                    finally
+                    {
+                        reseau.MutexInfosConnectes.ReleaseMutex();
+                    }
                     datagridParties.ItemsSource = _Data;
 
                     //on remet l'index sur la partie selectionnee sauvé juste avant
