@@ -37,6 +37,8 @@ namespace BPM2014
             {
                 textblock_notification.Inlines.Clear();
                 reseau.MutexInfosConnectes.WaitOne();
+                try
+                {
                 for (int ii = 0; ii < reseau.infosConnectes._amis.Count; ii++)
                 {
                     //récuperer le joueur qui a mis en attente
@@ -61,7 +63,11 @@ namespace BPM2014
                         textblock_notification.Inlines.Add(new LineBreak());
                     }
                 }
-                reseau.MutexInfosConnectes.ReleaseMutex();
+                }
+                finally
+                {
+                    reseau.MutexInfosConnectes.ReleaseMutex();
+                }
             }
             catch (Exception e)
             {
@@ -88,6 +94,7 @@ namespace BPM2014
                         index = ii;
                     }
                 }
+                if (ami == null) { reseau.MutexInfosConnectes.ReleaseMutex(); return; }
                 ami.Etat = AMI;
                 if (index > -1)
                     reseau.infosConnectes._amis.RemoveAt(index);
@@ -118,6 +125,7 @@ namespace BPM2014
                         index = ii;
                     }
                 }
+                if (ami == null) { reseau.MutexInfosConnectes.ReleaseMutex(); return; }
                 ami.Etat = PASAMI;
                 if (index>-1)
                 reseau.infosConnectes._amis.RemoveAt(index);
