@@ -169,7 +169,7 @@ namespace BPM2014
                     this.MettreEnLecture();
                     this.AfficherTitre();
                 }
-                else
+                else if (musiques.Any(m => File.Exists(m)))
                     this.MusiqueSuivante();
             }
             else
