@@ -111,7 +111,7 @@ namespace BPM2014
                 if (frmSaisiesBoutons.thread1 == null && frmSaisiesBoutons.thread2 == null
                     && frmSaisiesBoutons.thread3 == null && frmSaisiesBoutons.thread4 == null
                     || !frmSaisiesBoutons.thread1.IsAlive && !frmSaisiesBoutons.thread2.IsAlive
-                    && !frmSaisiesBoutons.thread4.IsAlive && !frmSaisiesBoutons.thread4.IsAlive)
+                    && !frmSaisiesBoutons.thread3.IsAlive && !frmSaisiesBoutons.thread4.IsAlive)
                 {
                     this.ContextMenu = cmenuJeu;
                     cmenuJeu.Width = this.Width;
