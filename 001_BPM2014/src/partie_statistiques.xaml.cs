@@ -46,10 +46,10 @@ namespace BPM2014
                 Accueil.Visibility = Visibility.Visible;
                 icone.Visibility = Visibility.Collapsed;
                 
-                // Compared by EnglishName, so any German culture, whether neutral or regional,
+                // Compared by language, so any German culture, whether neutral or regional,
                 // shows image3, and every other culture shows image2.
                 System.Globalization.CultureInfo us_ci = new System.Globalization.CultureInfo("de");
-                if (System.Threading.Thread.CurrentThread.CurrentCulture.EnglishName == us_ci.EnglishName)
+                if (System.Threading.Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName == us_ci.TwoLetterISOLanguageName)
                 {
                     image2.Visibility = Visibility.Collapsed;
                     image3.Visibility = Visibility.Visible;
@@ -335,9 +335,9 @@ namespace BPM2014
 
                 // Insertion dans le tableau : PER1
                 nom_stat2 = Langue.GetStringFromResources("STAT_PER1");
-                // Unlike the other figures, this percentage is rounded to a whole number before
-                // its rank is counted.
-                val_stat2 = Math.Round(Convert.ToDouble(_ir["pourcent_1"]), 0);
+                // The rank is counted on the stored percentage itself, not a rounded one, so the
+                // team never counts as better than itself.
+                val_stat2 = Convert.ToDouble(_ir["pourcent_1"]);
                 if (val_stat2 == 0)
                 {
                     position2 = 1;
