@@ -63,6 +63,7 @@ namespace BPM2014
 
             _numero_maillot = num_maillot;
             _home = home;
+            _nom = nom;
             couleur1 = c1;
             couleur2 = c2;
 
