@@ -296,7 +296,7 @@ namespace BPM2014
         }
         /// <summary>
         /// Turns the view type into the journee/phase pair used as query keys. For the month view
-        /// the previous month is used: with date March 2014 this gives journee 2 and phase 2014.
+        /// the month of date is used: with date March 2014 this gives journee 3 and phase 2014.
         /// Types 0 and 1 keep the values already set.
         /// </summary>
         private void GetVariables(int type)
@@ -309,8 +309,8 @@ namespace BPM2014
                 case 1:
                     return;
                 case 2:
-                    journee = date.AddMonths(-1).Month;
-                    phase = date.AddMonths(-1).Year;
+                    journee = date.Month;
+                    phase = date.Year;
                     break;
                 case 3:
                     journee = 0;
@@ -422,8 +422,7 @@ namespace BPM2014
             // navigation.
             date = Partie_Memoire.DateActuelle;
 
-            // The month view starts one month back, which together with the AddMonths(-1) in
-            // GetVariables targets two months before the current date.
+            // The month view starts one month back, on the last month whose awards are stored.
             if (type_actuel == 2) date = date.AddMonths(-1);
             GetVariables(type_actuel);
             Remplir(type_actuel);
