@@ -323,10 +323,9 @@ namespace BPM2014
                     return;
                 case (int)TypeContexte.MOIS:
                     {
-                        // The month view looks up the month before "date". Combined with the -1 in
-                        // mi1_Click, this means two months before the current date.
-                        journee = date.AddMonths(-1).Month;
-                        phase = date.AddMonths(-1).Year;
+                        // The month view looks up the month of "date", the same month as the title.
+                        journee = date.Month;
+                        phase = date.Year;
                         break;
                     }
                 case (int)TypeContexte.ANNEE:
@@ -449,10 +448,25 @@ namespace BPM2014
             type_actuel = Convert.ToInt32(mi.Tag);
 
             // Changing view always starts again from the current game date. The matchday counters
-            // are not reset, so the matchday view continues from the last matchday that was shown.
+            // are set again from the last finished matchday, as in the constructor.
             date = Partie_Memoire.DateActuelle;
             if (type_actuel == (int)TypeContexte.MOIS)
                 date = date.AddMonths(-1);
+            if (type_actuel == (int)TypeContexte.JOURNEE)
+            {
+                int[] av = SVC.Calendrier_SVC.GetAvancementFini(_rc._ligue.cp.id, date);
+                journee = av[0];
+                phase = av[1];
+                if (phase > 1)
+                {
+                    phase = 1;
+                    journee = 6;
+                }
+                else if (phase == 0 && journee == 0)
+                {
+                    journee = 1;
+                }
+            }
 
             GetVariables(type_actuel);
             Remplir(type_actuel);
