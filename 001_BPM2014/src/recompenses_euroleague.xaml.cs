@@ -535,6 +535,22 @@ namespace BPM2014
             if (type_actuel == MemoireRecompenses.TYPE_MOIS)
                 date = date.AddMonths(-1);
 
+            if (type_actuel == MemoireRecompenses.TYPE_JOURNEE)
+            {
+                int[] avancementFini = Calendrier_SVC.GetAvancementFini(_rc._ligue.cp.id, date);
+
+                journee = avancementFini[0];
+                phase = avancementFini[1];
+
+                if (phase > 2)
+                {
+                    phase = 2;
+                    journee = 14;
+                }
+                else if (phase == 0 && journee == 0)
+                    journee = 1;
+            }
+
             GetVariables(type_actuel);
 
             Remplir(type_actuel);
