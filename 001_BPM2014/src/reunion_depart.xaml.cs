@@ -219,7 +219,7 @@ namespace BPM2014
 
                     try
                     {
-                        int argent = Convert.ToInt32(cmd1.ExecuteScalar());
+                        double argent = Convert.ToDouble(Calculs.Devise(Convert.ToInt32(cmd1.ExecuteScalar()), 0));
                         // The maximum is raised first, because the slider would otherwise clamp an
                         // earlier allocation larger than the limit down to the maximum.
                         if (trackBar1.Maximum < argent)
@@ -352,7 +352,7 @@ namespace BPM2014
 
                      // This is the same formula as in the constructor, built from the Budget as
                      // adjusted by the objective choice.
-                     long it = (long)Budget - cout - (long)imp - (long)ad - (long)bu - Convert.ToInt32(Math.Round(trackBar1.Value, 0)) - Convert.ToInt32(Math.Round(Convert.ToDecimal(trackBar_ms.Value * Budget / 100), 0));
+                     long it = (long)Budget - cout - (long)imp - (long)ad - (long)bu - Convert.ToInt32(Math.Round(Calculs.ConversionDeviseBack(trackBar1.Value), 0)) - Convert.ToInt32(Math.Round(Convert.ToDecimal(trackBar_ms.Value * Budget / 100), 0));
                      System.Windows.Media.BrushConverter converter = new System.Windows.Media.BrushConverter();
 
                      if (it < 0)
@@ -558,8 +558,8 @@ namespace BPM2014
 
                 SqlCeCommand cmd2 = new SqlCeCommand("INSERT INTO DYN_centre_formation(id_equipe, argent) VALUES(@id_equipe, @argent)", connexion);
                 cmd2.Parameters.AddWithValue("@id_equipe", EquipeId);
-                // The academy amount is stored in base currency, the same unit the constructor
-                // reads back into the slider.
+                // The academy amount is stored in base currency; the constructor converts it back
+                // to the display currency of the slider.
                 cmd2.Parameters.AddWithValue("@argent", Convert.ToInt32(Math.Round(Calculs.ConversionDeviseBack(trackBar1.Value), 0)));
                 cmd2.ExecuteNonQuery();
                 cmd2.Dispose();
