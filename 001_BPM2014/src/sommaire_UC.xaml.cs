@@ -134,7 +134,7 @@ namespace BPM2014
                 {
                     // The contents page does not reload itself. It stores the chosen day at 01:00
                     // in the shared field and asks for the front page to be shown.
-                    journal_UC.dateJournalVoulue = DateTime.Parse(CbxChoixDate.SelectedItem.ToString()).AddHours(1);
+                    journal_UC.dateJournalVoulue = DateTime.ParseExact(CbxChoixDate.SelectedItem.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).AddHours(1);
                     BPM2014.frmSaisiesBoutons._This.afficher_une_journal(sender, e);
                 }
             }
