@@ -302,12 +302,12 @@ namespace BPM2014
             }
             else if (type == 2)
             {
-                // Month mode looks up the month before date. For example, 15 March 2014 gives
-                // journee 2 and phase 2014, and 10 January 2014 gives journee 12 and phase 2013.
-                // Both values come from the same AddMonths result, so the year follows the month
+                // Month mode looks up the month of date. For example, 15 March 2014 gives
+                // journee 3 and phase 2014, and 10 January 2014 gives journee 1 and phase 2014.
+                // Both values come from date, so the year follows the month
                 // across January.
-                journee = date.AddMonths(-1).Month;
-                phase = date.AddMonths(-1).Year;
+                journee = date.Month;
+                phase = date.Year;
             }
             else if (type == 3)
             {
