@@ -105,7 +105,7 @@ namespace BPM2014
                         break;
                     case 2:
                         //titre
-                        this.textBlock1.Text = this.date.ToString("y", System.Globalization.CultureInfo.CurrentCulture).Substring(0, 1).ToUpper() + this.date.ToString("y", System.Globalization.CultureInfo.CurrentCulture).Substring(1);
+                        this.textBlock1.Text = this.date.AddMonths(-1).ToString("y", System.Globalization.CultureInfo.CurrentCulture).Substring(0, 1).ToUpper() + this.date.AddMonths(-1).ToString("y", System.Globalization.CultureInfo.CurrentCulture).Substring(1);
                         break;
                     case 3:
                         //titre
