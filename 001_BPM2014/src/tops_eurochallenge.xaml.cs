@@ -115,8 +115,9 @@ namespace BPM2014
                     case 0:
                                  {
                                      // Phase 1 is shown as regular season and phase 2 as top 16;
-                                     // for phase 0 no label is set, so the text from the previous
-                                     // view stays and the matchday text is appended to it.
+                                     // for phase 0 no label is set, so only the matchday text is
+                                     // shown.
+                                     textBlock1.Text = "";
                                      if (phase == 1)
                                      {
                                          textBlock1.Text = Langue.GetStringFromResources("REGULIERE");
@@ -281,8 +282,8 @@ namespace BPM2014
         {
             switch (type)
             {
-                // Matchday view keeps journee and phase as set by the constructor or the arrow
-                // buttons.
+                // Matchday view keeps journee and phase as set by the constructor, the menu or the
+                // arrow buttons.
                 case 0:
                 case 1:
                     break;
@@ -432,6 +433,20 @@ namespace BPM2014
             // navigation.
             type_actuel = Convert.ToInt32(m.Tag);
             date = Partie_Memoire.DateActuelle;
+            if (type_actuel == 0)
+            {
+                int[] avancement = BPM2014.SVC.Calendrier_SVC.GetAvancementFini(_tc._ligue.cp.id, date);
+                journee = avancement[0];
+                phase = avancement[1];
+                if (phase > 1)
+                {
+                    phase = 1; journee = 6;
+                }
+                else if ((phase == 0) && (journee == 0))
+                {
+                    journee = 1;
+                }
+            }
             GetVariables(type_actuel);
             Remplir(type_actuel);
         }
