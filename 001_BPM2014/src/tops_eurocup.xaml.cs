@@ -390,8 +390,23 @@ namespace BPM2014
             MenuItem mi = (MenuItem)sender;
             type_actuel = Convert.ToInt32(mi.Tag);
             // Switching mode always restarts from the current game date. In matchday mode
-            // journee/phase keep their last values, since GetVariables leaves them untouched.
+            // journee/phase restart from the finished progress at that date.
             date = Partie_Memoire.DateActuelle;
+            if (type_actuel == 0)
+            {
+                int[] tab = Calendrier_SVC.GetAvancementFini(_tc._ligue.cp.id, date);
+                journee = tab[0];
+                phase = tab[1];
+                if (phase > 1)
+                {
+                    phase = 1;
+                    journee = 6;
+                }
+                else if (phase == 0 && journee == 0)
+                {
+                    journee = 1;
+                }
+            }
             GetVariables(type_actuel);
             Remplir(type_actuel);
         }
