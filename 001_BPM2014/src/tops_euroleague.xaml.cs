@@ -418,9 +418,25 @@ namespace BPM2014
         {
             MenuItem mi = (MenuItem)sender;
             type_actuel = Convert.ToInt32(mi.Tag);
-            // Choosing a view restarts from the current game date. journee and phase keep their
-            // last values for type 0, because GetVariables does not touch them for that type.
+            // Choosing a view restarts from the current game date. For type 0, journee and phase
+            // are set again here from that date, because GetVariables does not touch them for that type.
             date = Partie.Partie_Memoire.DateActuelle;
+            if (type_actuel == 0)
+            {
+                int[] AL2 = Calendrier_SVC.GetAvancementFini(_tc._ligue.cp.id, date);
+                journee = AL2[0];
+                phase = AL2[1];
+                if (phase > 2)
+                {
+                    phase = 2;
+                    journee = 14;
+                }
+                else if (phase <= 1 && journee == 0)
+                {
+                    journee = 1;
+                    phase = 1;
+                }
+            }
 
             GetVariables(type_actuel);
             Remplir(type_actuel);
