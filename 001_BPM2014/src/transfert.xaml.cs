@@ -172,7 +172,8 @@ namespace BPM2014
                 {
                     // One connection is opened here and passed to the contract deletions and the
                     // transfer queries.
-                    SqlCeConnection connection = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString);
+                    using (SqlCeConnection connection = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString))
+                    {
                     connection.Open();
 
                     // Players of the managed team and free agents (team id 0) get a plain contract
@@ -281,6 +282,7 @@ namespace BPM2014
                                     Transactions = Convert.ToInt32(sqlce_05.ExecuteScalar());
                                     sqlce_05.Dispose();
                                 }
+                                sqlce.Dispose();
 
                                 // A status of 0 here means either no pending offer was found or
                                 // the latest offer has status 0; both lead to the transfer form,
@@ -325,6 +327,7 @@ namespace BPM2014
                     // retired or loaned player gets neither.
                     RemplirGraphique();
                     VerifCompo();
+                    }
                 }
             }
             catch (Exception ex)
