@@ -299,7 +299,7 @@ namespace BPM2014_DAO.Contrats
                 BM_databaseEntities entity = Connexion_Bdd.getCurrentEntityContext();
                 // Covers every status below 4, not only the current contract, and leaves the end
                 // dates unchanged.
-                var contrats = entity.DYN_contrat.Where(contrat => contrat.id_joueur == idj && contrat.accepte < 4);
+                var contrats = entity.DYN_contrat.Where(contrat => contrat.id_joueur == idj && contrat.accepte < 4).ToList();
 
                 foreach (var contrat in contrats)
                 {
@@ -308,7 +308,7 @@ namespace BPM2014_DAO.Contrats
                         contrat.accepte = 4;
 
                         // With save_changes set, this saves once per contract inside the loop,
-                        // while the query is still being enumerated.
+                        // over the contracts already loaded into a list.
                         if (save_changes) entity.SaveChanges();
                     }
                 }
