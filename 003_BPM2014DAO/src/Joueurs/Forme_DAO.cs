@@ -20,8 +20,10 @@ namespace BPM2014_DAO.Joueurs
                 Monitoring.Info("Debut fonction", nomMethode);
                 var bdd = Connexion_Bdd.getCurrentEntityContext();
                 // Rows added earlier on this context but not yet saved are not seen by the query,
-                // so two unsaved calls for one player queue two new rows.
-                var joueurForme = bdd.DYN_joueur_forme.Where(djf=>djf.idj==idj).FirstOrDefault();
+                // so they are looked up first among the pending added entries.
+                var joueurForme = bdd.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Added)
+                    .Select(e => e.Entity).OfType<WELVIVO.DYN_joueur_forme>().FirstOrDefault(djf => djf.idj == idj)
+                    ?? bdd.DYN_joueur_forme.Where(djf=>djf.idj==idj).FirstOrDefault();
                 if (joueurForme!=null)
                 {
                     joueurForme.forme = forme;
