@@ -23,11 +23,20 @@ namespace BPM2014_DAO.Joueurs
                     debut = dateTime,
                 };
                 bdd.DYN_joueur_moral.AddObject(toAdd);
-                bdd.SaveChanges();
+                try
+                {
+                    bdd.SaveChanges();
+                }
+                catch
+                {
+                    bdd.DYN_joueur_moral.Detach(toAdd);
+                    throw;
+                }
             }
             catch (Exception ex)
             {
                 Transverse.Helper.Monitoring.Exception("Probleme pour ajouter le moral d'un joueur,", ex);
+                throw;
             }
         }
 
