@@ -78,10 +78,11 @@ namespace BPM2014_METIER.Contrats
         {
         }
         /// <summary>
-        /// id is not copied from the entity, so it stays 0 and Supprimer would target id 0.
+        /// id is copied from the entity so that Supprimer targets the stored row.
         /// </summary>
         public ContratCoach(DYN_contrat_coach dcj)
         {
+            this.id = Convert.ToInt32(dcj.id);
             this.id_coach = dcj.id_coach.Value;
             this.id_equipe = dcj.id_equipe.Value;
             this.duree = Convert.ToInt32(dcj.duree);
