@@ -274,8 +274,6 @@ namespace BPM2014_METIER.Equipes
                     // initialisation are kept.
                     while (r1.Read())
                     {
-                        // Built from the reader, the objective's own Id is never read, so it stays
-                        // 0 and a later Persist inserts a new row rather than updating.
                         Objectifs = new Objectif(this, r1);
                     }
                     r1.Dispose();

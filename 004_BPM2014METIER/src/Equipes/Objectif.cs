@@ -88,7 +88,7 @@ namespace BPM2014_METIER.Equipes
         }
 
         /// <summary>
-        /// Only the four objective values are read; Id stays 0, and a failure is logged and leaves
+        /// The four objective values and Id are read, and a failure is logged and leaves
         /// the remaining fields at 0.
         /// </summary>
         public Objectif(Equipe _me, IDataReader r)
@@ -100,6 +100,7 @@ namespace BPM2014_METIER.Equipes
                 _obj_europe = Convert.ToInt32(r["obj_europe"]);
                 _initial_championnat = Convert.ToInt32(r["initial_championnat"]);
                 _initial_europe = Convert.ToInt32(r["initial_europe"]);
+                _id = Convert.ToInt32(r["id"]);
             }
             catch (Exception er)
             {
