@@ -129,6 +129,18 @@ namespace BPM2014.Tests
             Assert.Equal(new[] { "bob" }, bob.Refresher()._connectes.ConvertAll(j => j.Pseudo));
         }
 
+        // A refused login leaves the server's database as it was: no ranking row for a player that isn't there.
+        [Fact]
+        public void UnMauvaisMotDePasseNEcritPasDeClassement()
+        {
+            Assert.Null(ConnecterAlice("faux"));
+            using (SqlCeConnection c = new SqlCeConnection("Data Source=" + fichier))
+            {
+                c.Open();
+                Assert.Equal(0, Convert.ToInt32(new SqlCeCommand("SELECT COUNT(*) FROM Classement", c).ExecuteScalar()));
+            }
+        }
+
         [Fact]
         public void UneLigneDeChatArriveAuDestinataire()
         {

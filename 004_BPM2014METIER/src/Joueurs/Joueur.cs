@@ -409,8 +409,8 @@ namespace BPM2014_METIER.Joueurs
 
 
         /// <summary>
-        /// Any exception in the constructor is only logged, so the object can come back partly
-        /// filled, for example with _aptitudes or _moral still null.
+        /// Any exception in the constructor is logged and then thrown again, so no partly filled
+        /// object is returned.
         /// </summary>
         public Joueur(DYN_joueur dj, DateTime date_actuelle)
         {
@@ -559,7 +559,7 @@ namespace BPM2014_METIER.Joueurs
                 #endregion
 
                 // A stored average above zero is reused as is, along with the stored value; the
-                // value then must not be null, or .Value throws and the catch leaves it unset. An
+                // value then must not be null, or .Value throws and construction fails. An
                 // absent or zero average is recomputed from the attributes.
                 if (dj.moyenne.HasValue && dj.moyenne > 0)
                 {
@@ -575,6 +575,7 @@ namespace BPM2014_METIER.Joueurs
             catch (Exception e)
             {
                 Monitoring.Exception(e, "Joueur > Constructeur Joueur(DYN_joueur dj)");
+                throw;
             }
         }
 
