@@ -396,12 +396,11 @@ namespace BPM2014_METIER.Joueurs
             get { return Convert.ToInt32(Math.Ceiling(attribut_acc)); }
         }
         /// <summary>
-        /// Reads attribut_experience, so it always equals ExperienceMatch and never reflects
-        /// cache_potentiel.
+        /// Reads cache_potentiel, rounded up like the other match values.
         /// </summary>
         public int PotentielMatch
         {
-            get { return Convert.ToInt32(Math.Ceiling(attribut_experience)); }
+            get { return Convert.ToInt32(Math.Ceiling(cache_potentiel)); }
         }
         public int MotivationMatch
         {
