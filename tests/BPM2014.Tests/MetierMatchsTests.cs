@@ -33,6 +33,26 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void Contre_UnTirContreEstCompteUneFois()
+        {
+            MatchJoue m = Match();
+            Jouer(m, () => m.Score.IsTempsDefileActuellement && m.ActionPrecedente == null && m.Score.TempsEcoule > 5000);
+            int attaque = m.GetRangEquipeQuiALaBalle(), defense = m.GetRangEquipeQuiDefend();
+            JoueurMatchJoue tireur = m.Equipes[attaque].Joueurs[1], contreur = m.Equipes[defense].Joueurs[1];
+            int tirs = tireur.Stats.TirTente, contres = contreur.Stats.Contre;
+
+            // The block as Tir leaves it: the shot and the block pending on the action.
+            TirContre contre = new TirContre(false, m) { JoueurQuiFaitLeContre = 2, RangEquipeDuJoueurQuiFaitLeContre = defense };
+            contre.AjouterStatPending(new StatistiquesPendings { IdJoueur = tireur.ObjetJoueur.EtatCivil.IdJoueur, RangEquipe = attaque, Stats = new Statistiques { TirTente = 1 } });
+            contre.AjouterStatPending(new StatistiquesPendings { IdJoueur = contreur.ObjetJoueur.EtatCivil.IdJoueur, RangEquipe = defense, Stats = new Statistiques { Contre = 1 } });
+            m.ActionPrecedente = contre;
+            m.SimulerUnTick(0);
+
+            Assert.Equal(tirs + 1, tireur.Stats.TirTente);
+            Assert.Equal(contres + 1, contreur.Stats.Contre);
+        }
+
+        [Fact]
         public void Horloges_FinDes24SecondesPuisFinDuQuartTemps()
         {
             MatchJoue m = Match();

@@ -46,7 +46,6 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
             try
             {
                 GererPositions();
-                AjouterLesStatistiques();
 
                 // The ball path and player replacement are done before the recovery is chosen,
                 // because the recovery reads each player's last position.
