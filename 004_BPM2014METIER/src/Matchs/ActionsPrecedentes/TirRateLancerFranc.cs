@@ -378,7 +378,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
                     // never fires, since i starts at 1 here.
                     if (((ratio - 2 > 0) && (i == ratio - 2)) || ((ratio - 2 <= 0) && (i == 0)))
                     {
-                        base.Parent.Score.AjouterUnCommentaire(base.GetCommentaire());
+                        base.Parent.Score.AjouterUnCommentaire(this.GetCommentaire());
                     }
                 }
                 // The miss sound is placed two ticks before the ball's current last position.
