@@ -173,7 +173,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
                     BallonDuMatch.AjouterPosition(new Position(Convert.ToInt32(Math.Round(xAtick - (taille / 2d), 0)), Convert.ToInt32(Math.Round(yAtick - taille, 0))), taille);
                     if (((ratio - 2 > 0) && (i == ratio - 2)) || ((ratio - 2 <= 0) && (i == 0)))
                     {
-                        base.Parent.Score.AjouterUnCommentaire(base.GetCommentaire());
+                        base.Parent.Score.AjouterUnCommentaire(this.GetCommentaire());
                     }
                 }
                 base.Parent.AjouterUnBruitage(BallonDuMatch.GetEnCours() - 2, Bruitage.TypeDeBruitage.PANIER_REUSSI);
