@@ -2337,7 +2337,7 @@ namespace BPM2014_METIER.Matchs.Joue
             }
         }
         /// <summary>
-        /// Up to 6 rounds, stopping early once no player on court is ejected or injured. Rounds 0
+        /// Up to 6 rounds, stopping once each ejected or injured player on court has a change. Rounds 0
         /// and 3 look for an exact position match, rounds 1 and 4 look within the same group of
         /// positions, and rounds 2 and 5 accept any bench player. Rounds 0 to 2 use only bench
         /// players with Blesse equal to 0, while rounds 3 to 5 accept Blesse equal to 1.
@@ -2366,7 +2366,7 @@ namespace BPM2014_METIER.Matchs.Joue
                         {
                             this.Equipes[au].Joueurs[i].IsExpulse = true;
                         }
-                        if (this.Equipes[au].Joueurs[i].IsExpulse || this.Equipes[au].Joueurs[i].Blesse > 0)
+                        if ((this.Equipes[au].Joueurs[i].IsExpulse || this.Equipes[au].Joueurs[i].Blesse > 0) && this.Score.Changement[au][i] <= 0)
                         {
                             blesse++;
                             int guarddirect = i + 1;// poste du joueur a rajouter
