@@ -56,7 +56,7 @@ namespace BPM2014_METIER.Matchs.Simule
         /// <summary>
         /// Moyennej is the plain mean of the players' averages over NbJoueur. With NbJoueur at 0
         /// the double division gives NaN rather than an exception, so nothing is logged. EcartMoyen
-        /// is the mean of the signed differences from Moyennej.
+        /// is the mean of the absolute differences from Moyennej.
         /// </summary>
         public override void CalculerMoyenne()
         {
@@ -83,7 +83,7 @@ namespace BPM2014_METIER.Matchs.Simule
 
                 for (i = 0; i < NbJoueur; i++)
                 {
-                    double difference = Joueurs[i].ObjetJoueur.Moyenne - Moyennej;
+                    double difference = Math.Abs(Joueurs[i].ObjetJoueur.Moyenne - Moyennej);
                     moyenne += difference;
                 }
 
