@@ -124,31 +124,31 @@ namespace BPM2014_METIER.Matchs.Simule
                     {
                         int taux = q.Next(1, 6);
                         taux = taux + 100;
-                        bonnee = taux / 100;
+                        bonnee = taux / 100.0;
                     }
                     else if (this.Equipes[i].NbJoueur == 7)
                     {
                         int taux = q.Next(3, 8);
                         taux = taux + 100;
-                        bonnee = taux / 100;
+                        bonnee = taux / 100.0;
                     }
                     else if (this.Equipes[i].NbJoueur == 8)
                     {
                         int taux = q.Next(4, 9);
                         taux = taux + 100;
-                        bonnee = taux / 100;
+                        bonnee = taux / 100.0;
                     }
                     else if (this.Equipes[i].NbJoueur == 9)
                     {
                         int taux = q.Next(5, 10);
                         taux = taux + 100;
-                        bonnee = taux / 100;
+                        bonnee = taux / 100.0;
                     }
                     else if (this.Equipes[i].NbJoueur > 9)
                     {
                         int taux = q.Next(6, 11);
                         taux = taux + 100;
-                        bonnee = taux / 100;
+                        bonnee = taux / 100.0;
                     }
 
                     // Only the first five entries of Joueurs are treated as starters. The rest are
@@ -921,16 +921,16 @@ namespace BPM2014_METIER.Matchs.Simule
             try
             {
                 // i starts from the fouls drawn on free-throw trips. Further drawn fouls are added
-                // up to the opponent's NbFaute minus that count.
+                // up to the opponent's NbFaute.
                 int i = this.Equipes[h].Stats._FauteProvoquee;
                 int nb = 0;
                 if (h == 0)
                 {
-                    nb = this.Equipes[1].NbFaute - i;
+                    nb = this.Equipes[1].NbFaute;
                 }
                 else
                 {
-                    nb = this.Equipes[0].NbFaute - i;
+                    nb = this.Equipes[0].NbFaute;
                 }
                 Statistiques sfp = new Statistiques { FauteProvoquee = 1 };
                 while (i < nb)
