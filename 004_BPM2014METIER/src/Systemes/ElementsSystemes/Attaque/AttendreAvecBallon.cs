@@ -202,8 +202,8 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
         /// <returns></returns>
         public override Boolean ChangerDObjectifSurLaProchaineAction(ReqFaitTonBoulot req, RepFaitTonBoulot rep)
         {
-            // Always returns false, so the caller never ends the element through this path; the
-            // shot is only queued as the next objective.
+            // Returns true when a shot is queued as the next objective, so the caller ends the
+            // element through this path.
             Boolean rep1 = false;
 
             try
@@ -232,6 +232,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         ;
 
                         req.JoueurConcerne.AjouterObjectifARealiser(obj);
+                        rep1 = true;
                     }
                 }
             }
