@@ -300,8 +300,8 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
         /// <returns></returns>
         public override Boolean ChangerDObjectifSurLaProchaineAction(ReqFaitTonBoulot req, RepFaitTonBoulot rep)
         {
-            // Always returns false, so in FaitTonBoulot only the target test can end the dribble;
-            // the shot is queued as the next objective.
+            // Returns true once the shot is queued as the next objective, so FaitTonBoulot ends
+            // the dribble early.
             Boolean rep1 = false;
 
             try
@@ -329,6 +329,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         ;
 
                         req.JoueurConcerne.AjouterObjectifARealiser(obj);
+                        rep1 = true;
                     }
                 }
             }
