@@ -216,6 +216,12 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                     }
 
 
+                    if (i == DureeDuMouvement)
+                    {
+                        notreX = EquationObjectif_X;
+                        notreY = EquationObjectif_Y;
+                    }
+
                     // Points are rounded to whole units; the list holds exactly one point per tick
                     // with no starting point, unlike the wait elements.
                     rep[0].Add(Convert.ToInt32(Math.Round(notreX, 0)));
