@@ -383,7 +383,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         axY = (seperateurP * axX) + seperateurQ;
                     }
                     // Lorsque la cible est verticalement située au joueur
-                    else if (ecartX == 0)
+                    else if (ecartY == 0)
                     {
                         axX = lastPositionVectorX;
                         if (y1 > y2)
