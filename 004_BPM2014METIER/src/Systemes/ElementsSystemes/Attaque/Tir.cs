@@ -268,8 +268,8 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                     if (coeff_diff_taille > 1.6)
                         coeff_diff_taille = 1.6;
 
-                // coeff_malus is received but not applied in the product passed here.
-                reponse = req.Parent.GetReussiteFromPourcentage((coeff_gender * coeff_diff_taille));
+                // coeff_malus scales the chance by the shot distance tier.
+                reponse = req.Parent.GetReussiteFromPourcentage((coeff_gender * coeff_diff_taille * coeff_malus));
 
                 // The balancing check can veto a block after the roll, so it overrides any random
                 // success.
