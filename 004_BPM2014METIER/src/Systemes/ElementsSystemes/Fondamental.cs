@@ -327,10 +327,9 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
                 int regularite = joueur.ObjetJoueur.Attributs.RegulariteMatch;
                 int sangFroid = joueur.ObjetJoueur.Attributs.SangFroidMatch;
                 double moralJoueur = joueur.Moral;
-                // Integer division happens before the conversion to double, so for example a
-                // mental character of 19 gives 1, and anything below 10 gives 0, which cancels the
-                // loss.
-                double inversionMental = caractereMental / 10;
+                // Floating-point division keeps the fractional part, so for example a mental
+                // character of 19 gives 1.9 and a score of 5 gives 0.5.
+                double inversionMental = caractereMental / 10.0;
 
                 switch (action)
                 {
