@@ -71,6 +71,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
         public static ObjectifARealiser GetCopyObjectif(ObjectifARealiser objectif)
         {
             ObjectifARealiser obj = (ObjectifARealiser)objectif.Clone();
+            obj.PositionAAtteindre = new Position(obj.PositionAAtteindre);
             obj.ElementDESystemeAAccomplir = obj.ElementDESystemeAAccomplir.Clone();
 
             return obj;
