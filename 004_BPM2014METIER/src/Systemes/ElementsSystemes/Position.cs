@@ -94,6 +94,10 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
 
                     int nbCoeff = 1;
 
+                    Position cible = _positionAAtteindre;
+
+                    double angleBase = Math.Atan2(_positionAAtteindre.Y - retour.Y, _positionAAtteindre.X - retour.X);
+
                     while (!trouve && CptBz < 128)
                     {
                         double NouveauX = 0;
@@ -102,10 +106,10 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
 
                         // A gap in X under 0.05 is treated as vertical. Otherwise the slope
                         // becomes huge and the step along the line is lost in rounding.
-                        if (Math.Abs(_positionAAtteindre.X - retour.X) < 0.05f)
+                        if (Math.Abs(cible.X - retour.X) < 0.05f)
                         {
                             NouveauX = retour.X;
-                            if (_positionAAtteindre.Y > retour.Y)
+                            if (cible.Y > retour.Y)
                             {
                                 NouveauY = retour.Y + taille;
                             }
@@ -115,7 +119,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
                             }
 
                         }
-                        else if (_positionAAtteindre.X < retour.X)
+                        else if (cible.X < retour.X)
                         {
                             NouveauX = retour.X - tmpX;
                             NouveauY = pente * NouveauX + b;
@@ -146,16 +150,18 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
                             }
 
                             //On precalcule ses valeurs à un peu d'avance pour faieblement gagner du temps a chaque rotations
-                            double nx = distance * Math.Cos(coeff);
+                            double nx = distance * Math.Cos(angleBase + coeff);
 
-                            double ny = distance * Math.Sin(coeff);
+                            double ny = distance * Math.Sin(angleBase + coeff);
 
                             Position newpos = new Position(retour.X + nx, retour.Y + ny);
 
+                            cible = newpos;
+
                             pente = 0;
 
-                            // The left or right direction of the next try is still chosen from the
-                            // target's X, not from the rotated point.
+                            // The left or right direction of the next try is chosen from the
+                            // rotated point.
                             if (newpos.X != retour.X)
                             {
                                 pente = (((double)newpos.Y - (double)retour.Y) / ((double)newpos.X - (double)retour.X));
