@@ -233,9 +233,9 @@ namespace BPM2014_METIER.Systemes
                         // Always true after the loop; it removes the matching reception itself.
                         if (lastOtherJoueur.ElementDESystemeAAccomplir is ReceptionPasse)
                         {
-                            // This reception points back at the current player's pass, which the
-                            // recursion then removes again before the outer removal below.
-                            SupprimerLastObjectif(joueurIndex);
+                            // This reception points back at the current player's pass, so it is
+                            // removed directly; the outer removal below takes the pass.
+                            ListeSequencesSysteme.ObjectifsJoueurs[joueurIndex].RemoveAt(ListeSequencesSysteme.ObjectifsJoueurs[joueurIndex].Count - 1);
                         }
                         //on ré-assigne pour la recursion
                         lastOtherJoueur = GetLastObjectif(joueurIndex);
@@ -261,7 +261,7 @@ namespace BPM2014_METIER.Systemes
                         // Always true after the loop; it removes the matching pass.
                         if (lastOtherJoueur.ElementDESystemeAAccomplir is Passe)
                         {
-                            SupprimerLastObjectif(joueurIndex);
+                            ListeSequencesSysteme.ObjectifsJoueurs[joueurIndex].RemoveAt(ListeSequencesSysteme.ObjectifsJoueurs[joueurIndex].Count - 1);
                         }
                         //on ré-assigne pour la recursion
                         lastOtherJoueur = GetLastObjectif(joueurIndex);
