@@ -136,9 +136,9 @@ namespace Classes
                         }
                         else
                         {
-                            // Reached only for a message returning -1; the catch just logs it, so
-                            // every message after it in the list is never persisted.
-                            throw new Exception();
+                            // Reached only for a message returning -1; it is skipped and the
+                            // messages after it in the list are still persisted.
+                            continue;
                         }
                     }
                     
