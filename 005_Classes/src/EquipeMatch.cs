@@ -27,8 +27,7 @@ namespace Classes
         }
 
         /// <summary>
-        /// A read error is only logged, so fields after the failing column stay at their defaults
-        /// and id may stay 0, making a later Persist insert a new row.
+        /// A read error is logged and rethrown, so no partially loaded team is returned.
         /// </summary>
         public EquipeMatch(System.Data.IDataReader r)
         {
@@ -51,6 +50,7 @@ namespace Classes
             catch (Exception e)
             {
                 Console.WriteLine("Probleme dans le constructeur d'EquipeMatch,"+e.Message);
+                throw;
             }
         }
 
@@ -133,8 +133,7 @@ namespace Classes
                 }
                 else
                 {
-                    // Every column is rewritten, so fields left at defaults after a failed load
-                    // overwrite stored values.
+                    // Every column is rewritten.
                     System.Data.IDbCommand c = new System.Data.SqlServerCe.SqlCeCommand("UPDATE EquipeMatch SET id_partie=@idpartie"
                     + ", nom_complet=@nomcomplet, nom_court_equipe=@nomcourt,abrev_logo=@abrevlogo, abrev_nom=@abrevnom, pays_id=@paysid" + 
                     ", ville=@ville, type=@type, couleur_home=@couleurhome, couleur_away=@couleuraway WHERE id=@id", connev);
@@ -176,6 +175,7 @@ namespace Classes
             catch (Exception e)
             {
                 Console.WriteLine("pb persist EquipeMatch," + e.Message);
+                throw;
             }
         }
         
