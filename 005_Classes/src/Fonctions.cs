@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -28,6 +29,7 @@ namespace Classes {
             try {
                 Serialisation msg = null;
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new TypesAutorises();
 
                 msg = (Serialisation)formatter.Deserialize(stream);                     // Réception de la data
 
@@ -40,6 +42,33 @@ namespace Classes {
                 if (!(err != null && err.ErrorCode == 10060))
                     Console.WriteLine("Probleme pour déserialize un message," + e.Message);
                 return null;
+            }
+        }
+
+        private sealed class TypesAutorises : SerializationBinder {
+            // Les assemblées des types qui passent par ces flux : les messages (celle-ci), le match en
+            // réseau du programme (BPM2014.SerialisationInfoMatch et son MatchJoue), mscorlib
+            static readonly string[] Assemblees = { typeof(Serialisation).Assembly.GetName().Name, "BPM2014", "BPM2014_METIER", typeof(object).Assembly.GetName().Name };
+
+            public override Type BindToType(string assemblyName, string typeName) {
+                Type t = Array.IndexOf(Assemblees, new AssemblyName(assemblyName).Name) >= 0 ? Type.GetType(typeName + ", " + assemblyName) : null;
+                if (t == null || !Autorise(t))
+                    throw new SerializationException("Type non autorise : " + typeName);
+                return t;
+            }
+
+            private static bool Autorise(Type t) {
+                if (t.IsArray)
+                    return Autorise(t.GetElementType());
+                if (t.IsGenericType && !t.IsGenericTypeDefinition) {
+                    foreach (Type a in t.GetGenericArguments())
+                        if (!Autorise(a)) return false;
+                    t = t.GetGenericTypeDefinition();
+                }
+                if (t.Assembly != typeof(object).Assembly)
+                    return Array.IndexOf(Assemblees, t.Assembly.GetName().Name) >= 0;
+                return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime)
+                    || t == typeof(TimeSpan) || t == typeof(Guid) || t == typeof(System.Collections.ArrayList) || t.Namespace == "System.Collections.Generic";
             }
         }
 
