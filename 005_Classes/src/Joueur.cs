@@ -183,6 +183,11 @@ namespace Classes
                 reader.Dispose();
                 //gestion des amis
                 _amis = new List<int>();
+                if (this.Pseudo == null)
+                {
+                    cmd.Dispose();
+                    return;
+                }
 
 
                 IDbCommand cmd2 = new SqlCeCommand("SELECT * FROM Amis WHERE etat=1 AND idj1=" + this.Id, connev);
@@ -238,9 +243,9 @@ namespace Classes
             _pseudo = joueur._pseudo;
             _client = joueur.Client;
             _amis = new List<int>();
-            _amis = joueur.Amis;
+            if (joueur.Amis != null) _amis.AddRange(joueur.Amis);
             _langues = new List<Languages>();
-            _langues = joueur.Langues;
+            if (joueur.Langues != null) _langues.AddRange(joueur.Langues);
 
             _classement = new Classement(joueur.Classement);
         }
