@@ -165,6 +165,7 @@ namespace Classes {
             }
             catch (Exception e) {
                 Console.WriteLine("Probleme pour persister Probleme," + e.Message);
+                throw;
             }
         }
     }
