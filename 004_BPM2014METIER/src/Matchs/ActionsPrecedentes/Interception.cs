@@ -49,7 +49,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
             ActionFuture result = null;
             try
             {
-                base.Parent.Score.AjouterUnCommentaire(base.GetCommentaire());
+                base.Parent.Score.AjouterUnCommentaire(this.GetCommentaire());
                 // Possession is flipped inside GererPositions, after the commentary is built, so
                 // the comment is tagged with the team that lost the ball.
                 result = this.GererPositions();
