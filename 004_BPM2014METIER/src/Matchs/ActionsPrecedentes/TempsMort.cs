@@ -35,7 +35,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
                 // The clock is stopped before anything else, so no time runs while the timeout is
                 // being handled.
                 new StopperLeDefilementDuTemps().AppliquerLEvenement(base.Parent);
-                base.Parent.Score.AjouterUnCommentaire(base.GetCommentaire());
+                base.Parent.Score.AjouterUnCommentaire(this.GetCommentaire());
                 this.SOccuperDesActionsPendantLeTempsMort();
                 result = this.GererPositions();
                 base.Parent.EtatDuMatch = 2;
