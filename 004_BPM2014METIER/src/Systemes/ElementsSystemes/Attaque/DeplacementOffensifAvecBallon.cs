@@ -226,6 +226,12 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                     }
 
 
+                    if (i == DureeDuMouvement)
+                    {
+                        notreX = EquationObjectif_X;
+                        notreY = EquationObjectif_Y;
+                    }
+
                     // Rounded to whole units, one point per tick, with no starting point included.
                     rep[0].Add(Convert.ToInt32(Math.Round(notreX, 0)));
                     rep[1].Add(Convert.ToInt32(Math.Round(notreY, 0)));
