@@ -330,6 +330,12 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         yy = (a * xx) + b;
                     }
 
+                    if (i == nbIterations)
+                    {
+                        xx = X;
+                        yy = Y;
+                    }
+
                     // Each estimated point is rounded to a whole pixel before being stored as a
                     // double.
                     tab[0].Add(Convert.ToInt32(Math.Round(xx, 0)));
