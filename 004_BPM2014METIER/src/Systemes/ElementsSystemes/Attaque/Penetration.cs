@@ -94,8 +94,6 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
 
                     // Only ends the drive when the target is reached with no previous action
                     // pending, or when the shot-clock or quarter-clock check queues a Tir.
-                    // ChangerDObjectifSurLaProchaineAction always returns false, so its side
-                    // effect of replacing the next objectives is the only part that matters here.
                     if ((Position.IsPositionAcceptable(this.PositionAAtteindre, position, 0) && req.Parent.ActionPrecedente == null) || this.ChangerDObjectifSurLaProchaineAction(req, reponse))
                     {
                         this.TenterUnTir(req, ref reponse);
@@ -647,6 +645,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                             PositionAAtteindre = req.JoueurConcerne.GetLastPosition()
                         };
                         req.JoueurConcerne.AjouterObjectifARealiser(objectifARealiser);
+                        retour = true;
                     }
                 }
             }
