@@ -20,6 +20,9 @@ using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Matchs.Joue;
 using BPM2014_METIER.Matchs.Simule;
+using BPM2014_METIER.Systemes;
+using BPM2014_METIER.Systemes.ElementsSystemes;
+using BPM2014_METIER.Systemes.ElementsSystemes.Attaque;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -87,6 +90,28 @@ namespace BPM2014.Tests
             // The man of the match is the best of the match played, the winners' players counting more.
             JoueurMatchSimule homme = ms.Equipes.SelectMany(em => em.Joueurs).OrderByDescending(j => j.Stats.valeurHommeDuMatch).First();
             Assert.Equal(homme.ObjetJoueur.EtatCivil.IdJoueur, ms.HommeDuMatch);
+        }
+
+        // The system editor's "X" on a player's last pass takes the pass and its reception.
+        [Fact]
+        public void Systeme_SupprimerUnePasse_OteAussiSaReception()
+        {
+            Systeme s = new Systeme();
+            s.AjouterObjectifToJoueur(1, new ObjectifARealiser { ElementDESystemeAAccomplir = new AttendreAvecBallon() });
+            s.AjouterObjectifToJoueur(1, new ObjectifARealiser { ElementDESystemeAAccomplir = new Passe { DestinatairePasse = 2 } });
+            s.AjouterObjectifToJoueur(2, new ObjectifARealiser { ElementDESystemeAAccomplir = new AttendreSansBallon() });
+            s.AjouterObjectifToJoueur(2, new ObjectifARealiser { ElementDESystemeAAccomplir = new ReceptionPasse { ExpediteurPasse = 1 } });
+            s.SupprimerLastObjectif(1);
+            Assert.Single(s.ListeSequencesSysteme.ObjectifsJoueurs[1]);
+            Assert.Single(s.ListeSequencesSysteme.ObjectifsJoueurs[2]);
+        }
+
+        // A move's estimated path (the free throws line the players up by it) ends on its target.
+        [Fact]
+        public void Deplacement_SesPositionsEstimeesFinissentSurLaCible()
+        {
+            DeplacementOffensifSansBallon d = new DeplacementOffensifSansBallon { PositionAAtteindre = new Position(100, 50), VitesseDeDeplacement = 3 };
+            Assert.Equal(100, d.PositionsEstimees(new Position(0, 50))[0].Last());
         }
 
         // Job 63: the host's match (lancer_match_reseau.Depart) reaches the guest, who plans a substitution,
