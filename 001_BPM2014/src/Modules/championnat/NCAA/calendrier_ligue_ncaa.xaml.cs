@@ -529,6 +529,7 @@ namespace BPM2014.Modules.championnat.NCAA
                         {
                             // ouvrir  l'image de l'equipe
                             image_hom_top16[j].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(e.abrev_logo));
+                            image_hom_top16[j].MouseDown -= this._cl._clicImageEquipe;
                             image_hom_top16[j].MouseDown += this._cl._clicImageEquipe;
                             image_hom_top16[j].Tag = e.IdEquipe;
                             image_hom_top16[j].Visibility = Utils.GetVisibilityFromBool(true);
@@ -540,6 +541,7 @@ namespace BPM2014.Modules.championnat.NCAA
                         // equipe a l'exterieur
                         try
                         {
+                            image_away_top16[j].MouseDown -= this._cl._clicImageEquipe;
                             image_away_top16[j].MouseDown += this._cl._clicImageEquipe;
                             // ouvrir  l'image de l'equipe
                             image_away_top16[j].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(e2.abrev_logo));
