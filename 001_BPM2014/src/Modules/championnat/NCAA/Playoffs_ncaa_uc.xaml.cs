@@ -301,6 +301,7 @@ namespace BPM2014.Modules.championnat.NCAA
                                 {
                                     image_dom.Source = Utils.GetImageSourceFromString(BPM2014.SVC.Equipes.Equipes_SVC.GetLinkLogo(eq1.abrev_logo));
                                     image_dom.Tag = eq1.IdEquipe;
+                                    image_dom.MouseDown -= _cl._clicImageEquipe;
                                     image_dom.MouseDown += _cl._clicImageEquipe;
                                     image_dom.Visibility = Utils.GetVisibilityFromBool(true);
                                 }
@@ -312,6 +313,7 @@ namespace BPM2014.Modules.championnat.NCAA
                                 try
                                 {
                                     image_away.Tag = eq2.IdEquipe;
+                                    image_away.MouseDown -= _cl._clicImageEquipe;
                                     image_away.MouseDown += _cl._clicImageEquipe;
                                     image_away.Source = Utils.GetImageSourceFromString(BPM2014.SVC.Equipes.Equipes_SVC.GetLinkLogo(eq2.abrev_logo));
                                     image_away.Visibility = Utils.GetVisibilityFromBool(true);
