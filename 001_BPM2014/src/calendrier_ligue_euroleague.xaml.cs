@@ -332,6 +332,7 @@ namespace BPM2014
 
                             image_hom_top16[compt].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_hom_top16.abrev_logo));
 
+                            image_hom_top16[compt].MouseDown -= _cl._clicImageEquipe;
                             image_hom_top16[compt].MouseDown += _cl._clicImageEquipe;
                             image_hom_top16[compt].Tag = equipe_hom_top16.IdEquipe;
 
@@ -344,6 +345,7 @@ namespace BPM2014
 
                         try
                         {
+                            image_away_top16[compt].MouseDown -= _cl._clicImageEquipe;
                             image_away_top16[compt].MouseDown += _cl._clicImageEquipe;
                             image_away_top16[compt].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_away_top16.abrev_logo));
                             image_away_top16[compt].Tag = equipe_away_top16.IdEquipe;
@@ -432,6 +434,7 @@ namespace BPM2014
                             
                             image_hom[compt].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_hom.abrev_logo));
 
+                            image_hom[compt].MouseDown -= _cl._clicImageEquipe;
                             image_hom[compt].MouseDown += _cl._clicImageEquipe;
                             image_hom[compt].Tag = equipe_hom.IdEquipe;
 
@@ -445,6 +448,7 @@ namespace BPM2014
 
                         try
                         {
+                            image_away[compt].MouseDown -= _cl._clicImageEquipe;
                             image_away[compt].MouseDown += _cl._clicImageEquipe;
                             image_away[compt].Source = Utils.GetImageSourceFromString(Equipes_SVC.GetLinkLogo(equipe_away.abrev_logo));
                             image_away[compt].Tag = equipe_away.IdEquipe;
