@@ -794,19 +794,18 @@ namespace BPM2014
             {
                 grid_centre.Children.Clear();
                 showTrade = new envoyer_trade(-1, Joueuri);
-                ComplementArriere[ActuelArriere] = 0;
                 grid_centre.Children.Add(showTrade);
             }
             else
             {
                 grid_centre.Children.Clear();
                 showTrade = new envoyer_trade(0);
-                ComplementArriere[ActuelArriere] = 0;
                 grid_centre.Children.Add(showTrade);
             }
             ActuelArriere = ActuelArriere + 1;
             MAJArrierre();
             ArrayArriere[ActuelArriere] = "afficher_trade_back";
+            ComplementArriere[ActuelArriere] = 0;
         }
     }
 }
