@@ -419,11 +419,23 @@ namespace BPM2014
             MenuItem mi = (MenuItem)sender;
             type_actuel = Convert.ToInt32(mi.Tag);
             // Picking a view always resets to the current game date, discarding any arrow
-            // navigation.
+            // navigation; the matchday view starts again from the last finished matchday.
             date = Partie_Memoire.DateActuelle;
 
             // The month view starts one month back, on the last month whose awards are stored.
             if (type_actuel == 2) date = date.AddMonths(-1);
+            if (type_actuel == 0)
+            {
+                int[] tab = Calendrier_SVC.GetAvancementFini(_rc._ligue.cp.id, date);
+                journee = tab[0];
+                phase = tab[1];
+                if (phase > 1)
+                {
+                    phase = 1;
+                    journee = 6;
+                }
+                else if (phase == 0 && journee == 0) journee = 1;
+            }
             GetVariables(type_actuel);
             Remplir(type_actuel);
 
