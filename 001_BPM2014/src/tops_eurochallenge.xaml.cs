@@ -132,8 +132,8 @@ namespace BPM2014
                                  {
                                      // The year-month pattern is capitalized on its first letter
                                      // because some cultures give month names in lower case.
-                                     textBlock1.Text = date.ToString("y", CultureInfo.CurrentCulture).Substring(0, 1).ToUpper() +
-                                                       date.ToString("y", CultureInfo.CurrentCulture).Substring(1);
+                                     textBlock1.Text = date.AddMonths(-1).ToString("y", CultureInfo.CurrentCulture).Substring(0, 1).ToUpper() +
+                                                       date.AddMonths(-1).ToString("y", CultureInfo.CurrentCulture).Substring(1);
                                      break;
                                  }
                     case 3:
