@@ -110,7 +110,7 @@ namespace BPM2014
                         // The month/year pattern follows the current culture and its first letter
                         // is upper-cased, so month names that some cultures write in lower case
                         // still start with a capital.
-                        textBlock1.Text = date.ToString("y", CultureInfo.CurrentCulture).Substring(0, 1).ToUpper() + date.ToString("y", CultureInfo.CurrentCulture).Substring(1);
+                        textBlock1.Text = date.AddMonths(-1).ToString("y", CultureInfo.CurrentCulture).Substring(0, 1).ToUpper() + date.AddMonths(-1).ToString("y", CultureInfo.CurrentCulture).Substring(1);
                         break;
                     case 3:
                         // Season label, e.g. a start year of 2013 shows "2013/2014".
