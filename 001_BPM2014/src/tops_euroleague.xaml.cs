@@ -129,7 +129,7 @@ namespace BPM2014
                     case 2:
                         // The year-month pattern is culture dependent. Only its first letter is
                         // upper-cased, so for example "mars 2014" is shown as "Mars 2014".
-                        textBlock1.Text = date.ToString("y").Substring(0, 1).ToUpper() + date.ToString("y").Substring(1);
+                        textBlock1.Text = date.AddMonths(-1).ToString("y").Substring(0, 1).ToUpper() + date.AddMonths(-1).ToString("y").Substring(1);
                         break;
                     case 3:
                         // The season label is the start year followed by the next year, for
