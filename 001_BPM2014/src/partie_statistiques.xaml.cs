@@ -114,10 +114,10 @@ namespace BPM2014
 
                 string nom_stat = Langue.GetStringFromResources("STAT_ATTAQUE");
                 int position1 = 0;
-                double val_stat = Math.Round(Convert.ToDouble(_ir["attaque"]), 1);
+                double val_stat = Convert.ToDouble(_ir["attaque"]);
                 string nom_stat2 = Langue.GetStringFromResources("STAT_PASSE");
                 int position2 = 0;
-                double val_stat2 = Math.Round(Convert.ToDouble(_ir["passe_match"]), 1);
+                double val_stat2 = Convert.ToDouble(_ir["passe_match"]);
 
                 // Position 1 = RANK() > mon attaque + 1
                 if (val_stat == 0)
@@ -169,7 +169,7 @@ namespace BPM2014
 
                 // Insertion dans le tableau : DEFENSE
                 nom_stat = Langue.GetStringFromResources("STAT_DEFENSE");
-                val_stat = Math.Round(Convert.ToDouble(_ir["defense"]), 1);
+                val_stat = Convert.ToDouble(_ir["defense"]);
                 if (val_stat == 0)
                 {
                     position1 = 1;
@@ -190,7 +190,7 @@ namespace BPM2014
 
                 // Insertion dans le tableau : EVAL
                 nom_stat2 = Langue.GetStringFromResources("STAT_EVAL");
-                val_stat2 = Math.Round(Convert.ToDouble(_ir["eval_match"]), 1);
+                val_stat2 = Convert.ToDouble(_ir["eval_match"]);
                 if (val_stat2 == 0)
                 {
                     position2 = 1;
@@ -221,8 +221,6 @@ namespace BPM2014
                 // so both sides compare the same quantity, for example 10.4 + 30.2 = 40.6.
                 val_stat = System.Convert.ToDouble(_ir["rebond_off_match"])
                                 + System.Convert.ToDouble(_ir["rebond_def_match"]);
-                // The total is rounded after the addition, so the parameter holds the rounded sum.
-                val_stat = Math.Round(val_stat, 1);
                 if (val_stat == 0)
                 {
                     position1 = 1;
@@ -241,7 +239,7 @@ namespace BPM2014
 
                 // Insertion dans le tableau : PER3
                 nom_stat2 = Langue.GetStringFromResources("STAT_PER3");
-                val_stat2 = Math.Round(Convert.ToDouble(_ir["pourcent_3"]), 1);
+                val_stat2 = Convert.ToDouble(_ir["pourcent_3"]);
                 if (val_stat2 == 0)
                 {
                     position2 = 1;
@@ -269,7 +267,7 @@ namespace BPM2014
 
                 // Insertion dans le tableau : INTER
                 nom_stat = Langue.GetStringFromResources("STAT_INTER");
-                val_stat = Math.Round(Convert.ToDouble(_ir["interception_match"]), 1);
+                val_stat = Convert.ToDouble(_ir["interception_match"]);
                 if (val_stat == 0)
                 {
                     position1 = 1;
@@ -288,7 +286,7 @@ namespace BPM2014
 
                 // Insertion dans le tableau : PER2
                 nom_stat2 = Langue.GetStringFromResources("STAT_PER2");
-                val_stat2 = Math.Round(Convert.ToDouble(_ir["pourcent_2"]), 1);
+                val_stat2 = Convert.ToDouble(_ir["pourcent_2"]);
                 if (val_stat2 == 0)
                 {
                     position2 = 1;
@@ -316,7 +314,7 @@ namespace BPM2014
 
                 // Insertion dans le tableau : BP
                 nom_stat = Langue.GetStringFromResources("STAT_BP");
-                val_stat = Math.Round(Convert.ToDouble(_ir["balle_perdue_match"]), 1);
+                val_stat = Convert.ToDouble(_ir["balle_perdue_match"]);
                 if (val_stat == 0)
                 {
                     position1 = 1;
@@ -426,8 +424,8 @@ namespace BPM2014
         }
         public double ValeurStat
         {
-            // Values arrive rounded to one decimal but are shown rounded to whole numbers: 12.6 is
-            // displayed as 13. The rank was computed on the one-decimal value.
+            // Values arrive unrounded and are shown rounded to whole numbers: 12.6 is displayed as
+            // 13. The rank was computed on the unrounded value.
             get { return Math.Round(_valeurStat, 0); }
             set { _valeurStat = value; }
         }
