@@ -76,6 +76,20 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void Des_clubs_NBA_a_egalite_sans_match_entre_eux_se_classent_par_leur_ratio()
+        {
+            // Division 1's five clubs level on points, none of their games played: their ratio of points
+            // scored to points conceded (DYN_stat_equipe_moyenne, 1.00 to 1.04 by id) orders them.
+            Executer("UPDATE DYN_classement_divisions SET points=50 WHERE idl=44");
+            Executer("INSERT INTO DYN_stat_equipe_moyenne SELECT 44, 0, idt, idt-226, 100" + string.Concat(Enumerable.Repeat(", 0", 29))
+                + " FROM DYN_classement_divisions WHERE idl=44 AND division=1");
+            Partie_Memoire.DateActuelle = new DateTime(2014, 1, 15, 1, 0, 0);
+            Championnats_SVC.DoClassement(44);
+
+            Assert.Equal(new[] { "330", "329", "328", "327", "326" }, Lignes("SELECT idt FROM DYN_classement_divisions WHERE idl=44 AND division=1 ORDER BY position_div"));
+        }
+
+        [Fact]
         public void La_saison_NCAA_se_joue_dans_ses_conferences_jusqu_a_leurs_playoffs()
         {
             // 2 July: the 'calendrier' event makes the NCAA's season. Each university has its row in the
