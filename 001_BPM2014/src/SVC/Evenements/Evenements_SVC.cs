@@ -66,7 +66,7 @@ namespace BPM2014.SVC
             try
             {
                 new Evenements_DAO().SupprimerEvenements(date);
-                ModifierListeEnMemoire(l => l.RemoveAll(e => new DateTime(e.Date_annee, e.Date_mois, e.Date_jour) < date));
+                ModifierListeEnMemoire(l => l.RemoveAll(e => new DateTime(e.Date_annee, e.Date_mois, e.Date_jour) < date.Date));
             }
             catch (Exception e)
             {
