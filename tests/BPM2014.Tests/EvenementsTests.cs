@@ -47,6 +47,15 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void PurgeDesEvenements_GardeCeuxDuJour()
+        {
+            // The purge event runs on the game's day, which the game keeps at 1 a.m.: that day's events stay.
+            Partie_Memoire.DateActuelle = new DateTime(2013, 7, 2, 1, 0, 0);
+            new Metier.Evenements.SupprimerEvenements().Start(null);
+            Assert.Equal("calendrier", Evenement.rechercherEvenementsParDate(2, 7, 2013).Single().Fonction.Nom);
+        }
+
+        [Fact]
         public void MatchDuJour_EstSimuleEntreLesEquipesDeLaJournee()
         {
             ChargerEquipes(1, 2);
