@@ -230,7 +230,7 @@ namespace BPM2014
 			{
 				// Non-numeric or empty text throws; the catch then resets the field.
 				int np = Convert.ToInt32(textBox_salaire.Text);
-				long b = _equipe.Budget - _equipe.MasseSalariale - np;
+				long b = _equipe.Budget - _equipe.MasseSalariale - Convert.ToInt64(Calculs.ConversionDeviseBack(np));
 				this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(b, 0))) + " " + Calculs.DeviseStrAbrev();
 				if(b < 0)
 				{
