@@ -43,6 +43,7 @@ namespace BPM2014
             _joueur = BPM2014.SVC.Joueurs.Joueurs_SVC.RechercherJoueurParId(id_joueur, false);
             _equipe = BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeParId(_contrat.id_equipe, false);
             
+            CreateCoeffTemporel();
             Calcul();
         }
 
