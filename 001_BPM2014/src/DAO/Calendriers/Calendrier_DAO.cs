@@ -287,7 +287,17 @@ namespace BPM2014.DAO.Calendriers
 
                 bdd_context.DYN_resultat.AddObject(res_add);
                 if (save_changes == true)
-                    bdd_context.SaveChanges();
+                {
+                    try
+                    {
+                        bdd_context.SaveChanges();
+                    }
+                    catch
+                    {
+                        bdd_context.Detach(res_add);
+                        throw;
+                    }
+                }
 
                 Monitoring.Info("Fin fonction", informationMethode);
             }
@@ -332,7 +342,15 @@ namespace BPM2014.DAO.Calendriers
                     bdd_context.DYN_calendrier.AddObject(dcm);
                     if (save_changes == true)
                     {
-                        bdd_context.SaveChanges();
+                        try
+                        {
+                            bdd_context.SaveChanges();
+                        }
+                        catch
+                        {
+                            bdd_context.Detach(dcm);
+                            throw;
+                        }
                         // The store-generated id exists only after SaveChanges. Without a save,
                         // cm.match_id stays 0, so calling this again adds a second row.
                         cm.match_id = dcm.match_id;
