@@ -438,7 +438,17 @@ namespace BPM2014_DAO.Equipes
                     };
                     mcd.DYN_satisfaction.AddObject(nouv_satisf);
                     if(save_changes)
-                        mcd.SaveChanges();
+                    {
+                        try
+                        {
+                            mcd.SaveChanges();
+                        }
+                        catch
+                        {
+                            mcd.Detach(nouv_satisf);
+                            throw;
+                        }
+                    }
                 }
                 else
                 {
