@@ -32,7 +32,18 @@ namespace BPM2014_DAO.Equipes
                                };
 
                 entity.DYN_banque.AddObject(lign);
-                if (save_changes) entity.SaveChanges();
+                if (save_changes)
+                {
+                    try
+                    {
+                        entity.SaveChanges();
+                    }
+                    catch
+                    {
+                        entity.Detach(lign);
+                        throw;
+                    }
+                }
 
                 Monitoring.Info("Fin fonction", nomMethode);
             }
