@@ -25,6 +25,8 @@ namespace BPM2014
         {
             Hyperlink hp;
             reseau.MutexInfosConnectes.WaitOne();
+            try
+            {
             textblock_en_ligne.Inlines.Clear();
             for (int ii = 0; ii < reseau.infosConnectes._connectes.Count; ii++)
             {
@@ -36,7 +38,11 @@ namespace BPM2014
                 textblock_en_ligne.Inlines.Add(hp);
                 textblock_en_ligne.Inlines.Add(new LineBreak());
             }
-            reseau.MutexInfosConnectes.ReleaseMutex();
+            }
+            finally
+            {
+                reseau.MutexInfosConnectes.ReleaseMutex();
+            }
         }
 
         private void hp_Click(object sender, RoutedEventArgs e)
