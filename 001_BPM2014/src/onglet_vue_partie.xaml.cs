@@ -80,7 +80,8 @@ namespace BPM2014
             // The connected-players list is shared, so it is only read while holding
             // MutexInfosConnectes.
             reseau.MutexInfosConnectes.WaitOne();
-
+            try
+            {
             valeur_createur.Inlines.Clear();
             for (int a = 0; a < reseau.infosConnectes._connectes.Count; a++)
             {
@@ -100,8 +101,11 @@ namespace BPM2014
                     valeur_createur.Inlines.Add(new LineBreak());
                 }
             }
-
-            reseau.MutexInfosConnectes.ReleaseMutex();
+            }
+            finally
+            {
+                reseau.MutexInfosConnectes.ReleaseMutex();
+            }
             // Both picker grids start hidden; chargerTypePartie shows at most one of them.
             grid1.Visibility = Visibility.Hidden;
             grid2.Visibility = Visibility.Hidden;
@@ -408,6 +412,8 @@ namespace BPM2014
                     int longueur = Convert.ToInt16(clientcds.ExecuteScalar());
                     CorrespondanceIdChampionnat = new int[longueur];
                     clientcds = new SqlCeCommand("UPDATE DYN_championnat SET joue=" + 0, econnection);
+                    clientcds.ExecuteNonQuery();
+                    clientcds.Dispose();
                     // Marks this country's championships as joue=1 in the database file on every
                     // country selection.
                     clientcds = new SqlCeCommand("UPDATE DYN_championnat SET joue=" + 1 + " WHERE championnat_pays=" + PaysId, econnection);
