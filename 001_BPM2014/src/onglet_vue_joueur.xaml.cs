@@ -201,8 +201,8 @@ namespace BPM2014
                         ami = new Amis(reseau.infosConnectes._amis[ii]);
 
                 }
-                ami.Etat = PASAMI;
                 reseau.MutexInfosConnectes.ReleaseMutex();
+                ami.Etat = PASAMI;
                 ClientServices.envoyerMessage(new SerialisationAmi(ami));
                 label_amis.Inlines.Clear(); Hyperlink h = new Hyperlink();
                 h.Inlines.Add("Ajouter " + _j.Pseudo + " à vos amis");
