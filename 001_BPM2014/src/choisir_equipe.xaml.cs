@@ -674,9 +674,10 @@ namespace BPM2014
 
                     CorrespondanceIdChampionnat = new int[taille_tableau];
 
-                    // cmd5 is created but never run, so only the selected country's leagues are
-                    // set to played here, on top of the reset done in the constructor.
+                    // Every league is reset, then only the selected country's leagues are set to played.
                     IDbCommand cmd5 = new SqlCeCommand("UPDATE DYN_championnat SET joue=0", conn);
+                    cmd5.ExecuteNonQuery();
+                    cmd5.Dispose();
                     cmd2 = new SqlCeCommand("UPDATE DYN_championnat SET joue=1 WHERE championnat_pays=" + PaysId, conn);
                     cmd2.ExecuteNonQuery();
                     cmd2.Dispose();
