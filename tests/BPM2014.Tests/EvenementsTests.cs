@@ -1,7 +1,7 @@
 // Part 001's time and matches on a copy of the template game: a scheduled event stored and run by
 // its name, a day's match simulated, a board's objective revised and judged, and a coach judged at the
 // season's end. The calendar, the saving of results and standings, and the day loop itself go through
-// EF or the main window, which don't run under Mono (see the note).
+// EF or the main window, which don't run under Mono.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
