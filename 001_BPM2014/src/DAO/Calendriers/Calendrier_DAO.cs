@@ -834,8 +834,6 @@ namespace BPM2014.DAO.Calendriers
         {
             string informationMethode = GetType() + " > " + MethodBase.GetCurrentMethod();
 
-            bool flag = false;
-
             if (idt > 0)
             {
                 try
@@ -858,7 +856,7 @@ namespace BPM2014.DAO.Calendriers
                 }
             }
 
-            return flag;
+            return false;
         }
 
         /// <summary>
