@@ -148,15 +148,15 @@ namespace BPM2014.SVC.Joueurs
                     // decreases included.
                     if (jou.MoralJoueur.Moral_poste > 60 && jou.MoralJoueur.Moral_poste <= 120)
                     {
-                        string str1 = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
-                        string str2 = MemoireLangue.Langue.GetStringFromResources("TITRE_MECONTENTEMENT" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
-                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, str1, str2, 33, jou.EtatCivil.IdJoueur, 1, 0, 0, 0, 0, 0, 0, 0);
+                        string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                        string sujet = MemoireLangue.Langue.GetStringFromResources("TITRE_MECONTENTEMENT" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
+                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 33, jou.EtatCivil.IdJoueur, 1, 0, 0, 0, 0, 0, 0, 0);
                     }
                     else if (jou.MoralJoueur.Moral_poste > 120)
                     {
-                        string str1 = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
-                        string str2 = MemoireLangue.Langue.GetStringFromResources("TITRE_AGACE" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
-                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, str1, str2, 34, jou.EtatCivil.IdJoueur, 1, 0, 0, 0, 0, 0, 0, 0);
+                        string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                        string sujet = MemoireLangue.Langue.GetStringFromResources("TITRE_AGACE" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
+                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 34, jou.EtatCivil.IdJoueur, 1, 0, 0, 0, 0, 0, 0, 0);
                     }
                     conn.Close();
                     conn.Dispose();
@@ -200,16 +200,16 @@ namespace BPM2014.SVC.Joueurs
                     if (jou.MoralJoueur.Moral_entrainement > 60 && jou.MoralJoueur.Moral_entrainement <= 120)
                     {
                         // message de mauvais entrainement
-                        string str1 = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
-                        string str2 = MemoireLangue.Langue.GetStringFromResources("TITRE_MECONTENTEMENT" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
-                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, str1, str2, 33, jou.EtatCivil.IdJoueur, 2, 0, 0, 0, 0, 0, 0, 0);
+                        string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                        string sujet = MemoireLangue.Langue.GetStringFromResources("TITRE_MECONTENTEMENT" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
+                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 33, jou.EtatCivil.IdJoueur, 2, 0, 0, 0, 0, 0, 0, 0);
                     }
                     else if (jou.MoralJoueur.Moral_entrainement > 120)
                     {
                         // message de mauvais entrainement
-                        string str1 = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
-                        string str2 = MemoireLangue.Langue.GetStringFromResources("TITRE_AGACE" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
-                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, str1, str2, 34, jou.EtatCivil.IdJoueur, 2, 0, 0, 0, 0, 0, 0, 0);
+                        string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                        string sujet = MemoireLangue.Langue.GetStringFromResources("TITRE_AGACE" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
+                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 34, jou.EtatCivil.IdJoueur, 2, 0, 0, 0, 0, 0, 0, 0);
                     }
                     conn.Close();
                     conn.Dispose();
@@ -252,16 +252,16 @@ namespace BPM2014.SVC.Joueurs
 
                     if (jou.MoralJoueur.Moral_tempsjeu > 60 && jou.MoralJoueur.Moral_tempsjeu <= 120)
                     {
-                        string str1 = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
-                        string str2 = MemoireLangue.Langue.GetStringFromResources("TITRE_MECONTENTEMENT" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
+                        string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                        string sujet = MemoireLangue.Langue.GetStringFromResources("TITRE_MECONTENTEMENT" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
 
-                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, str1, str2, 33, jou.EtatCivil.IdJoueur, 4, 0, 0, 0, 0, 0, 0, 0);
+                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 33, jou.EtatCivil.IdJoueur, 4, 0, 0, 0, 0, 0, 0, 0);
                     }
                     else if (jou.MoralJoueur.Moral_tempsjeu > 120)
                     {
-                        string str1 = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
-                        string str2 = MemoireLangue.Langue.GetStringFromResources("TITRE_AGACE" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
-                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, str1, str2, 34, jou.EtatCivil.IdJoueur, 4, 0, 0, 0, 0, 0, 0, 0);
+                        string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
+                        string sujet = MemoireLangue.Langue.GetStringFromResources("TITRE_AGACE" + suf).Replace("#j1", jou.EtatCivil.Joueur_nom);
+                        Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, auteur, sujet, 34, jou.EtatCivil.IdJoueur, 4, 0, 0, 0, 0, 0, 0, 0);
                     }
                     conn.Close();
                     conn.Dispose();
