@@ -131,10 +131,10 @@ namespace BPM2014
                    }
                    EnableGridPrincipale(false);
                    DateTime d1 = System.DateTime.Now;
-                   int num;
+                   int jour;
                    // With NBSIMU == -1 the loop condition stays true, so the loop ends only when
                    // NBSIMU is changed, either at the user's match or through StopSimulation.
-                   for (num = 0; num < NBSIMU || NBSIMU == -1; num++)
+                   for (jour = 0; jour < NBSIMU || NBSIMU == -1; jour++)
                         {
                             bool affich_msgmatch = false;
                     
@@ -657,7 +657,7 @@ namespace BPM2014
                         if (StopSimulation)
                         {
                             NBSIMU = 0;
-                            num = 2;
+                            jour = 2;
                             StopSimulation = false;
                         }                        
                     }
