@@ -197,16 +197,16 @@ namespace BPM2014
                 this.Border1.Visibility = Utils.GetVisibilityFromBool(true);
                 this.panel_offre.Visibility = Utils.GetVisibilityFromBool(true);
 
-                string text = "";
+                string titre = "";
                 if (Convert.ToInt32(this.panel_offre.Tag) == 1)
                 {
-                    text = MemoireLangue.Langue.GetStringFromResources("STAFF_VIRERMENT");
+                    titre = MemoireLangue.Langue.GetStringFromResources("STAFF_VIRERMENT");
                 }
                 else
                 {
-                    text = MemoireLangue.Langue.GetStringFromResources("STAFF_RECRUTEMENT");
+                    titre = MemoireLangue.Langue.GetStringFromResources("STAFF_RECRUTEMENT");
                 }
-                this.titre_panel_offre.Text = text;
+                this.titre_panel_offre.Text = titre;
             }
             catch (Exception ec)
             {
