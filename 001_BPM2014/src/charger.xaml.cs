@@ -286,7 +286,7 @@ namespace BPM2014
 
         #region Constructors and Destructors
 
-        public ListePartie(string anomPartie, string anomCoach, string anomEquipe, DateTime adatePartie, int id_equipe, string str)
+        public ListePartie(string anomPartie, string anomCoach, string anomEquipe, DateTime adatePartie, int id_equipe, string astrConnexion)
         {
             _nomPartie = anomPartie;
             _nomEquipe = anomEquipe;
@@ -296,7 +296,7 @@ namespace BPM2014
             _datePartie = adatePartie.ToString("d", CultureInfo.CurrentCulture);
             _infos = NomCoach + " ( " + _nomEquipe + " ) ";
             _id_equipe = id_equipe;
-            _str_connexion = str;
+            _str_connexion = astrConnexion;
         }
         #endregion
 
