@@ -428,22 +428,22 @@ namespace BPM2014
         {
             // Walks up from the clicked element. Header clicks and clicks outside any cell stop
             // here, so only a cell click opens the menu.
-            DependencyObject obj = (DependencyObject)e.OriginalSource;
-            while (obj != null && !(obj is DataGridCell) && !(obj is System.Windows.Controls.Primitives.DataGridColumnHeader))
-                obj = VisualTreeHelper.GetParent(obj);
+            DependencyObject dep = (DependencyObject)e.OriginalSource;
+            while (dep != null && !(dep is DataGridCell) && !(dep is System.Windows.Controls.Primitives.DataGridColumnHeader))
+                dep = VisualTreeHelper.GetParent(dep);
 
-            if (obj == null)
+            if (dep == null)
                 return;
 
-            if (obj is DataGridCell)
+            if (dep is DataGridCell)
             {
                 // From the cell, walks up again to its row to reach the bound JoueursEquipe item.
-                while (obj != null && !(obj is DataGridRow))
+                while (dep != null && !(dep is DataGridRow))
                 {
-                    obj = VisualTreeHelper.GetParent(obj);
+                    dep = VisualTreeHelper.GetParent(dep);
                 }
 
-                DataGridRow row = (DataGridRow)obj;
+                DataGridRow row = (DataGridRow)dep;
 
                 row.ContextMenu = contextJoueur;
                 contextJoueur.Style = (Style)FindResource("StyleContext");
