@@ -1014,7 +1014,7 @@ namespace BPM2014.DOMAINES.Championnats
         /// </summary>
         public static void VerifierPlay(int id_champ, int idm, int maxtour, int conf, int finale)
         {
-            int Debug1 = 0;
+            int bloc = 0;
 
 
             try
@@ -1041,7 +1041,7 @@ namespace BPM2014.DOMAINES.Championnats
                     cond_conf = " AND DYN_playoff_correspondance.conference=" + conf + "";
                 }
 
-                Debug1 = 1;
+                bloc = 1;
 
                 double m = match;
                 double od = m / 2.0;
@@ -1060,7 +1060,7 @@ namespace BPM2014.DOMAINES.Championnats
                 int sa = 0;
                 int sb = 0;
                 int comp_Actu = 0;
-                Debug1 = 2;
+                bloc = 2;
                 int[] listeeq = new int[2];
                 // Same counting as in Playoffs. Wins are attached to the teams of the first row
                 // returned.
@@ -1093,7 +1093,7 @@ namespace BPM2014.DOMAINES.Championnats
 
                 }
                 read.Dispose();
-                Debug1 = 3;
+                bloc = 3;
                 //Je verifie si chaque equipe a atteint le last ou non
                 if (sa >= le || sb >= le)
                 {
@@ -1119,7 +1119,7 @@ namespace BPM2014.DOMAINES.Championnats
             }
             catch (Exception e)
             {
-                Monitoring.Exception("Vérifier playoffs evt bloc="+Debug1+",", e);
+                Monitoring.Exception("Vérifier playoffs evt bloc="+bloc+",", e);
             }
 
         }
