@@ -313,7 +313,7 @@ namespace BPM2014.SVC {
                         }
                     }
                 }
-                else if (cm.competitionId != (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE && cm.competitionId != (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE && cm.competitionId != (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP) {
+                else if (cm.competitionId != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE && cm.competitionId != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE && cm.competitionId != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP) {
                     // A regular-season match is never accepted here; only matches of later phases
                     // can be moved.
                     if (cm.type == (int)Enumere.Type_Match_Euroligue.SAISON_REGULIERE) {

@@ -26,7 +26,7 @@ namespace BPM2014.SVC.Championnats {
         /// <param name="journee">Numéro de journée</param>
         /// <returns>Liste de match</returns>
         public static List<CalendrierMatch> RechercherMatchEurochallengeSaisonReguliere(int journee) {
-            return Calendrier_DAO.RechercherMatchParChampionnatType((int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, (int)Enumere.Type_Match_Eurochallenge.SAISON_REGULIERE, journee);
+            return Calendrier_DAO.RechercherMatchParChampionnatType(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, (int)Enumere.Type_Match_Eurochallenge.SAISON_REGULIERE, journee);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace BPM2014.SVC.Championnats {
         /// <param name="journee">Numéro de journée</param>
         /// <returns>Liste de match</returns>
         public static List<CalendrierMatch> RechercherMatchEurochallengeTop16(int journee) {
-            return Calendrier_DAO.RechercherMatchParChampionnatType((int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, (int)Enumere.Type_Match_Eurochallenge.TOP16, journee);
+            return Calendrier_DAO.RechercherMatchParChampionnatType(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, (int)Enumere.Type_Match_Eurochallenge.TOP16, journee);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace BPM2014.SVC.Championnats {
                 DateTime d = new DateTime(annee_debut, 7, 1);
                 // The join on the home team means the group filter uses the home team's group row
                 // for that season.
-                IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_calendrier,DYN_classement_eurochallenge_saison_reguliere WHERE idt=equipe_home AND groupe=" + groupe + " AND annee=" + annee_debut + " AND journe=" + journee + " AND competition_id=" + (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE + " AND type=" + (int)Enumere.Type_Match_Eurochallenge.SAISON_REGULIERE + " AND ( (date>=@date1) AND (date<@date2))", cnx);
+                IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_calendrier,DYN_classement_eurochallenge_saison_reguliere WHERE idt=equipe_home AND groupe=" + groupe + " AND annee=" + annee_debut + " AND journe=" + journee + " AND competition_id=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE + " AND type=" + (int)Enumere.Type_Match_Eurochallenge.SAISON_REGULIERE + " AND ( (date>=@date1) AND (date<@date2))", cnx);
                 SqlCeParameter sqlParam1 = new SqlCeParameter("@date1", SqlDbType.DateTime);
                 sqlParam1.Value = d;
                 cmd.Parameters.Add(sqlParam1);
@@ -98,7 +98,7 @@ namespace BPM2014.SVC.Championnats {
                 DateTime d = new DateTime(annee_debut, 7, 1);
                 // The group filter applies through the home team's Top 16 standings row for that
                 // year.
-                IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_calendrier,DYN_classement_eurochallenge_top16 WHERE idt=equipe_home AND groupe=" + groupe + " AND annee=" + annee_debut + " AND journe=" + journee + " AND competition_id=" + (int)CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE + " AND type=" + (int)Enumere.Type_Match_Eurochallenge.TOP16 + " AND ( (date>=@date1) AND (date<@date2))", cnx);
+                IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_calendrier,DYN_classement_eurochallenge_top16 WHERE idt=equipe_home AND groupe=" + groupe + " AND annee=" + annee_debut + " AND journe=" + journee + " AND competition_id=" + CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE + " AND type=" + (int)Enumere.Type_Match_Eurochallenge.TOP16 + " AND ( (date>=@date1) AND (date<@date2))", cnx);
                 SqlCeParameter sqlParam1 = new SqlCeParameter("@date1", SqlDbType.DateTime);
                 sqlParam1.Value = d;
                 cmd.Parameters.Add(sqlParam1);
