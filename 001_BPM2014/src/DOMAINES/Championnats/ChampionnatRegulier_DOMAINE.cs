@@ -412,7 +412,7 @@ namespace BPM2014.DOMAINES.Championnats
 
                 // League 44 has its own playoff routine. League 71 has no playoff, so only its
                 // progress flag is not set here.
-                if (id_champ == 44) // NBA 
+                if (id_champ == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA) // NBA 
                     Nba_DOMAINE.PlayoffsNBA(connev, tour, id_champ);
                 else if (id_champ != 71)  // aujourd'hui pas de playoff en Afrique vu que tous les teams jouent sur toute la saison
                 {
@@ -1035,7 +1035,7 @@ namespace BPM2014.DOMAINES.Championnats
                 string cond_conf = "";
                 // Series of league 44 before round 4 are best-of-seven and are matched by
                 // conference too.
-                if (id_champ == 44 && maxtour < 4)
+                if (id_champ == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA && maxtour < 4)
                 {
                     match = 7;
                     cond_conf = " AND DYN_playoff_correspondance.conference=" + conf + "";

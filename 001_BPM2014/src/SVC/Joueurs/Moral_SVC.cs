@@ -95,7 +95,7 @@ namespace BPM2014.SVC.Joueurs
             Random rnd = new Random();
             // Training on a Sunday adds a grievance, except for teams whose championship id is 44.
             // E.g. Caractere_mental 10 and a draw of 0 gives 4 * 10 / 10 = 4.
-            if (Partie_Memoire.DateActuelle.DayOfWeek == DayOfWeek.Sunday && Equipes.Equipes_SVC.RechercherChampionnatIdFromEquipe(jou.EtatCivil.IdEquipe,false) != 44) // Dimanche : repos obligatoire
+            if (Partie_Memoire.DateActuelle.DayOfWeek == DayOfWeek.Sunday && Equipes.Equipes_SVC.RechercherChampionnatIdFromEquipe(jou.EtatCivil.IdEquipe,false) != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA) // Dimanche : repos obligatoire
             {
                 double point = 4 * (jou.Mental.Caractere_mental + rnd.Next(0, 20)) / 10;
                 AugmenterMoralEntrainement(jou, point);
