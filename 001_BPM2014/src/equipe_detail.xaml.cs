@@ -64,7 +64,7 @@ namespace BPM2014
             _equipe = Equipes_SVC.RechercherEquipeParId(_idt);
             // Sexe == 1 adds the "_1" suffix to resource keys, so "EQUIPE_DETAIL_JOUEUR" becomes
             // "EQUIPE_DETAIL_JOUEUR_1" for the players tab title.
-            if (_equipe.Sexe == 1)
+            if (_equipe.Sexe == CONSTANTES.Joueurs.Joueurs_CONSTANTES.SEXE_FEMININ)
             {
                 femme = "_1";
             }

@@ -129,7 +129,7 @@ namespace BPM2014.SVC.Joueurs
                     conn.Open();
                     string suf = "";
                     // Sexe 1 picks the "_1" variants of the mail text resources.
-                    if (jou.EtatCivil.Sexe == 1)
+                    if (jou.EtatCivil.Sexe == CONSTANTES.Joueurs.Joueurs_CONSTANTES.SEXE_FEMININ)
                     {
                         suf = "_1";
                     }
@@ -183,7 +183,7 @@ namespace BPM2014.SVC.Joueurs
                     SqlCeConnection conn = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                     conn.Open();
                     string suf = "";
-                    if (jou.EtatCivil.Sexe == 1)
+                    if (jou.EtatCivil.Sexe == CONSTANTES.Joueurs.Joueurs_CONSTANTES.SEXE_FEMININ)
                     {
                         suf = "_1";
                     }
@@ -236,7 +236,7 @@ namespace BPM2014.SVC.Joueurs
                     SqlCeConnection conn = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                     conn.Open();
                     string suf = "";
-                    if (jou.EtatCivil.Sexe == 1)
+                    if (jou.EtatCivil.Sexe == CONSTANTES.Joueurs.Joueurs_CONSTANTES.SEXE_FEMININ)
                     {
                         suf = "_1";
                     }
