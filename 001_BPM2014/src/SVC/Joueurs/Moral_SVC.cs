@@ -116,12 +116,12 @@ namespace BPM2014.SVC.Joueurs
         /// </summary>
         public static void AugmenterMoralPoste(Joueur jou, double valeurposte)
         {
-            double temp = jou.MoralJoueur.Moral_poste;
+            double ancienneValeur = jou.MoralJoueur.Moral_poste;
             jou.MoralJoueur.Moral_poste += valeurposte;
             if (jou.MoralJoueur.Moral_poste < 0)
                 jou.MoralJoueur.Moral_poste = 0;
             // If the write throws, the catch swallows it and the new value stays only in memory.
-            if (temp != jou.MoralJoueur.Moral_poste)
+            if (ancienneValeur != jou.MoralJoueur.Moral_poste)
             {
                 try
                 {
@@ -172,11 +172,11 @@ namespace BPM2014.SVC.Joueurs
         /// </summary>
         public static void AugmenterMoralEntrainement(Joueur jou, double valeurentrainement)
         {
-            double temp = jou.MoralJoueur.Moral_entrainement;
+            double ancienneValeur = jou.MoralJoueur.Moral_entrainement;
             jou.MoralJoueur.Moral_entrainement += valeurentrainement;
             if (jou.MoralJoueur.Moral_entrainement < 0)
                 jou.MoralJoueur.Moral_entrainement = 0;
-            if (temp != jou.MoralJoueur.Moral_entrainement)
+            if (ancienneValeur != jou.MoralJoueur.Moral_entrainement)
             {
                 try
                 {
@@ -225,11 +225,11 @@ namespace BPM2014.SVC.Joueurs
         /// </summary>
         public static void AugmenterMoralTempsJeu(Joueur jou, double valeurtempsjeu)
         {
-            double temp = jou.MoralJoueur.Moral_tempsjeu;
+            double ancienneValeur = jou.MoralJoueur.Moral_tempsjeu;
             jou.MoralJoueur.Moral_tempsjeu += valeurtempsjeu;
             if (jou.MoralJoueur.Moral_tempsjeu < 0)
                 jou.MoralJoueur.Moral_tempsjeu = 0;
-            if (temp != jou.MoralJoueur.Moral_tempsjeu)
+            if (ancienneValeur != jou.MoralJoueur.Moral_tempsjeu)
             {
                 try
                 {
