@@ -329,21 +329,21 @@ namespace BPM2014
 
             try
             {
-                long temp = _equipe.MasseSalariale;
+                long masseSalariale = _equipe.MasseSalariale;
 
-                if (temp > 1000000)
+                if (masseSalariale > 1000000)
                     budget_calcul = 10;
-                if (temp > 1500000)
+                if (masseSalariale > 1500000)
                     budget_calcul = 15;
-                if (temp > 2000000)
+                if (masseSalariale > 2000000)
                     budget_calcul = 20;
-                if (temp > 2500000)
+                if (masseSalariale > 2500000)
                     budget_calcul = 25;
-                if (temp > 3000000)
+                if (masseSalariale > 3000000)
                     budget_calcul = 30;
-                if (temp > 3500000)
+                if (masseSalariale > 3500000)
                     budget_calcul = 35;
-                if (temp > 4000000)
+                if (masseSalariale > 4000000)
                     budget_calcul = 45;
             }
             catch
