@@ -114,7 +114,7 @@ namespace BPM2014.Tests
             Assert.Equal(100, d.PositionsEstimees(new Position(0, 50))[0].Last());
         }
 
-        // Job 63: the host's match (lancer_match_reseau.Depart) reaches the guest, who plans a substitution,
+        // The host's match (lancer_match_reseau.Depart) reaches the guest, who plans a substitution,
         // sets a defence, asks for a time-out and sends it back while the host played on: the host keeps its
         // clock and score, takes the guest's moves, and its computer leaves the guest's team alone. No one
         // fouls out: the host would wait for the guest's substitute.

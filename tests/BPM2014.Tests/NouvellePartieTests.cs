@@ -1,4 +1,4 @@
-// Jobs 11 and 12, as far as they run under Mono: NouvellePartie_SVC's two methods read and write statics
+// A new game, as far as it runs under Mono: NouvellePartie_SVC's two methods read and write statics
 // of frmSaisiesBoutons (info_db, AnneeDebut, Afficher_pop_up), a WPF Window, so Mono can't compile them
 // and the pruning and the user's coach are followed through the code only. What runs: new_partie's tree
 // of the template's leagues (read from <current directory>\database) under the program's texts, the copy

@@ -1,4 +1,4 @@
-// Online play (jobs 58-63) against the game server's stand-in (stubs/ServeurJeu), started in-process on
+// Online play against the game server's stand-in (stubs/ServeurJeu), started in-process on
 // free loopback ports with a fresh database of two players. alice is the program's client, ClientServices
 // at the address and ports of DonneesServeur: the exchanges of ClientServices.connexion, ThreadRefresh,
 // onglet_chat, onglet_vue_partie and onglet_vue_joueur go through its sending and receiving (connexion
