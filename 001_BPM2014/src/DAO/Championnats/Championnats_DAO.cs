@@ -1,81 +1,234 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
-using BPM2014_METIER.Championnats;
-using Memoire.Championnats;
+using System.Reflection;
 using WELVIVO;
+using System.Data.SqlServerCe;
+using Transverse.Helper;
 
 namespace BPM2014.DAO.Championnats
 {
-    public class ChampionnatNormal_DAO
+    public class Championnats_DAO
     {
-        #region Methodes
+        private const string nomClasse = "Championnats_DAO";
 
-        #region Recuperer un championnat dans la db
-        
-        public static Championnat RechercherChampionnatParId(int id)
+        //Autres
+        //---------------------------------
+
+        /**
+        *  Recherche des équipes en fonction du championnat
+        *  @param id_champ : identifiant du championnat
+        */
+        public List<int> RechercherEquipesIdParChampionnat(int id_champ)
         {
+            // Built before the try so the catch can log the same method label.
+            String stringSearch = this.GetType().ToString() + " > " + MethodBase.GetCurrentMethod().ToString();
+            
             try
             {
-                // Two lookups: the identifier maps to an index in CorrespondanceChampionnat, which
-                // then selects from LChamp.
-                return Championnats_Memoire.LChamp[Championnats_Memoire.CorrespondanceChampionnat[id]];
+                Monitoring.Info("Debut fonction", stringSearch);
+
+                List<int> ids = new List<int>();
+                using (BM_databaseEntities BMEntities = new BM_databaseEntities())
+                {
+                    IQueryable<int> query = from equipes in BMEntities.DYN_equipe
+                                            where equipes.championnat_id == id_champ
+                                            select equipes.id_equipe;
+
+                    ids = query.ToList();
+                }
+
+                Monitoring.Info("Fin fonction", stringSearch);
+                return ids;
             }
-            catch (Exception)
+            catch(Exception ex)
             {
-                // An unknown identifier or an out-of-range index ends up here as null; callers
-                // must check for it.
-                return null;
+                Monitoring.Exception(ex, stringSearch);
+                // Errors give an empty list, the same as a championship with no teams.
+                return new List<int>();
             }
         }
 
-        #endregion
-
-        #region Recup Classement d'un joueur
-
-        public int getClassement(int id_equipe, int compId)
+        /**
+         * Mettre à jour l'avancement du championnat
+         * @param idl : Id ligue/division
+         * @param avancement : Avancement en EM
+         */
+        public static void updateAvancementChampionnat(int idl, int avancement)
         {
-            // Returned unchanged when the query throws; the failure is only logged.
-            int classement = 1;
+            String stringSearch = "Championnats_DAO > " + MethodBase.GetCurrentMethod().ToString();
+
             try
             {
-                BM_databaseEntities entiteC = Connexion_Bdd.getCurrentEntityContext();
-                int objint = entiteC.DYN_classement.Where(classementEntity => classementEntity.id_champ == compId && classementEntity.id_equipe == id_equipe)
-                               .Select(classementEntity => classementEntity.position).FirstOrDefault();
-                // FirstOrDefault yields 0 when no ranking row matches, so a missing entry returns
-                // 0 rather than the default of 1.
-                classement = Convert.ToInt32(objint);
+                Monitoring.Info("Debut fonction", stringSearch);
+
+                SqlCeConnection conn = new SqlCeConnection(Connexion_Bdd.ConnexionString);
+                conn.Open();
+
+                // A championship with no avancement_championnat row is not inserted here; the
+                // UPDATE just touches zero rows.
+                IDbCommand comm = new SqlCeCommand("UPDATE avancement_championnat SET avancement=" + avancement + " WHERE id_championnat=" + idl, conn);
+                comm.ExecuteNonQuery();
+
+                comm.Dispose();
+                conn.Close();
+
+                Monitoring.Info("Fin fonction", stringSearch);
             }
-            catch (Exception Exp)
+            catch (Exception e)
             {
-                Transverse.Helper.Monitoring.Exception("Probleme pour recupérer le classement,", Exp);
+                Monitoring.Exception(e, stringSearch);
             }
-            return classement;
-
         }
+
+        /**
+         * Envoyer un message pour publier dans l'actualité du state
+         * @param date : date du message
+         * @param idl : ligue du message
+         * @param type_info : type (0 : resultat de match, autre : voir les préçisions)
+         * @param info1 : resultat
+         * @param info2 : Id domicile
+         * @param info3 : ID ext
+         * @param info4 : type de play-off (0 = moyenne)
+         * @param info5 : groupe
+         * @param info6 : journée
+         * @param info7 : EM
+         * @param info8 : EM du play-off ou du groupe
+        */
+        public static void envoyerInformationLigue(DateTime date, int idl, int type_info, int info1, int info2, int info3,
+                                                    int info4, int info5, int info6, int info7, int info8, int info9,
+                                                    bool save_changes)
+        {
+            string method_search = "Championnats_DAO > " + MethodBase.GetCurrentMethod().ToString();
+
+            try
+            {
+                Monitoring.Info("Debut fonction", method_search);
+
+                using (BM_databaseEntities instanceBdd = new BM_databaseEntities())
+                {
+                    DYN_info_ligue info = new WELVIVO.DYN_info_ligue()
+                    {
+                        ligue_id = idl,
+                        type = type_info,
+                        date = date,
+                        info1 = info1,
+                        info2 = info2,
+                        info3 = info3,
+                        info4 = info4,
+                        info5 = info5,
+                        info6 = info6,
+                        info7 = info7,
+                        info8 = info8,
+                        info9 = info9
+                    };
+
+                    instanceBdd.DYN_info_ligue.AddObject(info);
+                    if (save_changes)
+                    {
+                        instanceBdd.SaveChanges();
+                    }
+                }
+
+                Monitoring.Info("Fin fonction", method_search);
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, method_search);
+            }
+        }
+
+        //Rechercher
+        //---------------------------------
         
-        #endregion
+        /**
+         * Rechercher le nom du championnat
+         */
+        public String rechercherChampionnatNomParId(int id_championnat)
+        {
+            String nomChampionnat = "";
+            String stringSearch = this.GetType().ToString() + " > " + MethodBase.GetCurrentMethod().ToString();
 
-        #endregion
-    }
+            try
+            {
+                using (BM_databaseEntities basedeDonnees = new BM_databaseEntities())
+                {
+                    string nom = (from champ in basedeDonnees.DYN_championnat
+                                  where champ.id == id_championnat
+                                  select champ.nom_championnat).FirstOrDefault();
 
-    public class Eurochallenge_DAO
-    {
-        #region Methodes
+                    if (nom != null)
+                    {
+                        nomChampionnat = nom.ToString();
+                    }
+                }
+            }
+            catch(Exception ex)
+            {
+                Monitoring.Exception(ex, stringSearch);
+            }
 
-        #endregion
-    }
+            return nomChampionnat;
+        }
 
-    public class Eurocup_DAO
-    {
-        #region Methodes
+        /**
+        * Rechercher l'abréviation du championnat par ID
+        */
+        public static String RechercherAbreviationChampionnat(int id_championnat)
+        {
+            String abreviation = "";
+            String stringSearch = "Championnats_DAO > " + MethodBase.GetCurrentMethod().ToString();
 
-        #endregion
-    }
+            try
+            {
+                using (BM_databaseEntities basedeDonnees = new BM_databaseEntities())
+                {
+                    string abrev = (from champ in basedeDonnees.DYN_championnat
+                                    where champ.id == id_championnat
+                                    select champ.abreviation_logo).FirstOrDefault();
 
-    public class Euroleague_DAO
-    {
-        #region Methodes
+                    if (abrev != null)
+                    {
+                        abreviation = abrev.ToString();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Monitoring.Exception(ex, stringSearch);
+            }
 
-        #endregion
+            return abreviation;
+        }
+
+        //Supprimer
+        //---------------------------------
+
+        public void SupprimerInfosLigue(DateTime dateTime)
+        {
+            try
+            {
+                using(BM_databaseEntities instanceBdd = new BM_databaseEntities())
+                {
+                    IQueryable<DYN_info_ligue> query = from messages in instanceBdd.DYN_info_ligue
+                                                       where messages.date < dateTime
+                                                       select messages;
+
+                    // Loads each matching row and marks it deleted one by one; nothing is removed
+                    // until SaveChanges runs once at the end.
+                    foreach (DYN_info_ligue i in query)
+                    {
+                        instanceBdd.DYN_info_ligue.DeleteObject(i);
+                    }
+
+                    instanceBdd.SaveChanges();
+                }
+            }
+            catch (Exception e)
+            {
+                Monitoring.Exception(e, this.GetType() + " > " + MethodBase.GetCurrentMethod());
+            }
+        }
     }
 }
