@@ -3,7 +3,7 @@ using System.Data.Objects.DataClasses;
 #region EDM Relationship Metadata
 
 // The relationships that the navigation properties of the entity classes name, beside the three
-// declared in DYN_historique_blessure.cs and WELVIVO.3.Designer.cs; they match the Associations of
+// declared in DYN_historique_blessure.cs and WELVIVO.StaNcaaSystemes.Designer.cs; they match the Associations of
 // BM_database.csdl (foreign keys of the dependent ends).
 
 [assembly: EdmRelationshipAttribute("BM_databaseModel", "Mat", "DYN_calendrier", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(WELVIVO.DYN_calendrier), "DYN_stat", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(WELVIVO.DYN_stat), true)]
