@@ -31,6 +31,7 @@ using Helper = Transverse.Helper;
 using System.Data;
 using System.Reflection;
 using BPM2014.Metier.Evenements;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DOMAINES.Championnats
 {
@@ -49,11 +50,11 @@ namespace BPM2014.DOMAINES.Championnats
                 conn.Open();
 
                 //On regarde si le championnat est en cours
-                if (Championnats_SVC.RechercherChampionnatParId(44) != null)
+                if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_NBA) != null)
                 {
                     // A new season: the standings of the divisions and conferences start again at 0.
                     SqlCeCommand Command_classement = new SqlCeCommand("UPDATE DYN_classement_divisions SET position_div=0, position_conf=0, victoire=0, defaite=0, points=0 WHERE idl=@idl", conn);
-                    Command_classement.Parameters.AddWithValue("@idl", 44);
+                    Command_classement.Parameters.AddWithValue("@idl", Championnats_CONSTANTES.ID_NBA);
                     Command_classement.ExecuteNonQuery();
 
                     //On compte les équipes du championnat
@@ -123,7 +124,7 @@ namespace BPM2014.DOMAINES.Championnats
                                         {
                                             // Regular-season game of competition 44, stored with
                                             // round number j.
-                                            CalendrierMatch match1 = new CalendrierMatch(44,
+                                            CalendrierMatch match1 = new CalendrierMatch(Championnats_CONSTANTES.ID_NBA,
                                                                     idhome, idaway, dateJour, 2, 0, 0, 0, j, 0, 0);
                                             c.PersisterUnMatch(ref match1, false);
                                         }
@@ -143,26 +144,26 @@ namespace BPM2014.DOMAINES.Championnats
                         // event is set for 16 April.
                         DateTime dateJourFin = dateJour.AddDays(2);//Les playoffs commencent le lendemain
                         Evenements_SVC.AjouterEvenement(0, dateJourFin.Day, dateJourFin.Month,
-                                dateJourFin.Year, new FinSaisonReguliere(), 44, 0, 0, 0, 0, 0, 0, 0, 0, "");
+                                dateJourFin.Year, new FinSaisonReguliere(), Championnats_CONSTANTES.ID_NBA, 0, 0, 0, 0, 0, 0, 0, 0, "");
                         // The draft events use the year of the season's end. The entries are
                         // generated on 15 June, the lottery is drawn on 22 June and the draft is
                         // held on 29 June, so they run in that order.
                         Evenements_SVC.AjouterEvenement(0, 22,
                             6,
                                 dateJourFin.Year
-                                , new GenererTirageAuSortDraft(), 44, 0, 0, 0, 0, 0, 0, 0, 0, "");
+                                , new GenererTirageAuSortDraft(), Championnats_CONSTANTES.ID_NBA, 0, 0, 0, 0, 0, 0, 0, 0, "");
                         Evenements_SVC.AjouterEvenement(0, 15,
                             6,
                                 dateJourFin.Year
-                                , new GenererJoueursInscritsALaDraft(), 44, 0, 0, 0, 0, 0, 0, 0, 0, "");
+                                , new GenererJoueursInscritsALaDraft(), Championnats_CONSTANTES.ID_NBA, 0, 0, 0, 0, 0, 0, 0, 0, "");
                         Evenements_SVC.AjouterEvenement(0, 29,
                                 6,
                                 dateJourFin.Year
-                                , new SimulerLaDraft(), 44, 0, 0, 0, 0, 0, 0, 0, 0, "");
+                                , new SimulerLaDraft(), Championnats_CONSTANTES.ID_NBA, 0, 0, 0, 0, 0, 0, 0, 0, "");
 
                         // Progress of league 44, back to the regular season (its row is made the
                         // first season). PlayoffsNBA later sets it to 1.
-                        Phases_DOMAINE.ChangerAvancement(conn, 44, CONSTANTES.Championnats.NBA_CONSTANTES.PHASE_SR);
+                        Phases_DOMAINE.ChangerAvancement(conn, Championnats_CONSTANTES.ID_NBA, CONSTANTES.Championnats.NBA_CONSTANTES.PHASE_SR);
 
                         // The picks of the year that enters the fifty-year window.
                         GenererPicksDeLaSaison(conn);
@@ -184,9 +185,9 @@ namespace BPM2014.DOMAINES.Championnats
         {
             try
             {
-                if (Championnats_SVC.RechercherChampionnatParId(44) != null)
+                if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_NBA) != null)
                 {
-                    List<Equipe> ltm = Equipes_SVC.RechercherEquipeParChampionnat(44);
+                    List<Equipe> ltm = Equipes_SVC.RechercherEquipeParChampionnat(Championnats_CONSTANTES.ID_NBA);
                     for (int i = 0; i < ltm.Count; i++)
                     {
                         Joueurs_SVC.AjouterAnneesNBA(ltm[i].IdEquipe);
@@ -207,7 +208,7 @@ namespace BPM2014.DOMAINES.Championnats
         {
             try
             {
-                int idl = 44;
+                int idl = Championnats_CONSTANTES.ID_NBA;
 
                 //Je parcours chaque division
                 for (int div = 1; div <= 6; div++)
@@ -468,23 +469,23 @@ namespace BPM2014.DOMAINES.Championnats
                     for (; divmin <= divmax; divmin++)
                     {
                         command = new SqlCeCommand("SELECT idt FROM DYN_classement_divisions " +
-                            "WHERE idl=" + 44 + " AND position_div=1 AND division=" + divmin + " AND conf=" + conf, connev);
+                            "WHERE idl=" + Championnats_CONSTANTES.ID_NBA + " AND position_div=1 AND division=" + divmin + " AND conf=" + conf, connev);
                         idtms[i] = Convert.ToInt32(command.ExecuteScalar());
                         command = new SqlCeCommand("SELECT points FROM DYN_classement_divisions " +
-                            "WHERE idl=" + 44 + " AND position_div=1 AND division=" + divmin + " AND conf=" + conf, connev);
+                            "WHERE idl=" + Championnats_CONSTANTES.ID_NBA + " AND position_div=1 AND division=" + divmin + " AND conf=" + conf, connev);
                         points[i] = Convert.ToInt32(command.ExecuteScalar());
                         i++;
                     }
                     command = new SqlCeCommand("SELECT idt FROM DYN_classement_divisions " +
-                            "WHERE idl=" + 44 +
+                            "WHERE idl=" + Championnats_CONSTANTES.ID_NBA +
                             " AND position_div!=1 AND idt!=" + idtms[0] + " AND idt!=" + idtms[1] + " AND idt!=" + idtms[2] +
                             " AND conf=" + conf + " ORDER BY points DESC", connev);
                     idtms[i] = Convert.ToInt32(command.ExecuteScalar());
                     command = new SqlCeCommand("SELECT points FROM DYN_classement_divisions " +
-                            "WHERE idl=" + 44 + " AND idt=" + idtms[i], connev);
+                            "WHERE idl=" + Championnats_CONSTANTES.ID_NBA + " AND idt=" + idtms[i], connev);
                     points[i] = Convert.ToInt32(command.ExecuteScalar());
                     EgaliteClassement ec = new EgaliteClassement(4,
-                        44, 0);
+                        Championnats_CONSTANTES.ID_NBA, 0);
                     string requete = "idt!=" + idtms[1];
                     ec.ListeId[1] = idtms[1];
                     ec.Victoire[1] = points[1];
@@ -497,14 +498,14 @@ namespace BPM2014.DOMAINES.Championnats
                     ec.TrierVictoires(connev);
                     // Offset 0: these four teams take conference places 1 to 4.
                     ec.UpdateClassementNBAConf(connev,
-                        44, command, 0, conf);
+                        Championnats_CONSTANTES.ID_NBA, command, 0, conf);
                     command = new SqlCeCommand("SELECT idt,points FROM DYN_classement_divisions " +
-                            "WHERE idl=" + 44 +
+                            "WHERE idl=" + Championnats_CONSTANTES.ID_NBA +
                             " AND conf=" + conf + " AND " + requete + " ORDER BY points DESC", connev);
 
                     IDataReader datareader = command.ExecuteReader();
                     EgaliteClassement vpts = new EgaliteClassement(11,
-                        44, 0);
+                        Championnats_CONSTANTES.ID_NBA, 0);
                     i = 1;
                     // Room for 11 more teams, indexed from 1. A conference with more than 15 teams
                     // would overflow these arrays.
@@ -522,7 +523,7 @@ namespace BPM2014.DOMAINES.Championnats
                     vpts.TrierVictoires(connev);
                     // Offset 4: the remaining teams take places 5 onward.
                     vpts.UpdateClassementNBAConf(connev,
-                        44, command, 4, conf);
+                        Championnats_CONSTANTES.ID_NBA, command, 4, conf);
                 }
             }
             catch (Exception e)
@@ -549,7 +550,7 @@ namespace BPM2014.DOMAINES.Championnats
                 int playoff_jour = 2;//nb jour
                 // League 44 always uses 8 teams per conference and best-of-seven series. Other
                 // leagues read both values from their rules.
-                if (id_champ == 44)
+                if (id_champ == Championnats_CONSTANTES.ID_NBA)
                 {
                     playoff_equipe = 8;
                     playoff_match = 7;
@@ -637,7 +638,7 @@ namespace BPM2014.DOMAINES.Championnats
                             {
                                 int equipe1buffer = equipe1_reserve;
                                 int equipe2buffer = equipe2_reserve;
-                                if (id_champ != 44 && q % 2 == 0)
+                                if (id_champ != Championnats_CONSTANTES.ID_NBA && q % 2 == 0)
                                 {
                                     equipe1buffer = equipe1_active;
                                     equipe2buffer = equipe2_active;
@@ -646,7 +647,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 // lower seed's home, and games 1, 2, 5 and 7 are at the higher
                                 // seed's. Other leagues alternate, with even games at the lower
                                 // seed's home.
-                                if (id_champ == 44)
+                                if (id_champ == Championnats_CONSTANTES.ID_NBA)
                                 {
                                     if (q == 3 || q == 4 || q == 6)
                                     {
@@ -661,7 +662,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 // In league 44, games 3, 5 and 7 come two days after the previous
                                 // game date and the others come one day after. Game 1 is always
                                 // one day after the round's start date.
-                                if (id_champ == 44 && q != 3 && q != 5 && q != 7)
+                                if (id_champ == Championnats_CONSTANTES.ID_NBA && q != 3 && q != 5 && q != 7)
                                 {
                                     date1 = date1.AddDays(1);
                                 }
@@ -924,12 +925,12 @@ namespace BPM2014.DOMAINES.Championnats
                                 {
                                     int equipe1buffer = equipe1_reserve;
                                     int equipe2buffer = equipe2_reserve;
-                                    if (id_champ != 44 && q % 2 == 0)
+                                    if (id_champ != Championnats_CONSTANTES.ID_NBA && q % 2 == 0)
                                     {
                                         equipe1buffer = equipe1_active;
                                         equipe2buffer = equipe2_active;
                                     }
-                                    if (id_champ == 44 && (q == 3 || q == 4 ||
+                                    if (id_champ == Championnats_CONSTANTES.ID_NBA && (q == 3 || q == 4 ||
                                             q == 6))
                                     {
                                         equipe1buffer = equipe1_active;
@@ -938,7 +939,7 @@ namespace BPM2014.DOMAINES.Championnats
 
                                     int periodeDisponible = 0;
 
-                                    if (id_champ == 44 && q != 3 && q != 5 && q != 7)
+                                    if (id_champ == Championnats_CONSTANTES.ID_NBA && q != 3 && q != 5 && q != 7)
                                     {
                                         date1 = date1.AddDays(1);
                                     }
@@ -1174,14 +1175,14 @@ namespace BPM2014.DOMAINES.Championnats
                         {
                             int equipe1buffer = equipe1_reserve;
                             int equipe2buffer = equipe2_reserve;
-                            if (id_champ != 44 && q % 2 == 0)
+                            if (id_champ != Championnats_CONSTANTES.ID_NBA && q % 2 == 0)
                             {
                                 equipe1buffer = equipe1_active;
                                 equipe2buffer = equipe2_active;
                             }
                             // The finals use a 2-3-2 format. Games 3, 4 and 5 are at the other
                             // team's home, and games 3 and 6 come two days after the previous one.
-                            if (id_champ == 44 && (q == 3 || q == 4 ||
+                            if (id_champ == Championnats_CONSTANTES.ID_NBA && (q == 3 || q == 4 ||
                                     q == 5))
                             {
                                 equipe1buffer = equipe1_active;
@@ -1189,7 +1190,7 @@ namespace BPM2014.DOMAINES.Championnats
                             }
 
                             int periodeDisponible = 0;
-                            if (id_champ == 44 && q != 3 && q != 6)
+                            if (id_champ == Championnats_CONSTANTES.ID_NBA && q != 3 && q != 6)
                             {
                                 date = date.AddDays(1);
                             }
@@ -1496,13 +1497,13 @@ namespace BPM2014.DOMAINES.Championnats
                                 // final-standings row.
                                 if (j == 0)
                                 {
-                                    Trophée_SVC.AjouterUnNouveauTrophe(championsManual[j], 44, 1, 0, 0, Calculs.GetAnneeDebut(),
+                                    Trophée_SVC.AjouterUnNouveauTrophe(championsManual[j], Championnats_CONSTANTES.ID_NBA, 1, 0, 0, Calculs.GetAnneeDebut(),
                                     Coachs_SVC.RechercherCoachIdEquipe(championsManual[j]), false);
                                     Satisfaction_SVC.modifierSatisfactionNBA(championsManual[j], 1, false);
                                 }
                                 else if (j == 1)
                                 {
-                                    Trophée_SVC.AjouterUnNouveauTrophe(championsManual[j], 44, 2, 0, 0, Calculs.GetAnneeDebut(),
+                                    Trophée_SVC.AjouterUnNouveauTrophe(championsManual[j], Championnats_CONSTANTES.ID_NBA, 2, 0, 0, Calculs.GetAnneeDebut(),
                                     Coachs_SVC.RechercherCoachIdEquipe(championsManual[j]), false);
                                     Satisfaction_SVC.modifierSatisfactionNBA(championsManual[j], 2, false);
                                 }
@@ -1676,7 +1677,7 @@ namespace BPM2014.DOMAINES.Championnats
                         {
                             annee = Partie_Memoire.DateActuelle.Year,
                             id_joueur = ltjec[i].IdJoueur,
-                            id_championnat = 44
+                            id_championnat = Championnats_CONSTANTES.ID_NBA
                         };
                         n.AjouterInscriptionALaDraft(dji, false);
 
@@ -1685,7 +1686,7 @@ namespace BPM2014.DOMAINES.Championnats
                         // withdrawal.
                         if (i < 9)
                         {
-                            Championnats_SVC.envoyerInformationLigue(Partie_Memoire.DateActuelle, 44,
+                            Championnats_SVC.envoyerInformationLigue(Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA,
                                         27, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0, 0, 0, false);
                         }
                         // The human player's club gets a mail only when one of its own players
@@ -1694,21 +1695,21 @@ namespace BPM2014.DOMAINES.Championnats
                         {
                             Messagerie_DAO m = new Messagerie_DAO();
                             m.envoyerEmail(Partie_Memoire.DateActuelle, Langue.GetStringFromResources("TITRE_DIRIGEANT"), Langue.GetStringFromResources("TITRE_MESSAGE_97")
-                                .Replace("#j1", ltjec[i].NomCourt), 97, "", 44, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
+                                .Replace("#j1", ltjec[i].NomCourt), 97, "", Championnats_CONSTANTES.ID_NBA, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
                         }
                     }
                     else
                     {
                         if (i < 9)
                         {
-                            Championnats_DAO.envoyerInformationLigue(Partie_Memoire.DateActuelle, 44,
+                            Championnats_DAO.envoyerInformationLigue(Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA,
                                         26, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0, 0, 0, false);
                         }
                         if (ltjec[i].IdEquipe == Partie_Memoire.Equipe_id)
                         {
                             Messagerie_DAO m = new Messagerie_DAO();
                             m.envoyerEmail(Partie_Memoire.DateActuelle, Langue.GetStringFromResources("TITRE_DIRIGEANT"), Langue.GetStringFromResources("TITRE_MESSAGE_96")
-                                .Replace("#j1", ltjec[i].NomCourt), 96, "", 44, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
+                                .Replace("#j1", ltjec[i].NomCourt), 96, "", Championnats_CONSTANTES.ID_NBA, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
                         }
                     }
                 }
@@ -1746,33 +1747,33 @@ namespace BPM2014.DOMAINES.Championnats
                         {
                             annee = Partie_Memoire.DateActuelle.Year,
                             id_joueur = ltjec[i].IdJoueur,
-                            id_championnat = 44
+                            id_championnat = Championnats_CONSTANTES.ID_NBA
                         };
                         n.AjouterInscriptionALaDraft(dji, false);
                         if (i < 15)
                         {
-                            Championnats_SVC.envoyerInformationLigue(Partie_Memoire.DateActuelle, 44,
+                            Championnats_SVC.envoyerInformationLigue(Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA,
                                         27, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0, 0, 0, false);
                         }
                         if (ltjec[i].IdEquipe == Partie_Memoire.Equipe_id)
                         {
                             Messagerie_DAO m = new Messagerie_DAO();
                             m.envoyerEmail(Partie_Memoire.DateActuelle, Langue.GetStringFromResources("TITRE_DIRIGEANT"), Langue.GetStringFromResources("TITRE_MESSAGE_97")
-                                .Replace("#j1", ltjec[i].NomCourt), 97, "", 44, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
+                                .Replace("#j1", ltjec[i].NomCourt), 97, "", Championnats_CONSTANTES.ID_NBA, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
                         }
                     }
                     else
                     {
                         if (i < 15)
                         {
-                            Championnats_DAO.envoyerInformationLigue(Partie_Memoire.DateActuelle, 44,
+                            Championnats_DAO.envoyerInformationLigue(Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA,
                                         26, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0, 0, 0, false);
                         }
                         if (ltjec[i].IdEquipe == Partie_Memoire.Equipe_id)
                         {
                             Messagerie_DAO m = new Messagerie_DAO();
                             m.envoyerEmail(Partie_Memoire.DateActuelle, Langue.GetStringFromResources("TITRE_DIRIGEANT"), Langue.GetStringFromResources("TITRE_MESSAGE_96")
-                                .Replace("#j1", ltjec[i].NomCourt), 96, "", 44, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
+                                .Replace("#j1", ltjec[i].NomCourt), 96, "", Championnats_CONSTANTES.ID_NBA, ltjec[i].IdJoueur, 0, 0, 0, 0, 0, 0);
                         }
                     }
                 }
@@ -1842,7 +1843,7 @@ namespace BPM2014.DOMAINES.Championnats
             string nomMethode = nomClasse + " > " + MethodBase.GetCurrentMethod();
             try
             {
-                List<int> idt = Equipes_DAO.RechercherEquipeIdParChampionnat(44);
+                List<int> idt = Equipes_DAO.RechercherEquipeIdParChampionnat(Championnats_CONSTANTES.ID_NBA);
                 for (int i = 0; i < idt.Count; i++)
                 {
                     int id_tm = idt[i];
@@ -1858,7 +1859,7 @@ namespace BPM2014.DOMAINES.Championnats
                             annee = annee,
                             position = 0,
                             joueur_choisi = 0,
-                            id_championnat = 44,
+                            id_championnat = Championnats_CONSTANTES.ID_NBA,
                         };
                         NBA_DAO.AjouterDraftPick(d, false);
                         DYN_draft_pick d2 = new DYN_draft_pick()
@@ -1869,7 +1870,7 @@ namespace BPM2014.DOMAINES.Championnats
                             annee = annee,
                             position = 0,
                             joueur_choisi = 0,
-                            id_championnat = 44,
+                            id_championnat = Championnats_CONSTANTES.ID_NBA,
                         };
                         NBA_DAO.AjouterDraftPick(d2, false);
                     }
@@ -1891,9 +1892,9 @@ namespace BPM2014.DOMAINES.Championnats
             string nomMethode = nomClasse + " > " + MethodBase.GetCurrentMethod();
             try
             {
-                List<JoueurAptitudes> ltja = Joueurs_DAO.RechercherJoueursInscritsALaDraft(44,
+                List<JoueurAptitudes> ltja = Joueurs_DAO.RechercherJoueursInscritsALaDraft(Championnats_CONSTANTES.ID_NBA,
                         Partie_Memoire.DateActuelle.Year);
-                List<DYN_draft_pick> ltdp = NBA_DAO.RechercherDraftPicks(44,
+                List<DYN_draft_pick> ltdp = NBA_DAO.RechercherDraftPicks(Championnats_CONSTANTES.ID_NBA,
                         Partie_Memoire.DateActuelle.Year);
                 for (int i = 0; i < ltdp.Count; i++)
                 {
