@@ -15,6 +15,7 @@ using BPM2014.DOMAINES.Championnats;
 using System.Windows.Controls;
 using BPM2014_METIER;
 using Memoire.Partie;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DOMAINES
 {
@@ -40,15 +41,15 @@ namespace BPM2014.DOMAINES
             }
 
             // Ids 50, 47 and 49 come from their own getters in memory, not from LChamp.
-            if (id == 50)
+            if (id == Championnats_CONSTANTES.ID_EUROCHALLENGE)
             {
                 return Championnats_Memoire.GetEuroChallengeInfo();
             }
-            if (id == 47)
+            if (id == Championnats_CONSTANTES.ID_EUROLEAGUE)
             {
                 return Championnats_Memoire.GetEuroleagueInfo();
             }
-            if (id == 49)
+            if (id == Championnats_CONSTANTES.ID_EUROCUP)
             {
                 return Championnats_Memoire.GetEuroCupInfo();
             }
@@ -72,11 +73,11 @@ namespace BPM2014.DOMAINES
             // unknown one, is passed on to the regular-league builder.
             switch (id)
             {
-                case 44: Championnats.Nba_DOMAINE.CreerCalendrierNBA(); break;
-                case 71: Championnats.Ncaa_DOMAINE.CreerCalendrierNCAA(); break;
-                case 47: Championnats.Euroleague_DOMAINE.CreerCalendrierEuroleague(); break;
-                case 49: Championnats.Eurocup_DOMAINE.CreerCalendrierEurocupSr(); break;
-                case 50: Championnats.Eurochallenge_DOMAINE.CreerCalendrierEuroChallenge(); break;
+                case Championnats_CONSTANTES.ID_NBA: Championnats.Nba_DOMAINE.CreerCalendrierNBA(); break;
+                case Championnats_CONSTANTES.ID_NCAA: Championnats.Ncaa_DOMAINE.CreerCalendrierNCAA(); break;
+                case Championnats_CONSTANTES.ID_EUROLEAGUE: Championnats.Euroleague_DOMAINE.CreerCalendrierEuroleague(); break;
+                case Championnats_CONSTANTES.ID_EUROCUP: Championnats.Eurocup_DOMAINE.CreerCalendrierEurocupSr(); break;
+                case Championnats_CONSTANTES.ID_EUROCHALLENGE: Championnats.Eurochallenge_DOMAINE.CreerCalendrierEuroChallenge(); break;
                 default: Championnats.ChampionnatRegulier_DOMAINE.CreerCalendrierChampionnat(id); break;
             }
         }
@@ -97,11 +98,11 @@ namespace BPM2014.DOMAINES
                 sqlc.Open();
                 switch (id)
                 {
-                    case 44: Championnats.Nba_DOMAINE.DoClassementNBA(sqlc); break;
-                    case 71: Championnats.Ncaa_DOMAINE.DoClassementNCAA(sqlc); break;
-                    case 47: Championnats.Euroleague_DOMAINE.DoClassementEuroleague(sqlc); break;
-                    case 49: Championnats.Eurocup_DOMAINE.DoClassementEurocup(sqlc); break;
-                    case 50: Championnats.Eurochallenge_DOMAINE.DoClassementEurochallenge(sqlc); break;
+                    case Championnats_CONSTANTES.ID_NBA: Championnats.Nba_DOMAINE.DoClassementNBA(sqlc); break;
+                    case Championnats_CONSTANTES.ID_NCAA: Championnats.Ncaa_DOMAINE.DoClassementNCAA(sqlc); break;
+                    case Championnats_CONSTANTES.ID_EUROLEAGUE: Championnats.Euroleague_DOMAINE.DoClassementEuroleague(sqlc); break;
+                    case Championnats_CONSTANTES.ID_EUROCUP: Championnats.Eurocup_DOMAINE.DoClassementEurocup(sqlc); break;
+                    case Championnats_CONSTANTES.ID_EUROCHALLENGE: Championnats.Eurochallenge_DOMAINE.DoClassementEurochallenge(sqlc); break;
                     default: Championnats.ChampionnatRegulier_DOMAINE.DoClassement(sqlc, id); break;
                 }
               
@@ -163,37 +164,37 @@ namespace BPM2014.DOMAINES
                     // The European competitions are handled separately, only when a lookup by id
                     // finds them. Unlike the leagues above, they run only when their flag is 1,
                     // and debut equal to 1 does not force them.
-                    if (Championnats_SVC.RechercherChampionnatParId(47, false) != null)
+                    if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROLEAGUE, false) != null)
                     {
-                        if (frmSaisiesBoutons.ClassementChamp[47] == 1)
+                        if (frmSaisiesBoutons.ClassementChamp[Championnats_CONSTANTES.ID_EUROLEAGUE] == 1)
                         {
-                            DoClassement(47);
+                            DoClassement(Championnats_CONSTANTES.ID_EUROLEAGUE);
                             if (debut != 1)
                             {
-                                RecompensesJoueur.DoRecompensesFinJournee(sqlc, 47);
+                                RecompensesJoueur.DoRecompensesFinJournee(sqlc, Championnats_CONSTANTES.ID_EUROLEAGUE);
                             }
                         }
                     }
 
-                    if (Championnats_SVC.RechercherChampionnatParId(49, false) != null)
+                    if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCUP, false) != null)
                     {
-                        if (frmSaisiesBoutons.ClassementChamp[49] == 1)
+                        if (frmSaisiesBoutons.ClassementChamp[Championnats_CONSTANTES.ID_EUROCUP] == 1)
                         {
-                            DoClassement(49);
+                            DoClassement(Championnats_CONSTANTES.ID_EUROCUP);
                             if (debut != 1)
                             {
-                                RecompensesJoueur.DoRecompensesFinJournee(sqlc, 49);
+                                RecompensesJoueur.DoRecompensesFinJournee(sqlc, Championnats_CONSTANTES.ID_EUROCUP);
                             }
                         }
                     }
-                    if (Championnats_SVC.RechercherChampionnatParId(50, false) != null)
+                    if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCHALLENGE, false) != null)
                     {
-                        if (frmSaisiesBoutons.ClassementChamp[50] == 1)
+                        if (frmSaisiesBoutons.ClassementChamp[Championnats_CONSTANTES.ID_EUROCHALLENGE] == 1)
                         {
-                            DoClassement(50);
+                            DoClassement(Championnats_CONSTANTES.ID_EUROCHALLENGE);
                             if (debut != 1)
                             {
-                                RecompensesJoueur.DoRecompensesFinJournee(sqlc, 50);
+                                RecompensesJoueur.DoRecompensesFinJournee(sqlc, Championnats_CONSTANTES.ID_EUROCHALLENGE);
                             }
                         }
                     }
@@ -219,11 +220,11 @@ namespace BPM2014.DOMAINES
             // score_home, score_away and Playoff are not passed to any handler.
             switch (competitionid)
             {
-                case 47: Championnats.Euroleague_DOMAINE.FinMatchEuroleague(cm.match_id, id_vic); break;
-                case 49: Championnats.Eurocup_DOMAINE.FinMatchEurocup(cm.match_id, id_vic); break;
-                case 50: Championnats.Eurochallenge_DOMAINE.FinMatchEurochallenge(cm.match_id, id_vic); break;
-                case 44: Championnats.Nba_DOMAINE.FinMatchNBA(cm, id_vic, id_def, save_changes); break;
-                case 71: Championnats.Ncaa_DOMAINE.FinMatchNCAA(cm, id_vic, id_def, save_changes); break;
+                case Championnats_CONSTANTES.ID_EUROLEAGUE: Championnats.Euroleague_DOMAINE.FinMatchEuroleague(cm.match_id, id_vic); break;
+                case Championnats_CONSTANTES.ID_EUROCUP: Championnats.Eurocup_DOMAINE.FinMatchEurocup(cm.match_id, id_vic); break;
+                case Championnats_CONSTANTES.ID_EUROCHALLENGE: Championnats.Eurochallenge_DOMAINE.FinMatchEurochallenge(cm.match_id, id_vic); break;
+                case Championnats_CONSTANTES.ID_NBA: Championnats.Nba_DOMAINE.FinMatchNBA(cm, id_vic, id_def, save_changes); break;
+                case Championnats_CONSTANTES.ID_NCAA: Championnats.Ncaa_DOMAINE.FinMatchNCAA(cm, id_vic, id_def, save_changes); break;
                 default: Championnats.ChampionnatRegulier_DOMAINE.FinMatchRegulier(competitionid, cm, id_vic, id_def, save_changes); break;
              }
         }
@@ -253,8 +254,8 @@ namespace BPM2014.DOMAINES
             // ranked through ChampionnatNormal_DAO.
             switch (compId)
             {
-                case 44: NBA_DAO dao = new NBA_DAO(); rank = dao.getClassement(id_equipe, compId); break;
-                case 71: NCAA_DAO dao2 = new NCAA_DAO(); rank = dao2.getClassement(id_equipe, compId); break;
+                case Championnats_CONSTANTES.ID_NBA: NBA_DAO dao = new NBA_DAO(); rank = dao.getClassement(id_equipe, compId); break;
+                case Championnats_CONSTANTES.ID_NCAA: NCAA_DAO dao2 = new NCAA_DAO(); rank = dao2.getClassement(id_equipe, compId); break;
                 default: ChampionnatNormal_DAO dao3 = new ChampionnatNormal_DAO(); rank = dao3.getClassement(id_equipe, compId); break;
             }
             return rank;
