@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using WELVIVO;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DAO.Classements
 {
@@ -18,7 +19,7 @@ namespace BPM2014.DAO.Classements
                 {
                     DYN_classement_eurochallenge_saison_reguliere c = (from classement in instanceBdd.DYN_classement_eurochallenge_saison_reguliere
                                                  where classement.idt == gagnant
-                                                 && classement.idl == 50
+                                                 && classement.idl == Championnats_CONSTANTES.ID_EUROCHALLENGE
                                                  select classement).First();
 
                     // A win adds 2 points; the change is always saved at once, unlike the
@@ -46,7 +47,7 @@ namespace BPM2014.DAO.Classements
                 {
                     DYN_classement_eurochallenge_saison_reguliere c = (from classement in instanceBdd.DYN_classement_eurochallenge_saison_reguliere
                                                  where classement.idt == perdant
-                                                 && classement.idl == 50
+                                                 && classement.idl == Championnats_CONSTANTES.ID_EUROCHALLENGE
                                                  select classement).First();
 
                     c.defaite = c.defaite + 1;
@@ -72,7 +73,7 @@ namespace BPM2014.DAO.Classements
                 {
                     DYN_classement_eurochallenge_top16 c = (from classement in instanceBdd.DYN_classement_eurochallenge_top16
                                                             where classement.idt == gagnant
-                                                            && classement.idl == 50
+                                                            && classement.idl == Championnats_CONSTANTES.ID_EUROCHALLENGE
                                                             select classement).First();
 
                     c.victoire = c.victoire + 1;
@@ -98,7 +99,7 @@ namespace BPM2014.DAO.Classements
                 {
                     DYN_classement_eurochallenge_top16 c = (from classement in instanceBdd.DYN_classement_eurochallenge_top16
                                                             where classement.idt == perdant
-                                                            && classement.idl == 50
+                                                            && classement.idl == Championnats_CONSTANTES.ID_EUROCHALLENGE
                                                             select classement).First();
                     
                     c.defaite = c.defaite + 1;

@@ -2,6 +2,7 @@ using Transverse.Helper;
 using System;
 using System.Linq;
 using WELVIVO;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DAO.Classements
 {
@@ -21,7 +22,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_gagnant = entity.DYN_classement_eurocup_saison_reguliere.First(c => c.idt == gagnant && c.idl == 49);
+                    var classement_gagnant = entity.DYN_classement_eurocup_saison_reguliere.First(c => c.idt == gagnant && c.idl == Championnats_CONSTANTES.ID_EUROCUP);
 
                     classement_gagnant.victoire += 1;
                     classement_gagnant.points += 2;
@@ -46,7 +47,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_perdant = entity.DYN_classement_eurocup_saison_reguliere.First(c => c.idt == perdant && c.idl == 49);
+                    var classement_perdant = entity.DYN_classement_eurocup_saison_reguliere.First(c => c.idt == perdant && c.idl == Championnats_CONSTANTES.ID_EUROCUP);
 
                     classement_perdant.defaite += 1;
                     classement_perdant.points += 1;
@@ -71,7 +72,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_gagnant = entity.DYN_classement_eurocup_top16.First(c => c.idt == gagnant && c.idl == 49);
+                    var classement_gagnant = entity.DYN_classement_eurocup_top16.First(c => c.idt == gagnant && c.idl == Championnats_CONSTANTES.ID_EUROCUP);
 
                     classement_gagnant.victoire += 1;
                     classement_gagnant.points += 2;
@@ -92,7 +93,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_perdant = entity.DYN_classement_eurocup_top16.First(c => c.idt == perdant && c.idl == 49);
+                    var classement_perdant = entity.DYN_classement_eurocup_top16.First(c => c.idt == perdant && c.idl == Championnats_CONSTANTES.ID_EUROCUP);
 
                     classement_perdant.defaite += 1;
                     classement_perdant.points += 1;

@@ -2,6 +2,7 @@ using Transverse.Helper;
 using System;
 using System.Linq;
 using WELVIVO;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DAO.Classements
 {
@@ -20,7 +21,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_gagnant = entity.DYN_classement_euroleague_saison_reguliere.First(c => c.idt == gagnant && c.idl == 47);
+                    var classement_gagnant = entity.DYN_classement_euroleague_saison_reguliere.First(c => c.idt == gagnant && c.idl == Championnats_CONSTANTES.ID_EUROLEAGUE);
 
                     classement_gagnant.victoire += 1;
                     classement_gagnant.points += 2;
@@ -45,7 +46,7 @@ namespace BPM2014.DAO.Classements
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
 
-                    var classement_perdant = entity.DYN_classement_euroleague_saison_reguliere.First(c => c.idt == perdant && c.idl == 47);
+                    var classement_perdant = entity.DYN_classement_euroleague_saison_reguliere.First(c => c.idt == perdant && c.idl == Championnats_CONSTANTES.ID_EUROLEAGUE);
 
                     classement_perdant.defaite += 1;
                     classement_perdant.points += 1;
@@ -68,7 +69,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_gagnant = entity.DYN_classement_euroleague_top16.First(c => c.idt == gagnant && c.idl == 47);
+                    var classement_gagnant = entity.DYN_classement_euroleague_top16.First(c => c.idt == gagnant && c.idl == Championnats_CONSTANTES.ID_EUROLEAGUE);
 
                     classement_gagnant.victoire += 1;
                     classement_gagnant.points += 2;
@@ -92,7 +93,7 @@ namespace BPM2014.DAO.Classements
             {
                 using (WELVIVO.BM_databaseEntities entity = new WELVIVO.BM_databaseEntities())
                 {
-                    var classement_perdant = entity.DYN_classement_euroleague_top16.First(c => c.idt == perdant && c.idl == 47);
+                    var classement_perdant = entity.DYN_classement_euroleague_top16.First(c => c.idt == perdant && c.idl == Championnats_CONSTANTES.ID_EUROLEAGUE);
 
                     classement_perdant.defaite += 1;
                     classement_perdant.points += 1;
@@ -119,7 +120,7 @@ namespace BPM2014.DAO.Classements
                     
                     // First throws when the old team has no row for that year. The exception is
                     // logged and nothing changes.
-                    var classement = entity.DYN_classement_euroleague_saison_reguliere.First(i => i.idt == ancienne_idt && i.idl == 47 && i.annee == annee);                    
+                    var classement = entity.DYN_classement_euroleague_saison_reguliere.First(i => i.idt == ancienne_idt && i.idl == Championnats_CONSTANTES.ID_EUROLEAGUE && i.annee == annee);                    
                     // The group is read before the delete, because the deleted row is no longer
                     // used afterwards.
                     Int16 groupe = (Int16)classement.groupe;                    
@@ -132,7 +133,7 @@ namespace BPM2014.DAO.Classements
                     classt.position = 0;
                     classt.victoire = 0;
                     classt.idt = idt;
-                    classt.idl = 47;
+                    classt.idl = Championnats_CONSTANTES.ID_EUROLEAGUE;
                     classt.groupe = groupe;                    
                     entity.DYN_classement_euroleague_saison_reguliere.AddObject(classt);
 

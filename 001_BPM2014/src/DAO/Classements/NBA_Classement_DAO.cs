@@ -2,6 +2,7 @@ using Transverse.Helper;
 using System;
 using System.Linq;
 using WELVIVO;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DAO.Classements
 {
@@ -22,7 +23,7 @@ namespace BPM2014.DAO.Classements
             {
                 WELVIVO.BM_databaseEntities entity = WELVIVO.Connexion_Bdd.getCurrentEntityContext();
 
-                var classement_gagnant = entity.DYN_classement_divisions.Where(classement => classement.idt == id_vic && classement.idl == 44).FirstOrDefault();
+                var classement_gagnant = entity.DYN_classement_divisions.Where(classement => classement.idt == id_vic && classement.idl == Championnats_CONSTANTES.ID_NBA).FirstOrDefault();
 
                 if (classement_gagnant != null)
                 {
@@ -51,7 +52,7 @@ namespace BPM2014.DAO.Classements
             {
                 WELVIVO.BM_databaseEntities entity = WELVIVO.Connexion_Bdd.getCurrentEntityContext();
 
-                var classement_perdant = entity.DYN_classement_divisions.Where(classement => classement.idt == id_def && classement.idl == 44).FirstOrDefault();
+                var classement_perdant = entity.DYN_classement_divisions.Where(classement => classement.idt == id_def && classement.idl == Championnats_CONSTANTES.ID_NBA).FirstOrDefault();
 
                 if (classement_perdant != null)
                 {

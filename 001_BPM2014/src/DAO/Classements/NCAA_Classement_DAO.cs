@@ -2,6 +2,7 @@ using WELVIVO;
 using System;
 using System.Linq;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DAO.Classements
 {
@@ -21,7 +22,7 @@ namespace BPM2014.DAO.Classements
             {
                 WELVIVO.BM_databaseEntities entity = WELVIVO.Connexion_Bdd.getCurrentEntityContext();
 
-                var classement_gagnant = entity.DYN_classement_divisions.Where(classement => classement.idt == id_vic && classement.idl == 71).FirstOrDefault();
+                var classement_gagnant = entity.DYN_classement_divisions.Where(classement => classement.idt == id_vic && classement.idl == Championnats_CONSTANTES.ID_NCAA).FirstOrDefault();
                 if (classement_gagnant != null)
                 {
                     classement_gagnant.victoire += 1;
@@ -48,7 +49,7 @@ namespace BPM2014.DAO.Classements
             try
             {
                 WELVIVO.BM_databaseEntities entity = WELVIVO.Connexion_Bdd.getCurrentEntityContext();
-                var classement_perdant_LNB = entity.DYN_classement_divisions.Where(classement => classement.idt == id_def && classement.idl == 71).FirstOrDefault();
+                var classement_perdant_LNB = entity.DYN_classement_divisions.Where(classement => classement.idt == id_def && classement.idl == Championnats_CONSTANTES.ID_NCAA).FirstOrDefault();
                 if (classement_perdant_LNB != null)
                 {
                     classement_perdant_LNB.defaite += 1;
