@@ -6,6 +6,7 @@ using BPM2014_METIER.Championnats;
 using BPM2014_METIER.Contrats;
 using WELVIVO;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -94,7 +95,7 @@ namespace BPM2014
         {
             try
             {
-                if (_equipe.ChampionnatId != 44)
+                if (_equipe.ChampionnatId != Championnats_CONSTANTES.ID_NBA)
                 {
                     if (_joueur.EtatCivil.Nb_annee_nba > 0)
                     {
@@ -364,7 +365,7 @@ namespace BPM2014
                 double temp = aptitude / 13;
                 temp /= 12;
 
-                if (_equipe.ChampionnatId == 44)   //Si on est à la NBA, le prix de base des joueurs est plus eleve 70%/90%
+                if (_equipe.ChampionnatId == Championnats_CONSTANTES.ID_NBA)   //Si on est à la NBA, le prix de base des joueurs est plus eleve 70%/90%
                 {
                     if (_joueur.EtatCivil.Nb_annee_nba <= 2)
                         temp *= _r.Next(140, 155) / 100.0;

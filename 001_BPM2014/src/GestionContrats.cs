@@ -17,6 +17,7 @@ using BPM2014.SVC.Equipes;
 using System.Data.SqlServerCe;
 using BPM2014.Metier.Evenements;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -453,7 +454,7 @@ namespace BPM2014
 
             var_masse_salariale = 0;
             Random ra = new Random((int)DateTime.Now.Ticks);
-            if (me.ChampionnatId != 44)
+            if (me.ChampionnatId != Championnats_CONSTANTES.ID_NBA)
             {
 
                 if (me.MasseSalariale > 5000000)
@@ -806,9 +807,9 @@ namespace BPM2014
             try
             {
                 Random ra = new Random((int)DateTime.Now.Ticks);
-                if ((Championnats_SVC.RechercherChampionnatParId(44, false)) != null)
+                if ((Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_NBA, false)) != null)
                 {
-                    List<Equipe> Le = Equipes_SVC.RechercherEquipeParChampionnat(44, false);
+                    List<Equipe> Le = Equipes_SVC.RechercherEquipeParChampionnat(Championnats_CONSTANTES.ID_NBA, false);
                     bool tempsdene = false;
                     DateTime dtl = Nba_SVC.RechercherDateTradeLimite();
                     // NBA offers are sent only from June to November. Trades are also allowed
@@ -856,7 +857,7 @@ namespace BPM2014
                                 {
                                     tradeTraite = true;
                                     // on vérifier que l'on est pas en play off
-                                    int result = Championnats_SVC.getClassement(Le[i].IdEquipe, 44);
+                                    int result = Championnats_SVC.getClassement(Le[i].IdEquipe, Championnats_CONSTANTES.ID_NBA);
                                     if ((result == 0 || (result > 4 && result <= 11)) && ra.Next(0, 4) == 1)
                                     {
                                         // Trade
@@ -869,7 +870,7 @@ namespace BPM2014
                             {
                                 //-------------------recupérer les données de l'équipe ex: salaire restant, budget*
 
-                                int idchamp = 44;
+                                int idchamp = Championnats_CONSTANTES.ID_NBA;
                                 long msrestant = 0;
                                 int idequipe = 0;
                                 int nbenvoi = 0;
@@ -1228,7 +1229,7 @@ namespace BPM2014
                             int notification = q.Next(0, 3);
                             if (notification == 1)
                             {
-                                Championnats_SVC.envoyerInformationLigue(Memoire.Partie.Partie_Memoire.DateActuelle, 44, 28, trade.Id, trade.Idt1, trade.Idt2, trade.Idt3, 0, 0, 0, 0, 0, true);
+                                Championnats_SVC.envoyerInformationLigue(Memoire.Partie.Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA, 28, trade.Id, trade.Idt1, trade.Idt2, trade.Idt3, 0, 0, 0, 0, 0, true);
                             }
                         }
                     }
@@ -1290,13 +1291,13 @@ namespace BPM2014
                     double sal_min = salaire_max - 5000;
                     // In championship 44, the range is fixed at 1 500 000 to 1 000 000 000, the
                     // minimum age is 30, and the salary is multiplied by 40 to 59.
-                    if (cp == 44)
+                    if (cp == Championnats_CONSTANTES.ID_NBA)
                     {
                         sal_max = 1000000000;
                         sal_min = 1500000;
                     }
                     double age = 0;
-                    if (cp == 44)
+                    if (cp == Championnats_CONSTANTES.ID_NBA)
                     {
                         age = 30;
                     }
@@ -1317,7 +1318,7 @@ namespace BPM2014
                             {
                                 if (Contrats_SVC.rechercherContratsSignesCoach(id).Count == 0)
                                 {
-                                    if (cp == 44)
+                                    if (cp == Championnats_CONSTANTES.ID_NBA)
                                     {
                                         salaire_max *= ra.Next(40, 60);
                                     }
@@ -1394,7 +1395,7 @@ namespace BPM2014
                 // The chance of poaching from another club grows with the payroll. For example,
                 // above 5 000 000 it is drawn from 0 to 3, and above 1 500 000 from 0 to 31.
                 int taux_depart = 0;
-                if (champ_id != 44)
+                if (champ_id != Championnats_CONSTANTES.ID_NBA)
                 {
                     if (ms > 5000000)
                     {
@@ -1455,14 +1456,14 @@ namespace BPM2014
                 salleader = 13 * salleaderdep;
                 long budget2 = 13 * (salleaderdep + 24000);
                 long salmin = salleader;
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     budget2 = 1000000000;
                     salmin = 1500000;
                 }
                 long salmax = budget2;
                 int age = 0;
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     age = 30;
                 }
@@ -1486,7 +1487,7 @@ namespace BPM2014
                     {
                         if (Contrats_SVC.rechercherContratsSignesJoueur(idj).Count == 0)
                         {
-                            if (champ_id == 44)
+                            if (champ_id == Championnats_CONSTANTES.ID_NBA)
                             {
                                 salleaderdep = salleaderdep * ra.Next(40, 60);
                             }
@@ -1640,7 +1641,7 @@ namespace BPM2014
                 long salprop = 0;
                 int var_masse_salariale = 0;
                 int type_recrutement = 0;
-                if (champ_id != 44)
+                if (champ_id != Championnats_CONSTANTES.ID_NBA)
                 {
                     type_recrutement = 1;
                     if (ms > 5000000)
@@ -1692,13 +1693,13 @@ namespace BPM2014
                 // at 1 000 000 to 1 000 000 000, and the salary is then multiplied by 38 to 51.
                 salprop = 12 * salpropdep;
                 long budget = 12 * (salpropdep + 24000);
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     budget = 1000000000;
                     salprop = 1000000;
                 }
                 int age = 0;
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     age = 30;
                 }
@@ -1720,7 +1721,7 @@ namespace BPM2014
                             {
 
                                 DateTime debut_contrat = Memoire.Partie.Partie_Memoire.DateActuelle;
-                                if (champ_id == 44)
+                                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                                 {
                                     salpropdep = salpropdep * ra.Next(38, 52);
                                 }
@@ -1816,7 +1817,7 @@ namespace BPM2014
                 long saplproche = 0;
                 int var_masse_salariale = 0;
                 int type_recrutement = 0;
-                if (champ_id != 44)
+                if (champ_id != Championnats_CONSTANTES.ID_NBA)
                 {
                     type_recrutement = 2;
                     if (ms > 5000000)
@@ -1866,13 +1867,13 @@ namespace BPM2014
                 salprochedep = Convert.ToInt32(Math.Round(Convert.ToDouble(salaire_par_recrue + ra.Next(-12000, 12000) + (var_masse_salariale * var_masse_salariale * ra.Next(4000, 15000))), 0));
                 saplproche = 11 * salprochedep;
                 long budget = 11 * (salprochedep + 24000);
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     budget = 1000000000;
                     saplproche = 700000;
                 }
                 int age = 0;
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     age = 30;
                 }
@@ -1894,7 +1895,7 @@ namespace BPM2014
                             {
 
                                 DateTime debut_contrat = Memoire.Partie.Partie_Memoire.DateActuelle;
-                                if (champ_id == 44)
+                                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                                 {
                                     salprochedep = salprochedep * ra.Next(30, 40);
                                 }
@@ -1991,7 +1992,7 @@ namespace BPM2014
                 long salremplaceut = 0;
                 int var_masse_salariale = 0;
                 int type_recrutement = 0;
-                if (champ_id != 44)
+                if (champ_id != Championnats_CONSTANTES.ID_NBA)
                 {
                     type_recrutement = 2;
                     if (ms > 5000000)
@@ -2043,13 +2044,13 @@ namespace BPM2014
                 salremplaceutdep = Convert.ToInt32(Math.Round(Convert.ToDouble(salaire_par_recrue + ra.Next(-20000, 0) + (var_masse_salariale * var_masse_salariale * ra.Next(2000, 5000))), 0));
                 salremplaceut = 11 * salremplaceutdep;
                 long budget = 11 * (salremplaceutdep + 24000);
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     budget = 1000000000;
                     salremplaceut = 700000;
                 }
                 int age = 0;
-                if (champ_id == 44)
+                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     age = 30;
                 }
@@ -2070,7 +2071,7 @@ namespace BPM2014
                             if (idDeckEquipeJoueur == 0)
                             {
                                 DateTime debut_contrat = Memoire.Partie.Partie_Memoire.DateActuelle;
-                                if (champ_id == 44)
+                                if (champ_id == Championnats_CONSTANTES.ID_NBA)
                                 {
                                     salremplaceutdep = salremplaceutdep * ra.Next(1, 25);
                                     if (salremplaceutdep < 600000)
@@ -2270,7 +2271,7 @@ namespace BPM2014
             {
                 if (Le[i].IdEquipe != Memoire.Partie.Partie_Memoire.Equipe_id)
                 {
-                    if (Le[i].ChampionnatId != 44)
+                    if (Le[i].ChampionnatId != Championnats_CONSTANTES.ID_NBA)
                     {
                         Send_Espoir(connev, Le[i], 0);
                         if (i % 15 == 0) frmSaisiesBoutons.PartieAvancement.AvancementPlus1();

@@ -13,6 +13,7 @@ using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Contrats;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC.Coachs
 {
@@ -160,7 +161,7 @@ namespace BPM2014.SVC.Coachs
                 {
                     // For championnat 44 an offer needs experience above 10 and a 1 in 5 draw, and
                     // the salary is not checked against Valeur.
-                    if ((_me.ChampionnatId == 44) && (_mc.attribut_experience > 10) && (frmSaisiesBoutons.q.Next(0, 5) == 1))
+                    if ((_me.ChampionnatId == Championnats_CONSTANTES.ID_NBA) && (_mc.attribut_experience > 10) && (frmSaisiesBoutons.q.Next(0, 5) == 1))
                     {
                         // Base offer is MasseSalariale / 144, i.e. a twelfth of the monthly mass.
                         // If twelve times that is below the mass left after twelve months of
@@ -175,7 +176,7 @@ namespace BPM2014.SVC.Coachs
 
                         GestionContrats.EnvoyerContratCoach(connev, _ms, _mc.id_coach, idt);
                     }
-                    else if (_me.ChampionnatId != 44)
+                    else if (_me.ChampionnatId != Championnats_CONSTANTES.ID_NBA)
                     {
                         double _ms = _me.MasseSalariale / 144d;
                         long _salaires = Equipes_SVC.RechercherSalaireParEquipe(_me.IdEquipe, false);
