@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlServerCe;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC
 {
@@ -13,7 +14,7 @@ namespace BPM2014.SVC
                 SqlCeCommand cmd;
                 // Leagues 44 and 71 rank by conference position from the division table; all
                 // others use the plain standing.
-                if (idc == 44 || idc == 71)
+                if (idc == Championnats_CONSTANTES.ID_NBA || idc == Championnats_CONSTANTES.ID_NCAA)
                     cmd = new SqlCeCommand("SELECT position_conf FROM DYN_classement_divisions WHERE idt=@idt AND idl=@idc", connev);
                 else
                     cmd =new SqlCeCommand("SELECT position FROM DYN_classement WHERE id_equipe=@idt AND id_champ=@idc", connev);

@@ -21,6 +21,7 @@ using Memoire.Equipes;
 using Memoire.Partie;
 using MemoireLangue;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC.Equipes
 {
@@ -374,7 +375,7 @@ namespace BPM2014.SVC.Equipes
                 // not the player's own team. Teams from non-playable leagues also pass, about one
                 // time in six, because Next(0, 6) returns 0 to 5. The loop starts at index 1, so
                 // slot 0 is never considered.
-                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO && Equipes_Memoire.ListeEquipe[i].ChampionnatId != 44 && Equipes_Memoire.ListeEquipe[i].Listej.Count < nbjoueurmin && Equipes_Memoire.ListeEquipe[i].IdEquipe != Partie_Memoire.Equipe_id && (Championnats_SVC.IsChampionnatJouable(Equipes_Memoire.ListeEquipe[i].ChampionnatId) || frmSaisiesBoutons.q.Next(0, 6) == 1))
+                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].TypeEquipe == Equipes_CONSTANTES.typeEquipe.EQUIPE_PRO && Equipes_Memoire.ListeEquipe[i].ChampionnatId != Championnats_CONSTANTES.ID_NBA && Equipes_Memoire.ListeEquipe[i].Listej.Count < nbjoueurmin && Equipes_Memoire.ListeEquipe[i].IdEquipe != Partie_Memoire.Equipe_id && (Championnats_SVC.IsChampionnatJouable(Equipes_Memoire.ListeEquipe[i].ChampionnatId) || frmSaisiesBoutons.q.Next(0, 6) == 1))
                 {
                     list.Add(Equipes_Memoire.ListeEquipe[i]);
                 }
@@ -389,7 +390,7 @@ namespace BPM2014.SVC.Equipes
             {
                 // Only league 44 teams are included, and there is no pro-type check. This loop
                 // starts at index 0.
-                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].ChampionnatId == 44 && Equipes_Memoire.ListeEquipe[i].Listej.Count < nbjoueurmin && Equipes_Memoire.ListeEquipe[i].IdEquipe != Partie_Memoire.Equipe_id)
+                if (Equipes_Memoire.ListeEquipe[i] != null && Equipes_Memoire.ListeEquipe[i].ChampionnatId == Championnats_CONSTANTES.ID_NBA && Equipes_Memoire.ListeEquipe[i].Listej.Count < nbjoueurmin && Equipes_Memoire.ListeEquipe[i].IdEquipe != Partie_Memoire.Equipe_id)
                 {
                     list.Add(Equipes_Memoire.ListeEquipe[i]);
                 }
@@ -500,7 +501,7 @@ namespace BPM2014.SVC.Equipes
                     {
                         ajout = true;
                     }
-                    else if (id_championnat == 71 && Ncaa_SVC.getConferenceNCAAByEquipe(ch.ListEquipes[i]) == Ncaa_SVC.getConferenceNCAAByEquipe(id_equipe_user))
+                    else if (id_championnat == Championnats_CONSTANTES.ID_NCAA && Ncaa_SVC.getConferenceNCAAByEquipe(ch.ListEquipes[i]) == Ncaa_SVC.getConferenceNCAAByEquipe(id_equipe_user))
                     {
                         ajout = true;
                     }
@@ -616,7 +617,7 @@ namespace BPM2014.SVC.Equipes
                             me.nbEtrangers++;
                             // In league 44, foreign players are never counted in nbUSA through
                             // this branch, and only a single nationality 2 counts here.
-                            if (me.ChampionnatId != 44 && nat == 2 && nat2 == 0)
+                            if (me.ChampionnatId != Championnats_CONSTANTES.ID_NBA && nat == 2 && nat2 == 0)
                             {
                                 me.nbUSA++;
                             }
@@ -754,7 +755,7 @@ namespace BPM2014.SVC.Equipes
                         if (id_championnat > 0 && nat != idpays_championnat && nat2 != idpays_championnat)
                         {
                             count_eu++;
-                            if (id_championnat != 44 && nat == 2 && nat2 == 0)
+                            if (id_championnat != Championnats_CONSTANTES.ID_NBA && nat == 2 && nat2 == 0)
                             {
                                 count_usa++;
                             }
@@ -762,7 +763,7 @@ namespace BPM2014.SVC.Equipes
                         else if (id_championnat > 0 && nat == 2)
                         {
                             count_usa++;
-                            if (id_championnat != 44)
+                            if (id_championnat != Championnats_CONSTANTES.ID_NBA)
                             {
                                 count_eu++;
                             }
@@ -809,7 +810,7 @@ namespace BPM2014.SVC.Equipes
                 string bilan = "";
                 // Leagues 44 and 71 read their record from the division standings. 47, 49 and 50
                 // choose a table by match phase. Every other id uses the general table.
-                if (idc == 44 || idc == 71)
+                if (idc == Championnats_CONSTANTES.ID_NBA || idc == Championnats_CONSTANTES.ID_NCAA)
                 {
                     IDbCommand com1 = new SqlCeCommand("SELECT victoire FROM DYN_classement_divisions WHERE idt=" + idt + " AND idl=" + idc, connev);
                     IDbCommand com2 = new SqlCeCommand("SELECT defaite FROM DYN_classement_divisions WHERE idt=" + idt + " AND idl=" + idc, connev);
@@ -819,7 +820,7 @@ namespace BPM2014.SVC.Equipes
                     com1.Dispose();
                     com2.Dispose();
                 }
-                else if (idc == 47)
+                else if (idc == Championnats_CONSTANTES.ID_EUROLEAGUE)
                 {
                     // League 47 uses types 1 and 2 for its phases, while 49 and 50 use 0 and 1.
                     // Any other type leaves bilan empty.
@@ -840,7 +841,7 @@ namespace BPM2014.SVC.Equipes
                         com6.Dispose();
                     }
                 }
-                else if (idc == 49)
+                else if (idc == Championnats_CONSTANTES.ID_EUROCUP)
                 {
                     if (cm.type == 0)
                     {
@@ -859,7 +860,7 @@ namespace BPM2014.SVC.Equipes
                         com10.Dispose();
                     }
                 }
-                else if (idc == 50)
+                else if (idc == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                 {
                     if (cm.type == 0)
                     {

@@ -10,6 +10,7 @@ using BPM2014_METIER.Equipes;
 using BPM2014_METIER.Championnats;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Championnats;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC.Joueurs
 {
@@ -66,15 +67,15 @@ namespace BPM2014.SVC.Joueurs
                             // Leagues 47, 49 and 50 are checked in that order, and only the first
                             // one that contains the team adds its bonus. The total is then capped
                             // at 10, so only the own league or the own team can reach 11.
-                            if (Championnats_SVC.RechercherChampionnatParId(47, false)!=null && Championnats_SVC.RechercherChampionnatParId(47, false).IsEquipePresente(idt))
+                            if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROLEAGUE, false)!=null && Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROLEAGUE, false).IsEquipePresente(idt))
                             {
                                 reput += 3;
                             }
-                            else if (Championnats_SVC.RechercherChampionnatParId(49, false) != null && Championnats_SVC.RechercherChampionnatParId(49, false).IsEquipePresente(idt))
+                            else if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCUP, false) != null && Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCUP, false).IsEquipePresente(idt))
                             {
                                 reput += 2;
                             }
-                            else if (Championnats_SVC.RechercherChampionnatParId(50, false) != null && Championnats_SVC.RechercherChampionnatParId(50, false).IsEquipePresente(idt))
+                            else if (Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCHALLENGE, false) != null && Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCHALLENGE, false).IsEquipePresente(idt))
                             {
                                 reput += 1;
                             }
@@ -137,7 +138,7 @@ namespace BPM2014.SVC.Joueurs
                 {
                     int champ = Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false);
                     // Teams in league 44 are always fully shown, whatever their reputation.
-                    if (champ == 44)
+                    if (champ == Championnats_CONSTANTES.ID_NBA)
                     {
                         reput = 11;
                     }

@@ -19,6 +19,7 @@ using CONSTANTES.Joueurs;
 using CONSTANTES.Equipes;
 using Memoire.Joueurs;
 using BPM2014.SVC.Contrats;
+using CONSTANTES.Championnats;
 
 
 namespace BPM2014.SVC.Joueurs
@@ -71,7 +72,7 @@ namespace BPM2014.SVC.Joueurs
                     // championship 71 also accept birth year + 24 > current year. For example, in
                     // 2014 a player born in 1992 fails the first test (2013 < 2014) but passes the
                     // second (2016 > 2014), so only a championship-71 team sends him through.
-                    if ((uneEquipeGenerique.ChampionnatId == 71 && Joueurs_SVC.RechercherAnneeNaissance(uneEquipeGenerique.Listej[j], false) + 24 > Partie_Memoire.DateActuelle.Year) ||
+                    if ((uneEquipeGenerique.ChampionnatId == Championnats_CONSTANTES.ID_NCAA && Joueurs_SVC.RechercherAnneeNaissance(uneEquipeGenerique.Listej[j], false) + 24 > Partie_Memoire.DateActuelle.Year) ||
                         Joueurs_SVC.RechercherAnneeNaissance(uneEquipeGenerique.Listej[j], false) + 21 >= Partie_Memoire.DateActuelle.Year)
                         EspoirToPro(uneEquipeGenerique.Listej[j], 0);
                 }
