@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Data.SqlServerCe;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC.Equipes
 {
@@ -444,7 +445,7 @@ namespace BPM2014.SVC.Equipes
                 string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
                 string sujet = MemoireLangue.Langue.GetStringFromResources("MESSAGE_SUJET_85_0");
                 Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle,
-                    auteur, sujet, 90, 47, 0, 0, 0, 0, 0, 0, 0, 0);
+                    auteur, sujet, 90, Championnats_CONSTANTES.ID_EUROLEAGUE, 0, 0, 0, 0, 0, 0, 0, 0);
             }
         }
 
@@ -472,7 +473,7 @@ namespace BPM2014.SVC.Equipes
                 string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
                 string sujet = MemoireLangue.Langue.GetStringFromResources("MESSAGE_SUJET_85_0");
                 Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle,
-                    auteur, sujet, 90, 49, 0, 0, 0, 0, 0, 0, 0, 0);
+                    auteur, sujet, 90, Championnats_CONSTANTES.ID_EUROCUP, 0, 0, 0, 0, 0, 0, 0, 0);
             }
         }
 
@@ -500,7 +501,7 @@ namespace BPM2014.SVC.Equipes
                 string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
                 string sujet = MemoireLangue.Langue.GetStringFromResources("MESSAGE_SUJET_85_0");
                 Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle,
-                    auteur, sujet, 90, 50, 0, 0, 0, 0, 0, 0, 0, 0);
+                    auteur, sujet, 90, Championnats_CONSTANTES.ID_EUROCHALLENGE, 0, 0, 0, 0, 0, 0, 0, 0);
             }
         }
 
@@ -520,7 +521,7 @@ namespace BPM2014.SVC.Equipes
                 string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
                 string sujet = MemoireLangue.Langue.GetStringFromResources("MESSAGE_SUJET_85_0");
                 Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle,
-                    auteur, sujet, 90, 44, 0, 0, 0, 0, 0, 0, 0, 0);
+                    auteur, sujet, 90, Championnats_CONSTANTES.ID_NBA, 0, 0, 0, 0, 0, 0, 0, 0);
             }
         }
 
@@ -551,7 +552,7 @@ namespace BPM2014.SVC.Equipes
                 string auteur = MemoireLangue.Langue.GetStringFromResources("TITRE_DIRIGEANT");
                 string sujet = MemoireLangue.Langue.GetStringFromResources("MESSAGE_SUJET_85_0");
                 // Here the extra message argument is the team's league id, where the other
-                // competitions pass a fixed number.
+                // competitions pass their own id.
                 Messagerie_SVC.envoyerEmail(Memoire.Partie.Partie_Memoire.DateActuelle,
                     auteur, sujet, 90, Equipes_SVC.RechercherChampionnatIdFromEquipe(idEquipe, false), 0, 0, 0, 0, 0, 0, 0, 0);
             }
