@@ -9,6 +9,7 @@ namespace BPM2014
     using System.Windows.Controls;
     using System.Windows.Input;
     using Transverse.Helper;
+    using CONSTANTES.Championnats;
 
     /// <summary>
     /// Logique d'interaction pour calendrier_equipe.xaml
@@ -268,31 +269,31 @@ namespace BPM2014
             // Publishes the viewed league before the child view is built, in case it reads the
             // shared value.
             frmSaisiesBoutons.LigueIDLooked = IDL;
-            if (IDL == 47)
+            if (IDL == Championnats_CONSTANTES.ID_EUROLEAGUE)
             {
                 calendrier_ligue_euroleague _cale2 = new calendrier_ligue_euroleague(this);
                 grid_calendrier.Children.Clear();
                 grid_calendrier.Children.Add(_cale2);
             }
-            else if (IDL == 49)
+            else if (IDL == Championnats_CONSTANTES.ID_EUROCUP)
             {
                 calendrier_ligue_eurocup _cale2 = new calendrier_ligue_eurocup(this);
                 grid_calendrier.Children.Clear();
                 grid_calendrier.Children.Add(_cale2);
             }
-            else if (IDL == 50)
+            else if (IDL == Championnats_CONSTANTES.ID_EUROCHALLENGE)
             {
                 calendrier_ligue_eurochallenge _cale2 = new calendrier_ligue_eurochallenge(this);
                 grid_calendrier.Children.Clear();
                 grid_calendrier.Children.Add(_cale2);
             }
-            else if (IDL == 44)
+            else if (IDL == Championnats_CONSTANTES.ID_NBA)
             {
                 calendrier_ligue_NBA _cale2 = new calendrier_ligue_NBA(this);
                 grid_calendrier.Children.Clear();
                 grid_calendrier.Children.Add(_cale2);
             }
-            else if (IDL == 71)
+            else if (IDL == Championnats_CONSTANTES.ID_NCAA)
             {
                 Modules.championnat.NCAA.calendrier_ligue_NCAA _cale2 = new Modules.championnat.NCAA.calendrier_ligue_NCAA(this);
                 grid_calendrier.Children.Clear();

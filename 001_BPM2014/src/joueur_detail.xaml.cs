@@ -25,6 +25,7 @@ using BPM2014_METIER.Contrats;
 using CONSTANTES;
 using CONSTANTES.Equipes;
 using BPM2014.SVC.PaysSVC;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -980,7 +981,7 @@ namespace BPM2014
                             // Championship ids 44 and 71 take the special branch. When the branch
                             // is special but frmSaisiesBoutons.LigueJoueur is not 44, no transfer
                             // entry is added.
-                            if (LigueJoueur == 44 || LigueJoueur2 == 71)
+                            if (LigueJoueur == Championnats_CONSTANTES.ID_NBA || LigueJoueur2 == Championnats_CONSTANTES.ID_NCAA)
                             {
                                 ligueParticuliere = true;
                             }
@@ -996,7 +997,7 @@ namespace BPM2014
                             cmenuAction.Items.Add(mi_tran0);
                         }
                         // vient d'un club Big3 ?
-                        else if (frmSaisiesBoutons.LigueJoueur == 44)
+                        else if (frmSaisiesBoutons.LigueJoueur == Championnats_CONSTANTES.ID_NBA)
                         {
                             if (idEquipeJ == Partie_Memoire.Equipe_id)
                             {
@@ -1120,7 +1121,7 @@ namespace BPM2014
                         {
                             int LigueJoueur = Equipes_SVC.RechercherChampionnatIdFromEquipe(idEquipeJ, false);
                             LigueJoueur2 = LigueJoueur;
-                            if (LigueJoueur == 44 || LigueJoueur2 == 71)
+                            if (LigueJoueur == Championnats_CONSTANTES.ID_NBA || LigueJoueur2 == Championnats_CONSTANTES.ID_NCAA)
                             {
                                 ligueParticuliere = true;
                             }
@@ -1136,7 +1137,7 @@ namespace BPM2014
                             contextMenu.Items.Add(mi_tran0);
                         }
                         // vient d'un club Big3 ?
-                        else if (frmSaisiesBoutons.LigueJoueur == 44)
+                        else if (frmSaisiesBoutons.LigueJoueur == Championnats_CONSTANTES.ID_NBA)
                         {
                             if (idEquipeJ == Partie_Memoire.Equipe_id)
                             {

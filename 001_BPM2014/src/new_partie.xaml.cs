@@ -23,6 +23,7 @@ using BPM2014_METIER.PaysMetier;
 using BPM2014_METIER.Joueurs;
 
 using WELVIVO;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -344,7 +345,7 @@ namespace BPM2014
                 Evenements_SVC.DefinirObjectifs(sqlce2, _objectivite_managers);
 
                 // Génération des joueurs NCAA
-                if (BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(71, false) != null)
+                if (BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_NCAA, false) != null)
                 {
                     BPM2014.DOMAINES.Championnats.Ncaa_DOMAINE.GenererJoueursNCAA(sqlce2);
                 }

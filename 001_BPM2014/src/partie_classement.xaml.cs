@@ -10,6 +10,7 @@ using WELVIVO;
 using BPM2014_DAO;
 using BPM2014_METIER;
 using System.Threading;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -108,7 +109,7 @@ namespace BPM2014
             // This picks which grid is visible from the championship of the team. The query
             // branches below instead test frmSaisiesBoutons.LigueJoueur, so the two must agree for
             // the filled grid to be the visible one.
-            if (BPM2014.SVC.Equipes.Equipes_SVC.RechercherChampionnatIdFromEquipe(Memoire.Partie.Partie_Memoire.Equipe_id, false) == 44)
+            if (BPM2014.SVC.Equipes.Equipes_SVC.RechercherChampionnatIdFromEquipe(Memoire.Partie.Partie_Memoire.Equipe_id, false) == Championnats_CONSTANTES.ID_NBA)
             {
                 dataGrid1.Visibility = Visibility.Hidden;
                 dataGrid1.ItemsSource = null;
@@ -120,7 +121,7 @@ namespace BPM2014
                 // itself as DataContext.
                 this.DataContext = this;
             }
-            else if (BPM2014.SVC.Equipes.Equipes_SVC.RechercherChampionnatIdFromEquipe(Memoire.Partie.Partie_Memoire.Equipe_id, false) == 71)
+            else if (BPM2014.SVC.Equipes.Equipes_SVC.RechercherChampionnatIdFromEquipe(Memoire.Partie.Partie_Memoire.Equipe_id, false) == Championnats_CONSTANTES.ID_NCAA)
             {
                 dataGrid1.Visibility = Visibility.Hidden;
                 dataGrid1.ItemsSource = null;
@@ -147,7 +148,7 @@ namespace BPM2014
 
             try
             {
-                if (frmSaisiesBoutons.LigueJoueur == 44)
+                if (frmSaisiesBoutons.LigueJoueur == Championnats_CONSTANTES.ID_NBA)
                 {
                     // Division ranking: first find the team's division, then its position inside
                     // that division.
@@ -224,7 +225,7 @@ namespace BPM2014
                     dataGrid2.UpdateLayout();
 
                 }
-                else if (frmSaisiesBoutons.LigueJoueur == 71)
+                else if (frmSaisiesBoutons.LigueJoueur == Championnats_CONSTANTES.ID_NCAA)
                 {
                     // The division lookup result is not read. The conference comes from
                     // getConferenceNCAAByEquipe, and the command is reassigned on the next line.

@@ -19,6 +19,7 @@ using BPM2014_METIER.Championnats;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.Championnats;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -232,7 +233,7 @@ namespace BPM2014
                         // For league 71 the player list comes from the conference of the user's
                         // own team rather than from every team in the league. The match filter
                         // below still uses IDL, so only that league's games are counted.
-                        if (IDL == 71)
+                        if (IDL == Championnats_CONSTANTES.ID_NCAA)
                         {
                             int id_conf = Ncaa_SVC.getConferenceNCAAByEquipe(Partie_Memoire.Equipe_id);
                             cond = @"WHERE DYN_joueur.team_id IN (SELECT id_equipe FROM STA_NCAA_Universites WHERE conference=@filtre)";
@@ -433,7 +434,7 @@ namespace BPM2014
                         // Leagues 44 and 71 take their standings from DYN_classement_divisions and
                         // are ordered by wins. Every other league uses DYN_classement and its
                         // stored position column.
-                        if (IDL == 44 || IDL == 71)
+                        if (IDL == Championnats_CONSTANTES.ID_NBA || IDL == Championnats_CONSTANTES.ID_NCAA)
                         {
                             cmdtemp2 = new SqlCeCommand(@"SELECT DYN_stat_equipe_moyenne.*, DYN_equipe.nom_court_equipe, DYN_classement_divisions.victoire, DYN_classement_divisions.defaite FROM DYN_stat_equipe_moyenne, DYN_equipe, DYN_classement_divisions 
 											 WHERE DYN_classement_divisions.idt=DYN_equipe.id_equipe AND DYN_classement_divisions.idl=@idl AND DYN_stat_equipe_moyenne.id_championnat=@idl2" +
@@ -459,7 +460,7 @@ namespace BPM2014
                             // consecutive positions in whatever order the query returns them.
                             // Other leagues overwrite it with the stored position.
                             Int32 position = i + 1;
-                            if (IDL != 44 && IDL != 71)
+                            if (IDL != Championnats_CONSTANTES.ID_NBA && IDL != Championnats_CONSTANTES.ID_NCAA)
                             {
                                 position = Convert.ToInt32(dr2["position"]);
                             }

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -41,28 +42,28 @@ namespace BPM2014
         {
             int liguee = _ligue.cp.id;
 
-            if (liguee == 47) // euroleague
+            if (liguee == Championnats_CONSTANTES.ID_EUROLEAGUE) // euroleague
             {
                 tops_euroleague tl = new tops_euroleague(this);
                 grid_tops.Children.Clear();
                 grid_tops.Children.Add(tl);
             }
             else // id = 49 eurocup
-            if (liguee == 49)
+            if (liguee == Championnats_CONSTANTES.ID_EUROCUP)
             {
                 tops_eurocup tl = new tops_eurocup(this);
                 grid_tops.Children.Clear();
                 grid_tops.Children.Add(tl);
             }
             else // id = 50 euro challenge
-            if (liguee == 50)
+            if (liguee == Championnats_CONSTANTES.ID_EUROCHALLENGE)
             {
                 tops_eurochallenge tl = new tops_eurochallenge(this);
                 grid_tops.Children.Clear();
                 grid_tops.Children.Add(tl);
             }
             else // id = 44 NBA
-            if (liguee == 44)
+            if (liguee == Championnats_CONSTANTES.ID_NBA)
             {
                 tops_NBA tl = new tops_NBA(this);
                 grid_tops.Children.Clear();
