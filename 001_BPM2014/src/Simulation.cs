@@ -16,6 +16,7 @@ using System.Data.SqlServerCe;
 using System.Data;
 using Memoire.Championnats;
 using System.Windows.Threading;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -49,7 +50,7 @@ namespace BPM2014
                     SimulationNormale(cm);
                 }
                 //Cas ou on est en NCAA
-                else if (cm.competitionId == 71)
+                else if (cm.competitionId == Championnats_CONSTANTES.ID_NCAA)
                 {
                     //Tous les matchs de saison régulière sont simulés, sauf ceux de l'utilisateur
                     if (cm.type <= 2)
@@ -57,7 +58,7 @@ namespace BPM2014
                         //Cas match de l'utilisateur
                         if (cm.equipeHome == Partie_Memoire.Equipe_id || cm.equipeAway == Partie_Memoire.Equipe_id ||
                             //Ou match d'équipes de la conférence du joueur
-                            (frmSaisiesBoutons.LigueJoueur == 71
+                            (frmSaisiesBoutons.LigueJoueur == Championnats_CONSTANTES.ID_NCAA
                             && Ncaa_SVC.getConferenceNCAAByEquipe(cm.equipeHome) == Ncaa_SVC.getConferenceNCAAByEquipe(Partie_Memoire.Equipe_id)))
                         {
                             SimulationNormale(cm);
@@ -189,7 +190,7 @@ namespace BPM2014
                     frmSaisiesBoutons.JourneePhaseChampionnat[cm.competitionId] = new int[] { cm.journe, cm.type }; ;
                 }
                 //Coupe du monde
-                if (cm.competitionId == 44)
+                if (cm.competitionId == Championnats_CONSTANTES.ID_NBA)
                 {
                     // A tie in strength goes to the home team, because only a strictly higher away
                     // value lets the away side win.

@@ -7,6 +7,7 @@ using Transverse.Helper;
 using BPM2014.SVC.Championnats;
 using BPM2014.Metier.Evenements;
 using BPM2014.SVC.Joueurs;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -127,7 +128,7 @@ namespace BPM2014
                     // the league.
                     if (r.Next(0, 3) == 1)
                     {
-                        Championnats_SVC.envoyerInformationLigue(Memoire.Partie.Partie_Memoire.DateActuelle, 44, 28, _trade.Id, _trade.Idt1, _trade.Idt2, _trade.Idt3, 0, 0, 0, 0, 0, true);
+                        Championnats_SVC.envoyerInformationLigue(Memoire.Partie.Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA, 28, _trade.Id, _trade.Idt1, _trade.Idt2, _trade.Idt3, 0, 0, 0, 0, 0, true);
                     }
                     // The reply is scheduled four game days after the current game date. AddDays
                     // handles month and year rollover, so the 30th of a 31-day month gives the 3rd

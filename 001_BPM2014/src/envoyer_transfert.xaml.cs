@@ -8,6 +8,7 @@ using BPM2014.SVC.Joueurs;
 using Memoire.Partie;
 using MemoireLangue;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -42,7 +43,7 @@ namespace BPM2014
 			checkboxChecked = check;
 			
 			// For championship id 44 the whole form is hidden and none of the handlers are wired.
-			if(Equipes_SVC.RechercherChampionnatIdFromEquipe(Partie_Memoire.Equipe_id,false) == 44)
+			if(Equipes_SVC.RechercherChampionnatIdFromEquipe(Partie_Memoire.Equipe_id,false) == Championnats_CONSTANTES.ID_NBA)
 			{
 				grid_contenu.Visibility = Transverse.Helper.Utils.GetVisibilityFromBool(false);
 			}

@@ -15,6 +15,7 @@ using BPM2014.Comparaisons;
 using MemoireLangue;
 using WELVIVO;
 using BPM2014.SVC;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -543,7 +544,7 @@ namespace BPM2014
                 PartieEquipe.RemplirEquipe(connexion);
 
                 // League 44 is passed as a flag that changes which menus are enabled for the team.
-                BouttonsHaut.ActiverMenusSelonEquipe(LigueJoueur == 44, Memoire.Partie.Partie_Memoire.Equipe_id);
+                BouttonsHaut.ActiverMenusSelonEquipe(LigueJoueur == Championnats_CONSTANTES.ID_NBA, Memoire.Partie.Partie_Memoire.Equipe_id);
 
                 PartieCalendrier.RemplirCalendrier(connexion);
 

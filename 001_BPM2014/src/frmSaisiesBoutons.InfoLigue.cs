@@ -23,6 +23,7 @@ namespace BPM2014
     using System.Windows.Documents;
     using System.Windows.Interop;
     using Transverse.Helper;
+    using CONSTANTES.Championnats;
 
     public partial class frmSaisiesBoutons : Window
     {
@@ -816,7 +817,7 @@ namespace BPM2014
                                         }  
                                         // Whatever was chosen above, any league whose id is not 44
                                         // gets the "INFO_LIGUE_20_1" key with the current suffix.
-                                        if (ligueR != 44)
+                                        if (ligueR != Championnats_CONSTANTES.ID_NBA)
                                         {
                                             infoLigue = Langue.GetStringFromResources("INFO_LIGUE_20_1" + star);                                            
                                         }

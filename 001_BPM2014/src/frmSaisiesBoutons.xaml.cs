@@ -24,6 +24,7 @@ using System.Windows.Threading;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
 using BPM2014.Modules.championnat.NBA.draft;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -658,7 +659,7 @@ namespace BPM2014
 
                 // The menus are enabled after the try block whether loading succeeded or not.
                 // League 44 is passed as a flag.
-                BouttonsHaut.ActiverMenusSelonEquipe(LigueJoueur == 44, Partie_Memoire.Equipe_id);
+                BouttonsHaut.ActiverMenusSelonEquipe(LigueJoueur == Championnats_CONSTANTES.ID_NBA, Partie_Memoire.Equipe_id);
 
                 afficher_messagerie(null, null);
 

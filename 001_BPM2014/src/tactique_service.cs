@@ -6,6 +6,7 @@ using BPM2014_METIER.Joueurs;
 using BPM2014.SVC.Championnats;
 using BPM2014.SVC.Joueurs;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -44,12 +45,12 @@ namespace BPM2014
                         if (nat != pays && nat2 != pays)
                         {
                             eu = 1;
-                            if (id_championnat != 44 && nat == 2 && nat2 == 0) usa = 1;
+                            if (id_championnat != Championnats_CONSTANTES.ID_NBA && nat == 2 && nat2 == 0) usa = 1;
                         }
                         else if (nat == 2)
                         {
                             usa = 1;
-                            if (id_championnat != 44) eu = 1;
+                            if (id_championnat != Championnats_CONSTANTES.ID_NBA) eu = 1;
                         }
                     }
                     if (count_eu + eu > eu_max || count_usa + usa > usa_max) continue;
