@@ -40,6 +40,7 @@ using BPM2014.Modules.Services;
 using MemoireLangue;
 
 using System.Threading;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -509,9 +510,9 @@ namespace BPM2014
 
                 switch (idl)
                 {
-                    case 47: // Euroleague
-                    case 49: // Eurocup
-                    case 50: // EuroChallenge
+                    case Championnats_CONSTANTES.ID_EUROLEAGUE:
+                    case Championnats_CONSTANTES.ID_EUROCUP:
+                    case Championnats_CONSTANTES.ID_EUROCHALLENGE:
                         // on decale le match
                         Boolean b = DecalerMatchs2Equipes(idt1, idt2, date, newdate);
                         // If the clashing matches could not all be moved, the same call is made
@@ -568,9 +569,9 @@ namespace BPM2014
                 {
                     if (lCm[i] != null)
                     {
-                        if (lCm[i].competitionId != 47 // Euroleague
-                            && lCm[i].competitionId != 49 // Eurocup
-                            && lCm[i].competitionId != 50) // EuroChallenge
+                        if (lCm[i].competitionId != Championnats_CONSTANTES.ID_EUROLEAGUE
+                            && lCm[i].competitionId != Championnats_CONSTANTES.ID_EUROCUP
+                            && lCm[i].competitionId != Championnats_CONSTANTES.ID_EUROCHALLENGE)
                         {
                             if (!DecalerUnMatch(lCm[i].match_id, newdate))
                             {
