@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlServerCe;
 using BPM2014_METIER.Contrats;
 using Transverse;
+using CONSTANTES.Championnats;
 using Helper = Transverse.Helper;
 
 
@@ -161,7 +162,7 @@ namespace BPM2014_METIER.Championnats
                 #region championnat ou ligue
                 // Ids 47, 49 and 50 are European cups whose entrants come from the qualification
                 // table, not from the team table.
-                if (id == 47 || id == 49 || id == 50)//coupe d'Europe
+                if (id == Championnats_CONSTANTES.ID_EUROLEAGUE || id == Championnats_CONSTANTES.ID_EUROCUP || id == Championnats_CONSTANTES.ID_EUROCHALLENGE)//coupe d'Europe
                 {
                     int annee = date_actuelle_year;
                     // The qualified clubs are filed under the season's first year, which the callers

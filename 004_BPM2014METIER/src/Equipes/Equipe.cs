@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
 using CONSTANTES.Equipes;
+using CONSTANTES.Championnats;
 
 namespace BPM2014_METIER.Equipes
 {
@@ -252,7 +253,7 @@ namespace BPM2014_METIER.Equipes
        
                 // Only championship 44 has division and conference rows; for other teams both
                 // fields stay 0.
-                if (championnat_id == 44) // NBA, 431 = NCAA, 43 = WNBA
+                if (championnat_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     IDbCommand cmd = new SqlCeCommand("SELECT * FROM STA_equipe_division WHERE idt=" + id_equipe, connev);
                     IDataReader r1 = cmd.ExecuteReader();
@@ -401,7 +402,7 @@ namespace BPM2014_METIER.Equipes
                 }
 
 
-                if (championnat_id == 44) // NBA, 431 = NCAA, 43 = WNBA
+                if (championnat_id == Championnats_CONSTANTES.ID_NBA)
                 {
                     IDbCommand cmd = new SqlCeCommand("SELECT * FROM STA_equipe_division WHERE idt=" + id_equipe, connev);
                     IDataReader r1 = cmd.ExecuteReader();

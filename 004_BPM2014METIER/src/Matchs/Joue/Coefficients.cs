@@ -4,6 +4,7 @@ using BPM2014_METIER.Matchs.Reqs;
 using System.Reflection;
 using BPM2014_METIER.Joueurs;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014_METIER.Matchs.Joue
 {
@@ -348,7 +349,7 @@ namespace BPM2014_METIER.Matchs.Joue
                         int c_o = 0;
 
                         // Competition 44 raises the late-quarter point targets by 8.
-                        if (_matchParent.ObjetMatch.competitionId == 44)
+                        if (_matchParent.ObjetMatch.competitionId == Championnats_CONSTANTES.ID_NBA)
                         {
                             c_o = 8;
                         }
@@ -461,7 +462,7 @@ namespace BPM2014_METIER.Matchs.Joue
                     {
                         int c_o = 0;
 
-                        if (_matchParent.ObjetMatch.competitionId == 44)
+                        if (_matchParent.ObjetMatch.competitionId == Championnats_CONSTANTES.ID_NBA)
                         {
                             c_o = 8;
                         }
