@@ -19,6 +19,7 @@ using Memoire.Partie;
 using Classes;
 using BPM2014_METIER;
 using WELVIVO;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -218,7 +219,7 @@ namespace BPM2014
                     // column holds. Every other id takes its joue value.
                     JourneePhaseChampionnat[Convert.ToInt32(dr["id"])] = new int[2];
                     //Pour seulement autoriser la ligue des champions, étoile et r2 en France:
-                    if (Convert.ToInt32(dr["id"]) == 47 || Convert.ToInt32(dr["id"]) == 49 || Convert.ToInt32(dr["id"]) == 50)
+                    if (Convert.ToInt32(dr["id"]) == Championnats_CONSTANTES.ID_EUROLEAGUE || Convert.ToInt32(dr["id"]) == Championnats_CONSTANTES.ID_EUROCUP || Convert.ToInt32(dr["id"]) == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                     {
                         Memoire.Championnats.Championnats_Memoire.SimulationChampionnat[Convert.ToInt32(dr["id"])] = 1;
                     }

@@ -5,6 +5,7 @@ using System.Linq;
 using WELVIVO;
 using BPM2014_METIER.Championnats;
 using System.Data.SqlServerCe;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.DAO.Championnats 
 {
@@ -150,7 +151,7 @@ namespace BPM2014.DAO.Championnats
                                                             "FROM " +
                                                                 "DYN_classement_divisions " +
                                                             "WHERE " +
-                                                                "idl=" + 71 + " " +
+                                                                "idl=" + Championnats_CONSTANTES.ID_NCAA + " " +
                                                                 sql_filtre + " " +
                                                             "ORDER BY " +
                                                                 "pourcentage DESC", connection);

@@ -11,6 +11,7 @@ using WELVIVO;
 using Transverse.Helper;
 using BPM2014.DOMAINES;
 using MemoireLangue;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC.Championnats
 {
@@ -79,7 +80,7 @@ namespace BPM2014.SVC.Championnats
                 "SELECT * FROM DYN_calendrier,DYN_classement_divisions WHERE " +
                  "idt=equipe_home AND conf=@conf AND " +
                  "journe=@journee AND " +
-                 "competition_id=" + 71 + " AND " +
+                 "competition_id=" + Championnats_CONSTANTES.ID_NCAA + " AND " +
                  "type=0 AND ( (date>=@date1) AND (date<@date2))" ,
                 conn);
 
@@ -137,7 +138,7 @@ namespace BPM2014.SVC.Championnats
                 "SELECT * FROM DYN_calendrier,DYN_classement_divisions WHERE " +
                  "idt=equipe_home AND conf=@conf AND " +
                  "journe=@journee AND " +
-                 "competition_id=" + 71 + " AND " +
+                 "competition_id=" + Championnats_CONSTANTES.ID_NCAA + " AND " +
                  "type=1 AND ( (date>=@date1) AND (date<@date2))",
                 conn);
 

@@ -11,6 +11,7 @@ using BPM2014_METIER.Championnats;
 using Memoire.Partie;
 using Transverse.Helper;
 using WELVIVO;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC
 {
@@ -147,7 +148,7 @@ namespace BPM2014.SVC
                     Championnats_SVC.CreerCalendrier(c.id);
                 }
                 QualifierCoupesEurope(connev);
-                foreach (int id in new int[] { 47, 50 })
+                foreach (int id in new int[] { Championnats_CONSTANTES.ID_EUROLEAGUE, Championnats_CONSTANTES.ID_EUROCHALLENGE })
                 {
                     if (Championnats_SVC.RechercherChampionnatParId(id, false) != null)
                         Championnats_SVC.CreerCalendrier(id);
