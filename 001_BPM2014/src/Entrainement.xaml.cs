@@ -369,16 +369,16 @@ namespace BPM2014 {
 						IDataReader data = cmd.ExecuteReader();
 						IDbCommand cmd2 = new SqlCeCommand("SELECT COUNT(*) AS nbr FROM DYN_equipes_systemes WHERE id_equipe=" + Memoire.Partie.Partie_Memoire.Equipe_id, sqlConnection1);
 						int nbr = Convert.ToInt32(cmd2.ExecuteScalar());
-						string[] array = new string[nbr];
+						string[] nomsSystemes = new string[nbr];
 						int j = 0;
 						while (data.Read()) {
-							array[j] = Convert.ToString(data["nom"]) + "[" + Convert.ToString(data["apprentissage"]) + "%]";
+							nomsSystemes[j] = Convert.ToString(data["nom"]) + "[" + Convert.ToString(data["apprentissage"]) + "%]";
 							j++;
 						}
 						data.Dispose();
                         STOP = 1;
 
-						ressource_design.InitialiserComboBox(comboBox3, array);
+						ressource_design.InitialiserComboBox(comboBox3, nomsSystemes);
 						STOP = 0;
 						sqlConnection1.Close();
 						sqlConnection1.Dispose();
@@ -813,12 +813,11 @@ namespace BPM2014 {
 
 		public void RemplirGrid(int index)
 		{
-			int num = index;
 			// Dates come from ListeDatetime for the day selected in comboBox1. index is the slot
 			// (1 to 7) and maps to ListeJour[index - 1].
 			DateTime date = ListeDatetime[comboBox1.SelectedIndex];
 			
-			string[] array = new string[]
+			string[] libellesTypes = new string[]
 			{
 				MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_PHYSIQUE"),
 				MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_SYSTEME"),
@@ -833,19 +832,19 @@ namespace BPM2014 {
                 sqlConnection1.Open();
 
                 IDbCommand cmd2 = new SqlCeCommand("SELECT COUNT(*) AS nbr FROM DYN_equipe_train WHERE heure=" + index + " AND equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND quand_jour=" + date.Day + " AND quand_mois=" + date.Month + " AND quand_annee=" + date.Year, sqlConnection1);
-				int num2 = Convert.ToInt32(cmd2.ExecuteScalar());
+				int nbSeances = Convert.ToInt32(cmd2.ExecuteScalar());
 
 
 				// The column is cleared first, so each call fully replaces what the slot shows.
-				ListeJour[num - 1].Children.Clear();
+				ListeJour[index - 1].Children.Clear();
 				if (!frmSaisiesBoutons.EntrainementOn)
                 {
 					TextBlock textBlock = new TextBlock();
 					textBlock.TextAlignment = TextAlignment.Center;
 					textBlock.Margin = new System.Windows.Thickness(1, 30, 0, 0);
 					textBlock.Text = MemoireLangue.Langue.GetStringFromResources("ASSISTANT");
-					ListeJour[num - 1].Children.Add(textBlock);
-				} else if (num2 == 0) {
+					ListeJour[index - 1].Children.Add(textBlock);
+				} else if (nbSeances == 0) {
                     System.Windows.Controls.Image image = new System.Windows.Controls.Image();
                     image.Source = Transverse.Helper.Utils.GetImageSourceFromString(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\images\\decor\\icones\\100.png");
 
@@ -857,8 +856,8 @@ namespace BPM2014 {
 					textBlock2.TextAlignment = TextAlignment.Center;
 					textBlock2.Margin = new System.Windows.Thickness(1, 30, 0, 0);
 					textBlock2.Text = MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_REPOS");
-					ListeJour[num - 1].Children.Add(textBlock2);
-					ListeJour[num - 1].Children.Add(image);
+					ListeJour[index - 1].Children.Add(textBlock2);
+					ListeJour[index - 1].Children.Add(image);
 				} else {
                     IDbCommand cmd = new SqlCeCommand(
                                             "SELECT * " +
@@ -886,17 +885,17 @@ namespace BPM2014 {
 						textBlock3.TextAlignment = TextAlignment.Center;
 						textBlock3.Margin = new System.Windows.Thickness(1, 30, 0, 0);
 						int i = Convert.ToInt32(data["type"]);
-						// array is indexed by the stored type: 0 physical, 1 system, 2 skill, 3
+						// libellesTypes is indexed by the stored type: 0 physical, 1 system, 2 skill, 3
 						// individual.
-						textBlock3.Text = array[i];
+						textBlock3.Text = libellesTypes[i];
 						TextBlock textBlock4 = new TextBlock();
 						textBlock4.Margin = new System.Windows.Thickness(1, 70, 0, 0);
 						textBlock4.Height = 35;
 						textBlock4.TextWrapping = TextWrapping.Wrap;
 						textBlock4.TextAlignment = TextAlignment.Center;
-						int num3 = 0;
+						int reductionPolice = 0;
 						if (Convert.ToInt32(data["type"]) == 0) {
-							string[] array2 = new string[]
+							string[] libellesPhysique = new string[]
 							{
 								MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_VITESSE"),
 								MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_ENDURANCE"),
@@ -905,13 +904,13 @@ namespace BPM2014 {
                                 MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_ACC"),
 								MemoireLangue.Langue.GetStringFromResources("ENTRAINEMENT_EXPLO")
 							};
-							textBlock4.Text = array2[Convert.ToInt32(data["autre"])];
+							textBlock4.Text = libellesPhysique[Convert.ToInt32(data["autre"])];
 							TextBlock textBlock5 = new TextBlock();
 							textBlock5.Margin = new System.Windows.Thickness(1, 90, 0, 0);
 							textBlock5.TextAlignment = TextAlignment.Center;
 							textBlock5.Text = Intensite[Convert.ToInt32(data["autre2"])];
 							textBlock5.FontSize = 10;
-							ListeJour[num - 1].Children.Add(textBlock5);
+							ListeJour[index - 1].Children.Add(textBlock5);
 						} else if (Convert.ToInt32(data["type"]) == 1) {
                            
                             // For type 1, "autre" is looked up as a DYN_systemes id.
@@ -927,18 +926,18 @@ namespace BPM2014 {
 							textBlock6.Text = Intensite[Convert.ToInt32(data["autre2"])];
 							textBlock6.TextAlignment = TextAlignment.Center;
 							textBlock6.FontSize = 10;
-							ListeJour[num - 1].Children.Add(textBlock6);
+							ListeJour[index - 1].Children.Add(textBlock6);
 						}
 						// Caps the detail text at 12 characters plus a dot. For example, a
 						// 20-character name becomes its first 12 characters followed by ".".
 						if (textBlock4.Text.Length > 12) {
 							textBlock4.Text = textBlock4.Text.Substring(0, 12) + ".";
 						}
-						ListeJour[num - 1].Children.Add(textBlock3);
-						ListeJour[num - 1].Children.Add(textBlock4);
-						while (textBlock4.Width > 66 && 9 - num3 > 0) {
-							textBlock4.FontSize = (double)(9 - num3);
-							num3++;
+						ListeJour[index - 1].Children.Add(textBlock3);
+						ListeJour[index - 1].Children.Add(textBlock4);
+						while (textBlock4.Width > 66 && 9 - reductionPolice > 0) {
+							textBlock4.FontSize = (double)(9 - reductionPolice);
+							reductionPolice++;
 						}
 					}
 					
