@@ -1028,33 +1028,32 @@ namespace BPM2014 {
 			// The name typed here becomes the template file name. It is also used as a regular
 			// expression pattern against every existing file path, and any match anywhere in a
 			// path blocks the save.
-			string text = textBox_partie.Text;
+			string nomModele = textBox_partie.Text;
 			try {
 				if (!Directory.Exists(Path.GetFullPath("tactiques\\entrainement"))) {
 					Directory.CreateDirectory(Path.GetFullPath("tactiques\\entrainement"));
 				}
-				string[] array = Directory.GetFiles("tactiques\\entrainement", "*.xml");
-				int num = array.Length;
-				int num2 = 0;
-				for (int i = 0; i < num; i++) {
-					if (num2 == 0) {
-						Regex regex = new Regex(text);
-						if (regex.IsMatch(array[i])) {
-							num2 = 1;
+				string[] fichiers = Directory.GetFiles("tactiques\\entrainement", "*.xml");
+				int existe = 0;
+				for (int i = 0; i < fichiers.Length; i++) {
+					if (existe == 0) {
+						Regex regex = new Regex(nomModele);
+						if (regex.IsMatch(fichiers[i])) {
+							existe = 1;
 						}
 					}
 				}
-				if (num2 == 0) {
+				if (existe == 0) {
 					string fullPath = Path.GetFullPath("tactiques\\entrainement");
-					string text2 = fullPath + "\\default.xml";
-					string text3 = fullPath + "\\" + text + ".xml";
+					string cheminDefaut = fullPath + "\\default.xml";
+					string cheminModele = fullPath + "\\" + nomModele + ".xml";
 					// New templates start as a copy of default.xml. File.Copy throws if
 					// default.xml is missing or the target exists, and the outer catch shows the
 					// name error.
-					File.Copy(text2, text3);
+					File.Copy(cheminDefaut, cheminModele);
 					XmlDocument xmlDocument = new XmlDocument();
 					xmlDocument.XmlResolver = null;
-					xmlDocument.Load("tactiques\\entrainement\\" + text + ".xml");
+					xmlDocument.Load("tactiques\\entrainement\\" + nomModele + ".xml");
 					XPathNavigator xPathNavigator = xmlDocument.CreateNavigator();
 					try {
 						SqlCeConnection sqlConnection1 = new SqlCeConnection(Connexion_Bdd.ConnexionString);
@@ -1063,20 +1062,20 @@ namespace BPM2014 {
 						for (int j = 0; j <= 6; j++) {
 							// Templates are keyed by weekday (1 = Monday through 7 = Sunday), not
 							// by date, so a saved week can be applied to any later week.
-							int num3 = IndexJour(ListeDatetime[j]);
+							int jourSemaine = IndexJour(ListeDatetime[j]);
 							for (int k = 1; k <= 7; k++) {
-								string xpath = "/Jours/Jour[@id='" + num3 + "']/Heures/Heure[@id='" + k + "']";
+								string xpath = "/Jours/Jour[@id='" + jourSemaine + "']/Heures/Heure[@id='" + k + "']";
 								XPathNodeIterator xPathNodeIterator;
 								xPathNodeIterator = xPathNavigator.Select(xPathNavigator.Compile(xpath));
-								int num4 = -1;
-								int num5 = 0;
-								int num6 = 0;
+								int type = -1;
+								int autre = 0;
+								int autre2 = 0;
 								IDbCommand cmd = new SqlCeCommand("SELECT * FROM DYN_equipe_train WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + k + "AND quand_jour=" + ListeDatetime[j].Day + " AND quand_mois=" + ListeDatetime[j].Month + " AND quand_annee=" + ListeDatetime[j].Year, sqlConnection1);
 								IDataReader data = cmd.ExecuteReader();
 								while (data.Read()) {
-									num4 = Convert.ToInt32(data["type"]);
-									num5 = Convert.ToInt32(data["autre"]);
-									num6 = Convert.ToInt32(data["autre2"]);
+									type = Convert.ToInt32(data["type"]);
+									autre = Convert.ToInt32(data["autre"]);
+									autre2 = Convert.ToInt32(data["autre2"]);
 								}
 								data.Dispose();
 								cmd.Dispose();
@@ -1086,41 +1085,41 @@ namespace BPM2014 {
 								if (xPathNodeIterator.Count != 0) {
 									xPathNodeIterator.MoveNext();
 									xPathNodeIterator.Current.MoveToFirstChild();
-									xPathNodeIterator.Current.SetValue(num4.ToString());
+									xPathNodeIterator.Current.SetValue(type.ToString());
 									xPathNodeIterator.Current.MoveToNext();
-									xPathNodeIterator.Current.SetValue(num5.ToString());
+									xPathNodeIterator.Current.SetValue(autre.ToString());
 									xPathNodeIterator.Current.MoveToNext();
-									xPathNodeIterator.Current.SetValue(num6.ToString());
-									if (num4 == 3) {
+									xPathNodeIterator.Current.SetValue(autre2.ToString());
+									if (type == 3) {
 										// Individual entries are added after the template's
 										// Individuel with id 1 and numbered from 2. The loader
 										// skips id 1.
-										int num7 = 2;
+										int idIndividuel = 2;
 										IDbCommand cmd2 = new SqlCeCommand("SELECT * FROM DYN_equipe_session WHERE heure=" + k + "AND date_jour=" + ListeDatetime[j].Day + " AND date_mois=" + ListeDatetime[j].Month + " AND date_annee=" + ListeDatetime[j].Year, sqlConnection1);
 										IDataReader data2 = cmd2.ExecuteReader();
 										while (data2.Read()) {
-											int num8 = Convert.ToInt32(data2["joueur_id"]);
-											int num9 = Convert.ToInt32(data2["type"]);
-											int num10 = Convert.ToInt32(data2["intensite"]);
-											xpath = "/Jours/Jour[@id='" + num3 + "']/Heures/Heure[@id='" + k + "']/Individuels/Individuel[@id='1']";
+											int joueurId = Convert.ToInt32(data2["joueur_id"]);
+											int typeIndividuel = Convert.ToInt32(data2["type"]);
+											int intensite = Convert.ToInt32(data2["intensite"]);
+											xpath = "/Jours/Jour[@id='" + jourSemaine + "']/Heures/Heure[@id='" + k + "']/Individuels/Individuel[@id='1']";
 											xPathNodeIterator = xPathNavigator.Select(xPathNavigator.Compile(xpath));
 											if (xPathNodeIterator.Count != 0) {
 												xPathNodeIterator.MoveNext();
 												xPathNodeIterator.Current.MoveToNext();
 												xPathNodeIterator.Current.InsertElementAfter("", "Individuel", "", "");
 												xPathNodeIterator.Current.MoveToNext(XPathNodeType.Element);
-												xPathNodeIterator.Current.CreateAttribute("", "id", "", num7.ToString());
-												xPathNodeIterator.Current.AppendChildElement("", "Id", "", num8.ToString());
-												xPathNodeIterator.Current.AppendChildElement("", "Type", "", num9.ToString());
-												xPathNodeIterator.Current.AppendChildElement("", "Intensite", "", num10.ToString());
-												xmlDocument.Save("tactiques\\entrainement\\" + text + ".xml");
+												xPathNodeIterator.Current.CreateAttribute("", "id", "", idIndividuel.ToString());
+												xPathNodeIterator.Current.AppendChildElement("", "Id", "", joueurId.ToString());
+												xPathNodeIterator.Current.AppendChildElement("", "Type", "", typeIndividuel.ToString());
+												xPathNodeIterator.Current.AppendChildElement("", "Intensite", "", intensite.ToString());
+												xmlDocument.Save("tactiques\\entrainement\\" + nomModele + ".xml");
 											}
-											num7++;
+											idIndividuel++;
 										}
 										data2.Dispose();
 										cmd2.Dispose();
 									}
-									xmlDocument.Save("tactiques\\entrainement\\" + text + ".xml");
+									xmlDocument.Save("tactiques\\entrainement\\" + nomModele + ".xml");
 								}
 							}
 						}
