@@ -1161,31 +1161,27 @@ namespace BPM2014 {
 
 		private void button2_Click(System.Object sender, System.Windows.RoutedEventArgs e)
 		{
-			string[] array = Directory.GetFiles("tactiques\\entrainement", "*.xml");
+			string[] fichiers = Directory.GetFiles("tactiques\\entrainement", "*.xml");
             context2.Items.Clear();
 			
 			context2.Style = (Style)FindResource("StyleContext");
-			for (int i = 0; i < array.Length; i++) {
+			for (int i = 0; i < fichiers.Length; i++) {
                 // Index 2 picks the file name from the relative path
                 // "tactiques\entrainement\name.xml". The split at '.' keeps the text before the
                 // first dot.
-                string s = array[i].Split(new char[]{'\\'})[2];
-				string text = s.Split(new char[]{'.'})[0];
+                string nomFichier = fichiers[i].Split(new char[]{'\\'})[2];
+				string nomModele = nomFichier.Split(new char[]{'.'})[0];
 				// default.xml is the blank model copied when saving, so it is not offered for
 				// loading.
-				if (text != "default") {
+				if (nomModele != "default") {
 					System.Windows.Controls.MenuItem menuItem = new System.Windows.Controls.MenuItem();
 
-                    System.Windows.Controls.MenuItem mi3 = menuItem;
-                    String array2 = array[i].Split(new char[] { '\\' })[2];
-                    mi3.Header = array2.Split(new char[] { '.' })[0];
+                    menuItem.Header = nomModele;
 
                     
                     menuItem.Style = (Style)FindResource("MenuItemStyle");
 					menuItem.Click += Charger_Item_Click;
-                    System.Windows.Controls.MenuItem mi5 = menuItem;
-                    String array3 = array[i].Split(new char[] { '\\' })[2];
-                    mi5.Tag = array3.Split(new char[] { '.' })[0];
+                    menuItem.Tag = nomModele;
 					context2.Items.Add(menuItem);
 				}
 			}
