@@ -1201,14 +1201,14 @@ namespace BPM2014 {
 				SqlCeConnection sqlConnection1 = new SqlCeConnection(Connexion_Bdd.ConnexionString);
 				sqlConnection1.Open();
                 System.Windows.Controls.MenuItem mi = (System.Windows.Controls.MenuItem)sender;
-				string text = Convert.ToString(mi.Tag);
+				string nomModele = Convert.ToString(mi.Tag);
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
-				xmlDocument.Load("tactiques\\entrainement\\" + text + ".xml");
+				xmlDocument.Load("tactiques\\entrainement\\" + nomModele + ".xml");
 				XPathNavigator xPathNavigator = xmlDocument.CreateNavigator();
 				XPathNodeIterator xPathNodeIterator;
 				for (int i = 0; i <= 6; i++) {
-					int num = IndexJour(ListeDatetime[i]);
+					int jourSemaine = IndexJour(ListeDatetime[i]);
 					// Every team plan row and every session row for the date is removed first, so
 					// loading replaces the day rather than merging with it.
 					IDbCommand cmd7 = new SqlCeCommand("DELETE FROM DYN_equipe_train WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND quand_jour=" + ListeDatetime[i].Day + " AND quand_mois=" + ListeDatetime[i].Month + " AND quand_annee=" + ListeDatetime[i].Year, sqlConnection1);
@@ -1217,27 +1217,27 @@ namespace BPM2014 {
 					cmd7.ExecuteNonQuery();
 					cmd7.Dispose();
 					for (int j = 1; j <= 7; j++) {
-						string xpath = "/Jours/Jour[@id='" + num + "']/Heures/Heure[@id='" + j + "']";
+						string xpath = "/Jours/Jour[@id='" + jourSemaine + "']/Heures/Heure[@id='" + j + "']";
 						xPathNodeIterator = xPathNavigator.Select(xPathNavigator.Compile(xpath));
-						int num2 = 0;
-						int num3 = 0;
-						int num4 = 0;
+						int type = 0;
+						int autre = 0;
+						int autre2 = 0;
 						if (xPathNodeIterator.Count != 0) {
 							xPathNodeIterator.MoveNext();
 							xPathNodeIterator.Current.MoveToFirstChild();
-							num2 = Convert.ToInt32(xPathNodeIterator.Current.Value);
+							type = Convert.ToInt32(xPathNodeIterator.Current.Value);
 							xPathNodeIterator.Current.MoveToNext();
-							num3 = Convert.ToInt32(xPathNodeIterator.Current.Value);
+							autre = Convert.ToInt32(xPathNodeIterator.Current.Value);
 							xPathNodeIterator.Current.MoveToNext();
-							num4 = Convert.ToInt32(xPathNodeIterator.Current.Value);
+							autre2 = Convert.ToInt32(xPathNodeIterator.Current.Value);
 							// -1 marks rest, and no row is inserted for it.
-							if (num2 > -1) {
+							if (type > -1) {
 								IDbCommand cmd = new SqlCeCommand(string.Concat(new object[]
 								{
 									"INSERT INTO DYN_equipe_train (equipe_id, type,quand_jour, quand_mois, quand_annee, autre, heure,autre2) VALUES(",
 									Memoire.Partie.Partie_Memoire.Equipe_id,
 									",",
-									num2,
+									type,
 									", ",
 									ListeDatetime[i].Day,
 									", ",
@@ -1245,52 +1245,52 @@ namespace BPM2014 {
 									", ",
 									ListeDatetime[i].Year,
 									",",
-									num3,
+									autre,
 									",",
 									j,
 									", ",
-									num4,
+									autre2,
 									")"
 								}), sqlConnection1);
 								cmd.ExecuteNonQuery();
 								cmd.Dispose();
 							}
-							if (num2 == 3) {
-								int num5 = 0;
-								int num6 = 0;
-								int num7 = 0;
-								int num8 = 0;
+							if (type == 3) {
+								int joueurId = 0;
+								int typeIndividuel = 0;
+								int intensite = 0;
+								int sessionId = 0;
 								// Reads back the row just inserted for this slot. Its autre value
 								// becomes the session_id for the individual rows.
 								IDbCommand cmd2 = new SqlCeCommand("SELECT autre FROM DYN_equipe_train WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + j + "AND quand_jour=" + ListeDatetime[i].Day + " AND quand_mois=" + ListeDatetime[i].Month + " AND quand_annee=" + ListeDatetime[i].Year + " ORDER BY autre DESC", sqlConnection1);
 								
-								num8 = Convert.ToInt32(cmd2.ExecuteScalar());
+								sessionId = Convert.ToInt32(cmd2.ExecuteScalar());
 								cmd2.Dispose();
-								IDbCommand cmd3 = new SqlCeCommand("UPDATE DYN_equipe_train SET type=3, autre=" + num8 + " WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + j + "AND quand_jour=" + ListeDatetime[i].Day + " AND quand_mois=" + ListeDatetime[i].Month + " AND quand_annee=" + ListeDatetime[i].Year, sqlConnection1);
+								IDbCommand cmd3 = new SqlCeCommand("UPDATE DYN_equipe_train SET type=3, autre=" + sessionId + " WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + j + "AND quand_jour=" + ListeDatetime[i].Day + " AND quand_mois=" + ListeDatetime[i].Month + " AND quand_annee=" + ListeDatetime[i].Year, sqlConnection1);
 								cmd3.ExecuteNonQuery();
 								cmd3.Dispose();
 								// Skips the model entry with id 1 and reads every real
 								// individual entry.
-								xpath = "/Jours/Jour[@id='" + num + "']/Heures/Heure[@id='" + j + "']/Individuels/Individuel[@id!='1']";
+								xpath = "/Jours/Jour[@id='" + jourSemaine + "']/Heures/Heure[@id='" + j + "']/Individuels/Individuel[@id!='1']";
 								xPathNodeIterator = xPathNavigator.Select(xPathNavigator.Compile(xpath));
 								while (xPathNodeIterator.MoveNext()) {
 									XPathNavigator individuel = xPathNodeIterator.Current.Clone();
 									individuel.MoveToFirstChild();
-									num5 = Convert.ToInt32(individuel.Value);
+									joueurId = Convert.ToInt32(individuel.Value);
 									individuel.MoveToNext();
-									num6 = Convert.ToInt32(individuel.Value);
+									typeIndividuel = Convert.ToInt32(individuel.Value);
 									individuel.MoveToNext();
-									num7 = Convert.ToInt32(individuel.Value);
+									intensite = Convert.ToInt32(individuel.Value);
 									IDbCommand cmd4 = new SqlCeCommand(string.Concat(new object[]
 									{
 										"INSERT INTO DYN_equipe_session (session_id, joueur_id, type, intensite, date_annee, date_mois, date_jour, heure) VALUES(",
-										num8,
+										sessionId,
 										", ",
-										num5,
+										joueurId,
 										", ",
-										num6,
+										typeIndividuel,
 										", ",
-										num7,
+										intensite,
 										", ",
 										ListeDatetime[i].Year,
 										", ",
