@@ -416,9 +416,9 @@ namespace BPM2014 {
 						// System entries are stored 1-based: combo index 0 is saved as autre = 1.
 						int nbr = comboBox3.SelectedIndex + 1;
 						IDbCommand cmd2 = new SqlCeCommand("SELECT COUNT(*) AS Nbr FROM DYN_equipe_train WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + Toge + "AND quand_jour=" + Datet.Day + " AND quand_mois=" + Datet.Month + " AND quand_annee=" + Datet.Year, sqlConnection1);
-						int num = Convert.ToInt32(cmd2.ExecuteScalar());
+						int nbSeances = Convert.ToInt32(cmd2.ExecuteScalar());
 						cmd2.Dispose();
-						if (num > 0) {
+						if (nbSeances > 0) {
 							IDbCommand cmd3 = new SqlCeCommand("UPDATE DYN_equipe_train SET type=" + comboBox2.SelectedIndex + ",autre2=0, autre=" + nbr + " WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + Toge + "AND quand_jour=" + Datet.Day + " AND quand_mois=" + Datet.Month + " AND quand_annee=" + Datet.Year, sqlConnection1);
 							cmd3.ExecuteNonQuery();
 							cmd3.Dispose();
@@ -502,13 +502,13 @@ namespace BPM2014 {
 						for (int k = 0; k < l.Count; k++) {
 
                             IDbCommand cmd2 = new SqlCeCommand("SELECT COUNT(*) AS Nbr FROM DYN_equipe_session WHERE joueur_id=" + l[k].EtatCivil.IdJoueur + " AND heure=" + Toge + "AND date_jour=" + Datet.Day + " AND date_mois=" + Datet.Month + " AND date_annee=" + Datet.Year + "", sqlConnection1);
-							int num = Convert.ToInt32(cmd2.ExecuteScalar());
+							int nbSeances = Convert.ToInt32(cmd2.ExecuteScalar());
 							cmd2.Dispose();
 							int itype = -1;
 							int iintensite = -1;
 							IDbCommand cmd0;
 							IDbCommand cmd;
-							if (num > 0) {
+							if (nbSeances > 0) {
 								cmd0 = new SqlCeCommand("SELECT type FROM DYN_equipe_session WHERE joueur_id=" + l[k].EtatCivil.IdJoueur + " AND heure=" + Toge + "AND date_jour=" + Datet.Day + " AND date_mois=" + Datet.Month + " AND date_annee=" + Datet.Year + "", sqlConnection1);
 								cmd = new SqlCeCommand("SELECT intensite FROM DYN_equipe_session WHERE joueur_id=" + l[k].EtatCivil.IdJoueur + " AND heure=" + Toge + "AND date_jour=" + Datet.Day + " AND date_mois=" + Datet.Month + " AND date_annee=" + Datet.Year + "", sqlConnection1);
 								itype = Convert.ToInt32(cmd0.ExecuteScalar());
@@ -648,9 +648,9 @@ namespace BPM2014 {
 					} else if (comboBox2.SelectedIndex == 3) {
 						int nbr = comboBox3.SelectedIndex + 1;
                         IDbCommand cmd3c = new SqlCeCommand("SELECT COUNT(*) AS Nbr FROM DYN_equipe_train WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + Toge + "AND quand_jour=" + Datet.Day + " AND quand_mois=" + Datet.Month + " AND quand_annee=" + Datet.Year, sqlConnection1);
-						int num = Convert.ToInt32(cmd3c.ExecuteScalar());
+						int nbSeances = Convert.ToInt32(cmd3c.ExecuteScalar());
 						cmd3c.Dispose();
-						if (num > 0) {
+						if (nbSeances > 0) {
 							IDbCommand cmd3u1 = new SqlCeCommand(string.Concat(new object[]
 							{
 								"UPDATE DYN_equipe_train SET type=",
@@ -699,9 +699,9 @@ namespace BPM2014 {
 						// back with Carac[autre].
 						int nbr = comboBox3.SelectedIndex;
                         IDbCommand cmd1c = new SqlCeCommand("SELECT COUNT(*) AS Nbr FROM DYN_equipe_train WHERE equipe_id=" + Memoire.Partie.Partie_Memoire.Equipe_id + " AND heure=" + Toge + "AND quand_jour=" + Datet.Day + " AND quand_mois=" + Datet.Month + " AND quand_annee=" + Datet.Year, sqlConnection1);
-						int num = Convert.ToInt32(cmd1c.ExecuteScalar());
+						int nbSeances = Convert.ToInt32(cmd1c.ExecuteScalar());
 						cmd1c.Dispose();
-						if (num > 0) {
+						if (nbSeances > 0) {
 							IDbCommand cmd1u1 = new SqlCeCommand(string.Concat(new object[]
 							{
 								"UPDATE DYN_equipe_train SET type=2,autre2=",
