@@ -167,7 +167,7 @@ namespace BPM2014 {
                     // Retard is static and accumulates across the loop. Each skipped day shifts
                     // every later entry, so the seven entries are always consecutive non-skipped
                     // days.
-                    DateTime d3 = d1.AddDays((double)(Retard + i));
+                    DateTime d3 = d1.AddDays(Retard + i);
 
                     // Days strictly after 1 June and before the season start minus 45 days are
                     // skipped as off-season. Example with the fallback d2 = 10 August: starting 30
@@ -936,7 +936,7 @@ namespace BPM2014 {
 						ListeJour[index - 1].Children.Add(textBlock3);
 						ListeJour[index - 1].Children.Add(textBlock4);
 						while (textBlock4.Width > 66 && 9 - reductionPolice > 0) {
-							textBlock4.FontSize = (double)(9 - reductionPolice);
+							textBlock4.FontSize = 9 - reductionPolice;
 							reductionPolice++;
 						}
 					}
