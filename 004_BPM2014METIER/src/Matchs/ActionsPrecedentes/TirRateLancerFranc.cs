@@ -65,25 +65,25 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
             try
             {
                 // This is an IdJoueur, not a rank; 0 means the search failed.
-                int num = this.RechercherLeJoueurQuiPrendLeRebond();
-                int num2 = 0;
+                int idJoueurQuiPrendLeRebond = this.RechercherLeJoueurQuiPrendLeRebond();
+                int equipeQuiAttrapeLaBalle = 0;
                 // The player is looked for only among the first five of team 1; if the id is not
-                // found, num2 stays 0, which also covers a failed search.
-                for (int i = 0; (i < 5) && (num2 == 0); i++)
+                // found, equipeQuiAttrapeLaBalle stays 0, which also covers a failed search.
+                for (int i = 0; (i < 5) && (equipeQuiAttrapeLaBalle == 0); i++)
                 {
-                    if (base.Parent.Equipes[1].Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur == num)
+                    if (base.Parent.Equipes[1].Joueurs[i].ObjetJoueur.EtatCivil.IdJoueur == idJoueurQuiPrendLeRebond)
                     {
-                        num2 = 1;
+                        equipeQuiAttrapeLaBalle = 1;
                     }
                 }
                 // A rebounder from the team not holding the ball makes it a defensive rebound and
                 // flips possession; otherwise the shooting side keeps it.
-                if (base.Parent.GetRangEquipeQuiALaBalle() != num2)
+                if (base.Parent.GetRangEquipeQuiALaBalle() != equipeQuiAttrapeLaBalle)
                 {
                     result = new RebondDefensif(base.Parent)
                     {
-                        JoueurQuiPrendLeRebond = base.Parent.Equipes[num2].RechercherRangJoueurAPartirDeLId(num) + 1,
-                        RangEquipeDuJoueurQuiPrendLeRebond = num2
+                        JoueurQuiPrendLeRebond = base.Parent.Equipes[equipeQuiAttrapeLaBalle].RechercherRangJoueurAPartirDeLId(idJoueurQuiPrendLeRebond) + 1,
+                        RangEquipeDuJoueurQuiPrendLeRebond = equipeQuiAttrapeLaBalle
                     };
                     base.Parent.Score.InverserPossession();
                 }
@@ -91,8 +91,8 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
                 {
                     result = new RebondOffensif(base.Parent)
                     {
-                        JoueurQuiPrendLeRebond = base.Parent.Equipes[num2].RechercherRangJoueurAPartirDeLId(num) + 1,
-                        RangEquipeDuJoueurQuiPrendLeRebond = num2
+                        JoueurQuiPrendLeRebond = base.Parent.Equipes[equipeQuiAttrapeLaBalle].RechercherRangJoueurAPartirDeLId(idJoueurQuiPrendLeRebond) + 1,
+                        RangEquipeDuJoueurQuiPrendLeRebond = equipeQuiAttrapeLaBalle
                     };
                 }
             }
@@ -109,7 +109,7 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
         /// <returns></returns>
         private int RechercherLeJoueurQuiPrendLeRebond()
         {
-            int num3 = 0; //attention c'est le idjoueur, pas le rang, c'est different
+            int idJoueurQuiPrendLeRebond = 0; //attention c'est le idjoueur, pas le rang, c'est different
             try
             {
                 Position positionCible = Cible.GetPositionCible(base.Parent.IsDroite());
@@ -192,18 +192,18 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
                 int meilleurJoueurPourLeRebond = ChercherLaMeilleureNotePourLeRebond(tab);
                 if (meilleurJoueurPourLeRebond < 5)
                 {
-                    num3 = base.Parent.Equipes[equipeAutre].Joueurs[meilleurJoueurPourLeRebond].ObjetJoueur.EtatCivil.IdJoueur;
+                    idJoueurQuiPrendLeRebond = base.Parent.Equipes[equipeAutre].Joueurs[meilleurJoueurPourLeRebond].ObjetJoueur.EtatCivil.IdJoueur;
                 }
                 else
                 {
-                    num3 = base.Parent.Equipes[rangEquipeQuiALaBalle].Joueurs[meilleurJoueurPourLeRebond - 5].ObjetJoueur.EtatCivil.IdJoueur;
+                    idJoueurQuiPrendLeRebond = base.Parent.Equipes[rangEquipeQuiALaBalle].Joueurs[meilleurJoueurPourLeRebond - 5].ObjetJoueur.EtatCivil.IdJoueur;
                 }
             }
             catch (Exception exception)
             {
                 Transverse.Helper.Monitoring.Exception(exception, ((this.GetType() + " > ") + MethodBase.GetCurrentMethod()));
             }
-            return num3;
+            return idJoueurQuiPrendLeRebond;
         }
 
         /// <summary>
