@@ -891,19 +891,19 @@ namespace BPM2014_METIER.Matchs.Joue
                 int i_equipe = GetRangEquipeQuiALaBalle();
                 for (int i = 0; i < 5 && Equipes[i_equipe].Joueurs[i] != null; i++)
                 {
-                    ObjectifARealiser obj = Equipes[i_equipe].Joueurs[i].GetObjectifARealiserEnCours();
+                    ObjectifARealiser objectif = Equipes[i_equipe].Joueurs[i].GetObjectifARealiserEnCours();
 
-                    if (obj != null
-                        && obj.ElementDESystemeAAccomplir.DoitPossederLaBalle && 
-                        obj.ElementDESystemeAAccomplir.NombreIterations == 0 &&
-                        obj.ElementDESystemeAAccomplir.UnCommentaireEstIlPossible)
+                    if (objectif != null
+                        && objectif.ElementDESystemeAAccomplir.DoitPossederLaBalle && 
+                        objectif.ElementDESystemeAAccomplir.NombreIterations == 0 &&
+                        objectif.ElementDESystemeAAccomplir.UnCommentaireEstIlPossible)
                     {
                         _score.AjouterUnCommentaire(
                        new Commentaire
                        {
                            EnCoursBalleDebut = this.BallonDuMatch.GetEnCours(),
                            EquipeConcerneeParLeCommentaire = i_equipe,
-                           TexteDuCommentaire = obj.ElementDESystemeAAccomplir.GetCommentaire(new ReqCommentaire
+                           TexteDuCommentaire = objectif.ElementDESystemeAAccomplir.GetCommentaire(new ReqCommentaire
                                {
                                    JoueurConcerne = Equipes[i_equipe].Joueurs[i],
                                    Parent = this,
@@ -1008,10 +1008,10 @@ namespace BPM2014_METIER.Matchs.Joue
 
                 for (int i = 0; i < 5 && joueur == -1; i++)
                 {
-                    ObjectifARealiser obj = null;
-                    if ((obj = Equipes[rang_equipe].Joueurs[i].GetObjectifARealiserEnCours()) != null)
+                    ObjectifARealiser objectif = null;
+                    if ((objectif = Equipes[rang_equipe].Joueurs[i].GetObjectifARealiserEnCours()) != null)
                     {
-                        if (obj.ElementDESystemeAAccomplir is Passe || obj.ElementDESystemeAAccomplir.DoitPossederLaBalle)
+                        if (objectif.ElementDESystemeAAccomplir is Passe || objectif.ElementDESystemeAAccomplir.DoitPossederLaBalle)
                         {
                             joueur = i;
                         }
@@ -1689,8 +1689,8 @@ namespace BPM2014_METIER.Matchs.Joue
                 {
                     for (int j = 0; j < _systemeAMettreEnPlace.ListeSequencesSysteme.ObjectifsJoueurs[i].Count; j++)
                     {
-                        ObjectifARealiser obj = (_systemeAMettreEnPlace.ListeSequencesSysteme.ObjectifsJoueurs[i][j]);
-                        Equipes[rang_equip].Joueurs[i - 1].AjouterObjectifARealiser(InverserLesCoordonnees(obj));
+                        ObjectifARealiser objectif = (_systemeAMettreEnPlace.ListeSequencesSysteme.ObjectifsJoueurs[i][j]);
+                        Equipes[rang_equip].Joueurs[i - 1].AjouterObjectifARealiser(InverserLesCoordonnees(objectif));
                     }
                 }
             }
