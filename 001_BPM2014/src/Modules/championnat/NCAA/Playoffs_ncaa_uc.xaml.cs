@@ -147,20 +147,18 @@ namespace BPM2014.Modules.championnat.NCAA
                             // as stored for match 1 fix which team is on top.
                             if ((int)dr["match"] == 1)// match1 <=> afficher les équipes
                             {
-                                string text1 = eq1.NomCourtEquipe;
                                 equipes_quart[idx_quart].Inlines.Clear();
                                 equipes_quart[idx_quart].Tag = eq1.IdEquipe;
                                 string[] varProp = { "abcdef" };
-                                string[] varVal = { text1 };
+                                string[] varVal = { eq1.NomCourtEquipe };
 
                                 equipes_quart[idx_quart].Inlines.Add(Utils.GetXamlHyperlink("abcdef", varProp, varVal, new RoutedEventHandler[] { _cl._clicequipeRouted }, new int[] { eq1.IdEquipe }));
                                 idx_quart++;
 
-                                text1 = eq2.NomCourtEquipe;
                                 equipes_quart[idx_quart].Inlines.Clear();
                                 equipes_quart[idx_quart].Tag = eq2.IdEquipe;
                                 varProp = new string[] { "abcdef" };
-                                varVal = new string[] { text1 };
+                                varVal = new string[] { eq2.NomCourtEquipe };
 
                                 equipes_quart[idx_quart].Inlines.Add(Utils.GetXamlHyperlink("abcdef", varProp, varVal, new RoutedEventHandler[] { _cl._clicequipeRouted }, new int[] { eq2.IdEquipe }));
                                 idx_quart++;
@@ -226,20 +224,18 @@ namespace BPM2014.Modules.championnat.NCAA
 
                             if ((int)dr["match"] == 1)// match1 <=> afficher les équipes
                             {
-                                string text1 = eq1.NomCourtEquipe;
                                 equipes_demie[idx_demie].Inlines.Clear();
                                 equipes_demie[idx_demie].Tag = eq1.IdEquipe;
                                 string[] varProp = { "abcdef" };
-                                string[] varVal = { text1 };
+                                string[] varVal = { eq1.NomCourtEquipe };
 
                                 equipes_demie[idx_demie].Inlines.Add(Utils.GetXamlHyperlink("abcdef", varProp, varVal, new RoutedEventHandler[] { _cl._clicequipeRouted }, new int[] { eq1.IdEquipe }));
                                 idx_demie++;
 
-                                text1 = eq2.NomCourtEquipe;
                                 equipes_demie[idx_demie].Inlines.Clear();
                                 equipes_demie[idx_demie].Tag = eq2.IdEquipe;
                                 varProp = new string[] { "abcdef" };
-                                varVal = new string[] { text1 };
+                                varVal = new string[] { eq2.NomCourtEquipe };
 
                                 equipes_demie[idx_demie].Inlines.Add(Utils.GetXamlHyperlink("abcdef", varProp, varVal, new RoutedEventHandler[] { _cl._clicequipeRouted }, new int[] { eq2.IdEquipe }));
                                 idx_demie++;
@@ -322,23 +318,21 @@ namespace BPM2014.Modules.championnat.NCAA
                                 {
                                     image_away.Visibility = Utils.GetVisibilityFromBool(false);
                                 }
-                                string text1 = eq1.NomCourtEquipe;
 
 
                                 equipes_finale[idx_finale].Inlines.Clear();
                                 equipes_finale[idx_finale].Tag = eq1.IdEquipe;
                                 string[] varProp = { "abcdef" };
-                                string[] varVal = { text1 };
+                                string[] varVal = { eq1.NomCourtEquipe };
 
                                 equipes_finale[idx_finale].Inlines.Add(Utils.GetXamlHyperlink("abcdef", varProp, varVal, new RoutedEventHandler[] { _cl._clicequipeRouted }, new int[] { eq1.IdEquipe }));
                                 idx_finale++;
 
-                                text1 = eq2.NomCourtEquipe;
 
                                 equipes_finale[idx_finale].Inlines.Clear();
                                 equipes_finale[idx_finale].Tag = eq2.IdEquipe;
                                 varProp = new string[] { "abcdef" };
-                                varVal = new string[] { text1 };
+                                varVal = new string[] { eq2.NomCourtEquipe };
                                 equipes_finale[idx_finale].Inlines.Add(Utils.GetXamlHyperlink("abcdef", varProp, varVal, new RoutedEventHandler[] { _cl._clicequipeRouted }, new int[] { eq2.IdEquipe }));
                                 idx_finale++;
 
