@@ -500,31 +500,27 @@ namespace BPM2014
                             }
                             else
                             {
-                                int obj = NombreEquipe - RelegueNb - 2;
                                 _objectif.Initial_championnat = LastPosition;
-                                _objectif.Obj_championnat = obj;
+                                _objectif.Obj_championnat = NombreEquipe - RelegueNb - 2;
                             }
                             break;
 
                         case 4:
                             if (PromuNb > 0)
                             {
-                                int obj2 = NombreEquipe - RelegueNb - 2;
                                 _objectif.Initial_championnat = LastPosition;
-                                _objectif.Obj_championnat = obj2;
+                                _objectif.Obj_championnat = NombreEquipe - RelegueNb - 2;
                             }
                             else
                             {
-                                int obj2 = NombreEquipe - RelegueNb;
                                 _objectif.Initial_championnat = LastPosition;
-                                _objectif.Obj_championnat = obj2;
+                                _objectif.Obj_championnat = NombreEquipe - RelegueNb;
                             }
                             break;
 
                         case 5:
-                            int obj3 = NombreEquipe - RelegueNb;
                             _objectif.Initial_championnat = LastPosition;
-                            _objectif.Obj_championnat = obj3;
+                            _objectif.Obj_championnat = NombreEquipe - RelegueNb;
                             break;
                     }
 
