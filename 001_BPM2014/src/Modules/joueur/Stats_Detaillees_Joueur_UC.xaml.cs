@@ -229,16 +229,16 @@ namespace BPM2014.Modules.joueur
                 // Tags start at -1, so item i gets tag i - 1. The order of noms must therefore
                 // match the cases -1 to 9 in remplirGraphiqueTousLesMatchs: -1 is the average pie,
                 // 0 evaluation, 1 points, and so on up to 9 for minutes.
-                int num = -1;
+                int tag = -1;
                 for (int i = 0; i < noms.Length; i++)
                 {
                     MenuItem mitem = new MenuItem();
                     mitem.Header = noms[i];
                     mitem.Style = (Style)frmSaisiesBoutons._This.FindResource("MenuItemStyle");
-                    mitem.Tag = num;
+                    mitem.Tag = tag;
                     mitem.Click += new RoutedEventHandler(mi_TousLesMatchs_Click);
                     contexte_liste_donnees.Items.Add(mitem);
-                    num++;
+                    tag++;
                 }
             }
             catch (Exception ex)
