@@ -247,8 +247,8 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
             {
                 // The tick count of the flight is used as the number of ticks everyone holds
                 // still, so the players wait while the ball travels.
-                int num = this.CalculerTrajectoireTirs(base.Parent.BallonDuMatch, base.Parent.IsDroite());
-                Position.RemettreToutLeMondeALaMemePosition(num, false, base.Parent);
+                int trajectoire = this.CalculerTrajectoireTirs(base.Parent.BallonDuMatch, base.Parent.IsDroite());
+                Position.RemettreToutLeMondeALaMemePosition(trajectoire, false, base.Parent);
                 // Statistics are added once per throw, even for throws that are not the last of
                 // the series.
                 this.AjouterLesStatistiques();

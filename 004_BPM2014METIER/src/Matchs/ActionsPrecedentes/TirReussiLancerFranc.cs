@@ -62,8 +62,8 @@ namespace BPM2014_METIER.Matchs.ActionsPrecedentes
         {
             try
             {
-                int num = this.CalculerTrajectoireTirs(base.Parent.BallonDuMatch, base.Parent.IsDroite());
-                Position.RemettreToutLeMondeALaMemePosition(num, false, base.Parent);
+                int trajectoire = this.CalculerTrajectoireTirs(base.Parent.BallonDuMatch, base.Parent.IsDroite());
+                Position.RemettreToutLeMondeALaMemePosition(trajectoire, false, base.Parent);
                 this.AjouterLesStatistiques();
             }
             catch (Exception exception)
