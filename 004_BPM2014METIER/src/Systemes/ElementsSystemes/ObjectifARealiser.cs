@@ -70,11 +70,11 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
         /// </summary>
         public static ObjectifARealiser GetCopyObjectif(ObjectifARealiser objectif)
         {
-            ObjectifARealiser obj = (ObjectifARealiser)objectif.Clone();
-            obj.PositionAAtteindre = new Position(obj.PositionAAtteindre);
-            obj.ElementDESystemeAAccomplir = obj.ElementDESystemeAAccomplir.Clone();
+            ObjectifARealiser copie = (ObjectifARealiser)objectif.Clone();
+            copie.PositionAAtteindre = new Position(copie.PositionAAtteindre);
+            copie.ElementDESystemeAAccomplir = copie.ElementDESystemeAAccomplir.Clone();
 
-            return obj;
+            return copie;
         }
 
         #region ICloneable Members

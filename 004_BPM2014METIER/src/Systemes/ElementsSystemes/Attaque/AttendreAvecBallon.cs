@@ -223,7 +223,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         }
                         ;
 
-                        ObjectifARealiser obj = new ObjectifARealiser
+                        ObjectifARealiser objectif = new ObjectifARealiser
                         {
                             ElementDESystemeAAccomplir = tir,
                             EstAtteint = false,
@@ -231,7 +231,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         }
                         ;
 
-                        req.JoueurConcerne.AjouterObjectifARealiser(obj);
+                        req.JoueurConcerne.AjouterObjectifARealiser(objectif);
                         rep1 = true;
                     }
                 }

@@ -326,7 +326,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         }
                         ;
 
-                        ObjectifARealiser obj = new ObjectifARealiser
+                        ObjectifARealiser objectif = new ObjectifARealiser
                         {
                             ElementDESystemeAAccomplir = tir,
                             EstAtteint = false,
@@ -334,7 +334,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes.Attaque
                         }
                         ;
 
-                        req.JoueurConcerne.AjouterObjectifARealiser(obj);
+                        req.JoueurConcerne.AjouterObjectifARealiser(objectif);
                         rep1 = true;
                     }
                 }
