@@ -333,14 +333,14 @@ namespace BPM2014
         {
             // Purchase prices are fixed figures, not stored in salle. Setting them fires the price
             // check, which accepts them since they are above zero.
-            textBox_PrixBallon.Text = (5.0m).ToString();
-            textBox_PrixCasquette.Text = (4.0m).ToString();
-            textBox_PrixEcharpe.Text = (4.0m).ToString();
-            textBox_PrixMaillot.Text = (8.0m).ToString();
-            textBox_PrixSandwichs.Text = (1.0m).ToString();
-            textBox_PrixFrites.Text = (0.5m).ToString();
-            textBox_PrixBiere.Text = (0.6m).ToString();
-            textBox_PrixSoda.Text = (0.1m).ToString();
+            textBox_PrixBallon.Text = Salles_CONSTANTES.prixBallon.ToString();
+            textBox_PrixCasquette.Text = Salles_CONSTANTES.prixCasquette.ToString();
+            textBox_PrixEcharpe.Text = Salles_CONSTANTES.prixEcharpe.ToString();
+            textBox_PrixMaillot.Text = Salles_CONSTANTES.prixMaillot.ToString();
+            textBox_PrixSandwichs.Text = Salles_CONSTANTES.prixSandwich.ToString();
+            textBox_PrixFrites.Text = Salles_CONSTANTES.prixFrites.ToString();
+            textBox_PrixBiere.Text = Salles_CONSTANTES.prixBiere.ToString();
+            textBox_PrixSoda.Text = Salles_CONSTANTES.prixSoda.ToString();
 
             numericUpDown_Buvettes.Text = salle.getNbBuvettes().ToString();
             numericUpDown_Boutiques.Text = salle.getNbBoutiques().ToString();
@@ -1411,7 +1411,7 @@ namespace BPM2014
             if (salle.getNbEcran() < int.Parse(numericUpDown_Ecran.Text))
             {
                 // Each added screen costs 100000. Example: going from 2 screens to 3 gives 100000.
-                prixTravaux += Convert.ToInt32((int.Parse(numericUpDown_Ecran.Text) - salle.getNbEcran()) * 100000);
+                prixTravaux += (int.Parse(numericUpDown_Ecran.Text) - salle.getNbEcran()) * Salles_CONSTANTES.prixEcran;
             }
 
             int indice1 = 0, indice2 = 0;
