@@ -136,7 +136,7 @@ namespace BPM2014
                 // monthly wage bill, divided back to a month. Example: Masse 1 200 000 and Saly 80
                 // 000 give (1 200 000 - 960 000) / 12 = 20 000. The subtraction is done in long
                 // before the division, so the result is a whole-month figure.
-                this.ms_restante = Convert.ToDouble((Masse - (12 * Saly)) / 12d);
+                this.ms_restante = (Masse - (12 * Saly)) / 12d;
 
                 // When the player already belongs to the manager's team, his current wage is added
                 // back to the room, since renewing replaces that wage rather than adding to it.
@@ -717,7 +717,7 @@ namespace BPM2014
                 // still uses the reduced amount.
                 if (ms_restante - j_s2 < 0)
                 {
-                    j_s2 = Convert.ToInt32(Math.Round(Convert.ToDouble(ms_restante), 0));
+                    j_s2 = Convert.ToInt32(Math.Round(ms_restante, 0));
                     if (j_s2 >= 800)
                     {
                         this.textBox_salaire.Text = Convert.ToString(Convert.ToInt32(Calculs.Devise(j_s2, 0)));

@@ -677,8 +677,8 @@ namespace BPM2014
                     {
                         // Averages are rounded to one decimal. Example: 1234 points over 14 games
                         // gives 88.14..., shown as 88.1. With no counted game both stay at 0.
-                        att = Math.Round(Convert.ToDouble(pour / (double)joue_match), 1);
-                        def_o = Math.Round(Convert.ToDouble(contre / (double)joue_match), 1);
+                        att = Math.Round(pour / (double)joue_match, 1);
+                        def_o = Math.Round(contre / (double)joue_match, 1);
 
                     }
 

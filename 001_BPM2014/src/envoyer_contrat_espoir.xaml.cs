@@ -147,7 +147,7 @@ namespace BPM2014
                 // Payroll is compared per month. The yearly payroll budget minus twelve times Saly
                 // leaves the yearly room, which is then divided by 12. Example: Masse 1,200,000
                 // and Saly 80,000 give (1,200,000 - 960,000) / 12 = 20,000 per month.
-                ms_restante = Convert.ToDouble((Masse - 12 * Saly) / 12.0);
+                ms_restante = (Masse - 12 * Saly) / 12.0;
                 // A prospect already on this team gives back the salary he currently earns,
                 // because the new offer replaces it rather than adding to it.
                 if (_joueur.EtatCivil.IdEquipe == Partie_Memoire.Equipe_id)
@@ -445,7 +445,7 @@ namespace BPM2014
                 // handler, and the second pass finds no overflow.
                 if ((ms_restante - test_stringtoint) < 0)
                 {
-                    test_stringtoint = Convert.ToInt32(Math.Round(Convert.ToDouble(ms_restante)));
+                    test_stringtoint = Convert.ToInt32(Math.Round(ms_restante));
 
                     if (test_stringtoint >= 1001)
                     {
