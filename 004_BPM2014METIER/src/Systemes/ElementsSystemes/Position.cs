@@ -68,7 +68,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
                     {
                         // The slope is only computed when the X values differ. A vertical move
                         // keeps slope 0 and is handled by the vertical branch below.
-                        pente = (((double)_positionAAtteindre.Y - (double)retour.Y) / ((double)_positionAAtteindre.X - (double)retour.X));
+                        pente = ((_positionAAtteindre.Y - retour.Y) / (_positionAAtteindre.X - retour.X));
                     }
 
                     double b = _positionAAtteindre.Y - (pente * _positionAAtteindre.X);
@@ -164,7 +164,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
                             // rotated point.
                             if (newpos.X != retour.X)
                             {
-                                pente = (((double)newpos.Y - (double)retour.Y) / ((double)newpos.X - (double)retour.X));
+                                pente = ((newpos.Y - retour.Y) / (newpos.X - retour.X));
                             }
 
                             b = newpos.Y - (pente * newpos.X);
@@ -284,7 +284,7 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
         /// </summary>
         public static Position DecalerPositionSelonNorme(Position _posInitiale, Position _posFinale, double normeAEnlever, bool droite)
         {
-            Position posFinal = new Position((double)_posFinale.X, (double)_posFinale.Y);
+            Position posFinal = new Position(_posFinale.X, _posFinale.Y);
 
             try
             {
@@ -311,12 +311,12 @@ namespace BPM2014_METIER.Systemes.ElementsSystemes
                     // Axis-aligned segments are handled apart, which keeps a zero diffX out of the
                     // angle division.
                     x = Convert.ToInt32(Math.Round(_posFinale.X - ecartX * normeAEnlever, 0));
-                    y = (double)_posFinale.Y;
+                    y = _posFinale.Y;
                 }
                 else if (diffX == 0)
                 {
                     y = Convert.ToInt32(Math.Round(_posFinale.Y - ecartY * normeAEnlever, 0));
-                    x = (double)_posFinale.X;
+                    x = _posFinale.X;
                 }
                 else
                 {
