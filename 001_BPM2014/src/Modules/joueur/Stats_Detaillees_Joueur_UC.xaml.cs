@@ -541,7 +541,7 @@ namespace BPM2014.Modules.joueur
                     // Win and loss averages are rounded to one decimal here, while the season
                     // averages above keep two. Minutes are converted from the stored unit only at
                     // this point, after the division.
-                    minM = Math.Round((double)minM / 60000, 1);
+                    minM = Math.Round(minM / 60000, 1);
 
                     textblock_stats_vic.Text = pointsM.ToString() + " " +Langue.GetStringFromResources("CARRIERE_3") +", ";
                     textblock_stats_vic.Text += pdM.ToString() + " " + Langue.GetStringFromResources("CARRIERE_9") + ", ";
@@ -578,7 +578,7 @@ namespace BPM2014.Modules.joueur
                     balMD = Math.Round(balMD, 1);
                     // Same conversion as for wins: divide by the match count first, then turn the
                     // stored unit into minutes, rounded to one decimal.
-                    minMD = Math.Round((double)minMD / 60000, 1);
+                    minMD = Math.Round(minMD / 60000, 1);
                     
                     textblock_stats_def.Text = pointsMD.ToString() + " " + Langue.GetStringFromResources("CARRIERE_3") + ", ";
                     textblock_stats_def.Text += pdMD.ToString() + " " + Langue.GetStringFromResources("CARRIERE_9") + ", ";
@@ -602,7 +602,7 @@ namespace BPM2014.Modules.joueur
                 textblock_reb_off.Text = _reb_off.ToString() + " " + Langue.GetStringFromResources("LISTE_GRAPH_ROFF");
                 // _minutes is still the per-match average in the stored unit. Dividing by 60000
                 // gives minutes, so an average of 1 530 000 shows as 25.5.
-                double _minF = Math.Round((double)_minutes / 60000, 1);
+                double _minF = Math.Round(_minutes / 60000, 1);
                 textblock_ctr.Text = _contres.ToString() + " " + Langue.GetStringFromResources("CARRIERE_10");
                 textblock_bp.Text =_balles_perdues.ToString() + " " + Langue.GetStringFromResources("CARRIERE_11");
                 textblock_int.Text =_interception.ToString() + " " + Langue.GetStringFromResources("CARRIERE_8");
