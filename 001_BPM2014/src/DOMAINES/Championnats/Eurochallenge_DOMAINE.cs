@@ -1395,8 +1395,8 @@ namespace BPM2014.DOMAINES.Championnats
                 for (; tour <= tour2; tour++)
                 {
                     int nb_parties = 5;
-                    // (int)(5 / 2.0) = 2, which is the number of wins that take a best-of-three.
-                    int moitie = (int)((double)(nb_parties) / (double)2);
+                    // 5 / 2 = 2, which is the number of wins that take a best-of-three.
+                    int moitie = nb_parties / 2;
 
                     IDbCommand Comm1 = new SqlCeCommand("SELECT DYN_calendrier.equipe_home, DYN_calendrier.equipe_away,DYN_eurochallenge_playoffs.id_match," +
                                                         "DYN_resultat.home_score, DYN_resultat.away_score " +
