@@ -1981,10 +1981,10 @@ namespace BPM2014
 
                     List<Tuple<string, double>> ress = new List<Tuple<string, double>>();
 
-                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_COLLECTIVITE"), (double)Convert.ToInt64(readerb["sponsoring_collectivite"])));
-                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_SUBVENTION"), (double)Convert.ToInt64(readerb["subventions"])));
-                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_SPONSORING"), (double)Convert.ToInt64(readerb["sponsoring"])));
-                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_DROIT"), (double)Convert.ToInt64(readerb["droits_tv"])));
+                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_COLLECTIVITE"), sponsorcoll));
+                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_SUBVENTION"), subvention));
+                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_SPONSORING"), sponsors));
+                    ress.Add(new Tuple<string, double>(Langue.GetStringFromResources("FINANCE_DROIT"), droits));
 
                     PieChartCustom.PieChart_UC pie = new PieChartCustom.PieChart_UC(Langue.GetStringFromResources("FINANCE_REPARTITION"), Langue.GetStringFromResources("FINANCE_MONTANT"), ress, Calculs.DeviseStrAbrev());
                     // The old pie must be removed first, otherwise charts would stack in the same
