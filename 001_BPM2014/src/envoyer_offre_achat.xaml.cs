@@ -64,9 +64,9 @@ namespace BPM2014
 			_equipe = Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id,false);		
 			// Room left before any offer: budget minus payroll, e.g. 10,000,000 - 7,500,000 =
 			// 2,500,000.
-			long b = _equipe.Budget - _equipe.MasseSalariale;
-			this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(b, 0))) + " " + Calculs.DeviseStrAbrev();
-			if(b < 0)
+			long budgetRestant = _equipe.Budget - _equipe.MasseSalariale;
+			this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(budgetRestant, 0))) + " " + Calculs.DeviseStrAbrev();
+			if(budgetRestant < 0)
 			{
 				this.budget_restant.Foreground = Transverse.Helper.Utils.BrushFromColor(Colors.Red);
 			}
@@ -230,9 +230,9 @@ namespace BPM2014
 			{
 				// Non-numeric or empty text throws; the catch then resets the field.
 				int np = Convert.ToInt32(textBox_salaire.Text);
-				long b = _equipe.Budget - _equipe.MasseSalariale - Convert.ToInt64(Calculs.ConversionDeviseBack(np));
-				this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(b, 0))) + " " + Calculs.DeviseStrAbrev();
-				if(b < 0)
+				long budgetRestant = _equipe.Budget - _equipe.MasseSalariale - Convert.ToInt64(Calculs.ConversionDeviseBack(np));
+				this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(budgetRestant, 0))) + " " + Calculs.DeviseStrAbrev();
+				if(budgetRestant < 0)
 				{
 					this.budget_restant.Foreground = Transverse.Helper.Utils.BrushFromColor(Colors.Red);
 				}

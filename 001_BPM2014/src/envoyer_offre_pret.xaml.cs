@@ -48,9 +48,9 @@ namespace BPM2014
 			//Budget
 			_equipe = Equipes_SVC.RechercherEquipeParId(Partie_Memoire.Equipe_id,false);		
 			// Payroll left after taking on the player's current monthly wage over 12 months.
-			long b = _equipe.MasseSalariale - (Contrats_SVC.RechercherSalaireEnCoursJoueur(_joueur.EtatCivil.IdJoueur)*12);
-			this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(b, 0))) + " " + Calculs.DeviseStrAbrev();
-			if(b < 0)
+			long masseRestante = _equipe.MasseSalariale - (Contrats_SVC.RechercherSalaireEnCoursJoueur(_joueur.EtatCivil.IdJoueur)*12);
+			this.budget_restant.Text = Transverse.Helper.Utils.Pointf(System.Convert.ToInt64(Calculs.Devise(masseRestante, 0))) + " " + Calculs.DeviseStrAbrev();
+			if(masseRestante < 0)
 			{
 				this.budget_restant.Foreground = Transverse.Helper.Utils.BrushFromColor(Colors.Red);
 			}
