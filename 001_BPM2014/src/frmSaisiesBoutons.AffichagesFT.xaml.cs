@@ -675,7 +675,7 @@ namespace BPM2014
                 CalendrierMatch matchea = SVC.Calendrier_SVC.RechercherMatchFromId(Matchi);
                 if (matchea.date <= Memoire.Partie.Partie_Memoire.DateActuelle)
                 {
-                    if (matchea.competitionId == 47 || matchea.competitionId == 49 || matchea.competitionId == 50 || matchea.coupe == 1 || matchea.coupe == 2 || (matchea.type == 2 && matchea.competitionId == 0) || (matchea.coupe == 0 && SVC.Championnats.Championnats_SVC.IsChampionnatJouable(matchea.competitionId)))
+                    if (matchea.competitionId == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE || matchea.competitionId == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP || matchea.competitionId == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE || matchea.coupe == 1 || matchea.coupe == 2 || (matchea.type == 2 && matchea.competitionId == 0) || (matchea.coupe == 0 && SVC.Championnats.Championnats_SVC.IsChampionnatJouable(matchea.competitionId)))
                     {
                         ChangerFond("statistiques");
                         ActuelFonction = "";
@@ -712,7 +712,7 @@ namespace BPM2014
                 CalendrierMatch matchea = SVC.Calendrier_SVC.RechercherMatchFromId(Matchi);
                 if (matchea.date <= Memoire.Partie.Partie_Memoire.DateActuelle)
                 {
-                    if (matchea.competitionId == 47 || matchea.competitionId == 49 || matchea.competitionId == 50 || matchea.coupe == 1 || matchea.coupe == 2 || (matchea.type == 2 && matchea.competitionId == 0) || (matchea.coupe == 0 && SVC.Championnats.Championnats_SVC.IsChampionnatJouable(matchea.competitionId)))
+                    if (matchea.competitionId == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE || matchea.competitionId == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP || matchea.competitionId == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE || matchea.coupe == 1 || matchea.coupe == 2 || (matchea.type == 2 && matchea.competitionId == 0) || (matchea.coupe == 0 && SVC.Championnats.Championnats_SVC.IsChampionnatJouable(matchea.competitionId)))
                     {
                         ChangerFond("statistiques");
                         ActuelFonction = "";

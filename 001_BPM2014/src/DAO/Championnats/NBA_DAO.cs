@@ -63,7 +63,7 @@ namespace BPM2014.DAO.Championnats
                     // returned in ascending final position, so the index in the list is the rank
                     // minus one.
                     int annee = Calculs.GetAnneeDebut();
-                    var results = dbContext.DYN_classement_final.Where(classementEntity => classementEntity.id_champ == 44 && classementEntity.annee_debut_championnat == annee)
+                    var results = dbContext.DYN_classement_final.Where(classementEntity => classementEntity.id_champ == Championnats_CONSTANTES.ID_NBA && classementEntity.annee_debut_championnat == annee)
                                         .Select(node => new { node.id_equipe, node.position })
                                         .OrderBy(u => u.position);
 
@@ -325,7 +325,7 @@ namespace BPM2014.DAO.Championnats
                 // so nothing is changed.
                 IQueryable<DYN_draft_pick> requete = (from pick
                                                       in dbContext.DYN_draft_pick
-                                                      where pick.idt_initiale == idt_initiale && pick.tour == tour && pick.annee == annee && pick.id_championnat == 44
+                                                      where pick.idt_initiale == idt_initiale && pick.tour == tour && pick.annee == annee && pick.id_championnat == Championnats_CONSTANTES.ID_NBA
                                                       select pick);
                 // If several rows match, only the first one returned is updated.
                 DYN_draft_pick dp = requete.First();

@@ -636,7 +636,7 @@ namespace BPM2014.SVC.Joueurs
                 // Teams in championship 44 skip the quota checks; a full foreign quota also
                 // forbids USA players, who only have their own quota checked while foreign places
                 // remain.
-                if (equipe.ChampionnatId != 44)
+                if (equipe.ChampionnatId != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA)
                 {
                 if (equipe.nbEtrangers >= Championnats_SVC.RechercherEtrangerMaxFromIdc(equipe.ChampionnatId, 0))
                 {
@@ -980,7 +980,7 @@ namespace BPM2014.SVC.Joueurs
                 //On recherche l'autorisation d'avoir des étrangers
                 bool autorise_etrangers = true;
                 bool autorise_usa = true;
-                if (equipe.ChampionnatId != 44)
+                if (equipe.ChampionnatId != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA)
                 {
                 if (equipe.nbEtrangers >= Championnats_SVC.RechercherEtrangerMaxFromIdc(equipe.ChampionnatId, 0))
                 {

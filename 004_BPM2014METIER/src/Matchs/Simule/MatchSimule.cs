@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using BPM2014_METIER.Calendrier;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014_METIER.Matchs.Simule
 {
@@ -365,7 +366,7 @@ namespace BPM2014_METIER.Matchs.Simule
                 // This condition selects the lower-scoring ranges. The else branch, with
                 // competitionid 44 or a friendly between two teams whose ChampionnatId is 44, uses
                 // ranges above 80.
-                if (competitionid != 44 && (competitionid != 0 || this.Equipes[0].ObjetEquipe.ChampionnatId != 44 || this.Equipes[1].ObjetEquipe.ChampionnatId != 44))
+                if (competitionid != Championnats_CONSTANTES.ID_NBA && (competitionid != 0 || this.Equipes[0].ObjetEquipe.ChampionnatId != Championnats_CONSTANTES.ID_NBA || this.Equipes[1].ObjetEquipe.ChampionnatId != Championnats_CONSTANTES.ID_NBA))
                 {
                     if (typejeu == 0)
                     {
@@ -455,7 +456,7 @@ namespace BPM2014_METIER.Matchs.Simule
             int Scorefinal = 0;
             try
             {
-                if (competitionid != 44 && (competitionid != 0 || this.Equipes[0].ObjetEquipe.ChampionnatId != 44 || this.Equipes[1].ObjetEquipe.ChampionnatId != 44))
+                if (competitionid != Championnats_CONSTANTES.ID_NBA && (competitionid != 0 || this.Equipes[0].ObjetEquipe.ChampionnatId != Championnats_CONSTANTES.ID_NBA || this.Equipes[1].ObjetEquipe.ChampionnatId != Championnats_CONSTANTES.ID_NBA))
                 {
                     double ecart = this.Equipes[ranggagnant].Moyennej - this.Equipes[rangperdant].Moyennej;
                     // Worked example: a gap of 2 with a draw of 20 gives taille 1.4. Its ceiling
@@ -578,7 +579,7 @@ namespace BPM2014_METIER.Matchs.Simule
                 // The longer format is competitionid 44 when coupe is 0, or a friendly between two
                 // teams whose ChampionnatId is 44. It raises the starter base to 26 minutes and
                 // the cap to 48.
-                if (competitionid == 44 && coupe == 0 || competitionid == 0 && this.Equipes[0].ObjetEquipe.ChampionnatId == 44 && this.Equipes[1].ObjetEquipe.ChampionnatId == 44)
+                if (competitionid == Championnats_CONSTANTES.ID_NBA && coupe == 0 || competitionid == 0 && this.Equipes[0].ObjetEquipe.ChampionnatId == Championnats_CONSTANTES.ID_NBA && this.Equipes[1].ObjetEquipe.ChampionnatId == Championnats_CONSTANTES.ID_NBA)
                 {
                     dureetitu = 26;
                     minmin = 240;
@@ -1365,7 +1366,7 @@ namespace BPM2014_METIER.Matchs.Simule
                 // -10 to 11.
                 int minimum = tpts * 2 + alea + alea2 + alea3;
                 // The ChampionnatId 44 format adds 11 to 15 more misses.
-                if (competitionid == 44 || (competitionid == 0 && this.Equipes[0].ObjetEquipe.ChampionnatId == 44 && this.Equipes[1].ObjetEquipe.ChampionnatId == 44))
+                if (competitionid == Championnats_CONSTANTES.ID_NBA || (competitionid == 0 && this.Equipes[0].ObjetEquipe.ChampionnatId == Championnats_CONSTANTES.ID_NBA && this.Equipes[1].ObjetEquipe.ChampionnatId == Championnats_CONSTANTES.ID_NBA))
                 {
                     int alea178 = q.Next(11, 16);
                     minimum = minimum + alea178;
