@@ -12,6 +12,7 @@ using Transverse.Helper;
 using BPM2014.SVC;
 using WELVIVO;
 using System.Data.SqlServerCe;
+using CONSTANTES.Championnats;
 
 
 namespace BPM2014
@@ -20,7 +21,7 @@ namespace BPM2014
     {
         public calendrier_ligue _cl;
         
-        public int IDL = 44;
+        public int IDL = Championnats_CONSTANTES.ID_NBA;
         
         /// <summary>
         /// These are static, so every instance shares them. Each construction resets jour and

@@ -11,6 +11,7 @@ using Transverse.Helper;
 using WELVIVO;
 
 using BPM2014.Metier.Evenements;
+using CONSTANTES.Championnats;
 
 using System;
 
@@ -68,7 +69,7 @@ namespace BPM2014.DOMAINES.Championnats
 
         public static int OngletClassement = 0;
 
-        public const int id_eurochallenge = 50;
+        public const int id_eurochallenge = Championnats_CONSTANTES.ID_EUROCHALLENGE;
 
         /// <summary>
         /// Shared lock for the handlers that change later fixtures after a result.
@@ -1089,8 +1090,8 @@ namespace BPM2014.DOMAINES.Championnats
                 List<int> nombre_places = new List<int>();
 
                 BPM2014_METIER.Championnats.Championnat c_eurochallenge = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(id_eurochallenge);
-                BPM2014_METIER.Championnats.Championnat c_coupe = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(47);
-                BPM2014_METIER.Championnats.Championnat c_euroleague = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(49);
+                BPM2014_METIER.Championnats.Championnat c_coupe = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROLEAGUE);
+                BPM2014_METIER.Championnats.Championnat c_euroleague = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCUP);
 
                 if (c_eurochallenge != null)
                 {
