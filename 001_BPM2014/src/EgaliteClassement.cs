@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlServerCe;
 using Memoire.Partie;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -106,13 +107,13 @@ namespace BPM2014
                     // test2 still holds egalite from the previous step. When the two match, the
                     // current team did not extend the run, so the run ended at slot i-1 and has
                     // length egalite.
-                    if (test2 == egalite && IDL != 44 && egalite != 1)
+                    if (test2 == egalite && IDL != Championnats_CONSTANTES.ID_NBA && egalite != 1)
                     {
                         TrierSelonDifference(connev, i - 1, egalite);
 
                         egalite = 1; test1 = 0;
                     }
-                    else if (egalite == test2 && IDL == 44 && egalite != 1)
+                    else if (egalite == test2 && IDL == Championnats_CONSTANTES.ID_NBA && egalite != 1)
                     {
                         TrierSelonDivision(connev, i - 1, egalite); 
                         egalite = 1; test1 = 0;
@@ -134,12 +135,12 @@ namespace BPM2014
                 // broken here.
                 if (test1 > 0)
                 {
-                    if (IDL != 44)
+                    if (IDL != Championnats_CONSTANTES.ID_NBA)
                     {
                         TrierSelonDifference(connev, i - 1, egalite);
                         egalite = 1; test1 = 0;
                     }
-                    else if (IDL == 44)
+                    else if (IDL == Championnats_CONSTANTES.ID_NBA)
                     {
                         TrierSelonDivision(connev, i - 1, egalite);
                         egalite = 1; test1 = 0;
@@ -357,7 +358,7 @@ namespace BPM2014
                         test2++;
                     }
 
-                    if (test1 == testdebut && IDL == 44 && test1 != 1)
+                    if (test1 == testdebut && IDL == Championnats_CONSTANTES.ID_NBA && test1 != 1)
                     {
                         // When divez is 1, division ties go straight to the scoring ratio.
                         // Otherwise the conference record is checked first.
@@ -506,7 +507,7 @@ namespace BPM2014
                         test2++;
                     }
 
-                    if (test1 == testdebut && IDL == 44 && test1 != 1)
+                    if (test1 == testdebut && IDL == Championnats_CONSTANTES.ID_NBA && test1 != 1)
                     {
                         TrierSelonDifference(connev, j - 1, test1);
                         

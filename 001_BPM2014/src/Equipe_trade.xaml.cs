@@ -15,6 +15,7 @@ using BPM2014_METIER.Joueurs;
 using BPM2014_METIER.Championnats.NBA;
 using BPM2014_METIER.Contrats;
 using BPM2014.Comparaisons;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -100,7 +101,7 @@ namespace BPM2014
 
                     listeEquipeComboString = new List<string>();
                     listeEquipesCombo = new List<Equipe>();
-                    List<Equipe> l = Equipes_SVC.RechercherEquipeParChampionnat(44);
+                    List<Equipe> l = Equipes_SVC.RechercherEquipeParChampionnat(Championnats_CONSTANTES.ID_NBA);
                     // Teams already in any slot of the trade are left out of the combo, so one
                     // team cannot be picked twice.
                     int[] tableauIdt = new int[]{((Trade_NBA)_trade).Idt1, ((Trade_NBA)_trade).Idt2, ((Trade_NBA)_trade).Idt3};

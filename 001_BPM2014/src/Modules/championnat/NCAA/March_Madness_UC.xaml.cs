@@ -15,6 +15,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using Transverse.Helper;
+using CONSTANTES.Championnats;
 namespace BPM2014.Modules.championnat.NCAA
 {
     /// <summary>
@@ -149,7 +150,7 @@ namespace BPM2014.Modules.championnat.NCAA
             {
                 try
                 {
-                    image_logo.Source = Utils.GetImageSourceFromString(Championnats_SVC.GetLienLogo(71));
+                    image_logo.Source = Utils.GetImageSourceFromString(Championnats_SVC.GetLienLogo(Championnats_CONSTANTES.ID_NCAA));
                 }
                 catch
                 {
