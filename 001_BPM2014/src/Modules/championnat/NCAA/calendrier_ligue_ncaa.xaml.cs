@@ -16,6 +16,7 @@ using BPM2014.SVC.Championnats;
 using Transverse.Helper;
 using BPM2014.DOMAINES.Championnats;
 using BPM2014_METIER.Championnats;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.Modules.championnat.NCAA
 {
@@ -149,7 +150,7 @@ namespace BPM2014.Modules.championnat.NCAA
                     tabControl1.SelectedIndex = 0;
 
                     IDbCommand SqlCommand3 = new SqlCeCommand("SELECT journe FROM DYN_calendrier WHERE competition_id="
-              + 71 + " AND type=0 AND date>=@date AND archives=0 ORDER BY date ASC", connev);
+              + Championnats_CONSTANTES.ID_NCAA + " AND type=0 AND date>=@date AND archives=0 ORDER BY date ASC", connev);
                     SqlCeParameter p3 = new SqlCeParameter("@date", SqlDbType.DateTime);
                     p3.Value = Partie_Memoire.DateActuelle;
                     SqlCommand3.Parameters.Add(p3);
@@ -178,7 +179,7 @@ namespace BPM2014.Modules.championnat.NCAA
                     jour = 10; jour_max = 10;
 
                     IDbCommand SqlCommand3 = new SqlCeCommand("SELECT journe FROM DYN_calendrier WHERE competition_id="
-              + 71 + " AND type=1 AND date>=@date AND archives=0 ORDER BY date ASC", connev);
+              + Championnats_CONSTANTES.ID_NCAA + " AND type=1 AND date>=@date AND archives=0 ORDER BY date ASC", connev);
                     SqlCeParameter p3 = new SqlCeParameter("@date", SqlDbType.DateTime);
                     p3.Value = Partie_Memoire.DateActuelle;
                     SqlCommand3.Parameters.Add(p3);
@@ -326,7 +327,7 @@ namespace BPM2014.Modules.championnat.NCAA
             {
                 bool MatchsStatsDispos = false;
                 // tester si dans les stats des matchs sont disponibles
-                if (Equipes_SVC.RechercherChampionnatIdFromEquipe(Partie_Memoire.Equipe_id, false) == 71)
+                if (Equipes_SVC.RechercherChampionnatIdFromEquipe(Partie_Memoire.Equipe_id, false) == Championnats_CONSTANTES.ID_NCAA)
                 {
                     // Score links open stats only when the user's team is in the championship with
                     // id 71 and belongs to the conference being shown.
@@ -487,7 +488,7 @@ namespace BPM2014.Modules.championnat.NCAA
             {
                 bool MatchsStatsDispos = false;
                 // tester si dans les stats des matchs sont disponibles
-                if (Equipes_SVC.RechercherChampionnatIdFromEquipe(Partie_Memoire.Equipe_id, false) == 71)
+                if (Equipes_SVC.RechercherChampionnatIdFromEquipe(Partie_Memoire.Equipe_id, false) == Championnats_CONSTANTES.ID_NCAA)
                 {
                     MatchsStatsDispos = (Ncaa_SVC.getConferenceNCAAByEquipe(Partie_Memoire.Equipe_id) == id_conference_sr2);
                 }
