@@ -146,12 +146,12 @@ namespace BPM2014.SVC.Championnats
 
             // The competitions with ids 47, 49 and 50 are appended whenever they exist in memory,
             // regardless of the jouable filter. Each is looked up twice.
-            if (RechercherChampionnatParId(47, false) != null)
-                list.Add(RechercherChampionnatParId(47, false));
-            if (RechercherChampionnatParId(49, false) != null)
-                list.Add(RechercherChampionnatParId(49, false));
-            if (RechercherChampionnatParId(50, false) != null)
-                list.Add(RechercherChampionnatParId(50, false));
+            if (RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, false) != null)
+                list.Add(RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, false));
+            if (RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, false) != null)
+                list.Add(RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, false));
+            if (RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, false) != null)
+                list.Add(RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, false));
 
             return list;
         }
@@ -162,12 +162,12 @@ namespace BPM2014.SVC.Championnats
 
             // Same three extra competitions as GetAllCompetitionsPro, again added whatever the
             // jouable filter says.
-            if (RechercherChampionnatParId(47, false) != null)
-                list.Add(RechercherChampionnatParId(47, false));
-            if (RechercherChampionnatParId(49, false) != null)
-                list.Add(RechercherChampionnatParId(49, false));
-            if (RechercherChampionnatParId(50, false) != null)
-                list.Add(RechercherChampionnatParId(50, false));
+            if (RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, false) != null)
+                list.Add(RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROLEAGUE, false));
+            if (RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, false) != null)
+                list.Add(RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCUP, false));
+            if (RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, false) != null)
+                list.Add(RechercherChampionnatParId(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_EUROCHALLENGE, false));
 
             return list;
         }

@@ -48,10 +48,10 @@ namespace BPM2014.SVC.Championnats
             // otherwise it is simulated silently.
             if (NBA_CONSTANTES.IDT_EQUIPES.Contains(Partie_Memoire.Equipe_id))
             {
-                var draft = new SimulationDraft_Window(44);
+                var draft = new SimulationDraft_Window(Championnats_CONSTANTES.ID_NBA);
                 draft.Owner = (Window)frmSaisiesBoutons._This;
                 draft.ShowDialog();
-                Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, Langue.GetStringFromResources("TITRE_LIGUE"), Langue.GetStringFromResources("TITRE_MESSAGE_99_0"), 99, "",Partie_Memoire.DateActuelle.Year, 44, 0, 0, 0, 0, 0, 0);
+                Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, Langue.GetStringFromResources("TITRE_LIGUE"), Langue.GetStringFromResources("TITRE_MESSAGE_99_0"), 99, "",Partie_Memoire.DateActuelle.Year, Championnats_CONSTANTES.ID_NBA, 0, 0, 0, 0, 0, 0);
             }
             else Nba_DOMAINE.SimulerLaDraft();
         }
@@ -554,7 +554,7 @@ namespace BPM2014.SVC.Championnats
                     // other months weigh only average rating against picks gained or lost.
                     if(Partie_Memoire.DateActuelle.Month>=12 || Partie_Memoire.DateActuelle.Month<3)
                     {
-                        int classement = Championnats_SVC.getClassement(idt, 44);
+                        int classement = Championnats_SVC.getClassement(idt, Championnats_CONSTANTES.ID_NBA);
                         // Ratio of payroll after to payroll before, e.g. 9,000 after over 10,000
                         // before gives 0.9; masse_actuel of zero makes this infinite or NaN.
                         double val_v = (double)masse_apres / (double)masse_actuel;
@@ -664,7 +664,7 @@ namespace BPM2014.SVC.Championnats
                         Messagerie_SVC.envoyerEmail(Partie_Memoire.DateActuelle, expediteur, message, 100, "", _trade.Id);
                     }
 
-                    Championnats_SVC.envoyerInformationLigue(Partie_Memoire.DateActuelle, 44, 29, _trade.Id, _trade.Idt1, _trade.Idt2, _trade.Idt3);
+                    Championnats_SVC.envoyerInformationLigue(Partie_Memoire.DateActuelle, Championnats_CONSTANTES.ID_NBA, 29, _trade.Id, _trade.Idt1, _trade.Idt2, _trade.Idt3);
 
                     // The state is set before the transfers but written only by the last
                     // PersisterUnTrade, so a failure midway leaves the trade unsaved.
