@@ -520,7 +520,7 @@ namespace BPM2014.SVC.Joueurs
             try
             {
                 // On recherche les joueurs de NBA.
-                liste_joueurs = RechercherJoueursChampionnat(44);
+                liste_joueurs = RechercherJoueursChampionnat(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA);
                 // A candidate must come from another team in the given team list, fully play an
                 // open position and beat the current best at that position by more than 0.5;
                 // ordering by q.Next() picks one of them at random, and FirstOrDefault gives 0
@@ -696,7 +696,7 @@ namespace BPM2014.SVC.Joueurs
                                             if (autorise_usa || (!autorise_usa && jou.EtatCivil.Nationalite != 2))
                                             {
 
-                                                if ((jou.EtatCivil.IdEquipe > 0) && Equipes_SVC.RechercherChampionnatIdFromEquipe(jou.EtatCivil.IdEquipe, false) != 44
+                                                if ((jou.EtatCivil.IdEquipe > 0) && Equipes_SVC.RechercherChampionnatIdFromEquipe(jou.EtatCivil.IdEquipe, false) != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA
                                                     && ((int)jou.Blesse <= 1) && jou.Aptitudes.Valeur >= valmin && jou.Aptitudes.Valeur <= valmax && ja[1] >= Poste[1] && ja[2] >= Poste[2] && ja[3] >= Poste[3] && ja[4] >= Poste[4] && ja[5] >= Poste[5] && jou.EtatCivil.Retraite == 0
                                                     && !Contrats_SVC.IsJoueurPrete(jou.EtatCivil.IdEquipe, jou.EtatCivil.IdJoueur))
                                                 {
@@ -776,7 +776,7 @@ namespace BPM2014.SVC.Joueurs
                                         {
                                             if (autorise_usa || (!autorise_usa && jou.EtatCivil.Nationalite != 2))
                                             {
-                                                if ((jou.EtatCivil.IdEquipe > 0) && Equipes_SVC.RechercherChampionnatIdFromEquipe(jou.EtatCivil.IdEquipe, false) != 44 && (jou.EtatCivil.Moyenne >= (moyenne_equipe - 0.5)) && (jou.EtatCivil.Moyenne < (moyenne_equipe + 2)) && ((int)jou.Blesse <= 1) && ja[1] >= Poste[1] && ja[2] >= Poste[2] && ja[3] >= Poste[3] && ja[4] >= Poste[4] && ja[5] >= Poste[5] && jou.EtatCivil.Retraite == 0
+                                                if ((jou.EtatCivil.IdEquipe > 0) && Equipes_SVC.RechercherChampionnatIdFromEquipe(jou.EtatCivil.IdEquipe, false) != CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA && (jou.EtatCivil.Moyenne >= (moyenne_equipe - 0.5)) && (jou.EtatCivil.Moyenne < (moyenne_equipe + 2)) && ((int)jou.Blesse <= 1) && ja[1] >= Poste[1] && ja[2] >= Poste[2] && ja[3] >= Poste[3] && ja[4] >= Poste[4] && ja[5] >= Poste[5] && jou.EtatCivil.Retraite == 0
                                                     && !Contrats_SVC.IsJoueurPrete(jou.EtatCivil.IdEquipe, jou.EtatCivil.IdJoueur))
                                                 {
                                                     idj = jou.EtatCivil.IdJoueur;
@@ -858,7 +858,7 @@ namespace BPM2014.SVC.Joueurs
                                             && (int)jou.Blesse <= 1 && jou.Aptitudes.Valeur >= valmin && jou.Aptitudes.Valeur <= valmax && ja[1] >= Poste[1] && ja[2] >= Poste[2] && ja[3] >= Poste[3] && ja[4] >= Poste[4] && ja[5] >= Poste[5] && jou.EtatCivil.Retraite == 0)
                                         {
                                             //vérifier si le joueur peut jouer en NBA
-                                            if (!(Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == 44
+                                            if (!(Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA
                                                 && (jou.EtatCivil.Nb_annee_nba <= 1 && !(jou.Aptitudes.Moyenne > 10) && q.Next(0, 4) != 1)))
                                             {
                                                 idj = jou.EtatCivil.IdJoueur;
@@ -1209,7 +1209,7 @@ namespace BPM2014.SVC.Joueurs
                                         && (int)joueur_ia.Blesse <= 1 && joueur_ia.Aptitudes.Valeur >= valmin && joueur_ia.Aptitudes.Valeur <= valmax && ja[1] >= Poste[1] && ja[2] >= Poste[2] && ja[3] >= Poste[3] && ja[4] >= Poste[4] && ja[5] >= Poste[5] && joueur_ia.EtatCivil.Retraite == 0)
                                     {
                                         //vérifier si le joueur peut jouer en NBA
-                                        if (!(Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == 44
+                                        if (!(Equipes_SVC.RechercherChampionnatIdFromEquipe(idt, false) == CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA
                                             && (joueur_ia.EtatCivil.Nb_annee_nba <= 1 && !(joueur_ia.Aptitudes.Moyenne > 10) && q.Next(0, 4) != 1)))
                                         {
                                             idj = joueur_ia.EtatCivil.IdJoueur;
