@@ -9,6 +9,7 @@ using BPM2014.DOMAINES;
 using BPM2014.DOMAINES.Championnats;
 using BPM2014.SVC.Contrats;
 using BPM2014_METIER.Contrats;
+using CONSTANTES.Championnats;
 
 namespace BPM2014.SVC
 {
@@ -74,13 +75,13 @@ namespace BPM2014.SVC
                             bool_state = 0;
                         }
 
-                        if (_ListeCheckbox[i].Item1 == 44)
+                        if (_ListeCheckbox[i].Item1 == Championnats_CONSTANTES.ID_NBA)
                         {
                             // The entry appended here for 71 is always marked true, even when 44
                             // is unchecked. The loop re-reads Count on each pass, so the appended
                             // entry is processed later in this same loop. If 44 appears twice, 71
                             // is appended twice and its updates simply run again.
-                            _ListeCheckbox.Add(new Tuple<int, bool>(71, true));
+                            _ListeCheckbox.Add(new Tuple<int, bool>(Championnats_CONSTANTES.ID_NCAA, true));
                         }
 
                         commande = new SqlCeCommand("UPDATE DYN_equipe SET joue=" + bool_state + " WHERE championnat_id=" + _ListeCheckbox[i].Item1 + "", c);
@@ -203,7 +204,7 @@ namespace BPM2014.SVC
                                 // Adding to the list while looping means league 71 is also removed
                                 // in a later pass of this loop. The flag that controls pick
                                 // generation is cleared only when 44 is checked.
-                                if (_ListeCheckbox[i].Item1 == 44) { championnat_pays_non_presend = false; _ListeCheckbox.Add(new Tuple<int, bool>(71, true)); }
+                                if (_ListeCheckbox[i].Item1 == Championnats_CONSTANTES.ID_NBA) { championnat_pays_non_presend = false; _ListeCheckbox.Add(new Tuple<int, bool>(Championnats_CONSTANTES.ID_NCAA, true)); }
 
                                 //Selection de l'ID des équipes du championnat
                                 IDbCommand _vide_equipe2 = new SqlCeCommand("SELECT id_equipe FROM DYN_equipe WHERE championnat_id=" + CCID + "", c);
@@ -326,29 +327,29 @@ namespace BPM2014.SVC
                     // and 71. Below 8, leagues 47, 49 and 50 are removed. From 8 to 10, 49 and 50
                     // are removed. From 11 to 14, only 50 is removed. At 15 or more, all three are
                     // kept. For example, 9 remaining leagues drops 49 and 50.
-                    commande = new SqlCeCommand("SELECT COUNT(*) FROM DYN_championnat WHERE division=1 AND id!=" + 44 + " AND id!=" + 50 + " AND  id!=" + 49 + " AND id!=" + 47 + " AND id!=" + 71 + "", c);
+                    commande = new SqlCeCommand("SELECT COUNT(*) FROM DYN_championnat WHERE division=1 AND id!=" + Championnats_CONSTANTES.ID_NBA + " AND id!=" + Championnats_CONSTANTES.ID_EUROCHALLENGE + " AND  id!=" + Championnats_CONSTANTES.ID_EUROCUP + " AND id!=" + Championnats_CONSTANTES.ID_EUROLEAGUE + " AND id!=" + Championnats_CONSTANTES.ID_NCAA + "", c);
                     int nb_de_championnat = Convert.ToInt32(commande.ExecuteScalar());
                     if (nb_de_championnat < 8)
                     {
-                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + 50 + "",c);
+                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + Championnats_CONSTANTES.ID_EUROCHALLENGE + "",c);
                         commande.ExecuteNonQuery();
-                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + 49 + "",c);
+                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + Championnats_CONSTANTES.ID_EUROCUP + "",c);
                         commande.ExecuteNonQuery();
-                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + 47 + "",c);
+                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + Championnats_CONSTANTES.ID_EUROLEAGUE + "",c);
                         commande.ExecuteNonQuery();
                         commande.Dispose();
                     }
                     else if (nb_de_championnat <= 10)
                     {
-                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + 50 + "",c);
+                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + Championnats_CONSTANTES.ID_EUROCHALLENGE + "",c);
                         commande.ExecuteNonQuery();
-                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + 49 + "",c);
+                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + Championnats_CONSTANTES.ID_EUROCUP + "",c);
                         commande.ExecuteNonQuery();
                         commande.Dispose();
                     }
                     else if (nb_de_championnat < 15)
                     {
-                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + 50 + "",c);
+                        commande = new SqlCeCommand("DELETE FROM DYN_championnat WHERE id=" + Championnats_CONSTANTES.ID_EUROCHALLENGE + "",c);
                         commande.ExecuteNonQuery();
                         commande.Dispose();
                     }
