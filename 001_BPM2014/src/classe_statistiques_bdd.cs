@@ -13,6 +13,7 @@ using BPM2014.SVC.Contrats;
 using BPM2014.SVC.Equipes;
 using BPM2014.SVC.Joueurs;
 using BPM2014.SVC.Championnats;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -278,25 +279,25 @@ namespace BPM2014
                                 nb = 15;
                                 // 44 is marked nba here. It requires 55 matches and uses the
                                 // rookie ranking (Nb_annee_nba == 0).
-                                if (idl == 44) //nba
+                                if (idl == Championnats_CONSTANTES.ID_NBA) //nba
                                 {
                                    nb=55;
                                    joueurMVP = GetMeilleursJoueurs(nb)[0];
                                    joueurJeune = GetMeilleursJeuneNBA(nb)[0];
                                 }
 
-                                else if (idl == 47 || idl == 49 || idl == 50)
+                                else if (idl == Championnats_CONSTANTES.ID_EUROLEAGUE || idl == Championnats_CONSTANTES.ID_EUROCUP || idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                                 {
          
-                                        if (idl == 47)
+                                        if (idl == Championnats_CONSTANTES.ID_EUROLEAGUE)
                                         {
                                             nb = 20;
                                         }
-                                        else if (idl == 49)
+                                        else if (idl == Championnats_CONSTANTES.ID_EUROCUP)
                                         {
                                             nb = 6;
                                         }
-                                        else if (idl == 50)
+                                        else if (idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                                         {
                                             nb = 6;
                                         }
@@ -341,12 +342,12 @@ namespace BPM2014
 
                                 // For competitions of 44, the MVP comes from conference 0 and the
                                 // foreign-MVP slot from conference 1.
-                                if (idl == 44)
+                                if (idl == Championnats_CONSTANTES.ID_NBA)
                                 {
                                     joueurMVP = GetMeilleursJoueursNBAOuest(nb)[0];
                                     joueurMVPEtranger = GetMeilleursJoueursNBAEst(nb)[0];
                                 }
-                                else if (idl == 47 || idl == 49 || idl == 50)
+                                else if (idl == Championnats_CONSTANTES.ID_EUROLEAGUE || idl == Championnats_CONSTANTES.ID_EUROCUP || idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                                 {
                                     joueurMVP= GetMeilleursJoueurs(nb)[0];
                                 }

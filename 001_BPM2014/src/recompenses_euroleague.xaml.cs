@@ -9,6 +9,7 @@ using WELVIVO;
 using System.Data.SqlServerCe;
 using BPM2014.SVC;
 using BPM2014.SVC.Joueurs;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -160,7 +161,7 @@ namespace BPM2014
                 // journee and phase hold the month and the calendar year. For seasons, both are 0.
                 // See GetVariables.
                 cmd = new SqlCeCommand("SELECT * FROM DYN_recompenses" +
-                    " WHERE journee=@journee AND idl=" + 47 + " AND phase=@phase AND annee=@annee AND type=@type", cnn);
+                    " WHERE journee=@journee AND idl=" + Championnats_CONSTANTES.ID_EUROLEAGUE + " AND phase=@phase AND annee=@annee AND type=@type", cnn);
                 cmd.Parameters.AddWithValue("@journee", journee);
                 cmd.Parameters.AddWithValue("@phase", phase);
                 cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut(date));
