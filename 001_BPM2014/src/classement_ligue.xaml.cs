@@ -14,6 +14,7 @@ using System.Reflection;
 using WELVIVO;
 using Transverse;
 using Helper = Transverse.Helper;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -44,31 +45,31 @@ namespace BPM2014
             _championnats = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(IDL, false); frmSaisiesBoutons.LigueIDLooked = IDL;
             // These championship ids get a dedicated standings layout; any other id uses the
             // normal table.
-            if (IDL == 47)
+            if (IDL == Championnats_CONSTANTES.ID_EUROLEAGUE)
             {
                 classement_ligue_euroleague main = new classement_ligue_euroleague(this);
                 grid_classement.Children.Clear();
                 grid_classement.Children.Add(main);
             }
-            else if (IDL == 49)
+            else if (IDL == Championnats_CONSTANTES.ID_EUROCUP)
             {
                 classement_ligue_eurocup cl = new classement_ligue_eurocup(this);
                 grid_classement.Children.Clear();
                 grid_classement.Children.Add(cl);
             }
-            else if (IDL == 50)
+            else if (IDL == Championnats_CONSTANTES.ID_EUROCHALLENGE)
             {
                 classement_ligue_eurochallenge cl = new classement_ligue_eurochallenge(this);
                 grid_classement.Children.Clear();
                 grid_classement.Children.Add(cl);
             }
-            else if (IDL == 44)
+            else if (IDL == Championnats_CONSTANTES.ID_NBA)
             {
                 classement_ligue_NBA cl = new classement_ligue_NBA(this);
                 grid_classement.Children.Clear();
                 grid_classement.Children.Add(cl);
             }
-            else if (IDL == 71)
+            else if (IDL == Championnats_CONSTANTES.ID_NCAA)
             {
                 BPM2014.Modules.championnat.NCAA.classement_ligue_ncaa_UC cl = new Modules.championnat.NCAA.classement_ligue_ncaa_UC(this);
                 grid_classement.Children.Clear();

@@ -529,7 +529,7 @@ namespace BPM2014
             LibererMemoire();
             grid_centre.Children.Clear();
             // The draft summary is always built for competition 44 and the current season's year.
-            Show_ResumeDraft = new BPM2014.Modules.championnat.NBA.draft.ResumeDraft_UC(44, Memoire.Partie.Partie_Memoire.DateActuelle.Year, new RoutedEventHandler(afficher_joueur_detail_Hyperlink), new RoutedEventHandler(afficher_equipe_detail_Hyperlink), new MouseButtonEventHandler(Equipe_Image_Clic));
+            Show_ResumeDraft = new BPM2014.Modules.championnat.NBA.draft.ResumeDraft_UC(CONSTANTES.Championnats.Championnats_CONSTANTES.ID_NBA, Memoire.Partie.Partie_Memoire.DateActuelle.Year, new RoutedEventHandler(afficher_joueur_detail_Hyperlink), new RoutedEventHandler(afficher_equipe_detail_Hyperlink), new MouseButtonEventHandler(Equipe_Image_Clic));
             grid_centre.Children.Add(Show_ResumeDraft);
             ActuelArriere = ActuelArriere + 1;
             MAJArrierre();

@@ -22,6 +22,7 @@ using BPM2014.SVC.PaysSVC;
 using Memoire.Championnats;
 using Helper = Transverse.Helper;
 using Utils = Transverse.Helper.Utils;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -103,17 +104,17 @@ namespace BPM2014
 
                 // Ids 47, 49 and 50 are read from memory rather than the league service, and have
                 // no country, so the flag row (row 1) is collapsed to zero height.
-                if (IDC == 47)
+                if (IDC == Championnats_CONSTANTES.ID_EUROLEAGUE)
                 {
                     grid3.RowDefinitions[1].Height = new GridLength(0);
                     cp = Memoire.Championnats.Championnats_Memoire.GetEuroleagueInfo();
                 }
-                else if(IDC == 49)
+                else if(IDC == Championnats_CONSTANTES.ID_EUROCUP)
                 {
                     grid3.RowDefinitions[1].Height = new GridLength(0);
                     cp = Memoire.Championnats.Championnats_Memoire.GetEuroCupInfo();
                 }
-                else if (IDC == 50)
+                else if (IDC == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                 {
                     grid3.RowDefinitions[1].Height = new GridLength(0);
                     cp = Memoire.Championnats.Championnats_Memoire.GetEuroChallengeInfo();
@@ -193,7 +194,7 @@ namespace BPM2014
 
                 // Id 44 has no quota row even though it loads through the service like ordinary
                 // leagues; the European ids are excluded too.
-                if (IDC != 44 && IDC != 47 && IDC != 49 && IDC != 50)
+                if (IDC != Championnats_CONSTANTES.ID_NBA && IDC != Championnats_CONSTANTES.ID_EUROLEAGUE && IDC != Championnats_CONSTANTES.ID_EUROCUP && IDC != Championnats_CONSTANTES.ID_EUROCHALLENGE)
                 {
                     try
                     {
