@@ -13,6 +13,7 @@ using BPM2014_METIER;
 using MemoireLangue;
 using Memoire.Partie;
 using BPM2014_DAO.Joueurs;
+using CONSTANTES.Championnats;
 
 namespace BPM2014
 {
@@ -213,19 +214,19 @@ namespace BPM2014
                 // gets no matchday awards, only the weekly ones from
                 // GenererToutesRecompensesSemaines. Every other id is handled as a regular
                 // championship.
-                if (idl == 47)
+                if (idl == Championnats_CONSTANTES.ID_EUROLEAGUE)
                 {
                     recompense = GenererRecompensesJourneesEuroleague(connev, idl, journee, phase);
                 }
-                else if (idl == 49)
+                else if (idl == Championnats_CONSTANTES.ID_EUROCUP)
                 {
                     recompense = GenererRecompensesJourneesEurocup(connev, idl, journee, phase);
                 }
-                else if (idl == 50)
+                else if (idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                 {
                     recompense = GenererRecompensesJourneesEurochallenge(connev, idl, journee, phase);
                 }
-                else if (idl == 44)
+                else if (idl == Championnats_CONSTANTES.ID_NBA)
                 {
                     //rien
                     recompense = null;
@@ -450,11 +451,11 @@ namespace BPM2014
             {
                 // infos[0] is the week number and infos[1] is the year of the current game date.
                 int[] infos = GetSemaineAnnee();
-                if (SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(44) != null)
+                if (SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_NBA) != null)
                 {
                     // The week and year go into the journee and phase parameters. Example: week 12
                     // of 2014 is stored as journee 12, phase 2014.
-                    GenererRecompensesSemaines(connev, 44, infos[0], infos[1]);
+                    GenererRecompensesSemaines(connev, Championnats_CONSTANTES.ID_NBA, infos[0], infos[1]);
                 }
             }
             catch (Exception ex)
@@ -479,7 +480,7 @@ namespace BPM2014
                 // Any idl other than 44 keeps the default empty instance. That instance is still
                 // persisted and announced, but it sends no player messages because its ids are 0.
                 RecompensesJoueur recompense = new RecompensesJoueur();
-                if (idl == 44)
+                if (idl == Championnats_CONSTANTES.ID_NBA)
                 {
                     recompense = GenererRecompensesSemainesNBA(connev, idl, journee, phase);
                 }
@@ -555,19 +556,19 @@ namespace BPM2014
             if (SVC.Championnats.Championnats_SVC.IsChampionnatJouable(idl))
             {
                 RecompensesJoueur recompense = new RecompensesJoueur();
-                if (idl == 47)
+                if (idl == Championnats_CONSTANTES.ID_EUROLEAGUE)
                 {
                     recompense = GenererRecompensesMoisEuroleague(connev, idl);
                 }
-                else if (idl == 49)
+                else if (idl == Championnats_CONSTANTES.ID_EUROCUP)
                 {
                     recompense = GenererRecompensesMoisEurocup(connev, idl);
                 }
-                else if (idl == 50)
+                else if (idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                 {
                     recompense = GenererRecompensesMoisEurochallenge(connev, idl);
                 }
-                else if (idl == 44)
+                else if (idl == Championnats_CONSTANTES.ID_NBA)
                 {
                     recompense = GenererRecompensesMoisNBA(connev, idl);
                 }
@@ -728,19 +729,19 @@ namespace BPM2014
                 if (SVC.Championnats.Championnats_SVC.IsChampionnatJouable(idl))
                 {
                     RecompensesJoueur recompense = new RecompensesJoueur();
-                    if (idl == 47)
+                    if (idl == Championnats_CONSTANTES.ID_EUROLEAGUE)
                     {
                         recompense = GenererRecompensesAnneeEuroleague(connev, idl);
                     }
-                    else if (idl == 49)
+                    else if (idl == Championnats_CONSTANTES.ID_EUROCUP)
                     {
                         recompense = GenererRecompensesAnneeEurocup(connev, idl);
                     }
-                    else if (idl == 50)
+                    else if (idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                     {
                         recompense = GenererRecompensesAnneeEurochallenge(connev, idl);
                     }
-                    else if (idl == 44)
+                    else if (idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         recompense = GenererRecompensesAnneeNBA(connev, idl);
                     }
@@ -872,9 +873,9 @@ namespace BPM2014
         {
             try
             {
-                // The id is written as 44 rather than idl. This is the same value, because the
+                // The id is written as ID_NBA rather than idl. This is the same value, because the
                 // dispatcher only calls this method when idl is 44.
-                List<BPM2014_METIER.Calendrier.CalendrierMatch> matchs = SVC.Calendrier_SVC.RechercherMatchParChampionnat(44);
+                List<BPM2014_METIER.Calendrier.CalendrierMatch> matchs = SVC.Calendrier_SVC.RechercherMatchParChampionnat(Championnats_CONSTANTES.ID_NBA);
                 if (matchs.Count > 0)
                 {
                     //on récupère tous les matchs de la saison
@@ -976,7 +977,7 @@ namespace BPM2014
                 // The matchday type 0 has no MVP message.
                 if (type == 1)
                 {
-                    if (this.idl == 44)
+                    if (this.idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         // The resource text holds the placeholder "#j1", which is replaced with
@@ -990,7 +991,7 @@ namespace BPM2014
                 }
                 else if (type == 2)
                 {
-                    if (this.idl == 44)
+                    if (this.idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         String sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_62_1" + femme).Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(mvp_nat));
@@ -1011,8 +1012,8 @@ namespace BPM2014
                 {
                     // Competitions 44, 47, 49 and 50 share message 64. All other competitions use
                     // 56.
-                    if (this.idl == 44 || this.idl == 47 || this.idl == 49 ||
-                        this.idl == 50)
+                    if (this.idl == Championnats_CONSTANTES.ID_NBA || this.idl == Championnats_CONSTANTES.ID_EUROLEAGUE || this.idl == Championnats_CONSTANTES.ID_EUROCUP ||
+                        this.idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         string sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_64" + femme).Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(mvp_nat));
@@ -1043,7 +1044,7 @@ namespace BPM2014
                 // seasons it exists only outside 44, 47, 49 and 50.
                 if (type == 1)
                 {
-                    if (this.idl == 44)
+                    if (this.idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         string sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_61_" + rand.Next(1, 3) + femme).Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(mvp_etranger));
@@ -1053,7 +1054,7 @@ namespace BPM2014
                 }
                 else if (type == 2)
                 {
-                    if (this.idl == 44)
+                    if (this.idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         string sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_63_1" + femme).Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(mvp_etranger));
@@ -1063,8 +1064,8 @@ namespace BPM2014
                 }
                 else if (type == 3)
                 {
-                    if (this.idl != 44 && this.idl != 47 && this.idl != 49 &&
-                        this.idl != 50)
+                    if (this.idl != Championnats_CONSTANTES.ID_NBA && this.idl != Championnats_CONSTANTES.ID_EUROLEAGUE && this.idl != Championnats_CONSTANTES.ID_EUROCUP &&
+                        this.idl != Championnats_CONSTANTES.ID_EUROCHALLENGE)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         string sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_57" + femme).Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(mvp_etranger));
@@ -1085,7 +1086,7 @@ namespace BPM2014
             {
                 Random rand = new Random((int)DateTime.Now.Ticks);
                 // The sixth-man message exists only for season awards of competition 44.
-                if (type == 3 && idl == 44)
+                if (type == 3 && idl == Championnats_CONSTANTES.ID_NBA)
                 {
                     string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                     string sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_58" + femme).Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(sixieme_homme));
@@ -1127,7 +1128,7 @@ namespace BPM2014
                 Random rand = new Random((int)DateTime.Now.Ticks);
                 if (type == 3)
                 {
-                    if (idl == 44)
+                    if (idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         // This key has no femme suffix, so competition 44 uses the same text for
@@ -1228,7 +1229,7 @@ namespace BPM2014
                 // The third five is only announced for season awards of competition 44.
                 if (type == 3)
                 {
-                    if (idl == 44)
+                    if (idl == Championnats_CONSTANTES.ID_NBA)
                     {
                         string titreMessage = Langue.GetStringFromResources("TITRE_LIGUE");
                         string sujetMessage = Langue.GetStringFromResources("SUJET_MESSAGE_73").Replace("#j1", SVC.Joueurs.Joueurs_SVC.RechercherNomCourtJoueur(idj));
@@ -1252,7 +1253,7 @@ namespace BPM2014
             try
             {
                 // For 44, types 1, 2 and 3 map to codes 16, 19 and 20. Type 0 posts nothing.
-                if (this.idl == 44)
+                if (this.idl == Championnats_CONSTANTES.ID_NBA)
                 {
                     if (this.type == 1)
                     {
@@ -1270,8 +1271,8 @@ namespace BPM2014
                         this.idl, this.phase, this.journee, this.annee, this.type, 0, 0, 0, 0, true);
                     }
                 }
-                else if (this.idl == 47 || this.idl == 49 ||
-                    this.idl == 50)
+                else if (this.idl == Championnats_CONSTANTES.ID_EUROLEAGUE || this.idl == Championnats_CONSTANTES.ID_EUROCUP ||
+                    this.idl == Championnats_CONSTANTES.ID_EUROCHALLENGE)
                 {
                     // For 47, 49 and 50: seasons post 20, matchdays 21, and any other type (weeks
                     // or months) 17.
