@@ -1090,8 +1090,8 @@ namespace BPM2014.DOMAINES.Championnats
                 List<int> nombre_places = new List<int>();
 
                 BPM2014_METIER.Championnats.Championnat c_eurochallenge = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(id_eurochallenge);
-                BPM2014_METIER.Championnats.Championnat c_coupe = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROLEAGUE);
-                BPM2014_METIER.Championnats.Championnat c_euroleague = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCUP);
+                BPM2014_METIER.Championnats.Championnat c_euroleague = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROLEAGUE);
+                BPM2014_METIER.Championnats.Championnat c_eurocup = BPM2014.SVC.Championnats.Championnats_SVC.RechercherChampionnatParId(Championnats_CONSTANTES.ID_EUROCUP);
 
                 if (c_eurochallenge != null)
                 {
@@ -1160,7 +1160,7 @@ namespace BPM2014.DOMAINES.Championnats
                                     if (id_eq > 0 && BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeParId(id_eq) != null)
                                     {
                                         //si cette equipe n'a pas déjà été ajouté : très important !
-                                        if (!c_eurochallenge.IsEquipePresente(id_eq) && !c_coupe.IsEquipePresente(id_eq) && !c_euroleague.IsEquipePresente(id_eq) && !BPM2014.SVC.Evenements_SVC.IsEquipePresente(equipes, id_eq))
+                                        if (!c_eurochallenge.IsEquipePresente(id_eq) && !c_euroleague.IsEquipePresente(id_eq) && !c_eurocup.IsEquipePresente(id_eq) && !BPM2014.SVC.Evenements_SVC.IsEquipePresente(equipes, id_eq))
                                         {
                                             if (cpt < nombre_qualifies_maximum)
                                             {
@@ -1211,7 +1211,7 @@ namespace BPM2014.DOMAINES.Championnats
                                 if (id_eq > 0 && BPM2014.SVC.Equipes.Equipes_SVC.RechercherEquipeParId(id_eq) != null)
                                 {
                                     //si cette equipe n'a pas déjà été ajouté : très important !
-                                    if (!c_eurochallenge.IsEquipePresente(id_eq) && !c_coupe.IsEquipePresente(id_eq) && !c_euroleague.IsEquipePresente(id_eq) && !BPM2014.SVC.Evenements_SVC.IsEquipePresente(equipes, id_eq))
+                                    if (!c_eurochallenge.IsEquipePresente(id_eq) && !c_euroleague.IsEquipePresente(id_eq) && !c_eurocup.IsEquipePresente(id_eq) && !BPM2014.SVC.Evenements_SVC.IsEquipePresente(equipes, id_eq))
                                     {
                                         if (cpt < nombre_qualifies_maximum)
                                         {
