@@ -3,9 +3,9 @@
 // games, friend requests, one player's data), the chat one (chat lines relayed between connected
 // players, and the new-match notice to a game's host) and the refresh one (games waiting for a guest,
 // connected players, friend requests, the player's own data). Messages are the BinaryFormatter
-// messages Classes.Serialisation* of 005_Classes, one object per message, as the client sends them.
+// messages Classes.Serialisation* of Classes, one object per message, as the client sends them.
 // Players, friendships, rankings, games (with their teams and rosters) and chats are kept in its own
-// database through 005_Classes's persistence, over the SQL CE stand-in (schema: ServeurJeu.sql).
+// database through Classes's persistence, over the SQL CE stand-in (schema: ServeurJeu.sql).
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;

@@ -1,5 +1,5 @@
 -- Part of the game server's stand-in (stubs/ServeurJeu): the schema of its own database, the 9 tables
--- that 005_Classes reads and writes (Joueurs, Amis, Partie, Message, Chat, Classement, Probleme,
+-- that Classes reads and writes (Joueurs, Amis, Partie, Message, Chat, Classement, Probleme,
 -- EquipeMatch, JoueurMatch), with the columns its SQL names. The stand-in's .sdf files are SQLite
 -- files (stubs/System.Data.SqlServerCe), so SQL CE's identity keys are written as SQLite's
 -- INTEGER PRIMARY KEY. The server runs this script on an empty file when its database is missing.

@@ -89,7 +89,7 @@ namespace BPM2014.Tests
             }
         }
 
-        // table -> column -> "type[ identity]" of 001_BPM2014/database/BM_Database.sql, which the build puts beside the tests
+        // table -> column -> "type[ identity]" of BPM2014/database/BM_Database.sql, which the build puts beside the tests
         static Dictionary<string, Dictionary<string, string>> Schema()
         {
             var sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "database", "BM_Database.sql"));

@@ -1,5 +1,5 @@
 // Test helpers: a fresh game made from the template databases that the build puts beside the tests
-// (database/BM_Database.sdf and database/sy.sdf, from 001_BPM2014/database/*.sql), copied to a new
+// (database/BM_Database.sdf and database/sy.sdf, from BPM2014/database/*.sql), copied to a new
 // temporary folder as new_partie copies them into the save folder, with WELVIVO.Connexion_Bdd pointed
 // at the copies (Dispose deletes the folder); and PartieTest, the base of the tests on such a game.
 using System;

@@ -1,6 +1,6 @@
 -- BM_Database.sql: schema and seed data of the game database template (database\BM_Database.sdf).
 -- new_partie copies the template into the save folder; every table and column the code uses is here,
--- EF tables with their columns in the order of the entity classes' properties (002_WELVIVO).
+-- EF tables with their columns in the order of the entity classes' properties (WELVIVO).
 -- The schema and the seed's rows are written in SQL Server Compact 4.0's SQL, the rows made in bulk or from them
 -- at the end in SQLite's. The build (stubs/System.Data.SqlServerCe/SqlCeDatabases.targets) runs it through sqlite3,
 -- the storage of the SQL CE stand-in, turning "INT IDENTITY(1,1) PRIMARY KEY" into SQLite's "INTEGER PRIMARY
