@@ -332,7 +332,7 @@ namespace BPM2014
                 connexion.Open();
 
                 // The selected index is mapped to the database id through CorrespondanceIdPays.
-                Int32 num1 = (int)CorrespondanceIdPays[comboBox_pays.SelectedIndex];
+                Int32 idPays = CorrespondanceIdPays[comboBox_pays.SelectedIndex];
 
                 this.equipeid = 0;
 
@@ -342,13 +342,13 @@ namespace BPM2014
 
                 ressource_design.InitialiserComboBox(this.comboBox_champ);
 
-                this.PaysId = (int)num1;
+                this.PaysId = idPays;
 
                 Int32 numo = 0;
 
-                IDbCommand commande2 = new SqlCeCommand("SELECT * FROM DYN_championnat WHERE championnat_pays=" + num1, connexion);
+                IDbCommand commande2 = new SqlCeCommand("SELECT * FROM DYN_championnat WHERE championnat_pays=" + idPays, connexion);
                 IDataReader reader = commande2.ExecuteReader();
-                IDbCommand commande3 = new SqlCeCommand("SELECT COUNT(*) AS nbr FROM DYN_championnat WHERE championnat_pays=" + num1, connexion);
+                IDbCommand commande3 = new SqlCeCommand("SELECT COUNT(*) AS nbr FROM DYN_championnat WHERE championnat_pays=" + idPays, connexion);
                 // The count sizes both arrays filled by the reader loop.
                 Int32 count = Convert.ToInt16(commande3.ExecuteScalar());
                 this.CorrespondanceIdChampionnat = new int[count];
@@ -413,20 +413,19 @@ namespace BPM2014
 
                     // The selected index is mapped to the championship id through the array filled
                     // by the country handler.
-                    Int32 num1 = (int)this.CorrespondanceIdChampionnat[this.comboBox_champ.SelectedIndex];
+                    Int32 idChampionnat = this.CorrespondanceIdChampionnat[this.comboBox_champ.SelectedIndex];
 
                     this.equipeid = 0;
                     ressource_design.InitialiserComboBox(this.comboBox_equipe);
 
                     // Teams are read in name order, so the combo box is alphabetical.
-                    IDbCommand commande2 = new SqlCeCommand("SELECT nom_equipe, id_equipe FROM DYN_equipe WHERE championnat_id=" + num1+" ORDER BY nom_equipe ASC", connexion);
+                    IDbCommand commande2 = new SqlCeCommand("SELECT nom_equipe, id_equipe FROM DYN_equipe WHERE championnat_id=" + idChampionnat+" ORDER BY nom_equipe ASC", connexion);
                     IDataReader reader = commande2.ExecuteReader();
-                    IDbCommand commande3 = new SqlCeCommand("SELECT COUNT(*) AS nbr FROM DYN_equipe WHERE championnat_id=" + num1, connexion);
+                    IDbCommand commande3 = new SqlCeCommand("SELECT COUNT(*) AS nbr FROM DYN_equipe WHERE championnat_id=" + idChampionnat, connexion);
                     Int32 count = Convert.ToInt16(commande3.ExecuteScalar());
                     List<string> equipeslistes = new List<string>();
                     this.CorrespondanceIdEquipe = new List<int>();
 
-                    int num2 = 0;
                     while (reader.Read())
                     {
                         IDbCommand cpt =
@@ -440,7 +439,6 @@ namespace BPM2014
                             // stays aligned with the combo box indexes.
                             this.CorrespondanceIdEquipe.Add(reader.GetInt32(1));
                         }
-                        num2++;
                     }
                     reader.Dispose();
                     ressource_design.InitialiserComboBox(this.comboBox_equipe, equipeslistes.ToArray());
