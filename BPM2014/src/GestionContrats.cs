@@ -1188,18 +1188,18 @@ namespace BPM2014
                         if (nbt1 + 2 < nbt2 && _dp_idt2.Count >= 2)
                         {
                             var dp1 = _dp_idt2[q.Next(0, _dp_idt2.Count)];
-                            trade.ListeJoueurs.Add(new TradeJoueur_NBA { Idj = 0, IdtEmet = trade.Idt1, IdtRecep = trade.Idt2, IdDraft = dp1.id });
+                            trade.ListeJoueurs.Add(new TradeJoueur_NBA { Idj = 0, IdtEmet = trade.Idt2, IdtRecep = trade.Idt1, IdDraft = dp1.id });
                             _dp_idt2.Remove(dp1);
 
                             var dp2 = _dp_idt2[q.Next(0, _dp_idt2.Count)];
-                            trade.ListeJoueurs.Add(new TradeJoueur_NBA { Idj = 0, IdtEmet = trade.Idt1, IdtRecep = trade.Idt2, IdDraft = dp2.id });
+                            trade.ListeJoueurs.Add(new TradeJoueur_NBA { Idj = 0, IdtEmet = trade.Idt2, IdtRecep = trade.Idt1, IdDraft = dp2.id });
                             _dp_idt2.Remove(dp2);
 
                         }
                         else if (nbt1 + 1 < nbt2 && _dp_idt2.Count >= 1)
                         {
                             var dp = _dp_idt2[q.Next(0, _dp_idt2.Count)];
-                            trade.ListeJoueurs.Add(new TradeJoueur_NBA { Idj = 0, IdtEmet = trade.Idt1, IdtRecep = trade.Idt2, IdDraft = dp.id });
+                            trade.ListeJoueurs.Add(new TradeJoueur_NBA { Idj = 0, IdtEmet = trade.Idt2, IdtRecep = trade.Idt1, IdDraft = dp.id });
                             _dp_idt2.Remove(dp);
                         }
                         else if (nbt2 + 2 < nbt1 && _dp_idt1.Count >= 2)
