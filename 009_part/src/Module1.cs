@@ -2791,7 +2791,7 @@ internal partial class Module1
                 IntPtr newBlock = Marshal.ReAllocHGlobal(oldBlock, newSize);
                 end = (delegate*<void>*) ((long) newBlock.ToPointer() + (long) end - (long) begin);
                 begin = (delegate*<void>*) newBlock.ToPointer();
-                *(int*) __pexit_list_size = *(int*) __pexit_list_size + 4;
+                *(int*) __pexit_list_size = *(int*) __pexit_list_size + 2;
               }
             }
             *(int*) end = (int) func;
