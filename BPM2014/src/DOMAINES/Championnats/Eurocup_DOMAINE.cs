@@ -1451,11 +1451,13 @@ namespace BPM2014.DOMAINES.Championnats
                 int away = cm.equipeAway;
                 int numman = 0;
                 int playoff = 0;
+                int tour = 0;
                 DYN_eurocup_playoffs derMatch = Eurocup_Calendrier_DAO.RechercherMatchPlayoffsFromId(matchid);
                 if (derMatch != null)
                 {
                     numman = (int)derMatch.match_nb;
                     playoff = (int)derMatch.match;
+                    tour = (int)derMatch.tour;
                 }
                 // Game 1 alone never ends a series, so nothing is checked yet.
                 if (numman >= 2)
@@ -1467,9 +1469,8 @@ namespace BPM2014.DOMAINES.Championnats
                         int victoire = 2;
                         SqlCeConnection connevv = new SqlCeConnection(WELVIVO.Connexion_Bdd.ConnexionString);
                         connevv.Open();
-                        // The filter is on series number and season only, not on tour, so games of
-                        // the same series number from other rounds of the season are read as well.
-                        IDbCommand cmdd = new SqlCeCommand("SELECT DYN_calendrier.equipe_home, DYN_calendrier.equipe_away,DYN_eurocup_playoffs.id_match,DYN_resultat.home_score, DYN_resultat.away_score FROM DYN_eurocup_playoffs, DYN_resultat, DYN_calendrier WHERE DYN_calendrier.match_id=DYN_eurocup_playoffs.id_match  AND DYN_eurocup_playoffs.id_match IN (SELECT id_match FROM DYN_resultat) AND DYN_resultat.id_match = DYN_calendrier.match_id  AND DYN_eurocup_playoffs.match=" + playoff + "  AND DYN_eurocup_playoffs.annee=" + Calculs.GetAnneeDebut(), connevv);
+                        // The series number repeats in each round, so the filter also takes the tour.
+                        IDbCommand cmdd = new SqlCeCommand("SELECT DYN_calendrier.equipe_home, DYN_calendrier.equipe_away,DYN_eurocup_playoffs.id_match,DYN_resultat.home_score, DYN_resultat.away_score FROM DYN_eurocup_playoffs, DYN_resultat, DYN_calendrier WHERE DYN_calendrier.match_id=DYN_eurocup_playoffs.id_match  AND DYN_eurocup_playoffs.id_match IN (SELECT id_match FROM DYN_resultat) AND DYN_resultat.id_match = DYN_calendrier.match_id  AND DYN_eurocup_playoffs.match=" + playoff + "  AND DYN_eurocup_playoffs.tour=" + tour + "  AND DYN_eurocup_playoffs.annee=" + Calculs.GetAnneeDebut(), connevv);
                         IDataReader r = cmdd.ExecuteReader();
                         int nbvictoire = 0;
                         int nbdefaite = 0;
