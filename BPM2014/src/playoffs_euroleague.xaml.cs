@@ -66,9 +66,9 @@ namespace BPM2014
             {
                 System.Data.SqlServerCe.SqlCeConnection sqlcon = new SqlCeConnection(Connexion_Bdd.ConnexionString);
                 sqlcon.Open();
-                // Sorting only by series means games within a series come in reader order, so the
-                // teams are fixed by the row with match_nb 1, not by whichever row comes first.
-                System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT * FROM DYN_euroleague_playoffs WHERE annee=@annee ORDER BY match ASC", sqlcon);
+                // Sorted by series, then game, so the row with match_nb 1, which fixes the teams, comes
+                // first in its series.
+                System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT * FROM DYN_euroleague_playoffs WHERE annee=@annee ORDER BY match ASC, match_nb ASC", sqlcon);
                 cmd.Parameters.AddWithValue("@annee", Calculs.GetAnneeDebut());
                 System.Data.IDataReader readers = cmd.ExecuteReader();
                 int j = 0;
