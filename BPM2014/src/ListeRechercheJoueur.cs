@@ -45,6 +45,8 @@ namespace BPM2014
         private Cursor _cursor = Cursors.Hand;
         public ListeRechercheJoueur(int aid, bool presence)
         {
+            _id = aid;
+            _joueur = Joueurs_SVC.RechercherJoueurParId(aid, false);
             _poste = Joueurs_SVC.GetPosteString(_joueur.Aptitudes);
 
             if (_joueur.EtatCivil.IdEquipe > 0)
