@@ -60,7 +60,7 @@ namespace BPM2014
             _valeurStr = "-";
             if (_joueur.Valeur > 0)
             {
-                Joueurs_SVC.AfficherValeur(_joueur.Valeur);
+                _valeurStr = Joueurs_SVC.AfficherValeur(_joueur.Valeur);
             }
 
             if (presence)
