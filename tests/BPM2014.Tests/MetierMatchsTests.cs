@@ -1,10 +1,15 @@
 // Part 004's live-match rules on a copy of the template game: the match between two of its teams
 // built by the program's own MatchEnDirect.Creer with the shipped plays, then the clocks, an injury on
-// court and the free throws of a foul.
+// court, the free throws of a foul and the play the user picks.
+using System;
+using System.IO;
 using System.Linq;
+using BPM2014.Modules.matchs;
 using BPM2014_METIER.Matchs;
 using BPM2014_METIER.Matchs.ActionsPrecedentes;
 using BPM2014_METIER.Matchs.Joue;
+using BPM2014_METIER.Systemes;
+using CONSTANTES.Systemes;
 using Xunit;
 
 namespace BPM2014.Tests
@@ -102,6 +107,24 @@ namespace BPM2014.Tests
 
             Jouer(m, () => m.Score.TempsEcoule > 5000);
             Assert.True(m.Score.TempsEcoule > 5000);
+        }
+
+        // The user picks, in the match's plays menu, a play ending in a three-point shot: it is the
+        // one run when his team next has the ball.
+        [Fact]
+        public void Systeme_UnSystemeATroisPointsChoisiParLUtilisateurEstJoue()
+        {
+            MatchJoue m = Match();
+            m.Score.EquipeQuiPossedeLaBalle = m.Score.UserId;
+            int defense = m.Equipes[m.GetRangEquipeQuiDefend()].TypeDefense;
+            Systeme troisPts = MatchEnDirect.ChargerSystemes(_c, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tactiques", "systemes"))
+                .First(s => s.TypeDeDefense == defense);
+            troisPts.IdSysteme = 99;
+            troisPts.TypeDeFinDuSysteme = Systemes_CONSTANTES.TYPE_FIN_3PTS;
+            m.Systemes.Add(troisPts);
+            m.ChoixFuturSysteme = 99;
+
+            Assert.Same(troisPts, m.ChercherUnSystemeAAppliquer());
         }
     }
 }

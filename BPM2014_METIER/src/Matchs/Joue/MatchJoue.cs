@@ -237,9 +237,10 @@ namespace BPM2014_METIER.Matchs.Joue
             {
                 for (int i = 0; i < Systemes.Count; i++)
                 {
-					// Only plays whose end type is above CONSTANTE_3PTS qualify in this first
-					// pass, and only those short enough to finish before the clock runs out.
-					if (Systemes[i].TypeDeFinDuSysteme > Systemes_CONSTANTES.TYPE_FIN_3PTS
+					// Only plays with an end type (TYPE_FIN_3PTS or above; -1 is a play with no
+					// shot) qualify in this first pass, and only those short enough to finish
+					// before the clock runs out.
+					if (Systemes[i].TypeDeFinDuSysteme >= Systemes_CONSTANTES.TYPE_FIN_3PTS
 					&& ((Systemes[i].GetDureeSystemeBase() <= temps_max)))
                     {
                         if (_type_defense == Defenses_CONSTANTES.DEFENSE_INDIV_DEMI_TERRAIN
