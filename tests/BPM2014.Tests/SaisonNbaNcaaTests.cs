@@ -90,6 +90,31 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void Des_clubs_NBA_a_egalite_qui_se_sont_recus_se_departagent_sur_leurs_matchs_ensemble()
+        {
+            // Division 1: 326 and 327 level at the top, 329 and 330 at the bottom. In each pair the first
+            // won at home by 20 and lost away by 5, so it leads on their games together, though its ratio
+            // (DYN_stat_equipe_moyenne) is the lower.
+            Executer("UPDATE DYN_classement_divisions SET points=CASE WHEN idt<328 THEN 60 WHEN idt>328 THEN 50 ELSE 55 END WHERE idl=44");
+            int match = 1000;
+            foreach (int[] paire in new[] { new[] { 326, 327 }, new[] { 329, 330 } })
+            {
+                foreach (int[] jeu in new[] { new[] { paire[0], paire[1], 90, 70 }, new[] { paire[1], paire[0], 80, 75 } })
+                {
+                    match++;
+                    Executer("INSERT INTO DYN_calendrier (competition_id, equipe_home, equipe_away, date, pays_id, match_id, coupe, journe, archives, type) VALUES (44, " + jeu[0] + ", " + jeu[1] + ", '2013-12-" + (match - 990) + " 00:00:00', 2, " + match + ", 0, 1, 0, 0)");
+                    Executer("INSERT INTO DYN_resultat (id_match, home_score, away_score, homme_match) VALUES (" + match + ", " + jeu[2] + ", " + jeu[3] + ", 0)");
+                }
+                foreach (int t in paire)
+                    Executer("INSERT INTO DYN_stat_equipe_moyenne SELECT 44, 0, " + t + ", " + (t == paire[0] ? 100 : 110) + ", 100" + string.Concat(Enumerable.Repeat(", 0", 29)));
+            }
+            Partie_Memoire.DateActuelle = new DateTime(2014, 1, 15, 1, 0, 0);
+            Championnats_SVC.DoClassement(44);
+
+            Assert.Equal(new[] { "326", "327", "328", "329", "330" }, Lignes("SELECT idt FROM DYN_classement_divisions WHERE idl=44 AND division=1 ORDER BY position_div"));
+        }
+
+        [Fact]
         public void La_saison_NCAA_se_joue_dans_ses_conferences_jusqu_a_leurs_playoffs()
         {
             // 2 July: the 'calendrier' event makes the NCAA's season. Each university has its row in the

@@ -1291,11 +1291,11 @@ namespace BPM2014.DOMAINES.Championnats
                                         int ta = Convert.ToInt32(read3["away_score"]);
 
                                         cmd5 = new SqlCeCommand("", connev);
-                                        // Scores of the reverse pairing are added to each game
-                                        // before deciding the winner, so a home-and-away pair is
-                                        // judged on aggregate. A level aggregate goes to the away
-                                        // team.
-                                        cmd5.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(read3["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(read3["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(read3["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(read3["equipe_away"]) + ") AND DYN_calendrier.date<@date  AND DYN_calendrier.archives=0";
+                                        // Scores of the reverse pairing are added to each game,
+                                        // each to its own team's total, before deciding the
+                                        // winner, so a home-and-away pair is judged on
+                                        // aggregate. A level aggregate goes to the away team.
+                                        cmd5.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(read3["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(read3["equipe_home"]) + " AND DYN_calendrier.date<@date  AND DYN_calendrier.archives=0";
                                         SqlCeParameter paramdate2 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         paramdate2.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
                                         cmd5.Parameters.Add(paramdate2);
@@ -1303,8 +1303,8 @@ namespace BPM2014.DOMAINES.Championnats
 
                                         while (read4.Read())
                                         {
-                                            th = th + Convert.ToInt32(read4["home_score"]);
-                                            ta = ta + Convert.ToInt32(read4["away_score"]);
+                                            th = th + Convert.ToInt32(read4["away_score"]);
+                                            ta = ta + Convert.ToInt32(read4["home_score"]);
                                         }
 
                                         read4.Dispose();
@@ -1391,7 +1391,7 @@ namespace BPM2014.DOMAINES.Championnats
                                     int ta = Convert.ToInt32(read3["away_score"]);
 
                                     cmd5 = new SqlCeCommand("", connev);
-                                    cmd5.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(read3["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(read3["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(read3["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(read3["equipe_away"]) + ") AND DYN_calendrier.date<@date AND DYN_calendrier.archives=0";
+                                    cmd5.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(read3["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(read3["equipe_home"]) + " AND DYN_calendrier.date<@date AND DYN_calendrier.archives=0";
                                     SqlCeParameter paramdate2 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                     paramdate2.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
                                     cmd5.Parameters.Add(paramdate2);
@@ -1399,8 +1399,8 @@ namespace BPM2014.DOMAINES.Championnats
 
                                     while (read4.Read())
                                     {
-                                        th = th + Convert.ToInt32(read4["home_score"]);
-                                        ta = ta + Convert.ToInt32(read4["away_score"]);
+                                        th = th + Convert.ToInt32(read4["away_score"]);
+                                        ta = ta + Convert.ToInt32(read4["home_score"]);
                                     }
 
                                     read4.Dispose();

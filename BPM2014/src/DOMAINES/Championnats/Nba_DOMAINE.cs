@@ -310,14 +310,13 @@ namespace BPM2014.DOMAINES.Championnats
                                         int score2 = Convert.ToInt32(datareader2["away_score"]);//Enleve des points à celui qui a perdu
                                         Command3 = new SqlCeCommand("", connev);
                                         // For each such game, this looks up games with home and
-                                        // away the other way round, and adds their scores column
-                                        // by column to the two totals. The bigger total gives the
-                                        // win to the home or away team of the first game, and ties
-                                        // go to the away team.
+                                        // away the other way round, and adds each team's score to
+                                        // its own total. The bigger total gives the win to the
+                                        // home or away team of the first game, and ties go to the
+                                        // away team.
                                         Command3.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat" +
-                        " WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" +
-                        Convert.ToInt32(datareader2["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(datareader2["equipe_home"]) + ") AND (equipe_home=" +
-                        Convert.ToInt32(datareader2["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(datareader2["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                        " WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" +
+                        Convert.ToInt32(datareader2["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(datareader2["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
                                         SqlCeParameter parameter2 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         parameter2.Value = Partie_Memoire.DateActuelle;
                                         Command3.Parameters.Add(parameter2);
@@ -325,8 +324,8 @@ namespace BPM2014.DOMAINES.Championnats
                                         IDataReader datareader3 = Command3.ExecuteReader();
                                         while (datareader3.Read())
                                         {
-                                            score1 += Convert.ToInt32(datareader3["home_score"]);
-                                            score2 += Convert.ToInt32(datareader3["away_score"]);
+                                            score1 += Convert.ToInt32(datareader3["away_score"]);
+                                            score2 += Convert.ToInt32(datareader3["home_score"]);
                                         }
                                         datareader3.Dispose();
                                         if (score1 > score2)
@@ -398,9 +397,8 @@ namespace BPM2014.DOMAINES.Championnats
                                         int score2 = Convert.ToInt32(datareader2["away_score"]);//Enleve des points à celui qui a perdu
                                         Command3 = new SqlCeCommand("", connev);
                                         Command3.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat" +
-                        " WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" +
-                        Convert.ToInt32(datareader2["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(datareader2["equipe_home"]) + ") AND (equipe_home=" +
-                        Convert.ToInt32(datareader2["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(datareader2["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                        " WHERE competition_id=" + idl + " AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" +
+                        Convert.ToInt32(datareader2["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(datareader2["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
                                         SqlCeParameter parameter2 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         parameter2.Value = Partie_Memoire.DateActuelle;
                                         Command3.Parameters.Add(parameter2);
@@ -408,8 +406,8 @@ namespace BPM2014.DOMAINES.Championnats
                                         IDataReader datareader3 = Command3.ExecuteReader();
                                         while (datareader3.Read())
                                         {
-                                            score1 += Convert.ToInt32(datareader3["home_score"]);
-                                            score2 += Convert.ToInt32(datareader3["away_score"]);
+                                            score1 += Convert.ToInt32(datareader3["away_score"]);
+                                            score2 += Convert.ToInt32(datareader3["home_score"]);
                                         }
                                         datareader3.Dispose();
                                         if (score1 > score2)
