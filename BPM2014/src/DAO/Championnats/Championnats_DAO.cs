@@ -106,7 +106,9 @@ namespace BPM2014.DAO.Championnats
             {
                 Monitoring.Info("Debut fonction", method_search);
 
-                using (BM_databaseEntities instanceBdd = new BM_databaseEntities())
+                // Shared context: with save_changes false the info waits for a later SaveChanges
+                // on that context.
+                BM_databaseEntities instanceBdd = Connexion_Bdd.getCurrentEntityContext();
                 {
                     DYN_info_ligue info = new WELVIVO.DYN_info_ligue()
                     {
