@@ -81,11 +81,10 @@ namespace BPM2014.SVC.Championnats
                             DateTime date_tour = new DateTime(annee, M, J, 1, 0, 0);
 
                             // Moves the calendar date by the gap between its weekday and the
-                            // stored weekday. Example: stored weekday 0, and a Wednesday (3) moves
-                            // 3 days later. The shift is added, not subtracted, so it goes
-                            // forward.
+                            // stored weekday, onto the stored weekday of the same week. Example:
+                            // stored weekday 0, and a Wednesday (3) moves 3 days back, to Sunday.
                             int difference_jour = Convert.ToInt32(date_tour.DayOfWeek) - rcal.GetInt32(4);
-                            date_tour = date_tour.AddDays(difference_jour);
+                            date_tour = date_tour.AddDays(-difference_jour);
 
                             annee = Convert.ToInt32(date_tour.Year);
                             J = Convert.ToInt32(date_tour.Day);
@@ -332,7 +331,7 @@ namespace BPM2014.SVC.Championnats
 
                         DateTime date_tour = new DateTime(annee, M, J);    // premierdimanche de la semaine en cours, correspond au premier jour du tour.
                         int difference_jour = Convert.ToInt32(date_tour.DayOfWeek) - rcal.GetInt32(4);
-                        date_tour = date_tour.AddDays(difference_jour);
+                        date_tour = date_tour.AddDays(-difference_jour);
                         annee = Convert.ToInt32(date_tour.Year);
                         J = Convert.ToInt32(date_tour.Day);
                         M = Convert.ToInt32(date_tour.Month);
