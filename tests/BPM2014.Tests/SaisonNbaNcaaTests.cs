@@ -144,6 +144,13 @@ namespace BPM2014.Tests
         }
 
         [Fact]
+        public void Les_equipes_NCAA_sont_celles_de_ses_conferences()
+        {
+            // The universities of the NCAA's conferences (STA_NCAA_Universites), as the game keeps them in memory.
+            Assert.Equal(Enumerable.Range(356, 8), Ncaa_SVC.getEquipesNCAA().Select(e => e.IdEquipe).OrderBy(t => t));
+        }
+
+        [Fact]
         public void Les_playoffs_NBA_finis_classent_leurs_16_clubs_devant_les_14_de_la_loterie()
         {
             // A season's play-offs as PlayoffsNBA and the matches leave them (DYN_playoff_correspondance,

@@ -193,8 +193,8 @@ namespace BPM2014.SVC.Championnats
         public static List<Equipe> getEquipesNCAA()
         {
             List<Equipe> lEquipe = new List<Equipe>();
-            List<Conference_ncaa> lConferences = new List<Conference_ncaa>();
-            // The loop runs over lConferences as built just above.
+            // Division 1's conferences, the NCAA's that the pages list.
+            List<Conference_ncaa> lConferences = getConferencesNCAA(1);
             for(int i=0;i<lConferences.Count;i++)
             {
                 List<Equipe> lEquipeByConf = getEquipeByConferencesNCAA(lConferences[i].Id);
