@@ -124,5 +124,38 @@ namespace BPM2014.Tests
             Assert.Equal(11, Championnats_SVC.RechercherChampionnatParId(49).ListEquipes.Count);
             Assert.Empty(Championnats_SVC.RechercherChampionnatParId(50).ListEquipes);
         }
+
+        [Fact]
+        public void Des_clubs_a_egalite_dans_une_poule_se_departagent_sur_leurs_deux_matchs_ensemble()
+        {
+            // Group 1 of the Eurocup and of the Eurochallenge: 1 and 2 level at the top, 3 and 4 at the bottom. In
+            // each pair the first won at home by 20 and lost away by 5, so it leads on their games together, though
+            // its ratio (DYN_stat_equipe_moyenne) is the lower.
+            Partie_Memoire.DateActuelle = new DateTime(2014, 1, 15, 1, 0, 0);
+            int match = 1000;
+            foreach (int coupe in new[] { 49, 50 })
+            {
+                string table = coupe == 49 ? "DYN_classement_eurocup_saison_reguliere" : "DYN_classement_eurochallenge_saison_reguliere";
+                Executer("INSERT INTO avancement_championnat (id_championnat, avancement) VALUES (" + coupe + ", 0)");
+                for (int t = 1; t <= 4; t++)
+                    Executer("INSERT INTO " + table + " (idl, idt, position, victoire, defaite, points, groupe, annee) VALUES (" + coupe + ", " + t + ", 0, 0, 0, " + (t < 3 ? 10 : 6) + ", 1, 2013)");
+                foreach (int[] paire in new[] { new[] { 1, 2 }, new[] { 3, 4 } })
+                {
+                    foreach (int[] jeu in new[] { new[] { paire[0], paire[1], 90, 70 }, new[] { paire[1], paire[0], 80, 75 } })
+                    {
+                        match++;
+                        Executer("INSERT INTO DYN_calendrier (competition_id, equipe_home, equipe_away, date, pays_id, match_id, coupe, journe, archives, type) VALUES (" + coupe + ", " + jeu[0] + ", " + jeu[1] + ", '2013-12-" + (match % 20 + 1) + " 00:00:00', 0, " + match + ", 0, 1, 0, 0)");
+                        Executer("INSERT INTO DYN_resultat (id_match, home_score, away_score, homme_match) VALUES (" + match + ", " + jeu[2] + ", " + jeu[3] + ", 0)");
+                    }
+                    foreach (int t in paire)
+                        Executer("INSERT INTO DYN_stat_equipe_moyenne SELECT " + coupe + ", 0, " + t + ", " + (t == paire[0] ? 100 : 110) + ", 100" + string.Concat(Enumerable.Repeat(", 0", 29)));
+                }
+            }
+            BPM2014.DOMAINES.Championnats.Eurocup_DOMAINE.DoClassementEurocup(_c);
+            BPM2014.DOMAINES.Championnats.Eurochallenge_DOMAINE.DoClassementEurochallenge(_c);
+
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Lignes("SELECT idt FROM DYN_classement_eurocup_saison_reguliere ORDER BY position"));
+            Assert.Equal(new[] { "1", "2", "3", "4" }, Lignes("SELECT idt FROM DYN_classement_eurochallenge_saison_reguliere ORDER BY position"));
+        }
     }
 }

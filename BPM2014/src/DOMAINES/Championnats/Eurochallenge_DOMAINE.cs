@@ -1861,18 +1861,18 @@ namespace BPM2014.DOMAINES.Championnats
                                         // score, so each meeting is decided on the aggregate of
                                         // both legs. Each pair is counted once from each leg.
                                         command111.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat " +
-                                        "WHERE competition_id=" + idl + " " + "AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader111["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                        "WHERE competition_id=" + idl + " " + "AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
                                         SqlCeParameter param222 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         param222.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
                                         command111.Parameters.Add(param222);
                                         IDataReader reader222 = command111.ExecuteReader();
                                         while (reader222.Read())
                                         {
-                                            sco1 += Convert.ToInt32(reader222["home_score"]);
-                                            sco2 += Convert.ToInt32(reader222["away_score"]);
+                                            sco1 += Convert.ToInt32(reader222["away_score"]);
+                                            sco2 += Convert.ToInt32(reader222["home_score"]);
                                         }
                                         reader222.Dispose();
-                                        // An aggregate tie goes to the away team of the first leg.
+                                        // An aggregate tie goes to the away team of the leg being read.
                                         if (sco1 > sco2)
                                             eg.AjouterVictoire(Convert.ToInt32(reader111["equipe_home"]));
                                         else
@@ -1939,15 +1939,15 @@ namespace BPM2014.DOMAINES.Championnats
 
                                         command111 = new SqlCeCommand("", connev);
                                         command111.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat " +
-                                        "WHERE competition_id=" + idl + " " + "AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader111["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                        "WHERE competition_id=" + idl + " " + "AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
                                         SqlCeParameter param2227 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         param2227.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
                                         command111.Parameters.Add(param2227);
                                         IDataReader reader222 = command111.ExecuteReader();
                                         while (reader222.Read())
                                         {
-                                            sco1 += Convert.ToInt32(reader222["home_score"]);
-                                            sco2 += Convert.ToInt32(reader222["away_score"]);
+                                            sco1 += Convert.ToInt32(reader222["away_score"]);
+                                            sco2 += Convert.ToInt32(reader222["home_score"]);
                                         }
                                         reader222.Dispose();
                                         if (sco1 > sco2)
@@ -2085,15 +2085,15 @@ namespace BPM2014.DOMAINES.Championnats
 
                                         command111 = new SqlCeCommand("", connev);
                                         command111.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat " +
-                                        "WHERE competition_id=" + idl + " " + "AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader111["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                        "WHERE competition_id=" + idl + " " + "AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
                                         SqlCeParameter param222 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         param222.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
                                         command111.Parameters.Add(param222);
                                         IDataReader reader222 = command111.ExecuteReader();
                                         while (reader222.Read())
                                         {
-                                            sco1 += Convert.ToInt32(reader222["home_score"]);
-                                            sco2 += Convert.ToInt32(reader222["away_score"]);
+                                            sco1 += Convert.ToInt32(reader222["away_score"]);
+                                            sco2 += Convert.ToInt32(reader222["home_score"]);
                                         }
                                         reader222.Dispose();
                                         if (sco1 > sco2)
@@ -2157,15 +2157,15 @@ namespace BPM2014.DOMAINES.Championnats
 
                                         command111 = new SqlCeCommand("", connev);
                                         command111.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat " +
-                                        "WHERE competition_id=" + idl + " " + "AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader111["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader111["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                        "WHERE competition_id=" + idl + " " + "AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader111["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader111["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
                                         SqlCeParameter param2227 = new SqlCeParameter("@date", SqlDbType.DateTime);
                                         param2227.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
                                         command111.Parameters.Add(param2227);
                                         IDataReader reader222 = command111.ExecuteReader();
                                         while (reader222.Read())
                                         {
-                                            sco1 += Convert.ToInt32(reader222["home_score"]);
-                                            sco2 += Convert.ToInt32(reader222["away_score"]);
+                                            sco1 += Convert.ToInt32(reader222["away_score"]);
+                                            sco2 += Convert.ToInt32(reader222["home_score"]);
                                         }
                                         reader222.Dispose();
                                         if (sco1 > sco2)

@@ -1731,7 +1731,7 @@ namespace BPM2014.DOMAINES.Championnats
                                             // own, so a pair with two legs credits the aggregate
                                             // winner twice. A level aggregate goes to the away
                                             // side of the row being read.
-                                            cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader2["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                            cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
 
                                             SqlCeParameter dd2 = new SqlCeParameter("@date", System.Data.SqlDbType.DateTime);
                                             dd2.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
@@ -1740,8 +1740,8 @@ namespace BPM2014.DOMAINES.Championnats
                                             IDataReader reader3 = cmd.ExecuteReader();
                                             while (reader3.Read())
                                             {
-                                                scoreh += Convert.ToInt32(reader3["home_score"]);
-                                                scorea += Convert.ToInt32(reader3["away_score"]);
+                                                scoreh += Convert.ToInt32(reader3["away_score"]);
+                                                scorea += Convert.ToInt32(reader3["home_score"]);
                                             }
                                             reader3.Dispose();
                                             if (scoreh > scorea)
@@ -1808,7 +1808,7 @@ namespace BPM2014.DOMAINES.Championnats
                                             int scoreh = Convert.ToInt32(reader2["home_score"]);
                                             int scorea = Convert.ToInt32(reader2["away_score"]);
                                             cmd = new SqlCeCommand("", connev);
-                                            cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader2["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                            cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=0 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
 
                                             SqlCeParameter dd2 = new SqlCeParameter("@date", System.Data.SqlDbType.DateTime);
                                             dd2.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
@@ -1816,8 +1816,8 @@ namespace BPM2014.DOMAINES.Championnats
                                             IDataReader reader3 = cmd.ExecuteReader();
                                             while (reader3.Read())
                                             {
-                                                scoreh += Convert.ToInt32(reader3["home_score"]);
-                                                scorea += Convert.ToInt32(reader3["away_score"]);
+                                                scoreh += Convert.ToInt32(reader3["away_score"]);
+                                                scorea += Convert.ToInt32(reader3["home_score"]);
                                             }
                                             reader3.Dispose();
                                             if (scoreh > scorea)
@@ -1938,7 +1938,7 @@ namespace BPM2014.DOMAINES.Championnats
                                         int scoreh = Convert.ToInt32(reader2["home_score"]);
                                         int scorea = Convert.ToInt32(reader2["away_score"]);
                                         cmd = new SqlCeCommand("", connev);
-                                        cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader2["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                        cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
 
                                         SqlCeParameter dd2 = new SqlCeParameter("@date", System.Data.SqlDbType.DateTime);
                                         dd2.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
@@ -1947,8 +1947,8 @@ namespace BPM2014.DOMAINES.Championnats
                                         IDataReader reader3 = cmd.ExecuteReader();
                                         while (reader3.Read())
                                         {
-                                            scoreh += Convert.ToInt32(reader3["home_score"]);
-                                            scorea += Convert.ToInt32(reader3["away_score"]);
+                                            scoreh += Convert.ToInt32(reader3["away_score"]);
+                                            scorea += Convert.ToInt32(reader3["home_score"]);
                                         }
                                         reader3.Dispose();
                                         if (scoreh > scorea)
@@ -2010,7 +2010,7 @@ namespace BPM2014.DOMAINES.Championnats
                                         int scoreh = Convert.ToInt32(reader2["home_score"]);
                                         int scorea = Convert.ToInt32(reader2["away_score"]);
                                         cmd = new SqlCeCommand("", connev);
-                                        cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND (equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + ") AND (equipe_home=" + Convert.ToInt32(reader2["equipe_home"]) + " OR equipe_away=" + Convert.ToInt32(reader2["equipe_away"]) + ") AND date<@date AND DYN_calendrier.archives=0";
+                                        cmd.CommandText = "SELECT equipe_home, equipe_away, match_id, home_score, away_score FROM DYN_calendrier,DYN_resultat WHERE competition_id=" + champ + " AND type=1 AND archives=0 AND DYN_resultat.id_match=DYN_calendrier.match_id AND coupe=0 AND equipe_home=" + Convert.ToInt32(reader2["equipe_away"]) + " AND equipe_away=" + Convert.ToInt32(reader2["equipe_home"]) + " AND date<@date AND DYN_calendrier.archives=0";
 
                                         SqlCeParameter dd2 = new SqlCeParameter("@date", System.Data.SqlDbType.DateTime);
                                         dd2.Value = Memoire.Partie.Partie_Memoire.DateActuelle;
@@ -2018,8 +2018,8 @@ namespace BPM2014.DOMAINES.Championnats
                                         IDataReader reader3 = cmd.ExecuteReader();
                                         while (reader3.Read())
                                         {
-                                            scoreh += Convert.ToInt32(reader3["home_score"]);
-                                            scorea += Convert.ToInt32(reader3["away_score"]);
+                                            scoreh += Convert.ToInt32(reader3["away_score"]);
+                                            scorea += Convert.ToInt32(reader3["home_score"]);
                                         }
                                         reader3.Dispose();
                                         if (scoreh > scorea)
