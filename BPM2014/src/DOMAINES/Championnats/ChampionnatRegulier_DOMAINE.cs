@@ -589,7 +589,7 @@ namespace BPM2014.DOMAINES.Championnats
                             int nbPO = nbequipe_p;
                             int nbPO_c = 0;
                             // A single series is the final. It uses the final's game count, and
-                            // nbPO_c = 1 is passed on the next event.
+                            // nbPO_c = 1 is passed on its check events and on the next event.
                             if (nbPO == 1)
                             {
                                 nbmatch = nbmatch2;
@@ -773,7 +773,7 @@ namespace BPM2014.DOMAINES.Championnats
                                             //J'ajoute l'evenement chargé de vérifier le déroulement des playoffs (1/2: avancer, 1/2 virer)
 
                                             DateTime date_EventPlayoff = date.AddDays(1);
-                                            Evenements_SVC.AjouterEvenement(0, date_EventPlayoff.Day, date_EventPlayoff.Month, date_EventPlayoff.Year, new BPM2014.Metier.Evenements.VerifierPlayoff(), id_champ, i, tour, match_id, 0, 0, 0, 0, 0, "");
+                                            Evenements_SVC.AjouterEvenement(0, date_EventPlayoff.Day, date_EventPlayoff.Month, date_EventPlayoff.Year, new BPM2014.Metier.Evenements.VerifierPlayoff(), id_champ, i, tour, match_id, 0, 0, 0, 0, nbPO_c, "");
 
                                         }
 
