@@ -445,12 +445,11 @@ namespace BPM2014
                 var_masse_salariale = 2;
             else if (me.MasseSalariale > 2000000)
                 var_masse_salariale = 1;
-            // With 10 or more players and a small bonus this count is zero or below. The
-            // division is a whole-number one: a count of zero throws (DivideByZeroException), so
-            // the caller's catch (Choisir_contrat's, or TransfertsService.AccepterTransfert's) logs
-            // it and no new offer is sent; below zero the share is negative.
+            // With 10 or more players and a small bonus this count is zero or below; the share is
+            // then 0, as in EnvoyerA_Contrat, and the offer keeps only its random and payroll
+            // parts. The division is a whole-number one.
             int nbjoueurs = 10-me.Listej.Count + var_masse_salariale;
-            double msjoueur = Math.Round(Convert.ToDouble(ms / nbjoueurs), 0);
+            double msjoueur = nbjoueurs <= 0 ? 0 : Math.Round(Convert.ToDouble(ms / nbjoueurs), 0);
 
             var_masse_salariale = 0;
             Random ra = new Random((int)DateTime.Now.Ticks);

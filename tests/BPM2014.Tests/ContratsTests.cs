@@ -157,5 +157,22 @@ namespace BPM2014.Tests
             Assert.Equal(acheteur - 500000, Equipes_SVC.RechercherEquipeParId(2, false).Budget);
             Assert.Equal(vendeur + 500000, Equipes_SVC.RechercherEquipeParId(1, false).Budget);
         }
+
+        [Fact]
+        public void Un_refus_relance_l_offre_de_chaque_club_acheteur_meme_a_douze_joueurs()
+        {
+            // two clubs of 12 players (payroll over 300 000) bid for a player, who turns down their offers
+            ChargerEquipes(1, 2, 3);
+            int idj = JoueurDe(1);
+            Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 2, 1, 500000, 1)", idj).ExecuteNonQuery();
+            Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 3, 1, 500000, 1)", idj).ExecuteNonQuery();
+            Offrir(idj, 2, 1);
+            Offrir(idj, 3, 1);
+            Appeler("GestionContrats", "Choisir_contrat", _c, idj, 0);
+
+            // each buyer's counter is raised and a new offer sent (EnvoyerOffreTransfert)
+            Assert.Equal(2, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_transfert WHERE accepte=2 AND idj=@id", idj)));
+            Assert.Equal(4, Contrats_SVC.rechercherContratsPendingsJoueur(idj).Count);
+        }
     }
 }
