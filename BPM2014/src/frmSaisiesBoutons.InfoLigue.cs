@@ -1138,7 +1138,7 @@ namespace BPM2014
                                     // -1 in the second slot.
                                     if (idJoueurMax > 0)
                                     {
-                                        show_info.SetImages(new int[2] { Equipei, idJoueurMax }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
+                                        show_info.SetImages(new int[2] { trade.Idt1, idJoueurMax }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
                                     }
                                     else
                                     {
@@ -1148,7 +1148,7 @@ namespace BPM2014
                                         }
                                         else
                                         {
-                                            show_info.SetImages(new int[2] { Equipei, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
+                                            show_info.SetImages(new int[2] { trade.Idt1, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
                                         }
                                     }
 
@@ -1207,7 +1207,7 @@ namespace BPM2014
                                     }
                                     if (idJoueurMax2 > 0)
                                     {
-                                        show_info.SetImages(new int[2] { Equipei, idJoueurMax2 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
+                                        show_info.SetImages(new int[2] { trade2.Idt1, idJoueurMax2 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, afficher_joueur_detail_Hyperlink }, new int[2] { 1, 0 });
                                     }
                                     else
                                     {
@@ -1217,7 +1217,7 @@ namespace BPM2014
                                         }
                                         else
                                         {
-                                            show_info.SetImages(new int[2] { Equipei, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
+                                            show_info.SetImages(new int[2] { trade2.Idt1, 0 }, new RoutedEventHandler[2] { afficher_equipe_detail_Hyperlink, null }, new int[2] { 1, -1 });
                                         }
                                     }
                                     break;
