@@ -171,6 +171,12 @@ namespace BPM2014
             catch (Exception ex)
             {
                 Monitoring.Exception("Error while connecting to the server : ", ex);
+                if (Etat == ConnecteState.NonConnecte)
+                {
+                    // connexion interrompue avant l'identification (serveur qui raccroche...) : le prochain essai repart d'une nouvelle connexion
+                    _client.Close();
+                    _client = null;
+                }
                 return false;
             }
         }
