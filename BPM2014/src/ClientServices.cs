@@ -250,12 +250,15 @@ namespace BPM2014
                         ns.Flush();
                     }
                 }
-                _mutexEnvoiMessage.ReleaseMutex();
             }
 
             catch (Exception ex)
             {
                 Monitoring.Exception("Probleme pour envoyer un Message au serveur,", ex);
+            }
+            finally
+            {
+                _mutexEnvoiMessage.ReleaseMutex();
             }
         }
 
@@ -273,12 +276,15 @@ namespace BPM2014
                         ns.Flush();
                     }
                 }
-                _mutexEnvoiMessageRefresh.ReleaseMutex();
             }
 
             catch (Exception ex)
             {
                 Monitoring.Exception("Probleme pour envoyer un Message au serveur de refresh,", ex);
+            }
+            finally
+            {
+                _mutexEnvoiMessageRefresh.ReleaseMutex();
             }
         }
 
@@ -296,12 +302,15 @@ namespace BPM2014
                         ns.Flush();
                     }
                 }
-                _mutexEnvoiMessageChat.ReleaseMutex();
             }
 
             catch (Exception ex)
             {
                 Monitoring.Exception("Probleme pour envoyer un Message au serveur de chat,", ex);
+            }
+            finally
+            {
+                _mutexEnvoiMessageChat.ReleaseMutex();
             }
         }
 
