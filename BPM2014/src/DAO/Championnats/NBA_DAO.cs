@@ -598,9 +598,10 @@ namespace BPM2014.DAO.Championnats
             }
             catch (Exception ex)
             {
-                // Any failure is only logged. The caller cannot tell whether the trade was saved,
-                // and on insert trade.Id stays 0 if saving failed.
+                // The failure is logged and passed on, so the caller does not go on as if the
+                // trade were saved (on insert trade.Id is still 0).
                 Monitoring.Exception(ex, GetType() + " > " + MethodBase.GetCurrentMethod());
+                throw;
             }
         }
     }
