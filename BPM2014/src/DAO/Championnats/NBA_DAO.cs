@@ -357,6 +357,7 @@ namespace BPM2014.DAO.Championnats
                 DYN_draft_pick dp = requete.FirstOrDefault();
                 dp.position = ddp.position;
                 dp.joueur_choisi = ddp.joueur_choisi;
+                dp.idt = ddp.idt;
 
                 if (save_changes)
                 {
