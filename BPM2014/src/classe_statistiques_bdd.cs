@@ -29,8 +29,8 @@ namespace BPM2014
         public int trois_pts_reussi;
         public int lf_tente;
         public int lf_reussi;
-        public int rebond_def;
-        public int rebond_off;
+        public double rebond_def;
+        public double rebond_off;
         public double contre;
         public double passe_decisive;
         public double interception;

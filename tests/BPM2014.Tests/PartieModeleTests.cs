@@ -1,6 +1,6 @@
 // The template game's clubs once a career is entered (MemoireService by reflection; the players read from
 // their rows as Joueurs_DAO hands them through EF): the screens' images, the youth page, an offer,
-// an award's ranking.
+// the awards' rankings.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,6 +124,19 @@ namespace BPM2014.Tests
                     "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (" + l[0] + ", " + l[1] + ", 1800000, 0, 0, 0, 0, 0, 0, 0, 0, 0, " + l[2] + ", 0, 0, 0, 0, 0, 0, 1, 1, 0, 1)");
             List<CalendrierMatch> matchs = new[] { 9001, 9002 }.Select(id => new CalendrierMatch(1, 1, 2, Partie_Memoire.DateActuelle, 1, 0, 0, 0, 1) { match_id = id }).ToList();
             Assert.Equal(2, new TriStatistiquesBDD(matchs, _c).GetMeilleursDefenseurs(2)[0].id_joueur);
+        }
+
+        [Fact]
+        public void Les_rebonds_par_match_gardent_leurs_demis()
+        {
+            // The rebound ranking averages a player's rebounds a match: 1 defensive then none, and no
+            // offensive then 1, make 1 rebound a match.
+            foreach (int[] l in new[] { new[] { 9001, 1, 0 }, new[] { 9002, 0, 1 } })
+                Executer("INSERT INTO DYN_stat (match_id, id_joueur, minute, points, tir_tente, tir_reussi, trois_pts_tente, trois_pts_reussi, lf_tente, lf_reussi, rebond_def, rebond_off, contre, passe_decisive, " +
+                    "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (" + l[0] + ", 1, 1800000, 0, 0, 0, 0, 0, 0, 0, " + l[1] + ", " + l[2] + ", 0, 0, 0, 0, 0, 0, 0, 1, 1, 0, 1)");
+            List<CalendrierMatch> matchs = new[] { 9001, 9002 }.Select(id => new CalendrierMatch(1, 1, 2, Partie_Memoire.DateActuelle, 1, 0, 0, 0, 1) { match_id = id }).ToList();
+            classe_statistiques_bdd rebondeur = new TriStatistiquesBDD(matchs, _c).GetMeilleursRebondeur()[0];
+            Assert.Equal(1.0, rebondeur.rebond_def + rebondeur.rebond_off);
         }
     }
 }
