@@ -119,11 +119,8 @@ namespace BPM2014.Tests
         {
             // The month's awards (RecompensesJoueur) rank the players of its matches by TriStatistiquesBDD:
             // player 1 blocks 10 then 0 shots (5 a match), player 2 0 then 12 (6 a match).
-            foreach (int[] l in new[] { new[] { 9001, 1, 10 }, new[] { 9001, 2, 0 }, new[] { 9002, 1, 0 }, new[] { 9002, 2, 12 } })
-                Executer("INSERT INTO DYN_stat (match_id, id_joueur, minute, points, tir_tente, tir_reussi, trois_pts_tente, trois_pts_reussi, lf_tente, lf_reussi, rebond_def, rebond_off, contre, passe_decisive, " +
-                    "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (" + l[0] + ", " + l[1] + ", 1800000, 0, 0, 0, 0, 0, 0, 0, 0, 0, " + l[2] + ", 0, 0, 0, 0, 0, 0, 1, 1, 0, 1)");
-            List<CalendrierMatch> matchs = new[] { 9001, 9002 }.Select(id => new CalendrierMatch(1, 1, 2, Partie_Memoire.DateActuelle, 1, 0, 0, 0, 1) { match_id = id }).ToList();
-            Assert.Equal(2, new TriStatistiquesBDD(matchs, _c).GetMeilleursDefenseurs(2)[0].id_joueur);
+            TriStatistiquesBDD tri = Classer(new[] { 9001, 1, 0, 0, 10 }, new[] { 9001, 2, 0, 0, 0 }, new[] { 9002, 1, 0, 0, 0 }, new[] { 9002, 2, 0, 0, 12 });
+            Assert.Equal(2, tri.GetMeilleursDefenseurs(2)[0].id_joueur);
         }
 
         [Fact]
@@ -131,12 +128,18 @@ namespace BPM2014.Tests
         {
             // The rebound ranking averages a player's rebounds a match: 1 defensive then none, and no
             // offensive then 1, make 1 rebound a match.
-            foreach (int[] l in new[] { new[] { 9001, 1, 0 }, new[] { 9002, 0, 1 } })
-                Executer("INSERT INTO DYN_stat (match_id, id_joueur, minute, points, tir_tente, tir_reussi, trois_pts_tente, trois_pts_reussi, lf_tente, lf_reussi, rebond_def, rebond_off, contre, passe_decisive, " +
-                    "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (" + l[0] + ", 1, 1800000, 0, 0, 0, 0, 0, 0, 0, " + l[1] + ", " + l[2] + ", 0, 0, 0, 0, 0, 0, 0, 1, 1, 0, 1)");
-            List<CalendrierMatch> matchs = new[] { 9001, 9002 }.Select(id => new CalendrierMatch(1, 1, 2, Partie_Memoire.DateActuelle, 1, 0, 0, 0, 1) { match_id = id }).ToList();
-            classe_statistiques_bdd rebondeur = new TriStatistiquesBDD(matchs, _c).GetMeilleursRebondeur()[0];
+            classe_statistiques_bdd rebondeur = Classer(new[] { 9001, 1, 1, 0, 0 }, new[] { 9002, 1, 0, 1, 0 }).GetMeilleursRebondeur()[0];
             Assert.Equal(1.0, rebondeur.rebond_def + rebondeur.rebond_off);
+        }
+
+        // The statistics of matches 9001 and 9002, one row a player and match: match, player, defensive
+        // rebounds, offensive rebounds, blocks.
+        private TriStatistiquesBDD Classer(params int[][] lignes)
+        {
+            foreach (int[] l in lignes)
+                Executer("INSERT INTO DYN_stat (match_id, id_joueur, minute, points, tir_tente, tir_reussi, trois_pts_tente, trois_pts_reussi, lf_tente, lf_reussi, rebond_def, rebond_off, contre, passe_decisive, " +
+                    "interception, faute, faute_provoquee, balle_perdue, evaluation, id_equipe, id_championnat, coupe, cinq_majeur) VALUES (" + l[0] + ", " + l[1] + ", 1800000, 0, 0, 0, 0, 0, 0, 0, " + l[2] + ", " + l[3] + ", " + l[4] + ", 0, 0, 0, 0, 0, 0, 1, 1, 0, 1)");
+            return new TriStatistiquesBDD(new[] { 9001, 9002 }.Select(id => new CalendrierMatch(1, 1, 2, Partie_Memoire.DateActuelle, 1, 0, 0, 0, 1) { match_id = id }).ToList(), _c);
         }
     }
 }
