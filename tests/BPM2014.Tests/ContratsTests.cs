@@ -163,6 +163,7 @@ namespace BPM2014.Tests
         {
             // two clubs of 12 players (payroll over 300 000) bid for a player, who turns down their offers
             ChargerEquipes(1, 2, 3);
+            Appeler("ListeSuivi", "initialiserListeJoueursSuivis", _c);
             int idj = JoueurDe(1);
             Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 2, 1, 500000, 1)", idj).ExecuteNonQuery();
             Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 3, 1, 500000, 1)", idj).ExecuteNonQuery();
@@ -170,8 +171,8 @@ namespace BPM2014.Tests
             Offrir(idj, 3, 1);
             Appeler("GestionContrats", "Choisir_contrat", _c, idj, 0);
 
-            // each buyer's counter is raised and a new offer sent (EnvoyerOffreTransfert)
-            Assert.Equal(2, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_transfert WHERE accepte=2 AND idj=@id", idj)));
+            // each buyer's counter is raised by the refusal, then by the new offer (EnvoyerOffreTransfert)
+            Assert.Equal(2, Convert.ToInt32(Valeur("SELECT COUNT(*) FROM DYN_transfert WHERE accepte=3 AND idj=@id", idj)));
             Assert.Equal(4, Contrats_SVC.rechercherContratsPendingsJoueur(idj).Count);
         }
     }
