@@ -17,6 +17,7 @@ namespace BPM2014.Tests
         {
             Memoire.Partie.Partie_Memoire.DateActuelle = new DateTime(2013, 7, 1);
             Appeler("MemoireService", "ChargerEquipe", _c);
+            Appeler("ListeSuivi", "initialiserListeJoueursSuivis", _c);
             Contrats_SVC.initialiserListeMemoireContrat(_c);
         }
 
@@ -140,7 +141,6 @@ namespace BPM2014.Tests
         {
             Memoire.Partie.Partie_Memoire.Equipe_id = 1;
             Appeler("MemoireService", "ChargerEvenements", _c);
-            Appeler("ListeSuivi", "initialiserListeJoueursSuivis", _c);
             ChargerEquipes(1, 2);
             Contrats_SVC.LibererJoueur(JoueurDe(2), _c); // a club bids with fewer than 12 players (EnvoyerA_Contrat)
             int idj = JoueurDe(1);
@@ -163,7 +163,6 @@ namespace BPM2014.Tests
         {
             // two clubs of 12 players (payroll over 300 000) bid for a player, who turns down their offers
             ChargerEquipes(1, 2, 3);
-            Appeler("ListeSuivi", "initialiserListeJoueursSuivis", _c);
             int idj = JoueurDe(1);
             Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 2, 1, 500000, 1)", idj).ExecuteNonQuery();
             Cmd("INSERT INTO DYN_transfert (idj, idt_emet, idt_recep, montant, accepte) VALUES (@id, 3, 1, 500000, 1)", idj).ExecuteNonQuery();
